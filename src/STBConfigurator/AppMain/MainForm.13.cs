@@ -1,0 +1,471 @@
+namespace ELLATRO.STBConfigurator.AppMain
+{
+	using System;
+	using System.Collections.Generic;
+	using System.IO.Ports;
+	using System.Resources;
+	using System.Threading;
+	using System.Windows.Forms;
+	using log4net;
+	using ELLATRO.STBConfigurator.BLL;
+	using ELLATRO.STBConfigurator.Common;
+	using ELLATRO.STBConfigurator.Model;
+	using ELLATRO.WinControl;
+	using ELLATRO.WinControlForMServo;
+	using ELLATRO.Globalization;
+	using ELLATRO.ControlHelper;
+	using ELLATRO.CRC;
+	using ELLATRO.Comm;
+	using System.Xml.Serialization;
+	public partial class MainForm : System.Windows.Forms.Form
+	{
+		/// <summary>
+		/// Check the checksum of the frame at the start of the receive buffer
+		/// </summary>
+		private bool CheckReceivedBuffer()
+		{
+			byte crc8 = 0;
+			byte[] crc16 = new byte[2];
+			// Fewer than 10 bytes cannot hold a frame, so the check fails and the caller waits for
+			// more data.
+			if (Ltvh8sxwmL.Count < 10)
+			{
+				return false;
+			}
+
+			// A 12-byte frame is assumed whenever at least 12 bytes are buffered, otherwise a
+			// 10-byte one; the checksum position follows from this choice.
+			int frameLength = 10;
+			if (Ltvh8sxwmL.Count >= 12)
+			{
+				frameLength = 12;
+			}
+			else
+			{
+				frameLength = 10;
+			}
+
+			if (Ltvh8sxwmL[0] == 0xFF || Ltvh8sxwmL[0] == 0xF0)
+			{
+				if (Ltvh8sxwmL[1] == 200)
+				{
+					// CRC8 covers frameLength - 1 bytes from the start, 11 for a 12-byte frame,
+					// and is compared with the frame's last byte.
+					crc8 = CRC8.CalculateCRC(Ltvh8sxwmL.ToArray(), 0, frameLength - 1);
+				}
+				else
+				{
+					// Types 201 and 202 carry a two-byte CRC16 over frameLength - 2 bytes; 201
+					// stores crc16[0] first and 202 stores crc16[1] first.
+					crc16 = CRC16.CalculateCRC(Ltvh8sxwmL.ToArray(), 0, frameLength - 2);
+				}
+			}
+
+			if (Ltvh8sxwmL[0] == 0xFF)
+			{
+				if (Ltvh8sxwmL[1] == 200)
+				{
+					return Ltvh8sxwmL[frameLength - 1] == crc8;
+				}
+				else if (Ltvh8sxwmL[1] == 201)
+				{
+					return Ltvh8sxwmL[frameLength - 2] == crc16[0] && Ltvh8sxwmL[Ltvh8sxwmL.Count - 1] == crc16[1];
+				}
+				else if (Ltvh8sxwmL[1] == 202)
+				{
+					return Ltvh8sxwmL[frameLength - 2] == crc16[1] && Ltvh8sxwmL[Ltvh8sxwmL.Count - 1] == crc16[0];
+				}
+				return false;
+			}
+			else if (Ltvh8sxwmL[0] == 0xF0)
+			{
+				if (Ltvh8sxwmL[1] == 200)
+				{
+					return Ltvh8sxwmL[frameLength - 1] == crc8;
+				}
+				else if (Ltvh8sxwmL[1] == 201)
+				{
+					return Ltvh8sxwmL[frameLength - 2] == crc16[0] && Ltvh8sxwmL[frameLength - 1] == crc16[1];
+				}
+				else if (Ltvh8sxwmL[1] == 202)
+				{
+					return Ltvh8sxwmL[frameLength - 2] == crc16[1] && Ltvh8sxwmL[frameLength - 1] == crc16[0];
+				}
+				return false;
+			}
+			return false;
+		}
+
+		private void OnDataReceived(List<byte> buf)
+		{
+
+			// Only serial links are parsed here; Ethernet data is ignored.
+			if (AppSettings.CurrentCommunicationWrapper.CommunicationType != Comm.Core.EnumCommunicationType.SerialPort)
+			{
+				return;
+			}
+
+			// The first call starts from an empty buffer and a fresh timestamp.
+			if (!zynhluQoKa.HasValue)
+			{
+				Ltvh8sxwmL.Clear();
+				zynhluQoKa = DateTime.Now;
+			}
+
+			// A gap of more than 500 ms since the last chunk that left a header at the front drops
+			// the partial frame.
+			if (DateTime.Now.Subtract(zynhluQoKa.Value).TotalMilliseconds > 500)
+			{
+				Ltvh8sxwmL.Clear();
+			}
+
+			Ltvh8sxwmL.AddRange(buf);            
+			if (Ltvh8sxwmL.Count > 0)
+			{
+				// The timestamp is refreshed only while the buffer starts with a header byte, so
+				// leading garbage does not keep a stale frame alive.
+				if (Ltvh8sxwmL[0] == 0xFF || Ltvh8sxwmL[0] == 0xF0)
+				{
+					zynhluQoKa = DateTime.Now;
+				}
+			}			
+
+			// A short reply of 3 to 9 bytes starting with 0xFF carries a one-byte model number in
+			// byte 2, with no checksum check.
+			if (Ltvh8sxwmL.Count >= 3 && Ltvh8sxwmL.Count<10 && Ltvh8sxwmL[0] == 0xFF)
+			{
+				tmr_Main.Stop();
+				MainForm.m_bStoppingTimer = true;
+      			System.Threading.Thread.Sleep(700);
+                AppSettings.CurrentCommunicationWrapper.SendCommand(juSj5tjhkMR6EjW3XR.Rydvcco66iJp9NGEA0.eOK2mrJMYx(17460));
+				System.Threading.Thread.Sleep(200);
+                c9bhL0RlT1 = Ltvh8sxwmL[2];
+				DriveModels dmTemp = new DriveModels();
+				string warn = string.Empty;
+				DriveModelsInfo dmModelsInfo = dmTemp.GetDriveModelsInfo(EnumDescription.GetFieldText(AppSettings.Company), c9bhL0RlT1, 0, ref warn);
+				if (dmModelsInfo != null)
+				{
+                    AppSettings.CurrentCommunicationWrapper.SendCommand(juSj5tjhkMR6EjW3XR.Rydvcco66iJp9NGEA0.eOK2mrJMYx(17460));
+					System.Threading.Thread.Sleep(200);
+				}
+				else
+				{
+                    AppSettings.CurrentCommunicationWrapper.SendCommand(juSj5tjhkMR6EjW3XR.Rydvcco66iJp9NGEA0.eOK2mrJMYx(17460));
+					System.Threading.Thread.Sleep(200);
+				}
+				w0MhomXjbC = true;
+				lvBhahi3E7 = false;
+				LENhds0JWm = 0;
+				// The device input and the local buffer are both emptied so this reply is not
+				// parsed a second time.
+				AppSettings.CurrentCommunicationWrapper.DiscardInBuffer();
+				Ltvh8sxwmL.Clear();
+				tmr_Main.Interval = 100;
+				tmr_Main.Start();
+				tmr_Main.Interval = 400;
+				
+			}
+			else
+				while (Ltvh8sxwmL.Count >= 10)
+				{
+					// Bytes are dropped one at a time until a 0xFF or 0xF0 header leads the
+					// buffer.
+					if (Ltvh8sxwmL[0] != 0xFF && Ltvh8sxwmL[0] != 0xF0)
+					{
+							Ltvh8sxwmL.RemoveAt(0);
+						continue;
+					}
+					// On a checksum mismatch the buffer is kept unchanged, so a later chunk can
+					// complete the frame.
+					if (!CheckReceivedBuffer())
+					{
+						return;
+					}
+				tmr_Main.Stop();
+					MainForm.m_bStoppingTimer = true;
+      				System.Threading.Thread.Sleep(700);
+								{
+					  
+					  
+                    AppSettings.CurrentCommunicationWrapper.SendCommand(juSj5tjhkMR6EjW3XR.Rydvcco66iJp9NGEA0.eOK2mrJMYx(17460));
+								}
+					System.Threading.Thread.Sleep(200);
+					// The model number is big-endian in bytes 2 and 3, so 0x01 then 0x2C gives 1 *
+					// 256 + 44 = 300.
+					c9bhL0RlT1 = ((Ltvh8sxwmL[2] * 256) + Ltvh8sxwmL[3]);
+					DriveModels dmTemp = new DriveModels();
+					string warn = string.Empty;
+					DriveModelsInfo dmModelsInfo = dmTemp.GetDriveModelsInfo(EnumDescription.GetFieldText(AppSettings.Company), c9bhL0RlT1, 0, ref warn);
+					if (dmModelsInfo != null)
+					{
+						                    AppSettings.CurrentCommunicationWrapper.SendCommand(juSj5tjhkMR6EjW3XR.Rydvcco66iJp9NGEA0.eOK2mrJMYx(17460));
+						System.Threading.Thread.Sleep(200);
+					}
+					else
+					{
+							                    AppSettings.CurrentCommunicationWrapper.SendCommand(juSj5tjhkMR6EjW3XR.Rydvcco66iJp9NGEA0.eOK2mrJMYx(17460));
+						System.Threading.Thread.Sleep(200);
+					}
+					w0MhomXjbC = true;
+					lvBhahi3E7 = false;
+					AppSettings.CurrentCommunicationWrapper.DiscardInBuffer();
+					LENhds0JWm = 0;
+						Ltvh8sxwmL.Clear();
+				tmr_Main.Interval = 100;
+				tmr_Main.Start();
+				tmr_Main.Interval = 400;
+					// The buffer is empty at this point, so the loop ends after one frame.
+					Ltvh8sxwmL.Clear();
+				}
+		}
+
+		/// <summary>
+		/// Set the timer enable
+		/// </summary>
+		public void SetTimerEnable(bool enable)
+		{
+			if (enable)
+				tmr_Main.Start();
+			else
+				tmr_Main.Stop();
+		}
+
+		/// <summary>
+		/// Open the specified communication port
+		/// </summary>
+		public void OpenPort()
+		{
+			// Qn2hwVr2NU starts true in the constructor, so calls return at once while it stays
+			// set.
+			if (O1YhBFD3PE || Qn2hwVr2NU)
+			{
+				return;
+			}
+
+			string strError = Language.GetMessage(AppEnum.DefinedMessage.Error.ToString());
+			uc_CommunicationSettingsMSeries.SerialPortListEnable = false;
+			try
+			{
+                // A failure while closing the old link is ignored so the new link can still be
+                // opened.
+                CloseCommunication();
+			}
+			catch (System.Exception)
+			{
+			}
+
+			AppState.DriveIsConnected = false;
+
+			AppSettings.DataSyn = false;
+			tmr_Main.Stop();
+			try
+			{
+				if (AppSettings.CurrentCommunicationWrapper != null)
+				{
+					if (AppSettings.CurrentCommunicationWrapper.IsOpen)
+					{
+						AppSettings.CurrentCommunicationWrapper.Close();
+					}
+					AppSettings.CurrentCommunicationWrapper.ClearErrorMessage();
+				}
+				if (uc_CommunicationSettingsMSeries.CommunicationType == CommunicationSettingsLite.EnumCommunicationTypeEx.None)
+				{
+					iYd711Gg5S.Enabled = false;
+					GKtqglvcYH.Enabled = false;
+					GKtqglvcYH.Enabled = false;
+					iYd711Gg5S.Enabled = false;
+					GKtqglvcYH.Enabled = false;
+					m6rq0JaaCX.Enabled = false;
+				}
+				else
+				{
+					if (uc_CommunicationSettingsMSeries.CommunicationType != CommunicationSettingsLite.EnumCommunicationTypeEx.Ethernet)
+					{
+						iYd711Gg5S.Enabled = false;
+						GKtqglvcYH.Enabled = false;
+						GKtqglvcYH.Enabled = false;
+						iYd711Gg5S.Enabled = false;
+						GKtqglvcYH.Enabled = false;
+						m6rq0JaaCX.Enabled = false;
+
+						if (uc_CommunicationSettingsMSeries.CommunicationType == CommunicationSettingsLite.EnumCommunicationTypeEx.SerialPort)
+						{
+							AppSettings.CurrentCommunicationWrapper = new Comm.SCL.SCLWrapper(Comm.Core.EnumCommunicationType.SerialPort);
+							AppSettings.CurrentCommunicationWrapper.ReturnEmptyWhenCheckSumError = true;
+							// Removing before adding keeps the handler attached only once.
+							AppSettings.CurrentCommunicationWrapper.OnDataReceived -= new Comm.Core.DataEventHandler(Wrapper_OnDataReceived);
+							AppSettings.CurrentCommunicationWrapper.OnDataReceived += new Comm.Core.DataEventHandler(Wrapper_OnDataReceived);
+						}
+
+                    	AppSettings.CurrentCommunicationWrapper.Address = uc_CommunicationSettingsMSeries.PortName;
+                    	// Serial links always open at 9600 baud, whatever the settings control
+                    	// holds.
+                    	AppSettings.CurrentCommunicationWrapper.BaudRate =  9600;
+						AppSettings.CurrentCommunicationWrapper.RS485Address = uc_CommunicationSettingsMSeries.RS485Address;
+						AppSettings.CurrentCommunicationWrapper.ClearErrorMessage();
+						AppSettings.CurrentCommunicationWrapper.Open();
+
+						// If the selected model does not support serial, another model is set: 179
+						// for AMP and 176 otherwise, with 8 on this path and 16 on the Ethernet
+						// path.
+						if (AppSettings.CurrentSelectedDriveModelInfo != null && !AppSettings.CurrentSelectedDriveModelInfo.SupportSerialPort_YN)
+						{
+							if (AppSettings.Company == AppEnum.CompanyFlag.AMP)
+							{
+								SetDriveModelNo(179, 8, true);
+							}
+							else
+							{
+								SetDriveModelNo(176, 8, true);
+							}
+						}
+					}
+					else
+					{
+						iYd711Gg5S.Enabled = true;
+						GKtqglvcYH.Enabled = true;
+						GKtqglvcYH.Enabled = true;
+						iYd711Gg5S.Enabled = true;
+						GKtqglvcYH.Enabled = true;
+						m6rq0JaaCX.Enabled = true;
+
+						if (uc_CommunicationSettingsMSeries.CommunicationType == CommunicationSettingsLite.EnumCommunicationTypeEx.Ethernet)
+						{
+							AppSettings.CurrentCommunicationWrapper = new Comm.SCL.SCLWrapper(Comm.Core.EnumCommunicationType.UDP);
+							AppSettings.CurrentCommunicationWrapper.ReturnEmptyWhenCheckSumError = true;
+							AppSettings.CurrentCommunicationWrapper.OnDataReceived -= new Comm.Core.DataEventHandler(Wrapper_OnDataReceived);
+							AppSettings.CurrentCommunicationWrapper.OnDataReceived += new Comm.Core.DataEventHandler(Wrapper_OnDataReceived);
+						}
+
+						// Ethernet uses no RS-485 address, so it is cleared from any earlier
+						// serial setup.
+						AppSettings.CurrentCommunicationWrapper.RS485Address = String.Empty;
+						AppSettings.CurrentCommunicationWrapper.Address = uc_CommunicationSettingsMSeries.IPAddress;
+
+						AppSettings.CurrentCommunicationWrapper.ClearErrorMessage();
+						AppSettings.CurrentCommunicationWrapper.Open();
+
+						if (AppSettings.CurrentSelectedDriveModelInfo != null && !AppSettings.CurrentSelectedDriveModelInfo.SupportEthernet_YN)
+						{
+							if (AppSettings.Company == AppEnum.CompanyFlag.AMP)
+							{
+								SetDriveModelNo(179, 16, true);
+							}
+							else
+							{
+								SetDriveModelNo(176, 16, true);
+							}
+						}
+					}
+
+					if (!AppSettings.CurrentCommunicationWrapper.IsOpen)
+					{
+						strError = Language.GetMessage(AppEnum.DefinedMessage.Error.ToString());
+						// The wrapper's own error text is preferred; the generic open-port message
+						// is used only when it is empty.
+						if (AppSettings.CurrentCommunicationWrapper.ErrorMessage.Length > 0)
+						{
+							System.Windows.Forms.MessageBox.Show(
+								AppSettings.CurrentCommunicationWrapper.ErrorMessage,
+								strError,
+								MessageBoxButtons.OK, MessageBoxIcon.Error);
+						}
+						else
+						{
+							string strMessage = Language.GetMessage(AppEnum.DefinedMessage.FaileToOpenComPort.ToString());
+							System.Windows.Forms.MessageBox.Show(strMessage,
+								strError,
+								MessageBoxButtons.OK, MessageBoxIcon.Error);
+						}
+					}
+				}
+			}
+			catch (System.Exception ex)
+			{
+				System.Windows.Forms.MessageBox.Show(ex.Message,
+					strError,
+					MessageBoxButtons.OK, MessageBoxIcon.Error);
+
+			}
+			finally
+			{
+				// The port list and the timer are restored even when opening fails.
+				uc_CommunicationSettingsMSeries.SerialPortListEnable = true;
+				txt_FirmwareRev.Text = String.Empty;
+				tmr_Main.Start();
+				
+			}
+			// Saved settings are applied whenever a link type is chosen, whether or not the open
+			// succeeded.
+			if (uc_CommunicationSettingsMSeries.CommunicationType != CommunicationSettingsLite.EnumCommunicationTypeEx.None)
+			{
+				if (AppState.OpenConfigFromSavedFile)
+				{
+					ConfigDriveAllSettings();
+				}
+			}
+		}
+
+		#region constructor
+        [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Portability", "CA1903:UseOnlyApiFromTargetedFramework", MessageId = "System.Windows.Forms.Panel.set_DoubleBuffered(System.Boolean)")]
+        public MainForm()
+        {
+            Ltvh8sxwmL = new List<byte>();
+
+            lvBhahi3E7 = false;
+            w0MhomXjbC = false;
+            smth1CpeE7 = true;
+            asoh2g1Bad = true;
+            O1YhBFD3PE = false;
+            Qn2hwVr2NU = true;
+            tachVX27Wq = false;
+            p10h9Hrj3c = false;
+            jLThD3pJW7 = false;
+            F5hhr0EVDH = CommunicationSettingsLite.EnumCommunicationTypeEx.SerialPort;
+
+            c9bhL0RlT1 = 0;
+            LENhds0JWm = 0;
+            KlrhisrsCu = String.Empty;
+            MlUhZxGx4N = 0;
+            rWmhKv1emo = 0;
+            aBPhS91Yve = 15000;
+            fgchPUX3xF = 700;
+            OPphTDjl3K = new int[2];
+            HAVhcqNTdP = new int[2];
+            iOih3mfKeu = false;
+            M5YhXrDRNS = new List<int>();
+            uRPhm9puFW = new List<int>();
+            LfchR7hwpy = 0;
+            LYQhWRBVTd = new List<string>();
+
+            #region pallet configure
+            this.uc_QProgramEditor = new ELLATRO.QProgramPlatform.QProgramEditor();
+            m_ReconnectThreadStopped = false;
+            #endregion pallet configure
+
+            fPWh5T3YMN = true;
+            asshbEZaUV = false;
+
+            CedhEg4cle = new int[8];
+
+            IJvhkqWcyV = AppEnum.WorkModeForAll.SCL;
+
+		    // A null timestamp makes the first received chunk clear the buffer.
+		    this.zynhluQoKa = null;
+            sokhATsMMw = new System.Windows.Forms.Timer();
+            Vd1htWRNBd = new System.Windows.Forms.Timer();
+            opDhvoqywB = new System.Windows.Forms.Timer();
+            G8DhGBvNSY = null;
+
+			// The splash form is shown before InitializeComponent so it is visible while the
+			// controls are built.
+			aM5h4ZZglD = new SplashForm();
+			aM5h4ZZglD.Show();
+			aM5h4ZZglD.Refresh();
+
+			this.InitializeComponent();
+
+        }
+        #endregion  constructor
+        }
+}

@@ -1,0 +1,503 @@
+namespace ELLATRO.STBConfigurator.AppMain
+{
+    using C1.Win.C1FlexGrid.Classic;
+    using ELLATRO.ControlHelper;
+    using ELLATRO.QProgramPlatform;
+    using ELLATRO.STBConfigurator.AppMain.UserControls;
+    using ELLATRO.STBConfigurator.BLL;
+    using ELLATRO.STBConfigurator.Common;
+    using ELLATRO.WinControl;
+    using System;
+    using System.Collections.Generic;
+    using System.ComponentModel;
+    using System.Drawing.Printing;
+    using System.Threading;
+    using System.Windows.Forms;
+
+    public partial class MainForm : Form
+    {
+        /// <summary>
+        /// 命令帧的错误类型
+        /// </summary>
+        List<byte> _CommandFrameErrorTypes;
+        bool _frmMainSourceStarted = false;
+        bool _IsNotSaveChanged;//when user click Write to Flash Button, then check tab page change value, if not changed, set to True, else set False
+        bool _isRefreshSclPanel = false;
+        bool _isRefreshForm = false;
+        bool _blnIgnoreSelectedIndexChanged = false;
+        bool _TestModeOn = false;// This is used for slow down auto monitor speed by v100 -v109 when test mode.
+        bool _isFormClosing = false;
+        bool _isLoadingSettings = false;
+        bool _isDownloading = false;
+        #region monitor_v100
+        private ELLATRO.WinControl.CommunicationSettingsLite.EnumCommunicationTypeEx _rCommunicationTypeRemember;
+        /// <summary>
+        /// 机型代号
+        /// </summary>
+        int _driveModelNo = 0;
+        /// <summary>
+        /// 子机型代号
+        /// </summary>
+        int _driveSubModelNo = 0;
+        private string _rData;
+        private int _rTotalPositionError;
+        private int _rCurrentCommandIndex;
+        /// <summary>
+        /// Static, so shared by every MainForm instance and visible to other classes without an
+        /// instance.
+        /// </summary>
+        public static bool m_bTimerIsOn = false;
+        public static bool m_bStoppingTimer = false;
+        private int _LastDriveAlm;
+        private int _DriveAlm;
+        /// <summary>
+        /// Holds four alarm entries, the same size as _CCLinkAlmArray below.
+        /// </summary>
+        private int[] _LastCCLinkAlmArray = new int[4];
+        private int[] _CCLinkAlmArray = new int[4];
+        private bool _blnNeedServerOffLine = false;
+        private Thread _TimerThread;
+        private Thread _HBThread;
+        public static bool m_bStoppingHeartBeatThread = false;
+        private List<int> _DriveAlms;
+        private List<int> _CCLinkAlms;
+        private int _Version;
+        /// <summary>
+        /// m_driveNodeList[0]=> IP Address    m_driveNodeList[1]=> Port
+        /// </summary>
+        private List<string> m_driveNodeList;
+        #endregion
+
+        #region 串口的相关操作
+        /// <summary>
+        /// 串口的相关操作
+        /// </summary>
+        public QProgramEditor uc_QProgramEditor;
+        public static bool m_isSamplingStart = false;
+        public bool m_ReconnectThreadStopped = true;
+        /// <summary>
+        /// Static lock object, one for the whole process rather than one per form.
+        /// </summary>
+        public static object m_ReconnectObject = new object();
+        #endregion 串口的相关操作
+
+
+        #region 重连线程
+        bool m_EthernetPortReconnected = false;
+        bool m_SerialPortReconnected = false;
+        //根据所支持的最大节点数
+        int[] m_arrUsedNodes = new int[DetData.MaxAdvNodeCountLimit];
+        #endregion 重连线程
+
+        SplashForm GuiSE = null;
+
+        /// <summary>
+        /// 工作模式
+        /// </summary>
+        ELLATRO.STBConfigurator.Common.AppEnum.WorkModeForAll _workMode = ELLATRO.STBConfigurator.Common.AppEnum.WorkModeForAll.SCL;
+
+        /// <summary>
+        /// Analogue Value Read Or Set Range
+        /// </summary>
+        private Type _EnumRange;
+        /// <summary>
+        /// May hold a member of a different enum type than _EnumRange; AnalogRange resolves it by
+        /// name.
+        /// </summary>
+        private Enum _enmAnalogRange;
+        /// <summary>
+        /// Caches the enum type last bound to the control mode combo. It starts null, so the first
+        /// call always binds.
+        /// </summary>
+        private Type _controlModeEnumType;
+
+        public const byte POWER_UP_BOOT = 240;
+        public const byte POWER_UP_FW = 255;
+
+        private DateTime? _lastActionTime;
+        private System.Windows.Forms.Timer tmr_Status;
+        private System.Windows.Forms.Timer tmr_HeartBeat;
+        private System.Windows.Forms.Timer tmr_Monitor;
+        private IContainer components;
+        private ToolStrip ts_Main;
+        private ToolStripButton tsb_Open;
+        private ToolStripButton tsb_Save;
+        private ToolStripSeparator tss_1;
+        private ToolStripSeparator tss_2;
+        private TabControl tc_Main;
+        private TabPage tp_Main;
+        private ToolStripButton tsb_Print;
+        private PrintDocument pd_Print;
+        public System.Windows.Forms.Timer tmr_Main;
+        private Panel pnl_Main;
+        private TabPage tp_Motion;
+        private ToolStripButton tsb_Button3;
+        private ToolStripDropDownButton tsdd_DropDown1;
+        private ToolStripMenuItem tsmi_Menu1;
+        private ToolStripMenuItem tsmi_Menu2;
+        private ToolTip toolTip;
+        private MyGroupBox grp_Group1;
+        private MyGroupBox grp_Group2;
+        private PictureBox pic_Picture1;
+        private StatusList uc_StatusList1;
+        private StatusList uc_StatusList2;
+        private StatusList uc_StatusList3;
+        private MyGroupBox grp_Group3;
+        private MyTextBox txt_Text1;
+        private ToolStripSeparator tss_3;
+        private ToolStripButton tsb_Button4;
+        private Button btn_Button1;
+        private Panel pnl_Panel2;
+        private ToolStripButton tsb_Button5;
+        private ToolStripDropDownButton tsdd_DropDown2;
+        private ToolStripMenuItem tsmi_Menu3;
+        private ToolStripMenuItem tsmi_Menu4;
+        private ToolStripSeparator tss_4;
+        public MyCheckBox chk_MotorTurnBack;
+        public XpProgressBar pb_ProgressBar;
+        private Button btn_Button2;
+        private PictureBox pic_Picture2;
+        private PictureBox pic_Picture3;
+        private Button btn_Button3;
+        private Button btn_Button4;
+        private Button btn_Button5;
+        private PictureBox pic_Picture4;
+        private PictureBox pic_Picture5;
+        private PictureBox pic_Picture6;
+        private PictureBox pic_Picture7;
+        private TabPage tp_QProgrammer;
+        public Panel pnl_QProgrammer;
+        public Button btn_QProgram_Execute;
+        public Button btn_QProgram_Open;
+        public Button btn_QProgram_Stop;
+        public Button btn_QProgram_Print;
+        public Button btn_QProgram_Download;
+        public Button btn_QProgram_Help;
+        public Button btn_QProgram_Save;
+        public Button btn_QProgram_Upload;
+        private ToolStripDropDownButton tsdd_DropDown3;
+        private ToolStripMenuItem tsmi_Menu5;
+        private ToolStripMenuItem tsmi_Menu6;
+        private ToolStripMenuItem tsmi_Menu7;
+        private ToolStripSeparator tss_5;
+        private ToolStripMenuItem tsmi_Menu8;
+        private ToolStripMenuItem tsmi_Menu9;
+        private ToolStripSeparator tss_6;
+        private ToolStripSeparator tss_7;
+        private ToolStripMenuItem tsmi_Menu10;
+        private ToolStripDropDownButton tsdd_DropDown4;
+        private ToolStripDropDownButton tsdd_DropDown5;
+        private MyGroupBox grp_ControlMode;
+        public MyComboBox cmb_MainControlMode;
+        public CommunicationSettingsLite uc_CommunicationSettingsMSeries;
+        private MyNumericUpDown nud_Numeric1;
+        private Label lbl_Label1;
+        private Panel pnl_Panel3;
+        private Label lbl_Label2;
+        private MyNumericUpDown nud_Numeric2;
+        private Label lbl_Label3;
+        private MyNumericUpDown nud_Numeric3;
+        private MyNumericUpDown nud_Numeric4;
+        private Label lbl_Label4;
+        private Label lbl_Label5;
+        private IOSettings4X3Y uc_IOSettings4X3Y;
+        private Label lbl_Label6;
+        private MyNumericUpDown nud_Numeric5;
+        private IOSettings8X4Y uc_IOSettings8X4Y;
+        private MyGroupBox grp_Monitor;
+        public TabControl tc_Monitor;
+        public TabPage tp_IOStatus;
+        public GroupBox grp_AnalogInputMonitor;
+        public TextBox txt_AnalogInput2Voltage;
+        public Label lbl_Ain2;
+        public TextBox txt_AnalogInput1Voltage;
+        public Label lbl_Ain1;
+        public TextBox txt_AnalogInputVoltage;
+        public Label lbl_AinDiff;
+        public GroupBox grp_DigitalOutput;
+        public GroupBox grp_DigitalInput;
+        public StatusList uc_InputStatus;
+        public Label lbl_LowIsClosed;
+        public TabPage tp_DriveStatus;
+        public StatusList uc_DriveStatusList;
+        public TabPage tp_AlarmStatus;
+        public GroupBox grp_Faults;
+        public StatusList uc_Faults;
+        public GroupBox grp_Warnings;
+        public StatusList uc_Warnings;
+        public StatusList uc_Warnings2;
+        private TabPage tp_Monitor;
+        private TextBox txt_Text2;
+        private TextBox txt_Text3;
+        private TextBox txt_Text4;
+        private TextBox txt_Text5;
+        public Button btn_ClearPulseCounter;
+        public Button btn_ClearPosition;
+        public ELLATRO.WinControlForMServo.MonitorBox uc_SCLTestMonitor8;
+        public ELLATRO.WinControlForMServo.MonitorBox uc_SCLTestMonitor7;
+        public ELLATRO.WinControlForMServo.MonitorBox uc_SCLTestMonitor6;
+        public ELLATRO.WinControlForMServo.MonitorBox uc_SCLTestMonitor5;
+        public ELLATRO.WinControlForMServo.MonitorBox uc_SCLTestMonitor1;
+        public ELLATRO.WinControlForMServo.MonitorBox uc_SCLTestMonitor4;
+        public ELLATRO.WinControlForMServo.MonitorBox uc_SCLTestMonitor2;
+        public ELLATRO.WinControlForMServo.MonitorBox uc_SCLTestMonitor3;
+        public MyGroupBox grp_CommandHistory;
+        public CheckBox chk_HideCheckSum;
+        public SCLTerminal uc_SCLTerminal;
+        private Panel pnl_Panel4;
+        private Label lbl_Label7;
+        private GroupBox gb_GroupBox1;
+        private TabControl tc_Tab2;
+        private TabPage tp_Page1;
+        private TabPage tp_Page2;
+        private GroupBox gb_GroupBox2;
+        private GroupBox gb_GroupBox3;
+        private Button btn_Button6;
+        private MyNumericUpDown nud_Numeric6;
+        private MyNumericUpDown nud_Numeric7;
+        public MyComboBox cmb_AnalogRange;
+        private Label lbl_Label8;
+        private Label lbl_Label9;
+        private Label lbl_Label10;
+        private Label lbl_Label11;
+        private Label lbl_Label12;
+        private ToolStripMenuItem tsmi_Menu11;
+        private ToolStripMenuItem tsmi_Menu12;
+        private ToolStripMenuItem tsmi_Menu13;
+        private ToolStripMenuItem tsmi_Menu14;
+        private ToolStripMenuItem tsmi_Menu15;
+        private ToolStripMenuItem tsmi_Menu16;
+        private ToolStripMenuItem tsmi_Menu17;
+        private ToolStripMenuItem tsmi_Menu18;
+        private ToolStripSeparator tss_8;
+        private ToolStripSeparator tss_9;
+        private ToolStripMenuItem tsmi_Menu19;
+        private ToolStripMenuItem tsmi_Menu20;
+        private ToolStripSeparator tss_10;
+        private ToolStripSeparator tss_11;
+        private ToolStripMenuItem tsmi_Menu21;
+        private ToolStripMenuItem tsmi_Menu22;
+        private ToolStripMenuItem tsmi_Menu23;
+        public Label lbl_HighIsOpen;
+        public PictureBox pictureBox2;
+        public StatusList uc_OutputStatus;
+        public AccelerationViewer nud_MaxAccel;
+        private Label lbl_Label13;
+        public Button btn_HardStop;
+        private TabPage tp_Page3;
+        private MyCheckBox chk_CheckBox1;
+        private ToolStripMenuItem tsmi_Menu24;
+        private ToolStripSeparator tss_12;
+        private Button btn_Button7;
+        private GroupBox gb_GroupBox4;
+        private Button btn_Button8;
+        private GroupBox gb_GroupBox5;
+        private Label lbl_Label14;
+        private Label lbl_Label15;
+        private GroupBox gb_GroupBox6;
+        private MyNumericUpDown nud_Numeric8;
+        private Label lbl_Label16;
+        private Label lbl_Label17;
+        public MyCheckBox chk_ForceEnable;
+        private ToolStripMenuItem tsmi_Menu25;
+        private ToolStripSeparator tss_13;
+        private MotionSimulation uc_MotionSimulation;
+        private ToolStripSeparator tss_14;
+        private ToolStripMenuItem tsmi_Menu26;
+        public Button btn_QProgram_SetPassword;
+        public MyRadioButton rb_PEFaultNotUsed;
+        public MyRadioButton rb_PEFaultUsed;
+        public Button btn_QProgram_ClearProgram;
+        private ToolStripButton tsb_Button6;
+        private ToolStripButton tsb_Button7;
+        private ToolStripSeparator tss_15;
+        private ToolStripMenuItem tsmi_Menu27;
+        private ButtonList uc_ButtonList1;
+        private ButtonList uc_ButtonList2;
+        private ControlModeSCL uc_ControlModeSCL;
+        private ControlModeModbus uc_ControlModeModbus;
+        private ControlModeCANopen uc_ControlModeCANopen;
+        private Label lbl_Label18;
+        private MyNumericUpDown nud_Numeric9;
+        private Label lbl_Label19;
+        private RadioButtonList uc_RadioButtonList;
+        private GroupBox gb_GroupBox7;
+        private Panel pnl_Panel5;
+        private Label lbl_Label20;
+        public Label lbl_JerkFilterUnit;
+        public MyNumericUpDown nud_JerkFilter;
+        public MyRadioButton rb_JerkFilterNotUsed;
+        public MyRadioButton rb_JerkFilterUsed;
+        private ToolStripMenuItem tsmi_Menu28;
+        private ToolStripSeparator tss_16;
+        public C1FlexGridClassic grd_DataRegister;
+        private GroupBox gb_GroupBox8;
+        public MyComboBox cmb_HomeSwitchSensors;
+        private ToolStripSeparator tss_17;
+        private ToolStripMenuItem tsmi_Menu29;
+        private ToolStripMenuItem tsmi_Menu30;
+        private ToolStripSeparator tss_18;
+        public MyTextBox txt_FirmwareRev;
+        public Label lbl_Revision;
+        public Button btn_EditDriveModel;
+        public MyTextBox txt_DriveModel;
+        public Label lbl_Drive;
+
+        /// <summary>
+        /// Read-only from outside; only this class changes the model number.
+        /// </summary>
+        public  int DriveModelNo
+        {
+            get { return _driveModelNo; }
+        }
+        public int DriveSubModelNo
+        {
+            get { return _driveSubModelNo; }
+        }
+
+        public ELLATRO.STBConfigurator.Common.AppEnum.WorkModeForAll WorkMode
+        {
+            // WorkMode and MainWorkMode share _workMode. Setting either one also selects the combo
+            // item whose value is the mode's integer as a string.
+            set { _workMode = value; ComboBoxHelper.ShowDefaultValue(cmb_MainControlMode, ((int)_workMode).ToString()); }
+            get { return _workMode; }
+        }
+
+        public ELLATRO.STBConfigurator.Common.AppEnum.WorkModeForAll MainWorkMode
+        {
+            set { _workMode = value; ComboBoxHelper.ShowDefaultValue(cmb_MainControlMode, ((int)_workMode).ToString()); }
+            get { return _workMode; }
+        }
+
+        public Type AnalogEnumRange
+        {
+            get { return _EnumRange; }
+            // Null or non-enum types are ignored and the old binding stays. Rebinding reapplies
+            // any range already stored through AnalogRange.
+            set { if ((value != null) && value.IsEnum) { _EnumRange = value; System.Data.DataTable dt = EnumDescription.Enum2Datatable(_EnumRange); ComboBoxHelper.BindComboBox(cmb_AnalogRange, dt, "Value", "Description", false, string.Empty); if (_enmAnalogRange != null) ComboBoxHelper.ShowDefaultValue(cmb_AnalogRange, _enmAnalogRange.ToString()); } }
+        }
+        /// <summary>
+        /// Hidden from the designer property grid.
+        /// </summary>
+        [Browsable(false)]
+        public Enum AnalogRange
+        {
+            // AnalogEnumRange must be set first: Enum.Parse throws on a null type, and throws if
+            // the name is not defined in that enum. The value is matched by name, so a member of
+            // another enum type maps to the same-named member of _EnumRange. Its numeric value
+            // becomes the combo key, e.g. a member equal to 2 selects the item with value "2".
+            // Null is ignored and the stored range is kept.
+            set { if (value != null) { _enmAnalogRange = value; object EnumValue = Enum.Parse(_EnumRange, _enmAnalogRange.ToString()); ComboBoxHelper.ShowDefaultValue(cmb_AnalogRange, Convert.ToInt32(EnumValue).ToString()); } }
+            get { return _enmAnalogRange; }
+        }
+
+        private void InitializeExtraSettings()
+        {
+        }
+
+        /// <summary>
+        /// 根据当前机型绑定控制模式下拉框
+        /// </summary>
+        private void BindMainControlModeComboBox()
+        {
+            var driveInfo = AppSettings.CurrentSelectedDriveModelInfo;
+            if (driveInfo == null)
+                return;
+
+            // Read before rebinding so the same mode can be re-selected in the new list if that
+            // list contains it.
+            AppEnum.WorkModeForAll currentMode = WorkMode;
+            Type modeType;
+            bool comboEnabled;
+            // Order matters: EtherCAT and CANopen are tested before the Ethernet flags, so a model
+            // flagged for both gets the fieldbus list. The combo is locked for those two families.
+            if (driveInfo.IsEtherCat_YN)
+            {
+                modeType = typeof(AppEnum.WorkModeForEtherCAT);
+                comboEnabled = false;
+            }
+            else if (driveInfo.IsCANopen_YN)
+            {
+                modeType = typeof(AppEnum.WorkModeForC);
+                comboEnabled = false;
+            }
+            else if (driveInfo.SupportEthernet_YN && !driveInfo.IsEthernetIPDrive_YN)
+            {
+                modeType = typeof(AppEnum.WorkModeForSTBESCL);
+                comboEnabled = true;
+            }
+            else if (driveInfo.SupportEthernet_YN && driveInfo.IsEthernetIPDrive_YN)
+            {
+                modeType = typeof(AppEnum.WorkModeForSTBEthernetIP);
+                comboEnabled = true;
+            }
+            else
+            {
+                modeType = typeof(AppEnum.WorkModeForSTBSerialPort);
+                comboEnabled = true;
+            }
+
+            cmb_MainControlMode.Enabled = comboEnabled;
+            // Rebinding is skipped when the model family has not changed, so the user's current
+            // selection survives; Enabled above is still refreshed on every call.
+            if (_controlModeEnumType == modeType)
+                return;
+
+            _controlModeEnumType = modeType;
+            ComboBoxHelper.BindComboBox(cmb_MainControlMode, modeType);
+            ComboBoxHelper.ShowDefaultValue(cmb_MainControlMode, ((int)currentMode).ToString());
+
+            // A list with only one mode is selected outright.
+            if (cmb_MainControlMode.Items.Count == 1)
+                cmb_MainControlMode.SelectedIndex = 0;
+
+            // SelectedIndex stays -1 when the previous mode is not in the new list.
+            if (cmb_MainControlMode.SelectedIndex == -1)
+            {
+                // Falls back to fixed mode values, one for EtherNet/IP drives and one for all
+                // others, when the previous mode is not a member of the newly bound enum.
+                string defaultMode = driveInfo.IsEthernetIPDrive_YN ? 9.ToString() : 3.ToString();
+                ComboBoxHelper.ShowDefaultValue(cmb_MainControlMode, defaultMode);
+            }
+        }
+
+        /// <summary>
+        /// 初始化数据寄存器表格
+        /// </summary>
+        private void InitDataRegisterGrid()
+        {
+            grd_DataRegister.Editable = EditableSettings.flexEDKbdMouse;
+            // Sorting is switched off here and in AllowSorting below, so rows keep the order in
+            // which they are filled.
+            grd_DataRegister.Sort = SortSettings.flexSortNone;
+            grd_DataRegister.ShowSortPosition = C1.Win.C1FlexGrid.ShowSortPositionEnum.None;
+            // Only column widths can be dragged; row heights stay fixed.
+            grd_DataRegister.AllowResizing = C1.Win.C1FlexGrid.AllowResizingEnum.Columns;
+            grd_DataRegister.AllowSorting = C1.Win.C1FlexGrid.AllowSortingEnum.None;
+            // Four columns and eight rows, with row 0 fixed as the header, leave seven editable
+            // data rows.
+            grd_DataRegister.Cols = 4;
+            grd_DataRegister.Rows = 8;
+            grd_DataRegister.FixedRows = 1;
+            grd_DataRegister.FixedCols = 0;
+            // -1 leaves no cell current, so nothing appears selected until the user clicks.
+            grd_DataRegister.Row = -1;
+            grd_DataRegister.Col = -1;
+            // An empty combo list gives columns 1 and 2 no drop-down editor, so they take plain
+            // typed text.
+            grd_DataRegister.set_ColComboList(1, "");
+            grd_DataRegister.set_ColComboList(2, "");
+
+            // The loop runs over headers, so headers and widths must both have one entry per
+            // column (Cols = 4). The widths add up to 260 pixels.
+            string[] headers = { "", "", "", "" };
+            int[] widths = { 25, 125, 50, 60 };
+            for (int col = 0; col < headers.Length; col++)
+            {
+                grd_DataRegister.set_Cell(CellPropertySettings.flexcpText, 0, col, headers[col]);
+                grd_DataRegister.set_ColAlignment(col, AlignmentSettings.flexAlignLeftCenter);
+                grd_DataRegister.set_ColWidth(col, widths[col]);
+            }
+        }
+    }
+}
