@@ -1,7 +1,7 @@
 namespace ELLATRO.SSQuickTuner.AppMain
 {
     using ELLATRO.SSQuickTuner.BLL;
-    using ELLATRO.SSQuickTuner.Common.AppEnum;
+    using static ELLATRO.SSQuickTuner.Common.AppEnum;
     using System;
     using System.ComponentModel;
     using System.Drawing;

@@ -12,7 +12,7 @@ using C1.Win.C1FlexGrid;
 using ELLATRO.QProgramPlatform.Defualt;
 using ELLATRO.QProgramPlatform.ProgramFactoryModel;
 using ELLATRO.ControlHelper;
-using ELLATRO.SSQuickTuner.Common.AppEnum;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.QProgramPlatform.Language;
 using ELLATRO.WinControl.Graph;
 using ELLATRO.Globalization;

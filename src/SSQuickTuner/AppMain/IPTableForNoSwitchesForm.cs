@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
 using ELLATRO.SSQuickTuner.BLL;
-using ELLATRO.SSQuickTuner.Common.AppEnum;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 
 namespace ELLATRO.SSQuickTuner.AppMain
 {

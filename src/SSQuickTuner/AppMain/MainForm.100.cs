@@ -6,7 +6,7 @@ using ELLATRO.Comm;
 using ELLATRO.ControlHelper;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
-using ELLATRO.SSQuickTuner.Common.AppEnum;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.Common.AppSettings;
 using ELLATRO.SSQuickTuner.Common.CommonDataBase;
 using ELLATRO.SSQuickTuner.Common.DBModel;

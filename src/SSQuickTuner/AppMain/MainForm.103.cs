@@ -8,7 +8,7 @@ using ZedGraph;
 using MathNet.Numerics;
 using ELLATRO.WinControl;
 using C1.Win.C1FlexGrid;
-using ELLATRO.SSQuickTuner.Common.AppEnum;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using System.Drawing;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.Globalization;

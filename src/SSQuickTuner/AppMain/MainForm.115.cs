@@ -15,8 +15,8 @@ using ELLATRO.SSQuickTuner.BLL.BLLForm;
 using ELLATRO.SSQuickTuner.BLL.HelperClass;
 using ELLATRO.SSQuickTuner.BLL.Util.EllatroFile;
 using ELLATRO.SSQuickTuner.BLL.Wireless;
-using ELLATRO.SSQuickTuner.Common.AppConst;
-using ELLATRO.SSQuickTuner.Common.AppEnum;
+using static ELLATRO.SSQuickTuner.Common.AppConst;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.Common.AppStruct;
 using ELLATRO.Globalization4;
 

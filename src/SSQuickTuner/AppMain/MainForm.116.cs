@@ -2,7 +2,7 @@ using ELLATRO.QProgramPlatform;
 using ELLATRO.SSQuickTuner.AppMain.CommonUI;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
-using ELLATRO.SSQuickTuner.Common.AppEnum;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.Common.Class;
 using ELLATRO.SSQuickTuner.Common.Class.CommondTranslator;
 using ELLATRO.SSQuickTuner.Common.Constant;

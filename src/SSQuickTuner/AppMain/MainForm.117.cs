@@ -3,7 +3,7 @@ namespace ELLATRO.SSQuickTuner.AppMain {
     using ELLATRO.SSQuickTuner.BLL;
     using ELLATRO.SSQuickTuner.Common;
     using AppConst = ELLATRO.SSQuickTuner.Common.AppConst;
-    using ELLATRO.SSQuickTuner.Common.AppEnum;
+    using static ELLATRO.SSQuickTuner.Common.AppEnum;
     using ELLATRO.SSQuickTuner.Common.AppJSONStructure;
     using ELLATRO.SSQuickTuner.Model;
     using ELLATRO.Utility;

@@ -11,7 +11,7 @@ using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.ControlHelper;
 using ELLATRO.WinControl;
 using ELLATRO.WinControlForMServo;
-using ELLATRO.SSQuickTuner.Common.AppConst;
+using static ELLATRO.SSQuickTuner.Common.AppConst;
 
 namespace ELLATRO.SSQuickTuner.AppMain
 {

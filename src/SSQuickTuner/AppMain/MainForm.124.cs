@@ -4,7 +4,7 @@ using System.Threading;
 using System.Windows.Forms;
 using ELLATRO.Comm;
 using ELLATRO.Comm.Core;
-using ELLATRO.SSQuickTuner.Common.AppEnum;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
 using ELLATRO.SSQuickTuner.Model;

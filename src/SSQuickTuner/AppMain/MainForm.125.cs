@@ -9,7 +9,7 @@ using ELLATRO.ControlHelper;
 using ELLATRO.Globalization;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
-using ELLATRO.SSQuickTuner.Common.AppEnum;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.Common.HardwareEnum;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.SSQuickTuner.UserControls;

@@ -10,7 +10,7 @@ using System.Xml;
 using ELLATRO.WinControl;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Model;
-using ELLATRO.SSQuickTuner.Common.AppEnum;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.Common;
 using ELLATRO.WinControlForMServo;
 using ELLATRO.Comm.SCL;

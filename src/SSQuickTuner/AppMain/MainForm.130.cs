@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using ELLATRO.ControlHelper;
 using ELLATRO.SSQuickTuner.AppMain;
 using ELLATRO.SSQuickTuner.Common;
-using ELLATRO.SSQuickTuner.Common.AppEnum;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.BLL;
 using System.Drawing;
 using ELLATRO.Comm;

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using ELLATRO.WinControl;
 using System.Drawing;
 using ELLATRO.SSQuickTuner.BLL;
-using ELLATRO.SSQuickTuner.Common.AppEnum;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.Common;
 using System.Threading;
 using ELLATRO.Comm;

@@ -6,7 +6,7 @@ using ELLATRO.Globalization;
 using ELLATRO.QProgramPlatform;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
-using ELLATRO.SSQuickTuner.Common.AppEnum;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.Utility;
 using ELLATRO.WinControl;

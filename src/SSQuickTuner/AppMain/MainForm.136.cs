@@ -10,7 +10,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
     using ELLATRO.SSQuickTuner.AppMain.CommonUI;
     using ELLATRO.SSQuickTuner.BLL;
     using ELLATRO.SSQuickTuner.Common;
-    using ELLATRO.SSQuickTuner.Common.AppEnum;
+    using static ELLATRO.SSQuickTuner.Common.AppEnum;
     using ELLATRO.SSQuickTuner.Model;
     using ELLATRO.WinControl;
     using ELLATRO.Comm;

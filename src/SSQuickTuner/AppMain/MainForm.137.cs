@@ -24,7 +24,7 @@ using static ELLATRO.SSQuickTuner.BLL.Tuning;
 using ELLATRO.QProgramPlatform;
 using ELLATRO.SSQuickTuner.Common.CommandCtr.Instance;
 using ELLATRO.SSQuickTuner.Common.TabPageState;
-using ELLATRO.SSQuickTuner.Common.AppConst;
+using static ELLATRO.SSQuickTuner.Common.AppConst;
 using ELLATRO.WinControl.KnobControl;
 using ELLATRO.ControlHelper;
 using ELLATRO.WinControl.HelpWindow;

@@ -6,7 +6,7 @@ using ELLATRO.QProgramPlatform.Core;
 using ELLATRO.SSQuickTuner.AppMain.DataDispatcher;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
-using ELLATRO.SSQuickTuner.Common.AppEnum;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.Common.Helper;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.SSQuickTuner.Model.Model;

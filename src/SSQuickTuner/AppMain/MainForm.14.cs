@@ -6,7 +6,7 @@ using ELLATRO.SSQuickTuner.Common;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common.Utils;
 using ELLATRO.SSQuickTuner.AppMain.CommonUI;
-using ELLATRO.SSQuickTuner.Common.AppEnum;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.QProgram.QRule;
 using Iridium.Numerical;
 using Iridium.DataSeriesProcessing;

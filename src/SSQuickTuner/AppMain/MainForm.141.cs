@@ -13,7 +13,7 @@ using ELLATRO.Utility;
 using ELLATRO.WinControl;
 using ELLATRO.WinControlForMServo;
 using WinUSBNet;
-using ELLATRO.SSQuickTuner.Common.AppEnum;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.Common.WinAPIHelper;
 
 namespace ELLATRO.SSQuickTuner.AppMain

@@ -6,7 +6,7 @@ using System.Drawing.Design;
 using ELLATRO.SSQuickTuner;
 using ELLATRO.SSQuickTuner.Common;
 using ELLATRO.SSQuickTuner.BLL;
-using ELLATRO.SSQuickTuner.Common.AppEnum;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.Globalization;
 using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader;

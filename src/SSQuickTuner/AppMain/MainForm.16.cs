@@ -15,7 +15,7 @@ using ELLATRO.SSQuickTuner.Common.Model;
 using ELLATRO.WinControl;
 using ELLATRO.WinControlForMServo;
 using ELLATRO.WinControlForMServo.Enum;
-using ELLATRO.SSQuickTuner.Common.AppEnum;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using BaudRateBox = ELLATRO.WinControl.BaudRateBox;
 #endregion
 

@@ -5,7 +5,7 @@ using ELLATRO.SSQuickTuner.AppMain.CommonUI;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.ControlHelper; 
 using ELLATRO.SSQuickTuner.Common;
-using ELLATRO.SSQuickTuner.Common.AppEnum;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.WinControl;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1FlexGrid.Classic;

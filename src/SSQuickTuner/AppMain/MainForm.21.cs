@@ -19,7 +19,7 @@ using ELLATRO.Globalization;
 using ELLATRO.Globalization4;
 
 using ELLATRO.SSQuickTuner.Common;
-using ELLATRO.SSQuickTuner.Common.AppEnum;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.BLL.Business;
 using ELLATRO.SSQuickTuner.Model;

@@ -7,7 +7,7 @@ using ELLATRO.ControlHelper;
 using ELLATRO.Globalization;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
-using ELLATRO.SSQuickTuner.Common.AppEnum;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader;
 using ELLATRO.Utility;

@@ -5,7 +5,7 @@ using ELLATRO.SSQuickTuner.BLL;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using C1.Win.C1FlexGrid;
-using ELLATRO.SSQuickTuner.Common.AppEnum;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.Model;
 using Microsoft.Win32;
 

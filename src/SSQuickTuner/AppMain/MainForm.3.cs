@@ -4,7 +4,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 	using ELLATRO.QProgramPlatform;
 	using ELLATRO.SSQuickTuner.BLL;
 	using ELLATRO.SSQuickTuner.Common;
-	using ELLATRO.SSQuickTuner.Common.AppEnum;
+	using static ELLATRO.SSQuickTuner.Common.AppEnum;
 	using ELLATRO.WinControl;
 	using System;
 	using System.Data;

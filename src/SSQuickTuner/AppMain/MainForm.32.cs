@@ -2,7 +2,7 @@ using System;
 
 using System.Windows.Forms;
 using ELLATRO.SSQuickTuner.Common;
-using ELLATRO.SSQuickTuner.Common.AppEnum;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.SSQuickTuner.Common.AppObject;

@@ -5,7 +5,7 @@ using ELLATRO.ControlHelper;
 using ELLATRO.QProgramPlatform;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
-using ELLATRO.SSQuickTuner.Common.AppEnum;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.SSQuickTuner.Model.DataExport;
 using ELLATRO.SSQuickTuner.Model.DataStruct;

@@ -21,7 +21,7 @@ using ELLATRO.Comm;
 using ELLATRO.Common;
 
 
-using ELLATRO.SSQuickTuner.Common.AppEnum;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.WinControl.Macro;
 using ELLATRO.SSQuickTuner.BLL.ProgramPlatform;
 

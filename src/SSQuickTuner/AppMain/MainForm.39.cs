@@ -13,7 +13,7 @@ using MOONSC = ELLATRO.SSQuickTuner.Common.AppConst;
 using MOONSM = ELLATRO.SSQuickTuner.Model;
 using ELLATRO.WinControlForMServo;
 using System.Linq;
-using ELLATRO.SSQuickTuner.Common.AppEnum;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 
 namespace ELLATRO.SSQuickTuner.AppMain
 {

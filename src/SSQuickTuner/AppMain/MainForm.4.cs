@@ -3,7 +3,7 @@ using ELLATRO.Comm;
 using ELLATRO.ControlHelper;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
-using ELLATRO.SSQuickTuner.Common.AppEnum;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.SSQuickTuner.SSTuner.SubForm;
 using ELLATRO.WinControl;

@@ -5,7 +5,7 @@ using WinUSBNet;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.SSQuickTuner.Common;
-using ELLATRO.SSQuickTuner.Common.AppEnum;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.AppMain.UserControls;
 using ELLATRO.SSQuickTuner.AppMain.CommonUI;
 using ELLATRO.SSQuickTuner.AppMain.Dialog;

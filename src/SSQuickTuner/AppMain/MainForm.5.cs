@@ -4,7 +4,7 @@ using ELLATRO.Globalization;
 using ELLATRO.Model;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
-using ELLATRO.SSQuickTuner.Common.AppEnum;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.WinControl;
 using ELLATRO.QProgramPlatform.Liteplace;

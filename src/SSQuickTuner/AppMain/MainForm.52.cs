@@ -10,7 +10,7 @@ using ELLATRO.Utility;
 using ELLATRO.Utility.WinForm;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
-using ELLATRO.SSQuickTuner.Common.AppEnum;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.WinControl.TabPageBody;
 using log4net;

@@ -2,7 +2,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 {
     using ELLATRO.SSQuickTuner.BLL;
     using ELLATRO.SSQuickTuner.Common;
-    using ELLATRO.SSQuickTuner.Common.AppEnum;
+    using static ELLATRO.SSQuickTuner.Common.AppEnum;
     using ELLATRO.SSQuickTuner.Model;
     using ELLATRO.WinControl;
     using System;

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using ELLATRO.Comm;
 using ELLATRO.CRC;
 using ELLATRO.SSQuickTuner.Common;
-using ELLATRO.SSQuickTuner.Common.AppEnum;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.SSQuickTuner.AppMain.CommonUI;
 using ELLATRO.ControlHelper;

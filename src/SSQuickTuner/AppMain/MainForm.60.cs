@@ -7,7 +7,7 @@ using ELLATRO.Comm.Enums;
 using ELLATRO.SSQuickTuner.AppUpdateClient;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
-using ELLATRO.SSQuickTuner.Common.AppEnum;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.Universal.GerberD;
 using ELLATRO.WinControl;

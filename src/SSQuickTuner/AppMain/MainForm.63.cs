@@ -1,5 +1,5 @@
 using System;
-using ELLATRO.SSQuickTuner.Common.AppEnum;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.Model;
 
 namespace ELLATRO.SSQuickTuner.AppMain {

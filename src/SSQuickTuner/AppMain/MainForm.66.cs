@@ -8,7 +8,7 @@ using System.Resources;
 using ELLATRO.SSQuickTuner.AppMain.WF;
 using ELLATRO.SSQuickTuner.Common;
 using ELLATRO.SSQuickTuner.Common.AppConfig;
-using ELLATRO.SSQuickTuner.Common.AppEnum;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.WinControl;
 using ELLATRO.SSQuickTuner.BLL;

@@ -9,7 +9,7 @@ using ELLATRO.IPAddressEditor;
 using ELLATRO.QProgramPlatform;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
-using ELLATRO.SSQuickTuner.Common.AppEnum;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.Common.CommEnum;
 using ELLATRO.SSQuickTuner.Common.Converter;
 using ELLATRO.SSQuickTuner.Model;

@@ -21,7 +21,7 @@ using ELLATRO.SSQuickTuner.AppMain.MainScreen;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.BLL.BLLInterface;
 using ELLATRO.SSQuickTuner.Common;
-using ELLATRO.SSQuickTuner.Common.AppEnum;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.Common.ZedGraph;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.Utility;

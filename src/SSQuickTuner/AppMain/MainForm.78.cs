@@ -15,7 +15,7 @@ using ELLATRO.CRC32;
 using ELLATRO.ControlHelper;
 
 using ELLATRO.SSQuickTuner.Common;
-using ELLATRO.SSQuickTuner.Common.AppEnum;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.SSQuickTuner.BLL;
 

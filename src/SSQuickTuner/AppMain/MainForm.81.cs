@@ -6,8 +6,8 @@ using ELLATRO.Globalization4;
 using ELLATRO.WinControl;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
-using ELLATRO.SSQuickTuner.Common.AppEnum;
-using ELLATRO.SSQuickTuner.Common.AppConst;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
+using static ELLATRO.SSQuickTuner.Common.AppConst;
 
 namespace ELLATRO.SSQuickTuner.AppMain
 {

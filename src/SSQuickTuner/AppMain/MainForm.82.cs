@@ -1,8 +1,8 @@
 using System;
 using System.Drawing;
 using ELLATRO.SSQuickTuner.BLL;
-using ELLATRO.SSQuickTuner.Common.AppConst;
-using ELLATRO.SSQuickTuner.Common.AppEnum;
+using static ELLATRO.SSQuickTuner.Common.AppConst;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.WinControl;
 using ELLATRO.SSQuickTuner.AppMain.CommonUI;
 

@@ -5,8 +5,8 @@ using System.Windows.Forms;
 using ELLATRO.SSQuickTuner.AppMain.CommonUI;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
-using ELLATRO.SSQuickTuner.Common.AppConst;
-using ELLATRO.SSQuickTuner.Common.AppEnum;
+using static ELLATRO.SSQuickTuner.Common.AppConst;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.WinControl;
 
 

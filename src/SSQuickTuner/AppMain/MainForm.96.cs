@@ -9,7 +9,7 @@ using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.BS;
 using ELLATRO.Comm;
 using ELLATRO.Globalization;
-using ELLATRO.SSQuickTuner.Common.AppEnum;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.QProgramPlatform;
 using ELLATRO.WinControl;
 

@@ -6,7 +6,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
     using ELLATRO.SSQuickTuner.BLL.Firmware;
     using ELLATRO.SSQuickTuner.BLL.ServoState;
     using ELLATRO.SSQuickTuner.Common;
-    using ELLATRO.SSQuickTuner.Common.AppEnum;
+    using static ELLATRO.SSQuickTuner.Common.AppEnum;
     using ELLATRO.SSQuickTuner.Model;
     using ELLATRO.SSQuickTuner.Model.UIModel;
     using ELLATRO.WinControl;

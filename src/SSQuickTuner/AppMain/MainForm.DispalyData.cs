@@ -5,7 +5,7 @@ using ELLATRO.WinControl;
 using ELLATRO.SSQuickTuner.BLL;
 using Common = ELLATRO.SSQuickTuner.Common;
 using Model = ELLATRO.SSQuickTuner.Model;
-using ELLATRO.SSQuickTuner.Common.AppEnum;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.Model.AppData;
 
 namespace ELLATRO.SSQuickTuner.AppMain

@@ -4,9 +4,9 @@ using System.Windows.Forms;
 using ELLATRO.ControlHelper;
 using ELLATRO.WinControl;
 using ELLATRO.SSQuickTuner.Common;
-using ELLATRO.SSQuickTuner.Common.AppConst;
+using static ELLATRO.SSQuickTuner.Common.AppConst;
 using ELLATRO.SSQuickTuner.BLL;
-using ELLATRO.SSQuickTuner.Common.AppEnum;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.SSQuickTuner.AppMain.CommonUI;
 

@@ -8,7 +8,7 @@ using AppEnum = ELLATRO.SSQuickTuner.Common.AppEnum;
 
 using Util = ELLATRO.Common.Util;
 using ELLATRO.Common;
-using ELLATRO.SSQuickTuner.Common.AppEnum;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 
 namespace ELLATRO.SSQuickTuner.AppMain
 {

@@ -8,7 +8,7 @@ using ELLATRO.SSQuickTuner.AppMain;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.BLL.DataList;
 using ELLATRO.SSQuickTuner.Common;
-using ELLATRO.SSQuickTuner.Common.AppEnum;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.Common.Language;
 using ELLATRO.SSQuickTuner.Model;
 using IPAddressControlLib;

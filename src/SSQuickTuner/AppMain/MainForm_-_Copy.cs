@@ -16,7 +16,7 @@ using System.Drawing;
 using System.Data.OleDb;
 using System.Data.SqlClient;
 using System.Data.Odbc;
-using ELLATRO.SSQuickTuner.Common.AppEnum;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 namespace ELLATRO.SSQuickTuner.AppMain
 {
 	public partial class MainForm : BaseForm

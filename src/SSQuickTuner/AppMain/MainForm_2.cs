@@ -8,7 +8,7 @@ using ZedGraph;
 
 using ELLATRO.Common;
 using ELLATRO.SSQuickTuner.Common;
-using ELLATRO.SSQuickTuner.Common.AppEnum;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.BLL.Common;
 using ELLATRO.SSQuickTuner.Model;

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using ELLATRO.SSQuickTuner.Common;
 using ELLATRO.SSQuickTuner.Common.ModelConst;
-using ELLATRO.SSQuickTuner.Common.AppEnum;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.AppMain.CommonUI;
 using ELLATRO.Utility;

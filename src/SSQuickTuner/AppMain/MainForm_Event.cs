@@ -1,6 +1,6 @@
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
-using ELLATRO.SSQuickTuner.Common.AppEnum;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.Common.AppLog;
 using ELLATRO.SSQuickTuner.Common.AppMessage;
 using ELLATRO.SSQuickTuner.Common.Helper;

@@ -10,7 +10,7 @@ using ELLATRO.ControlHelper;
 using ELLATRO.SSQuickTuner.AppMain.CommonUI;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
-using ELLATRO.SSQuickTuner.Common.AppEnum;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.Common.Driver;
 using ELLATRO.SSQuickTuner.DAL;
 using ELLATRO.SSQuickTuner.Model;

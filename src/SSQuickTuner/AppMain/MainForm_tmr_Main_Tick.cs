@@ -6,7 +6,7 @@ using ELLATRO.Comm.Model;
 using ELLATRO.Comm.SCL;
 using System.Text.RegularExpressions;
 using System.Threading;
-using ELLATRO.SSQuickTuner.Common.AppEnum;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.Common.AppStructure;
 using ELLATRO.WinControl;
 using System.Globalization;

@@ -8,7 +8,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
     using ELLATRO.ControlHelper;
     using ELLATRO.SSQuickTuner.BLL;
     using ELLATRO.SSQuickTuner.BLL.Communication;
-    using ELLATRO.SSQuickTuner.Common.AppEnum;
+    using static ELLATRO.SSQuickTuner.Common.AppEnum;
     using ELLATRO.WinControl;
 
     public class MotorSelectForm : BaseForm

@@ -3,7 +3,7 @@ using ELLATRO.CRC;
 using ELLATRO.QProgramPlatform;
 using ELLATRO.STBConfigurator.BLL;
 using ELLATRO.STBConfigurator.Common;
-using ELLATRO.STBConfigurator.Common.AppEnum;
+using static ELLATRO.STBConfigurator.Common.AppEnum;
 using ELLATRO.STBConfigurator.Model;
 using ELLATRO.WinControl;
 using System;

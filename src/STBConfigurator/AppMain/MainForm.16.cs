@@ -12,7 +12,7 @@ using ELLATRO.Globalization;
 using ELLATRO.QProgramPlatform;
 using ELLATRO.STBConfigurator.BLL;
 using ELLATRO.STBConfigurator.Common;
-using ELLATRO.STBConfigurator.Common.AppEnum;
+using static ELLATRO.STBConfigurator.Common.AppEnum;
 using ELLATRO.STBConfigurator.Common.OtherSettings;
 using ELLATRO.STBConfigurator.Model;
 using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader;

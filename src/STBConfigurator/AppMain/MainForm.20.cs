@@ -10,7 +10,7 @@ using ELLATRO.Comm;
 using ELLATRO.STBConfigurator.BLL;
 using ELLATRO.STBConfigurator.Common;
 using ELLATRO.STBConfigurator.Common.Utility;
-using ELLATRO.STBConfigurator.Common.AppEnum;
+using static ELLATRO.STBConfigurator.Common.AppEnum;
 using ELLATRO.WinControl;
 
 namespace ELLATRO.STBConfigurator.AppMain

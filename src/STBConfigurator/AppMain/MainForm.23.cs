@@ -7,7 +7,7 @@ using ELLATRO.QProgramPlatform.Enums;
 using ELLATRO.Globalization;
 using ELLATRO.Comm.Core;
 using ELLATRO.STBConfigurator.BLL;
-using ELLATRO.STBConfigurator.Common.AppEnum;
+using static ELLATRO.STBConfigurator.Common.AppEnum;
 using ELLATRO.ControlHelper;
 using ELLATRO.STBConfigurator.Model;
 using System.Threading;

@@ -6,7 +6,7 @@ using System.Threading;
 using System.Windows.Forms;
 using ELLATRO.STBConfigurator.BLL;
 using ELLATRO.STBConfigurator.Common;
-using ELLATRO.STBConfigurator.Common.AppEnum;
+using static ELLATRO.STBConfigurator.Common.AppEnum;
 using ELLATRO.STBConfigurator.Utility;
 using ELLATRO.Globalization;
 using ELLATRO.Comm.Core;

@@ -5,7 +5,7 @@ using ELLATRO.Globalization;
 using ELLATRO.STBConfigurator.AppMain.UserControls;
 using ELLATRO.STBConfigurator.BLL;
 using ELLATRO.STBConfigurator.Common;
-using ELLATRO.STBConfigurator.Common.AppEnum;
+using static ELLATRO.STBConfigurator.Common.AppEnum;
 using ELLATRO.STBConfigurator.Model;
 using ELLATRO.WinControl;
 using AppEnum = ELLATRO.STBConfigurator.Common.AppEnum;

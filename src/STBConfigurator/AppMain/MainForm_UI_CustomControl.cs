@@ -5,8 +5,8 @@ using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 
 using ELLATRO.STBConfigurator.Common;
-using ELLATRO.STBConfigurator.Common.AppEnum;
-using ELLATRO.STBConfigurator.Common.AppConst;
+using static ELLATRO.STBConfigurator.Common.AppEnum;
+using static ELLATRO.STBConfigurator.Common.AppConst;
 using ELLATRO.STBConfigurator.BLL;
 
 using ELLATRO.Globalization;
