@@ -23,10 +23,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
         private IOSettings3X2Y ios3X2Y_TSMX08_STD;
         private IOSettings8X4Y ios8X4Y_TSMX_345678;
         private IOSettings8X4Y ios8X4Y_SS_IO_567;
-        /// <summary>
-        /// Get/set <see cref="WorkModeForAll"/>.
-        /// </summary>
-        public WorkModeForAll WorkMode { get; set; }
 
         /// <summary>
         /// 绑定I/O选项到8X4Y输入选项控件，用于所有型号的驱动器，IO mode，快轻版本的通用I/O功能选项

@@ -24,14 +24,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
         //IOSettings8X4Y simpo2使用的自定义控件
         private IOSettings8X4Y ioSettings8X4YSS2;
 
-        /// <summary>
-        /// 工作模式
-        /// </summary>
-        public AppEnum.WorkModeForAll WorkMode
-        {
-            get;
-            set;
-        }
 
 
 

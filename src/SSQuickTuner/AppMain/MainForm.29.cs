@@ -33,8 +33,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
         private IOSettings8X4Y _ioSettings_IN_6X3Y;
         #endregion
 
-        public WorkModeForAll WorkMode { get; set; }
-
         #region 显示信号设置
 
         /// <summary>

@@ -8,7 +8,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
     using System.Runtime.CompilerServices;
     using System.Windows.Forms;
 
-    public class MainForm : BaseForm
+    public partial class MainForm : BaseForm
     {
         /// <summary>
         /// The work-mode controls are read only for their selected control and signal types, which
@@ -23,8 +23,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// </summary>
         private IOSettings4X2Y ioSettings4X2YForCsm;
 
-        // Properties
-        public WorkModeForAll WorkMode { get; set; }
 
 
         public void BindInputOption4X2Y_12()

@@ -36,7 +36,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
         #endregion
 
         private IOSettings4X3Y uc_IOSettings;
-        public StatusList uc_OutputStatus;
 
         private System.Windows.Forms.GroupBox groupBox_OutputSSPE;
         private void OutputOption2SelectedIndexChanged(object sender, EventArgs e)

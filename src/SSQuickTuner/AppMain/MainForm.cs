@@ -24,37 +24,37 @@ namespace ELLATRO.SSQuickTuner.AppMain
     {
       
 
-        private List<byte> m_ReceivedBytes;
-        private bool m_bIsConnected;
-        private bool m_bIsUploading;
-        private bool m_bIsDownloading;
-        private bool m_bIsSaving;
+        private List<byte> GsdkD26pIY;
+        private bool XHEkda2j9v;
+        private bool wvdk3tgBu5;
+        private bool snikGq0xZw;
+        private bool b4kkYQ9ylV;
         private DateTime m_LastCommunicationTime;
-        private bool m_bIsClosing;
-        private bool m_bIsLoading;
-        private bool m_bIsInitializing;
-        private bool m_bIsDriveChanged;
-        private bool m_bIsReconnecting;
-        private bool m_bIsFirstConnect;
-        private CommunicationSettingsLite.EnumCommunicationTypeEx m_CommunicationType;
-        private InputOutputControlHelper m_IOControlHelper;
-        private string m_CurrentModel;
+        private bool WuGq2UbMPE;
+        private bool IbdqXCwcJ2;
+        private bool vAlqMpHLrg;
+        private bool C4RqjnuOxx;
+        private bool UhJqITL5GD;
+        private bool pOTqrbCdvK;
+        private CommunicationSettingsLite.EnumCommunicationTypeEx Vk6qeurx8l;
+        private InputOutputControlHelper leWq45YGb8;
+        private string SSGqTm3orW;
         /// <summary>
         /// These static flags are shared by every MainForm instance. Setting one from one form
         /// affects all of them.
         /// </summary>
         public static bool m_bTimerIsOn;
         public static bool m_bStoppingTimer;
-        private int m_TimerTickCount;
-        private int m_RetryCount;
-        private int m_HeartBeatCount;
-        private bool m_bIsPolling;
-        private int[] m_InputStatusValues;
-        private int[] m_OutputStatusValues;
-        private bool m_bIsHeartBeatRunning;
-        private bool m_bIsWaitingResponse;
-        private int m_AxisIndex;
-        private int m_AxisCount;
+        private int Q7Zq5tHBgc;
+        private int myOqlU8ReP;
+        private int AT7q6yrv19;
+        private bool OuvqnJR7Fh;
+        private int[] RfGqyGBCyo;
+        private int[] HY2q7uYnQG;
+        private bool hxiqc5xybN;
+        private bool ROJqkIwPOd;
+        private int nqZqqOKREE;
+        private int aRNqW2yutu;
         private Thread m_ReconnectThread;
         private Thread m_HeartBeatThread;
         /// <summary>
@@ -62,11 +62,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// instance.
         /// </summary>
         public static bool m_bStoppingHeartBeatThread;
-        private List<int> m_AlarmCodes;
-        private List<int> m_WarningCodes;
-        private List<int> m_StatusCodes;
-        private int m_MonitorIndex;
-        private List<string> m_CommandList;
+        private List<int> O5NqpEahfV;
+        private List<int> mNyqPRaslG;
+        private List<int> WC1q8449Ts;
+        private int q85qRIxD23;
+        private List<string> GKyq0mUq7M;
         public QProgramEditor uc_QProgramEditor;
 
         public static bool m_isSamplingStart;
@@ -78,9 +78,10 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// serializes all forms together, not just one.
         /// </summary>
         public static object m_ReconnectObject;
-        private int[] m_MonitorValues;
-        private SplashForm m_SplashForm;
+        private int[] gQpqiq49mu;
+        private SplashForm trYqvl4EZ6;
         private WorkModeForAll m_WorkMode;
+        private WorkModeForAll iUXqCvAm5a { get => m_WorkMode; set => m_WorkMode = value; }
         /// <summary>
         /// This is the enum type whose members fill cmb_AnalogRange. The AnalogEnumRange setter
         /// accepts only enum types here.
@@ -93,8 +94,8 @@ namespace ELLATRO.SSQuickTuner.AppMain
         private Enum m_AnalogRangeValue;
         private Type m_ControlModeEnumType;
         private Type m_WorkModeEnumType;
-        private bool m_bIsModelLoaded;
-        private List<AxisInfomation> m_AxisInfoList;
+        private bool OJFqAuEVIr;
+        private List<AxisInfomation> XuiqFWcIBR;
         /// <summary>
         /// This is a power-up state byte. It is kept apart from POWER_UP_FW, so the two states can
         /// be compared as distinct values.
@@ -104,11 +105,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// <summary>
         /// This is nullable so that "no heartbeat yet" can be told apart from a real time.
         /// </summary>
-        private DateTime? m_LastHeartBeatTime;
-        private bool m_bIsHeartBeatTimeout;
-        private System.Windows.Forms.Timer tmr_LampFlash;
-        private System.Windows.Forms.Timer tmr_DelayWrite;
-        private IContainer components;
+        private DateTime? ESXqKFRWi8;
+        private bool zxkqgoAhgP;
+        private System.Windows.Forms.Timer rd1qo7ttIk;
+        private System.Windows.Forms.Timer eTFqSWK9pL;
+        private IContainer hgyqUqqDTT;
         private ToolStrip ts_Control;
         private ToolStripButton tsb_MAxisStart;
         private ToolStripButton tsb_MAxisStop;
