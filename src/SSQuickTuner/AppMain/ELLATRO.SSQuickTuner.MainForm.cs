@@ -18,7 +18,6 @@ using ELLATRO.WinControl.Graph;
 using ELLATRO.Globalization;
 using ELLATRO.SSQuickTuner.Common.Interface;
 using ELLATRO.UnifiedFirmwareDownloader.DownloaderInterface;
-using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader;
 using ELLATRO.Utility;
 using ELLATRO.SSQuickTuner.AppMain;
 using System.Drawing;

@@ -16,7 +16,6 @@ using ELLATRO.SSQuickTuner.Common.Class;
 using ELLATRO.UnifiedFirmwareDownloader.Class;
 using ELLATRO.SSQuickTuner.BLL.UserControlData;
 using ELLATRO.Utility;
-using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader;
 using ELLATRO.SSQuickTuner.BLL._3rdPartyApplication;
 using ELLATRO.SSQuickTuner.Common.Global;
 using ELLATRO.SSQuickTuner.BLL.DataManageAccess;

@@ -15,7 +15,6 @@ using ELLATRO.SSQuickTuner.Common.LanguageResource;
 using ELLATRO.SSQuickTuner.Common.Page;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.SSQuickTuner.View;
-using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader;
 using ELLATRO.UnifiedFirmwareDownloader.UIParametersConverter;
 using ELLATRO.UnifiedFirmwareDownloader.Utility;
 using ELLATRO.WinControl;

@@ -9,7 +9,6 @@ using ELLATRO.SSQuickTuner.Common;
 using ELLATRO.SSQuickTuner.Common.Utilities;
 using ELLATRO.SSQuickTuner.DAL;
 using ELLATRO.SSQuickTuner.Model;
-using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader;
 using ELLATRO.WinControl;
 using ELLATRO.WinControl.Vailldation;
 using Microsoft.Win32;

@@ -47,7 +47,6 @@ using ELLATRO.SSQuickTuner.BLL.Devices.Manager;
 using ELLATRO.SSQuickTuner.AppMain.ToolBoxMotion;
 using System.Net.Sockets;
 using ELLATRO.ControlHelper;
-using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader;
 using System.Security.Cryptography;
 using System.Security;
 

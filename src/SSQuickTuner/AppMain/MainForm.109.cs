@@ -30,7 +30,6 @@ using ELLATRO.SSQuickTuner.BLL.FileCreator.ParameterClass;
 using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader.Range;
 using ELLATRO.SSQuickTuner.BLL.FileCreator.ConfigFileClass;
 using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader.Protocol;
-using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader;
 using ELLATRO.SSQuickTuner.AppMain.ConfigurationTools.UnifiedUpgradeTool;
 using System.Diagnostics.Eventing.Reader;
 using ELLATRO.SSQuickTuner.AppMain.ConfigurationTools.UnifiedUpgradeTool.NameCheckForm;

@@ -7,7 +7,6 @@ using ELLATRO.SSQuickTuner.Common;
 using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.WinControl;
-using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader;
 using ELLATRO.QProgramPlatform;
 using log4net;
 using log4net.Repository.Hierarchy;

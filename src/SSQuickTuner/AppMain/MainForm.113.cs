@@ -40,7 +40,6 @@ using ELLATRO.Utility;
 
 using MsgBox = ELLATRO.WinControl.CustomMessageBox;
 
-using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader;
 using TextBox = System.Windows.Forms.TextBox;
 using ELLATRO.WinControlForMServo;
 #endregion

@@ -21,7 +21,6 @@ using ELLATRO.SSQuickTuner.Windows;
 using ELLATRO.SSQuickTuner.Windows.Communication;
 using ELLATRO.Common.Globalization;
 using ELLATRO.ControlHelper;
-using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader;
 using ELLATRO.UpdateHelper;
 using ELLATRO.WinControl;
 using ELLATRO.WinControlForMServo;

@@ -9,7 +9,6 @@ using ELLATRO.Globalization;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
 using ELLATRO.SSQuickTuner.Model;
-using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader;
 using ELLATRO.WinControl;
 using TreeNodeCollection = System.Windows.Forms.TreeNodeCollection;
 using OutputOption8X4Y_STF4Axis_2 = ELLATRO.SSQuickTuner.Common.AppEnum.OutputOption8X4Y_STF4Axis_2;

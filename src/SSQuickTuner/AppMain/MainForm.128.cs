@@ -15,7 +15,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
     using ELLATRO.SSQuickTuner.BLL.ALMID;
     using ELLATRO.SSQuickTuner.Common;
     using ELLATRO.SSQuickTuner.Model;
-    using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader;
     using ELLATRO.Utility;
     using ELLATRO.WinControl;
     using ELLATRO.WinControlForMServo;

@@ -9,7 +9,6 @@ using ELLATRO.SSQuickTuner.BLL;
 using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.Globalization;
-using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader;
 using ELLATRO.QProgramPlatform;
 using ELLATRO.WinControl;
 using ELLATRO.Utility;

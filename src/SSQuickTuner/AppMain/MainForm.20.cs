@@ -9,7 +9,6 @@ using ELLATRO.SSQuickTuner.AppExtension;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
 using ELLATRO.SSQuickTuner.Model;
-using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader;
 using ELLATRO.Utility.Image;
 using ELLATRO.WinControl;	
 

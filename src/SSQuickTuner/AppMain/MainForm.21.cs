@@ -9,7 +9,6 @@ using log4net;
 using ELLATRO.Utility;
 using ELLATRO.CRC;
 
-using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader;
 
 using ELLATRO.Comm;
 using ELLATRO.WinControl;

@@ -15,7 +15,6 @@ using ELLATRO.WinControl;
 using ELLATRO.Globalization;
 using ELLATRO.QProgramPlatform;
 using IPAddressControlLib;
-using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader;
 using ELLATRO.ControlHelper.PhaseSequence;
 
 namespace ELLATRO.SSQuickTuner.AppMain

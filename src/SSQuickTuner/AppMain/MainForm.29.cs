@@ -9,7 +9,6 @@ using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
 using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.Model;
-using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader;
 using ELLATRO.Utility;
 using ELLATRO.ZedGraph;
 using ELLATRO.ZedGraph.LogData;

@@ -148,7 +148,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 // tests 2 and lamp 7 tests 256. Bit 0 is never shown.
                 for (int i = 0; i < 8; i++)
                 {
-                    flag = MathNet.Numerics.Fn.IntPow2(1+i);
+                    flag = MathNet.Numerics.Euclid.PowerOfTwo(1+i);
                     if ((intValue & flag) == flag)
                     {
                         uc_InputStatus.SetStatus(i, StatusList.StatusColor.Silver);
@@ -163,7 +163,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             {
                 for (int i = 0; i < 8; i++)
                 {
-                     flag = MathNet.Numerics.Fn.IntPow2(i);
+                     flag = MathNet.Numerics.Euclid.PowerOfTwo(i);
                     if ((intValue & flag) == flag)
                     {
                         uc_InputStatus.SetStatus(i, StatusList.StatusColor.Silver);
@@ -180,7 +180,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             // bit as Green.
             for (int i = 8; i < 16; i++)
             {
-                flag = MathNet.Numerics.Fn.IntPow2(i);
+                flag = MathNet.Numerics.Euclid.PowerOfTwo(i);
 				if (ELLATRO.SSQuickTuner.BLL.AppSettings.CurrentSelectedDriveModelInfo.Integrated_YN == false  && ELLATRO.SSQuickTuner.BLL.AppSettings.CurrentSelectedDriveModelInfo.IsACDrive_YN == true)
 				{
 					if( (intValue & flag) == flag)

@@ -15,7 +15,6 @@ using ELLATRO.SSQuickTuner.AppMain.UserControls;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
 using ELLATRO.SSQuickTuner.Model;
-using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader;
 using ELLATRO.WinControl;
 using ELLATRO.WinControl.Controls;
 

@@ -17,7 +17,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
     using ELLATRO.SSQuickTuner.Common;
     using static ELLATRO.SSQuickTuner.Common.AppEnum;
     using ELLATRO.SSQuickTuner.Model;
-    using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader;
     using System;
     using System.Collections.Generic;
     using System.Data;

@@ -11,7 +11,6 @@ using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.Globalization;
 using ELLATRO.CRC;
 using ELLATRO.Comm;
-using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader;
 using ELLATRO.SSQuickTuner.AppMain;
 
 namespace ELLATRO.SSQuickTuner.AppMain

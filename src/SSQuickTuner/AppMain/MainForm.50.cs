@@ -15,7 +15,6 @@ using ELLATRO.SSQuickTuner.Controller;
 using ELLATRO.SSQuickTuner.Controller.HardwareInterface;
 using ELLATRO.SSQuickTuner.HelpSystemExtension;
 using ELLATRO.SSQuickTuner.Model;
-using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader;
 using ELLATRO.WinControl;
 using ELLATRO.WinControl.Common;
 using ELLATRO.WinControlForMServo;

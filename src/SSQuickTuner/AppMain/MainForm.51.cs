@@ -11,7 +11,6 @@ using ELLATRO.Utility;
 using ELLATRO.Utility.Log4J;
 using ELLATRO.WinControl;
 using ELLATRO.QProgramPlatform;
-using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader;
 
 namespace ELLATRO.SSQuickTuner.AppMain
 {

@@ -13,7 +13,6 @@ using ELLATRO.ControlHelper;
 using ELLATRO.Globalization;
 using ELLATRO.Globalization4;
 using ELLATRO.SSQuickTuner.BLL;
-using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader;
 using ELLATRO.Utility;
 using ELLATRO.WinControl;
 using ELLATRO.WinControlForMServo;

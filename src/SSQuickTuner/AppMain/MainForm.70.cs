@@ -20,7 +20,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
     using ELLATRO.SSQuickTuner.BLL;
     using ELLATRO.SSQuickTuner.Common;
     using ELLATRO.SSQuickTuner.Model;
-    using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader;
     using ELLATRO.WinControl;
     using ELLATRO.WinControlForMServo;
     #endregion

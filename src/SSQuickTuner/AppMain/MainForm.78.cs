@@ -9,7 +9,6 @@ using ELLATRO.WinControl;
 using ELLATRO.WinControlForMServo;
 using ELLATRO.QPortal.UC;
 using ELLATRO.Comm.ProtocolHandler;
-using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader;
 using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader.Settings;
 using ELLATRO.CRC32;
 using ELLATRO.ControlHelper;

@@ -12,7 +12,6 @@ using ELLATRO.SSQuickTuner.BLL.CommonUI;
 using ELLATRO.SSQuickTuner.Common;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.UnifiedFirmwareDownloader;
-using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader;
 using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader.FirmwareUpdateV2;
 using ELLATRO.UnifiedFirmwareDownloader.Model.ReleaseNoteModel;
 using ELLATRO.UnifiedFirmwareDownloader.Model.ReleaseNoteModel.StepperFirmwareReleaseNoteModel.Item.Parameter;

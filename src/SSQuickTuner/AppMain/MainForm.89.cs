@@ -9,7 +9,6 @@ using ELLATRO.SSQuickTuner.Common;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.SSQuickTuner.AppMain.CommonUI;
 using ELLATRO.UnifiedFirmwareDownloader;
-using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader;
 using ELLATRO.WinControl;
 using static ELLATRO.SSQuickTuner.Common.AppEnum;
 

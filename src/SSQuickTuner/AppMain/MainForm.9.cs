@@ -9,7 +9,6 @@ using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.SSQuickTuner.Model.Common;
 using ELLATRO.SSQuickTuner.UI;
 using ELLATRO.SSQuickTuner.UserControls;
-using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader;
 using ELLATRO.Utility;
 using ELLATRO.WinControl;
 using ELLATRO.WinControlForMServo;

@@ -11,7 +11,6 @@ using Comm;
 using ELLATRO.SSQuickTuner.AppMain.CommonUI;
 using WinUSBNet;
 using ControlHelper;
-using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader;
 using ELLATRO.SSQuickTuner.AppMain;
 using log4net;
 

@@ -6,7 +6,6 @@ using ELLATRO.SSQuickTuner.AppMain.ConfigForm;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.QProgramPlatform;
-using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader;
 using ELLATRO.WinControl;
 using ELLATRO.SSQuickTuner.AppMain.CommonUI;
 using ELLATRO.ControlHelper;

@@ -7,7 +7,6 @@ using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.SSQuickTuner.Common;
 using ELLATRO.QProgramPlatform;
-using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader;
 
 
 namespace ELLATRO.SSQuickTuner.AppMain

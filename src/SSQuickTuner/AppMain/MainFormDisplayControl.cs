@@ -26,7 +26,6 @@ using ELLATRO.SSQuickTuner.AppMain.CommonUI;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
 using ELLATRO.SSQuickTuner.Model;
-using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader;
 using ELLATRO.SSQuickTuner.Common.UnifiedInterface;
 using ELLATRO.QProgramPlatform.BLL;
 using ELLATRO.QProgramPlatform.Model;

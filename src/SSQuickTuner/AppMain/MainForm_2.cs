@@ -26,7 +26,6 @@ using ELLATRO.UnifiedFirmwareDownloader;
 using IPAddressEditor;
 using ELLATRO.Common.Firmwarer;
 using ELLATRO.Features.Drive;
-using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader;
 using ELLATRO.WinControl.DualEncoderConfiguration;
 
 

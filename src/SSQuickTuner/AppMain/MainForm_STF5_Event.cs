@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using ELLATRO.QProgramPlatform;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
-using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader;
 using ELLATRO.WinControl;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.WinControlForMServo;

@@ -573,7 +573,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         {
                             if (System.Enum.IsDefined(typeof(Faults), i))
                             {
-                                int mask = Fn.IntPow2(i);
+                                int mask = Euclid.PowerOfTwo(i);
                                 if ((nAlarmCode & mask) == mask)
                                 {
                                     uc_Faults.SetStatusByValue(i, StatusList.StatusColor.Red);
@@ -591,7 +591,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         {
                             if (System.Enum.IsDefined(typeof(FaultsForSS), i))
                             {
-                                int mask = Fn.IntPow2(i);
+                                int mask = Euclid.PowerOfTwo(i);
                                 if ((nAlarmCode & mask) == mask)
                                 {
                                     uc_Faults.SetStatusByValue(i, StatusList.StatusColor.Red);
@@ -609,7 +609,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         {
                             if (System.Enum.IsDefined(typeof(Faults_STF), i))
                             {
-                                int mask = Fn.IntPow2(i);
+                                int mask = Euclid.PowerOfTwo(i);
                                 if ((nAlarmCode & mask) == mask)
                                 {
                                     uc_Faults.SetStatusByValue(i, StatusList.StatusColor.Red);
@@ -627,7 +627,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         {
                             if (System.Enum.IsDefined(typeof(Faults_STF_WithEmgStop), i))
                             {
-                                int mask = Fn.IntPow2(i);
+                                int mask = Euclid.PowerOfTwo(i);
                                 if ((nAlarmCode & mask) == mask)
                                 {
                                     uc_Faults.SetStatusByValue(i, StatusList.StatusColor.Red);
@@ -645,7 +645,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         {
                             if (System.Enum.IsDefined(typeof(FaultsForSSDC), i))
                             {
-                                int mask = Fn.IntPow2(i);
+                                int mask = Euclid.PowerOfTwo(i);
                                 if ((nAlarmCode & mask) == mask)
                                 {
                                     uc_Faults.SetStatusByValue(i, StatusList.StatusColor.Red);
@@ -663,7 +663,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         {
                             if (System.Enum.IsDefined(typeof(FaultsForSSDC_WithEmgStop), i))
                             {
-                                int mask = Fn.IntPow2(i);
+                                int mask = Euclid.PowerOfTwo(i);
                                 if ((nAlarmCode & mask) == mask)
                                 {
                                     uc_Faults.SetStatusByValue(i, StatusList.StatusColor.Red);
@@ -681,7 +681,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         {
                             if (System.Enum.IsDefined(typeof(FaultsForSSEtherCAT), i))
                             {
-                                int mask = Fn.IntPow2(i);
+                                int mask = Euclid.PowerOfTwo(i);
                                 if ((nAlarmCode & mask) == mask)
                                 {
                                     uc_Faults.SetStatusByValue(i, StatusList.StatusColor.Red);
@@ -703,7 +703,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                             {
                                 if (System.Enum.IsDefined(typeof(FC_Faults), i))
                                 {
-                                    int mask = Fn.IntPow2(i);
+                                    int mask = Euclid.PowerOfTwo(i);
                                     if ((nAlarmCode & mask) == mask)
                                     {
                                         uc_FCFault.SetStatusByValue(i, StatusList.StatusColor.Red);
@@ -725,7 +725,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                             {
                                 if (System.Enum.IsDefined(typeof(Faults_STO), i))
                                 {
-                                    int mask = Fn.IntPow2(i);
+                                    int mask = Euclid.PowerOfTwo(i);
                                     if ((nAlarmCode & mask) == mask)
                                     {
                                         uc_FaultSTO.SetStatusByValue(i, StatusList.StatusColor.Red);
@@ -747,7 +747,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         // yellow.
                         if (System.Enum.IsDefined(typeof(Warnings), i))
                         {
-                            int mask = Fn.IntPow2(i);
+                            int mask = Euclid.PowerOfTwo(i);
                             if ((nAlarmCode & mask) == mask)
                             {
                                 uc_Warnings.SetStatusByValue(i, StatusList.StatusColor.Yellow);
@@ -759,7 +759,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         }
                         else if (System.Enum.IsDefined(typeof(Warnings_STF), i))
                         {
-                            int mask = Fn.IntPow2(i);
+                            int mask = Euclid.PowerOfTwo(i);
                             if ((nAlarmCode & mask) == mask)
                             {
                                 uc_Warnings.SetStatusByValue(i, StatusList.StatusColor.Yellow);
@@ -850,7 +850,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     {
                         if (System.Enum.IsDefined(typeof(DriveStatus), i))
                         {
-                            int mask = Fn.IntPow2(i);
+                            int mask = Euclid.PowerOfTwo(i);
                             if ((nDriveStatusCode & mask) == mask)
                             {
                                 uc_DriveStatusList.SetStatusByValue(i, StatusList.StatusColor.Green);
@@ -865,7 +865,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         // same color.
                         if (System.Enum.IsDefined(typeof(DriveStatusWithEtherCatConnected), i))
                         {
-                            int mask = Fn.IntPow2(i);
+                            int mask = Euclid.PowerOfTwo(i);
                             if ((nDriveStatusCode & mask) == mask)
                             {
                                 uc_DriveStatusList.SetStatusByValue(i, StatusList.StatusColor.Green);
@@ -885,7 +885,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         }
                         else if (System.Enum.IsDefined(typeof(DriveStatus_STF), i))
                         {
-                            int mask = Fn.IntPow2(i);
+                            int mask = Euclid.PowerOfTwo(i);
                             if ((nDriveStatusCode & mask) == mask)
                             {
                                 uc_DriveStatusList.SetStatusByValue(i, StatusList.StatusColor.Green);
@@ -897,7 +897,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         }
                         else if (System.Enum.IsDefined(typeof(DriveStatus_STF_EtherCatConnected), i))
                         {
-                            int mask = Fn.IntPow2(i);
+                            int mask = Euclid.PowerOfTwo(i);
                             if ((nDriveStatusCode & mask) == mask)
                             {
                                 uc_DriveStatusList.SetStatusByValue(i, StatusList.StatusColor.Green);

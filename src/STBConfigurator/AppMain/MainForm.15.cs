@@ -25,7 +25,6 @@ using ELLATRO.WinControl.Core;
 using ELLATRO.WinControlForMServo;
 using ELLATRO.WinControl.Forms;
 using ELLATRO.UnifiedFirmwareDownloader.BLL;
-using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader;
 using ELLATRO.STBConfigurator.Common;
 using ELLATRO.STBConfigurator.BLL;
 using ELLATRO.STBConfigurator.BLL.Core;

@@ -15,7 +15,6 @@ using ELLATRO.STBConfigurator.Common;
 using static ELLATRO.STBConfigurator.Common.AppEnum;
 using ELLATRO.STBConfigurator.Common.OtherSettings;
 using ELLATRO.STBConfigurator.Model;
-using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader;
 using ELLATRO.WinControl;
 
 namespace ELLATRO.STBConfigurator.AppMain

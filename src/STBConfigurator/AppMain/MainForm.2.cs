@@ -14,7 +14,6 @@ using ELLATRO.STBConfigurator.BLL;
 using ELLATRO.STBConfigurator.Common;
 using ELLATRO.STBConfigurator.Model;
 using ELLATRO.STBConfigurator.AppMain.UserControls;
-using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader;
 
 namespace ELLATRO.STBConfigurator.AppMain
 {

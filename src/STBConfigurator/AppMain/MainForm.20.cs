@@ -5,7 +5,6 @@ using System.Drawing;
 using log4net;
 
 using ELLATRO.QProgramPlatform;
-using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader;
 using ELLATRO.Comm;
 using ELLATRO.STBConfigurator.BLL;
 using ELLATRO.STBConfigurator.Common;

@@ -18,7 +18,7 @@ using ELLATRO.Globalization;
 using ELLATRO.Globalization.Controls;
 using ELLATRO.STBConfigurator.AppMain.Resources;
 using ELLATRO.STBConfigurator.BLL;
-using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader;
+using FirmwareDownloaderForm = ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader.FirmwareDownloaderForm;
 using ELLATRO.Utility;
 using ELLATRO.WinControl;
 using C1.Win.C1FlexGrid;

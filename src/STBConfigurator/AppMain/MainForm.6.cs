@@ -8,7 +8,6 @@ using ELLATRO.STBConfigurator.Common;
 using ELLATRO.STBConfigurator.Model;
 using ELLATRO.STBConfigurator.BLL;
 using ELLATRO.Comm;
-using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader;
 using ELLATRO.WinControl;
 using log4net;
 using ELLATRO.QProgramPlatform;

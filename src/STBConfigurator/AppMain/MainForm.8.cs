@@ -20,7 +20,6 @@ using ELLATRO.CRC;
 using ELLATRO.Utility;
 using ELLATRO.Globalization;
 using ELLATRO.WinControl;
-using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader;
 
 namespace ELLATRO.STBConfigurator.AppMain
 {

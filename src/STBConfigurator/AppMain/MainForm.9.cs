@@ -6,7 +6,6 @@ namespace ELLATRO.STBConfigurator.AppMain
     using ELLATRO.STBConfigurator.BLL;
     using ELLATRO.STBConfigurator.Common;
     using ELLATRO.STBConfigurator.Model;
-    using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader;
     using ELLATRO.Utility.CommunicationFramework;
     using ELLATRO.Utility.QProgramPlatform;
     using ELLATRO.WinControl;

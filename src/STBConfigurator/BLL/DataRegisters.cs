@@ -1,0 +1,27 @@
+using System.Data;
+using ELLATRO.STBConfigurator.DAL;
+
+namespace ELLATRO.STBConfigurator.BLL
+{
+    /// <summary>
+    /// The drive's data registers (table DataRegisters: DataRegisterCode, Description).
+    /// </summary>
+    public class DataRegisters
+    {
+        /// <summary>
+        /// Every data register.
+        /// </summary>
+        public DataTable GetDataRegistersList(ref string errorMessage)
+        {
+            return DataFile.Load("DataRegisters");
+        }
+
+        /// <summary>
+        /// The data registers for which <paramref name="condition"/> holds.
+        /// </summary>
+        public DataTable GetDataRegistersList(string condition, ref string errorMessage)
+        {
+            return DataFile.Select(DataFile.Load("DataRegisters"), condition, ref errorMessage);
+        }
+    }
+}
