@@ -1,0 +1,386 @@
+// Stand-in for a motion drive on Ethernet: answers the programs' SCL text commands and the Ethernet
+// binary commands on UDP 127.0.0.1 (port 7775, the communication wrapper's, unless --port is given),
+// from a table of values it keeps, so that what a program writes it can read back.
+//
+//   mono stubs/drive/bin/Debug/Drive.exe [--port N] [--set NAME=VALUE]...
+//
+// Text: a datagram is 0x00 0x07 and CR-terminated lines; each line may start with an RS-485 address
+// character (echoed) and end with ':' and a checksum (checked, and put on the answer the same way).
+//   NAME              query: "NAME=value" ("value" alone for IFD, DRV_IDENTITY, MODEL), "?" if not held
+//   NAMEvalue, NAME=value, NAME value    set: stored, answer "%"
+//   LOCK<password> / UNLOCK<password>    lock / unlock the Q program segments (locked: "?")
+//   SV=0 ... QDEF=n,0    program buffer: SV starts it, every line after is stored and answered "*",
+//                        QDEF stores it as segment n (1-12); PASSWORD=... leaves it unsaved
+//   QUPLOAD=n            the lines of segment n, one answer each, then "%"
+//   QSTOP                "%"
+// Binary (datagram 0x00 op ...; the answer starts with 0x00 op): 0x63 identity (build id, MAC),
+// 0x17 read / 0x18 write the 16-address IP table, 0x53 read / 0x52 write the recovery time;
+// 0x06 acknowledges, 0x15 refuses.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+
+namespace Drive
+{
+    /// <summary>
+    /// The drive stand-in: its values and its answers.
+    /// </summary>
+    public class Program
+    {
+        private const string AddressChars = "123456789:;<=>?@!\"#$%&'()*+,-./0";
+        private static readonly Encoding Latin1 = Encoding.GetEncoding(28591);
+        private static readonly string[] BareAnswers = { "IFD", "DRV_IDENTITY", "MODEL" };
+
+        private readonly Dictionary<string, string> values = new Dictionary<string, string>();
+        private readonly Dictionary<int, List<string>> segments = new Dictionary<int, List<string>>();
+        private readonly List<string> programBuffer = new List<string>();
+        private readonly byte[] ipTable = new byte[64];
+        private bool editing;
+        private string lockPassword;
+        private byte recoveryTime = 5;
+
+        /// <summary>
+        /// Creates the drive with its model, firmware, alarm and status values.
+        /// </summary>
+        public Program()
+        {
+            this.values["IFD"] = "1.10A";
+            this.values["DRV_IDENTITY"] = "0110104A";
+            this.values["MODEL"] = "PM01179-A";
+            this.values["AL"] = "0000";
+            this.values["AX"] = "0000";
+            this.values["SC"] = "0000";
+        }
+
+        /// <summary>
+        /// Listens on 127.0.0.1 and answers every datagram until stopped.
+        /// </summary>
+        public static int Main(string[] args)
+        {
+            int port = 7775;
+            Program drive = new Program();
+            for (int i = 0; i < args.Length; i++)
+            {
+                if (args[i] == "--port" && i + 1 < args.Length)
+                {
+                    port = int.Parse(args[++i], CultureInfo.InvariantCulture);
+                }
+                else if (args[i] == "--set" && i + 1 < args.Length && args[i + 1].IndexOf('=') > 0)
+                {
+                    string pair = args[++i];
+                    drive.values[pair.Substring(0, pair.IndexOf('='))] = pair.Substring(pair.IndexOf('=') + 1);
+                }
+                else
+                {
+                    Console.Error.WriteLine("usage: Drive.exe [--port N] [--set NAME=VALUE]...");
+                    return 2;
+                }
+            }
+            using (UdpClient udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, port)))
+            {
+                Console.WriteLine("Drive stand-in listening on UDP 127.0.0.1:{0}", port);
+                while (true)
+                {
+                    IPEndPoint from = new IPEndPoint(IPAddress.Any, 0);
+                    byte[] datagram;
+                    try
+                    {
+                        datagram = udp.Receive(ref from);
+                    }
+                    catch (SocketException)
+                    {
+                        continue;
+                    }
+                    byte[] answer = drive.Answer(datagram);
+                    if (answer.Length > 0)
+                    {
+                        udp.Send(answer, answer.Length, from);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// The answer datagram to <paramref name="datagram"/>; empty for none.
+        /// </summary>
+        public byte[] Answer(byte[] datagram)
+        {
+            if (datagram.Length >= 2 && datagram[0] == 0x00 && datagram[1] != 0x07)
+            {
+                return this.AnswerBinary(datagram);
+            }
+            bool framed = datagram.Length >= 2 && datagram[0] == 0x00;
+            string text = Latin1.GetString(datagram, framed ? 2 : 0, datagram.Length - (framed ? 2 : 0));
+            StringBuilder answer = new StringBuilder();
+            foreach (string line in text.Split('\r'))
+            {
+                if (line.Trim('\n').Length > 0)
+                {
+                    answer.Append(this.AnswerLine(line.Trim('\n')));
+                }
+            }
+            if (answer.Length == 0)
+            {
+                return new byte[0];
+            }
+            List<byte> bytes = new List<byte>();
+            if (framed)
+            {
+                bytes.Add(0x00);
+                bytes.Add(0x07);
+            }
+            bytes.AddRange(Latin1.GetBytes(answer.ToString()));
+            return bytes.ToArray();
+        }
+
+        /// <summary>
+        /// The CR-terminated answers to one text line, with its address and checksum.
+        /// </summary>
+        private string AnswerLine(string line)
+        {
+            char? checkSumFormat = null;
+            int colon = line.LastIndexOf(':');
+            if (colon > 0)
+            {
+                string body = line.Substring(0, colon);
+                string tail = line.Substring(colon + 1);
+                foreach (char format in "BHN")
+                {
+                    if (CheckSum(body, format) == tail)
+                    {
+                        checkSumFormat = format;
+                        line = body;
+                        break;
+                    }
+                }
+            }
+            string address = string.Empty;
+            if (line.Length >= 2 && AddressChars.IndexOf(line[0]) >= 0 && (char.IsLetter(line[1]) || line[1] == '#' || line[1] == '_'))
+            {
+                address = line.Substring(0, 1);
+                line = line.Substring(1);
+            }
+            StringBuilder answer = new StringBuilder();
+            foreach (string reply in this.Execute(line))
+            {
+                Console.WriteLine("{0} -> {1}", line, reply);
+                string text = address + reply;
+                if (checkSumFormat.HasValue)
+                {
+                    text += ":" + CheckSum(text, checkSumFormat.Value);
+                }
+                answer.Append(text).Append('\r');
+            }
+            return answer.ToString();
+        }
+
+        /// <summary>
+        /// The answers to one command (address and checksum removed).
+        /// </summary>
+        private List<string> Execute(string command)
+        {
+            string name;
+            string value;
+            Parse(command, out name, out value);
+            if (name == "QUPLOAD" && value != null)
+            {
+                if (this.lockPassword != null)
+                {
+                    return new List<string> { "?" };
+                }
+                List<string> lines = new List<string>();
+                int segment;
+                if (int.TryParse(value, NumberStyles.Integer, CultureInfo.InvariantCulture, out segment) && this.segments.ContainsKey(segment))
+                {
+                    lines.AddRange(this.segments[segment]);
+                }
+                lines.Add("%");
+                return lines;
+            }
+            if (name == "QDEF" && value != null)
+            {
+                int segment;
+                if (this.lockPassword != null
+                    || !int.TryParse(value.Split(',')[0], NumberStyles.Integer, CultureInfo.InvariantCulture, out segment)
+                    || segment < 1 || segment > 12)
+                {
+                    return new List<string> { "?" };
+                }
+                this.segments[segment] = new List<string>(this.programBuffer);
+                this.editing = false;
+                return new List<string> { "%" };
+            }
+            if (name == "PASSWORD" && value != null)
+            {
+                this.editing = false;
+                return new List<string> { "%" };
+            }
+            if (name == "SV" && value != null)
+            {
+                this.editing = true;
+                this.programBuffer.Clear();
+                this.values[name] = value;
+                return new List<string> { "%" };
+            }
+            if (this.editing)
+            {
+                this.programBuffer.Add(command);
+                return new List<string> { "*" };
+            }
+            if (name == "QSTOP" && value == null)
+            {
+                return new List<string> { "%" };
+            }
+            if (name == "LOCK" && value != null)
+            {
+                this.lockPassword = value;
+                return new List<string> { "%" };
+            }
+            if (name == "UNLOCK" && value != null)
+            {
+                if (this.lockPassword != null && this.lockPassword != value)
+                {
+                    return new List<string> { "?" };
+                }
+                this.lockPassword = null;
+                return new List<string> { "%" };
+            }
+            if (value != null)
+            {
+                this.values[name] = value;
+                return new List<string> { "%" };
+            }
+            if (name.Length > 0 && this.values.ContainsKey(name))
+            {
+                return new List<string> { Array.IndexOf(BareAnswers, name) >= 0 ? this.values[name] : name + "=" + this.values[name] };
+            }
+            return new List<string> { "?" };
+        }
+
+        /// <summary>
+        /// Splits a command into its name (letters, '_' and '?'; or '#' and digits for a hidden text)
+        /// and its value after '=', ' ' or directly; the value is null for a query.
+        /// </summary>
+        private static void Parse(string command, out string name, out string value)
+        {
+            int i = 0;
+            if (command.StartsWith("#"))
+            {
+                i = 1;
+                while (i < command.Length && char.IsDigit(command[i]))
+                {
+                    i++;
+                }
+            }
+            else
+            {
+                while (i < command.Length && (char.IsLetter(command[i]) || command[i] == '_' || command[i] == '?'))
+                {
+                    i++;
+                }
+            }
+            name = command.Substring(0, i);
+            value = null;
+            string rest = command.Substring(i);
+            if (i == 0 || rest.Length == 0)
+            {
+                name = command;
+            }
+            else if (rest[0] == '=' || rest[0] == ' ')
+            {
+                value = rest.Substring(1).Trim();
+            }
+            else if (command.StartsWith("#"))
+            {
+                name = command;
+            }
+            else
+            {
+                value = rest;
+            }
+        }
+
+        /// <summary>
+        /// The checksum of <paramref name="text"/>: the byte sum as 'N' decimal (mod 256), 'H' two
+        /// hex digits (mod 256) or 'B' one char (mod 128, plus 128).
+        /// </summary>
+        private static string CheckSum(string text, char format)
+        {
+            int sum = 0;
+            foreach (byte b in Latin1.GetBytes(text))
+            {
+                sum += b;
+            }
+            if (format == 'B')
+            {
+                return ((char)(sum % 128 + 128)).ToString();
+            }
+            if (format == 'H')
+            {
+                return (sum % 256).ToString("X2", CultureInfo.InvariantCulture);
+            }
+            return (sum % 256).ToString(CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// The answer to an Ethernet binary command.
+        /// </summary>
+        private byte[] AnswerBinary(byte[] request)
+        {
+            byte op = request[1];
+            List<byte> answer = new List<byte> { 0x00, op };
+            if (op == 0x63)
+            {
+                answer.AddRange(new byte[] { 0x00, 0x00, 0x01, 0x00 });
+                answer.AddRange(new byte[] { 0x02, 0x00, 0x00, 0x00, 0x00, 0x01 });
+                answer.Add(0x00);
+            }
+            else if (op == 0x17)
+            {
+                answer.AddRange(this.ipTable);
+                int sum = 0;
+                foreach (byte b in this.ipTable)
+                {
+                    sum += b;
+                }
+                answer.Add((byte)(sum / 256));
+                answer.Add((byte)(sum % 256));
+            }
+            else if (op == 0x18 && request.Length >= 2 + 64 + 2)
+            {
+                int sum = 0;
+                for (int i = 2; i < request.Length - 2; i++)
+                {
+                    sum += request[i];
+                }
+                if (sum == request[request.Length - 2] * 256 + request[request.Length - 1])
+                {
+                    Array.Copy(request, 2, this.ipTable, 0, 64);
+                    answer.Add(0x06);
+                }
+                else
+                {
+                    answer.Add(0x15);
+                }
+            }
+            else if (op == 0x53)
+            {
+                answer.Add(this.recoveryTime);
+            }
+            else if (op == 0x52 && request.Length >= 3)
+            {
+                this.recoveryTime = request[2];
+                answer.Add(0x06);
+            }
+            else
+            {
+                answer.Add(0x15);
+            }
+            Console.WriteLine("binary 0x{0:X2} -> {1} bytes", op, answer.Count);
+            return answer.ToArray();
+        }
+    }
+}
