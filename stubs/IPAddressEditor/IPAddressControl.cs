@@ -103,9 +103,9 @@ namespace IPAddressEditor
             set
             {
                 this.readOnly = value;
-                foreach (TextBox field in this.fields)
+                foreach (TextBox box in this.fields)
                 {
-                    field.ReadOnly = value;
+                    box.ReadOnly = value;
                 }
             }
         }

@@ -4,6 +4,8 @@ using System.Data;
 using System.Globalization;
 using System.IO;
 using System.Text;
+using System.Text.RegularExpressions;
+using log4net;
 
 namespace ELLATRO.SSQuickTuner.DAL
 {
@@ -14,6 +16,8 @@ namespace ELLATRO.SSQuickTuner.DAL
     /// </summary>
     public static class DataFile
     {
+        private static readonly ILog Log = LogManager.GetLogger(typeof(DataFile));
+
         private static readonly Dictionary<string, DataTable> Cache = new Dictionary<string, DataTable>();
 
         /// <summary>
@@ -42,16 +46,62 @@ namespace ELLATRO.SSQuickTuner.DAL
         /// <summary>
         /// A table of the rows of <paramref name="table"/> that meet <paramref name="filter"/> (a
         /// DataTable filter expression; empty for all rows), in the order of <paramref name="sort"/>.
+        /// A filter the table cannot evaluate (for instance a text the program hides) is logged
+        /// and selects every row.
         /// </summary>
         public static DataTable Select(DataTable table, string filter, string sort)
         {
+            DataRow[] rows;
+            try
+            {
+                rows = table.Select(filter, sort);
+            }
+            catch (InvalidExpressionException ex)
+            {
+                Log.WarnFormat("Filter \"{0}\" of table {1} not evaluated ({2}); all rows selected.", filter, table.TableName, ex.Message);
+                rows = table.Select(string.Empty, sort);
+            }
+
             DataTable result = table.Clone();
-            foreach (DataRow row in table.Select(filter, sort))
+            foreach (DataRow row in rows)
             {
                 result.ImportRow(row);
             }
 
             return result;
+        }
+
+        /// <summary>
+        /// A new <typeparamref name="T"/> whose properties take the values of the columns of
+        /// <paramref name="row"/> that bear their names.
+        /// </summary>
+        public static T Fill<T>(DataRow row) where T : new()
+        {
+            T item = new T();
+            foreach (System.Reflection.PropertyInfo property in typeof(T).GetProperties())
+            {
+                if (property.CanWrite && row.Table.Columns.Contains(property.Name) && row[property.Name] != DBNull.Value)
+                {
+                    property.SetValue(item, Convert.ChangeType(row[property.Name], property.PropertyType, CultureInfo.InvariantCulture), null);
+                }
+            }
+
+            return item;
+        }
+
+        /// <summary>
+        /// The values quoted in <paramref name="condition"/>, an SQL-like list such as
+        /// "('A','B')"; empty when it quotes none.
+        /// </summary>
+        public static List<string> QuotedValues(string condition)
+        {
+            List<string> values = new List<string>();
+            foreach (Match match in Regex.Matches(condition ?? string.Empty, "'((?:[^']|'')*)'"))
+            {
+                values.Add(match.Groups[1].Value.Replace("''", "'"));
+            }
+
+            return values;
         }
 
         private static DataTable Read(string tableName, string path)
