@@ -1,0 +1,108 @@
+// Stand-in for the outside ELLATRO.WinControl library: the panel of CANopen mode settings: node
+// ID, node ID range and bit rate.
+using System;
+using System.Windows.Forms;
+
+namespace ELLATRO.WinControl
+{
+    /// <summary>
+    /// The settings of the CANopen control mode.
+    /// </summary>
+    public class ControlModeCANopen : UserControl
+    {
+        private readonly FieldTable table = new FieldTable();
+        private readonly MyNumericUpDown nodeID = Parts.Number(0, 0, 15);
+        private readonly EnumComboBox nodeIDRange = Parts.List(null);
+        private readonly EnumComboBox bitRate = Parts.List(null);
+        private readonly FieldRow nodeIDRangeRow;
+
+        /// <summary>
+        /// Creates the panel.
+        /// </summary>
+        public ControlModeCANopen()
+        {
+            this.table.AddRow("Node ID", this.nodeID);
+            this.nodeIDRangeRow = this.table.AddRow("Node ID range", this.nodeIDRange);
+            this.table.AddRow("Bit rate", this.bitRate);
+            this.Controls.Add(this.table);
+        }
+
+        /// <summary>
+        /// The node ID within its range.
+        /// </summary>
+        public int NodeID
+        {
+            get { return (int)this.nodeID.Value; }
+            set { this.nodeID.Value = value; }
+        }
+
+        /// <summary>
+        /// The IBackColor of the node ID.
+        /// </summary>
+        public IBackColor IIDBackColor
+        {
+            get { return new BackColorTarget(this.nodeID); }
+        }
+
+        /// <summary>
+        /// The enum listing the node ID ranges.
+        /// </summary>
+        public Type EnumNodeIDRange
+        {
+            get { return this.nodeIDRange.EnumType; }
+            set { this.nodeIDRange.EnumType = value; }
+        }
+
+        /// <summary>
+        /// The node ID range chosen (a member of EnumNodeIDRange), or null.
+        /// </summary>
+        public object NodeIDRange
+        {
+            get { return this.nodeIDRange.Value; }
+            set { this.nodeIDRange.Value = value; }
+        }
+
+        /// <summary>
+        /// Whether the node ID range shows.
+        /// </summary>
+        public bool IDRangeVisible
+        {
+            get { return this.nodeIDRangeRow.Visible; }
+            set { this.nodeIDRangeRow.Visible = value; }
+        }
+
+        /// <summary>
+        /// The IBackColor of the node ID range.
+        /// </summary>
+        public IBackColor IIDRangeBackColor
+        {
+            get { return this.nodeIDRangeRow.BackColorTarget; }
+        }
+
+        /// <summary>
+        /// The enum listing the bit rates.
+        /// </summary>
+        public Type EnumBitRate
+        {
+            get { return this.bitRate.EnumType; }
+            set { this.bitRate.EnumType = value; }
+        }
+
+        /// <summary>
+        /// The bit rate chosen (a member of EnumBitRate), or null.
+        /// </summary>
+        public object BitRate
+        {
+            get { return this.bitRate.Value; }
+            set { this.bitRate.Value = value; }
+        }
+
+        /// <summary>
+        /// The IBackColor of the bit rate.
+        /// </summary>
+        public IBackColor IBitRateBackColor
+        {
+            get { return new BackColorTarget(this.bitRate); }
+        }
+    }
+}

@@ -1,0 +1,1121 @@
+// Stand-in for the outside ELLATRO.WinControl library: the I/O settings panel, one row for each
+// digital input (its option, change speed and filter time) and for each digital output (its option,
+// brake times, in-position and motion counts, tach-out choice). The IOSettings<n>X<m>Y panels are
+// this panel with n inputs and m outputs.
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace ELLATRO.WinControl
+{
+    /// <summary>
+    /// The settings of a drive's digital inputs and outputs.
+    /// </summary>
+    public class IOSettings : UserControl
+    {
+        private readonly FieldTable table = new FieldTable();
+        private readonly List<InputRow> inputs = new List<InputRow>();
+        private readonly List<OutputRow> outputs = new List<OutputRow>();
+        private Type enumTachOutOption;
+
+        /// <summary>
+        /// Builds the panel with <paramref name="inputCount"/> inputs X1.. and
+        /// <paramref name="outputCount"/> outputs Y1...
+        /// </summary>
+        protected IOSettings(int inputCount, int outputCount)
+        {
+            for (int i = 1; i <= inputCount; i++)
+            {
+                this.inputs.Add(new InputRow(this.table, i));
+            }
+
+            for (int i = 1; i <= outputCount; i++)
+            {
+                this.outputs.Add(new OutputRow(this.table, i));
+            }
+
+            this.Controls.Add(this.table);
+        }
+
+        /// <summary>
+        /// The enum listing the tach-out choices of every output.
+        /// </summary>
+        public Type EnumTachOutOption
+        {
+            get
+            {
+                return this.enumTachOutOption;
+            }
+            set
+            {
+                this.enumTachOutOption = value;
+                foreach (OutputRow output in this.outputs)
+                {
+                    output.TachOut.EnumType = value;
+                }
+            }
+        }
+
+        /// <summary>
+        /// The option chosen for input 1 (a member of EnumInputOption1), or null.
+        /// </summary>
+        public object InputOption1
+        {
+            get { return this.Input(1).Option.Value; }
+            set { this.Input(1).Option.Value = value; }
+        }
+
+        /// <summary>
+        /// The option chosen for input 2 (a member of EnumInputOption2), or null.
+        /// </summary>
+        public object InputOption2
+        {
+            get { return this.Input(2).Option.Value; }
+            set { this.Input(2).Option.Value = value; }
+        }
+
+        /// <summary>
+        /// The option chosen for input 3 (a member of EnumInputOption3), or null.
+        /// </summary>
+        public object InputOption3
+        {
+            get { return this.Input(3).Option.Value; }
+            set { this.Input(3).Option.Value = value; }
+        }
+
+        /// <summary>
+        /// The option chosen for input 4 (a member of EnumInputOption4), or null.
+        /// </summary>
+        public object InputOption4
+        {
+            get { return this.Input(4).Option.Value; }
+            set { this.Input(4).Option.Value = value; }
+        }
+
+        /// <summary>
+        /// The option chosen for input 5 (a member of EnumInputOption5), or null.
+        /// </summary>
+        public object InputOption5
+        {
+            get { return this.Input(5).Option.Value; }
+            set { this.Input(5).Option.Value = value; }
+        }
+
+        /// <summary>
+        /// The option chosen for input 6 (a member of EnumInputOption6), or null.
+        /// </summary>
+        public object InputOption6
+        {
+            get { return this.Input(6).Option.Value; }
+            set { this.Input(6).Option.Value = value; }
+        }
+
+        /// <summary>
+        /// The option chosen for input 7 (a member of EnumInputOption7), or null.
+        /// </summary>
+        public object InputOption7
+        {
+            get { return this.Input(7).Option.Value; }
+            set { this.Input(7).Option.Value = value; }
+        }
+
+        /// <summary>
+        /// The option chosen for input 8 (a member of EnumInputOption8), or null.
+        /// </summary>
+        public object InputOption8
+        {
+            get { return this.Input(8).Option.Value; }
+            set { this.Input(8).Option.Value = value; }
+        }
+
+        /// <summary>
+        /// The enum listing the options of input 1.
+        /// </summary>
+        public Type EnumInputOption1
+        {
+            get { return this.Input(1).Option.EnumType; }
+            set { this.Input(1).Option.EnumType = value; }
+        }
+
+        /// <summary>
+        /// The enum listing the options of input 2.
+        /// </summary>
+        public Type EnumInputOption2
+        {
+            get { return this.Input(2).Option.EnumType; }
+            set { this.Input(2).Option.EnumType = value; }
+        }
+
+        /// <summary>
+        /// The enum listing the options of input 3.
+        /// </summary>
+        public Type EnumInputOption3
+        {
+            get { return this.Input(3).Option.EnumType; }
+            set { this.Input(3).Option.EnumType = value; }
+        }
+
+        /// <summary>
+        /// The enum listing the options of input 4.
+        /// </summary>
+        public Type EnumInputOption4
+        {
+            get { return this.Input(4).Option.EnumType; }
+            set { this.Input(4).Option.EnumType = value; }
+        }
+
+        /// <summary>
+        /// The enum listing the options of input 5.
+        /// </summary>
+        public Type EnumInputOption5
+        {
+            get { return this.Input(5).Option.EnumType; }
+            set { this.Input(5).Option.EnumType = value; }
+        }
+
+        /// <summary>
+        /// The enum listing the options of input 6.
+        /// </summary>
+        public Type EnumInputOption6
+        {
+            get { return this.Input(6).Option.EnumType; }
+            set { this.Input(6).Option.EnumType = value; }
+        }
+
+        /// <summary>
+        /// The enum listing the options of input 7.
+        /// </summary>
+        public Type EnumInputOption7
+        {
+            get { return this.Input(7).Option.EnumType; }
+            set { this.Input(7).Option.EnumType = value; }
+        }
+
+        /// <summary>
+        /// The enum listing the options of input 8.
+        /// </summary>
+        public Type EnumInputOption8
+        {
+            get { return this.Input(8).Option.EnumType; }
+            set { this.Input(8).Option.EnumType = value; }
+        }
+
+        /// <summary>
+        /// The caption of input 1.
+        /// </summary>
+        public string InputOption1Name
+        {
+            get { return this.Input(1).Row.Caption.Text; }
+            set { this.Input(1).Row.Caption.Text = value; }
+        }
+
+        /// <summary>
+        /// The caption of input 2.
+        /// </summary>
+        public string InputOption2Name
+        {
+            get { return this.Input(2).Row.Caption.Text; }
+            set { this.Input(2).Row.Caption.Text = value; }
+        }
+
+        /// <summary>
+        /// The caption of input 3.
+        /// </summary>
+        public string InputOption3Name
+        {
+            get { return this.Input(3).Row.Caption.Text; }
+            set { this.Input(3).Row.Caption.Text = value; }
+        }
+
+        /// <summary>
+        /// The caption of input 4.
+        /// </summary>
+        public string InputOption4Name
+        {
+            get { return this.Input(4).Row.Caption.Text; }
+            set { this.Input(4).Row.Caption.Text = value; }
+        }
+
+        /// <summary>
+        /// The caption of input 5.
+        /// </summary>
+        public string InputOption5Name
+        {
+            get { return this.Input(5).Row.Caption.Text; }
+            set { this.Input(5).Row.Caption.Text = value; }
+        }
+
+        /// <summary>
+        /// The caption of input 6.
+        /// </summary>
+        public string InputOption6Name
+        {
+            get { return this.Input(6).Row.Caption.Text; }
+            set { this.Input(6).Row.Caption.Text = value; }
+        }
+
+        /// <summary>
+        /// The caption of input 7.
+        /// </summary>
+        public string InputOption7Name
+        {
+            get { return this.Input(7).Row.Caption.Text; }
+            set { this.Input(7).Row.Caption.Text = value; }
+        }
+
+        /// <summary>
+        /// The caption of input 8.
+        /// </summary>
+        public string InputOption8Name
+        {
+            get { return this.Input(8).Row.Caption.Text; }
+            set { this.Input(8).Row.Caption.Text = value; }
+        }
+
+        /// <summary>
+        /// The IBackColor of the option of input 1.
+        /// </summary>
+        public IBackColor IInputOption1BackColor
+        {
+            get { return new BackColorTarget(this.Input(1).Option); }
+        }
+
+        /// <summary>
+        /// The IBackColor of the option of input 2.
+        /// </summary>
+        public IBackColor IInputOption2BackColor
+        {
+            get { return new BackColorTarget(this.Input(2).Option); }
+        }
+
+        /// <summary>
+        /// The IBackColor of the option of input 3.
+        /// </summary>
+        public IBackColor IInputOption3BackColor
+        {
+            get { return new BackColorTarget(this.Input(3).Option); }
+        }
+
+        /// <summary>
+        /// The IBackColor of the option of input 4.
+        /// </summary>
+        public IBackColor IInputOption4BackColor
+        {
+            get { return new BackColorTarget(this.Input(4).Option); }
+        }
+
+        /// <summary>
+        /// The IBackColor of the option of input 5.
+        /// </summary>
+        public IBackColor IInputOption5BackColor
+        {
+            get { return new BackColorTarget(this.Input(5).Option); }
+        }
+
+        /// <summary>
+        /// The IBackColor of the option of input 6.
+        /// </summary>
+        public IBackColor IInputOption6BackColor
+        {
+            get { return new BackColorTarget(this.Input(6).Option); }
+        }
+
+        /// <summary>
+        /// The IBackColor of the option of input 7.
+        /// </summary>
+        public IBackColor IInputOption7BackColor
+        {
+            get { return new BackColorTarget(this.Input(7).Option); }
+        }
+
+        /// <summary>
+        /// The IBackColor of the option of input 8.
+        /// </summary>
+        public IBackColor IInputOption8BackColor
+        {
+            get { return new BackColorTarget(this.Input(8).Option); }
+        }
+
+        /// <summary>
+        /// The speed input 1 changes to, in rev/s.
+        /// </summary>
+        public double ChangeSpeed1
+        {
+            get { return this.Input(1).ChangeSpeed.Value; }
+            set { this.Input(1).ChangeSpeed.Value = value; }
+        }
+
+        /// <summary>
+        /// The speed input 2 changes to, in rev/s.
+        /// </summary>
+        public double ChangeSpeed2
+        {
+            get { return this.Input(2).ChangeSpeed.Value; }
+            set { this.Input(2).ChangeSpeed.Value = value; }
+        }
+
+        /// <summary>
+        /// The speed input 3 changes to, in rev/s.
+        /// </summary>
+        public double ChangeSpeed3
+        {
+            get { return this.Input(3).ChangeSpeed.Value; }
+            set { this.Input(3).ChangeSpeed.Value = value; }
+        }
+
+        /// <summary>
+        /// The speed input 4 changes to, in rev/s.
+        /// </summary>
+        public double ChangeSpeed4
+        {
+            get { return this.Input(4).ChangeSpeed.Value; }
+            set { this.Input(4).ChangeSpeed.Value = value; }
+        }
+
+        /// <summary>
+        /// The speed input 5 changes to, in rev/s.
+        /// </summary>
+        public double ChangeSpeed5
+        {
+            get { return this.Input(5).ChangeSpeed.Value; }
+            set { this.Input(5).ChangeSpeed.Value = value; }
+        }
+
+        /// <summary>
+        /// The speed input 6 changes to, in rev/s.
+        /// </summary>
+        public double ChangeSpeed6
+        {
+            get { return this.Input(6).ChangeSpeed.Value; }
+            set { this.Input(6).ChangeSpeed.Value = value; }
+        }
+
+        /// <summary>
+        /// The speed input 7 changes to, in rev/s.
+        /// </summary>
+        public double ChangeSpeed7
+        {
+            get { return this.Input(7).ChangeSpeed.Value; }
+            set { this.Input(7).ChangeSpeed.Value = value; }
+        }
+
+        /// <summary>
+        /// The speed input 8 changes to, in rev/s.
+        /// </summary>
+        public double ChangeSpeed8
+        {
+            get { return this.Input(8).ChangeSpeed.Value; }
+            set { this.Input(8).ChangeSpeed.Value = value; }
+        }
+
+        /// <summary>
+        /// Whether the change speed of input 3 shows.
+        /// </summary>
+        public bool ChangeSpeed3Visible
+        {
+            get { return this.Input(3).ChangeSpeedPart.Visible; }
+            set { this.Input(3).ChangeSpeedPart.Visible = value; }
+        }
+
+        /// <summary>
+        /// Whether the change speed of input 4 shows.
+        /// </summary>
+        public bool ChangeSpeed4Visible
+        {
+            get { return this.Input(4).ChangeSpeedPart.Visible; }
+            set { this.Input(4).ChangeSpeedPart.Visible = value; }
+        }
+
+        /// <summary>
+        /// Whether the change speed of input 5 shows.
+        /// </summary>
+        public bool ChangeSpeed5Visible
+        {
+            get { return this.Input(5).ChangeSpeedPart.Visible; }
+            set { this.Input(5).ChangeSpeedPart.Visible = value; }
+        }
+
+        /// <summary>
+        /// The IBackColor of the change speed of input 3.
+        /// </summary>
+        public IBackColor IChangeSpeed3BackColor
+        {
+            get { return new BackColorTarget(this.Input(3).ChangeSpeed); }
+        }
+
+        /// <summary>
+        /// The IBackColor of the change speed of input 4.
+        /// </summary>
+        public IBackColor IChangeSpeed4BackColor
+        {
+            get { return new BackColorTarget(this.Input(4).ChangeSpeed); }
+        }
+
+        /// <summary>
+        /// The IBackColor of the change speed of input 5.
+        /// </summary>
+        public IBackColor IChangeSpeed5BackColor
+        {
+            get { return new BackColorTarget(this.Input(5).ChangeSpeed); }
+        }
+
+        /// <summary>
+        /// Whether the filter time of input 1 shows.
+        /// </summary>
+        public bool InputFilter1Visible
+        {
+            get { return this.Input(1).FilterPart.Visible; }
+            set { this.Input(1).FilterPart.Visible = value; }
+        }
+
+        /// <summary>
+        /// Whether the filter time of input 2 shows.
+        /// </summary>
+        public bool InputFilter2Visible
+        {
+            get { return this.Input(2).FilterPart.Visible; }
+            set { this.Input(2).FilterPart.Visible = value; }
+        }
+
+        /// <summary>
+        /// Whether the filter time of input 3 shows.
+        /// </summary>
+        public bool InputFilter3Visible
+        {
+            get { return this.Input(3).FilterPart.Visible; }
+            set { this.Input(3).FilterPart.Visible = value; }
+        }
+
+        /// <summary>
+        /// Whether the filter time of input 4 shows.
+        /// </summary>
+        public bool InputFilter4Visible
+        {
+            get { return this.Input(4).FilterPart.Visible; }
+            set { this.Input(4).FilterPart.Visible = value; }
+        }
+
+        /// <summary>
+        /// Whether the filter time of input 5 shows.
+        /// </summary>
+        public bool InputFilter5Visible
+        {
+            get { return this.Input(5).FilterPart.Visible; }
+            set { this.Input(5).FilterPart.Visible = value; }
+        }
+
+        /// <summary>
+        /// Whether the filter time of input 6 shows.
+        /// </summary>
+        public bool InputFilter6Visible
+        {
+            get { return this.Input(6).FilterPart.Visible; }
+            set { this.Input(6).FilterPart.Visible = value; }
+        }
+
+        /// <summary>
+        /// Whether the filter time of input 7 shows.
+        /// </summary>
+        public bool InputFilter7Visible
+        {
+            get { return this.Input(7).FilterPart.Visible; }
+            set { this.Input(7).FilterPart.Visible = value; }
+        }
+
+        /// <summary>
+        /// Whether the filter time of input 8 shows.
+        /// </summary>
+        public bool InputFilter8Visible
+        {
+            get { return this.Input(8).FilterPart.Visible; }
+            set { this.Input(8).FilterPart.Visible = value; }
+        }
+
+        /// <summary>
+        /// The option chosen for output 1 (a member of EnumOutputOption1), or null.
+        /// </summary>
+        public object OutputOption1
+        {
+            get { return this.Output(1).Option.Value; }
+            set { this.Output(1).Option.Value = value; }
+        }
+
+        /// <summary>
+        /// The option chosen for output 2 (a member of EnumOutputOption2), or null.
+        /// </summary>
+        public object OutputOption2
+        {
+            get { return this.Output(2).Option.Value; }
+            set { this.Output(2).Option.Value = value; }
+        }
+
+        /// <summary>
+        /// The option chosen for output 3 (a member of EnumOutputOption3), or null.
+        /// </summary>
+        public object OutputOption3
+        {
+            get { return this.Output(3).Option.Value; }
+            set { this.Output(3).Option.Value = value; }
+        }
+
+        /// <summary>
+        /// The option chosen for output 4 (a member of EnumOutputOption4), or null.
+        /// </summary>
+        public object OutputOption4
+        {
+            get { return this.Output(4).Option.Value; }
+            set { this.Output(4).Option.Value = value; }
+        }
+
+        /// <summary>
+        /// The enum listing the options of output 1.
+        /// </summary>
+        public Type EnumOutputOption1
+        {
+            get { return this.Output(1).Option.EnumType; }
+            set { this.Output(1).Option.EnumType = value; }
+        }
+
+        /// <summary>
+        /// The enum listing the options of output 2.
+        /// </summary>
+        public Type EnumOutputOption2
+        {
+            get { return this.Output(2).Option.EnumType; }
+            set { this.Output(2).Option.EnumType = value; }
+        }
+
+        /// <summary>
+        /// The enum listing the options of output 3.
+        /// </summary>
+        public Type EnumOutputOption3
+        {
+            get { return this.Output(3).Option.EnumType; }
+            set { this.Output(3).Option.EnumType = value; }
+        }
+
+        /// <summary>
+        /// The enum listing the options of output 4.
+        /// </summary>
+        public Type EnumOutputOption4
+        {
+            get { return this.Output(4).Option.EnumType; }
+            set { this.Output(4).Option.EnumType = value; }
+        }
+
+        /// <summary>
+        /// The caption of output 1.
+        /// </summary>
+        public string OutputOption1Name
+        {
+            get { return this.Output(1).Row.Caption.Text; }
+            set { this.Output(1).Row.Caption.Text = value; }
+        }
+
+        /// <summary>
+        /// The caption of output 2.
+        /// </summary>
+        public string OutputOption2Name
+        {
+            get { return this.Output(2).Row.Caption.Text; }
+            set { this.Output(2).Row.Caption.Text = value; }
+        }
+
+        /// <summary>
+        /// The caption of output 3.
+        /// </summary>
+        public string OutputOption3Name
+        {
+            get { return this.Output(3).Row.Caption.Text; }
+            set { this.Output(3).Row.Caption.Text = value; }
+        }
+
+        /// <summary>
+        /// The caption of output 4.
+        /// </summary>
+        public string OutputOption4Name
+        {
+            get { return this.Output(4).Row.Caption.Text; }
+            set { this.Output(4).Row.Caption.Text = value; }
+        }
+
+        /// <summary>
+        /// The IBackColor of the option of output 1.
+        /// </summary>
+        public IBackColor IOutputOption1BackColor
+        {
+            get { return new BackColorTarget(this.Output(1).Option); }
+        }
+
+        /// <summary>
+        /// The IBackColor of the option of output 2.
+        /// </summary>
+        public IBackColor IOutputOption2BackColor
+        {
+            get { return new BackColorTarget(this.Output(2).Option); }
+        }
+
+        /// <summary>
+        /// The IBackColor of the option of output 3.
+        /// </summary>
+        public IBackColor IOutputOption3BackColor
+        {
+            get { return new BackColorTarget(this.Output(3).Option); }
+        }
+
+        /// <summary>
+        /// The IBackColor of the option of output 4.
+        /// </summary>
+        public IBackColor IOutputOption4BackColor
+        {
+            get { return new BackColorTarget(this.Output(4).Option); }
+        }
+
+        /// <summary>
+        /// The tach-out choice of output 1 (a member of EnumTachOutOption), or null.
+        /// </summary>
+        public object TachOutOption1
+        {
+            get { return this.Output(1).TachOut.Value; }
+            set { this.Output(1).TachOut.Value = value; }
+        }
+
+        /// <summary>
+        /// The tach-out choice of output 2 (a member of EnumTachOutOption), or null.
+        /// </summary>
+        public object TachOutOption2
+        {
+            get { return this.Output(2).TachOut.Value; }
+            set { this.Output(2).TachOut.Value = value; }
+        }
+
+        /// <summary>
+        /// The tach-out choice of output 3 (a member of EnumTachOutOption), or null.
+        /// </summary>
+        public object TachOutOption3
+        {
+            get { return this.Output(3).TachOut.Value; }
+            set { this.Output(3).TachOut.Value = value; }
+        }
+
+        /// <summary>
+        /// The tach-out choice of output 4 (a member of EnumTachOutOption), or null.
+        /// </summary>
+        public object TachOutOption4
+        {
+            get { return this.Output(4).TachOut.Value; }
+            set { this.Output(4).TachOut.Value = value; }
+        }
+
+        /// <summary>
+        /// Whether the tach-out choice of output 1 shows.
+        /// </summary>
+        public bool TachOut1Visible
+        {
+            get { return this.Output(1).TachOutPart.Visible; }
+            set { this.Output(1).TachOutPart.Visible = value; }
+        }
+
+        /// <summary>
+        /// Whether the tach-out choice of output 2 shows.
+        /// </summary>
+        public bool TachOut2Visible
+        {
+            get { return this.Output(2).TachOutPart.Visible; }
+            set { this.Output(2).TachOutPart.Visible = value; }
+        }
+
+        /// <summary>
+        /// Whether the tach-out choice of output 3 shows.
+        /// </summary>
+        public bool TachOut3Visible
+        {
+            get { return this.Output(3).TachOutPart.Visible; }
+            set { this.Output(3).TachOutPart.Visible = value; }
+        }
+
+        /// <summary>
+        /// Whether the tach-out choice of output 4 shows.
+        /// </summary>
+        public bool TachOut4Visible
+        {
+            get { return this.Output(4).TachOutPart.Visible; }
+            set { this.Output(4).TachOutPart.Visible = value; }
+        }
+
+        /// <summary>
+        /// The IBackColor of the tach-out choice of output 1.
+        /// </summary>
+        public IBackColor ITachOut1BackColor
+        {
+            get { return new BackColorTarget(this.Output(1).TachOut); }
+        }
+
+        /// <summary>
+        /// The IBackColor of the tach-out choice of output 2.
+        /// </summary>
+        public IBackColor ITachOut2BackColor
+        {
+            get { return new BackColorTarget(this.Output(2).TachOut); }
+        }
+
+        /// <summary>
+        /// The IBackColor of the tach-out choice of output 3.
+        /// </summary>
+        public IBackColor ITachOut3BackColor
+        {
+            get { return new BackColorTarget(this.Output(3).TachOut); }
+        }
+
+        /// <summary>
+        /// The IBackColor of the tach-out choice of output 4.
+        /// </summary>
+        public IBackColor ITachOut4BackColor
+        {
+            get { return new BackColorTarget(this.Output(4).TachOut); }
+        }
+
+        /// <summary>
+        /// Whether the in-position and motion counts of output 1 show.
+        /// </summary>
+        public bool MotionOut1Visible
+        {
+            get { return this.Output(1).MotionPart.Visible; }
+            set { this.Output(1).MotionPart.Visible = value; }
+        }
+
+        /// <summary>
+        /// Whether the in-position and motion counts of output 2 show.
+        /// </summary>
+        public bool MotionOut2Visible
+        {
+            get { return this.Output(2).MotionPart.Visible; }
+            set { this.Output(2).MotionPart.Visible = value; }
+        }
+
+        /// <summary>
+        /// Whether the in-position and motion counts of output 3 show.
+        /// </summary>
+        public bool MotionOut3Visible
+        {
+            get { return this.Output(3).MotionPart.Visible; }
+            set { this.Output(3).MotionPart.Visible = value; }
+        }
+
+        /// <summary>
+        /// Whether the in-position and motion counts of output 4 show.
+        /// </summary>
+        public bool MotionOut4Visible
+        {
+            get { return this.Output(4).MotionPart.Visible; }
+            set { this.Output(4).MotionPart.Visible = value; }
+        }
+
+        /// <summary>
+        /// The brake delay of output 1, in ms.
+        /// </summary>
+        public double BrakeDelay1
+        {
+            get { return this.Output(1).BrakeDelay.Value; }
+            set { this.Output(1).BrakeDelay.Value = value; }
+        }
+
+        /// <summary>
+        /// The brake delay of output 2, in ms.
+        /// </summary>
+        public double BrakeDelay2
+        {
+            get { return this.Output(2).BrakeDelay.Value; }
+            set { this.Output(2).BrakeDelay.Value = value; }
+        }
+
+        /// <summary>
+        /// The brake delay of output 3, in ms.
+        /// </summary>
+        public double BrakeDelay3
+        {
+            get { return this.Output(3).BrakeDelay.Value; }
+            set { this.Output(3).BrakeDelay.Value = value; }
+        }
+
+        /// <summary>
+        /// The IBackColor of the brake delay of output 1.
+        /// </summary>
+        public IBackColor IBrakeDelay1BackColor
+        {
+            get { return new BackColorTarget(this.Output(1).BrakeDelay); }
+        }
+
+        /// <summary>
+        /// The IBackColor of the brake delay of output 2.
+        /// </summary>
+        public IBackColor IBrakeDelay2BackColor
+        {
+            get { return new BackColorTarget(this.Output(2).BrakeDelay); }
+        }
+
+        /// <summary>
+        /// The IBackColor of the brake delay of output 3.
+        /// </summary>
+        public IBackColor IBrakeDelay3BackColor
+        {
+            get { return new BackColorTarget(this.Output(3).BrakeDelay); }
+        }
+
+        /// <summary>
+        /// The brake engage time of output 1, in ms.
+        /// </summary>
+        public double BrakeEngage1
+        {
+            get { return this.Output(1).BrakeEngage.Value; }
+            set { this.Output(1).BrakeEngage.Value = value; }
+        }
+
+        /// <summary>
+        /// The brake engage time of output 2, in ms.
+        /// </summary>
+        public double BrakeEngage2
+        {
+            get { return this.Output(2).BrakeEngage.Value; }
+            set { this.Output(2).BrakeEngage.Value = value; }
+        }
+
+        /// <summary>
+        /// The brake engage time of output 3, in ms.
+        /// </summary>
+        public double BrakeEngage3
+        {
+            get { return this.Output(3).BrakeEngage.Value; }
+            set { this.Output(3).BrakeEngage.Value = value; }
+        }
+
+        /// <summary>
+        /// The IBackColor of the brake engage time of output 1.
+        /// </summary>
+        public IBackColor IBrakeEngage1BackColor
+        {
+            get { return new BackColorTarget(this.Output(1).BrakeEngage); }
+        }
+
+        /// <summary>
+        /// The IBackColor of the brake engage time of output 2.
+        /// </summary>
+        public IBackColor IBrakeEngage2BackColor
+        {
+            get { return new BackColorTarget(this.Output(2).BrakeEngage); }
+        }
+
+        /// <summary>
+        /// The IBackColor of the brake engage time of output 3.
+        /// </summary>
+        public IBackColor IBrakeEngage3BackColor
+        {
+            get { return new BackColorTarget(this.Output(3).BrakeEngage); }
+        }
+
+        /// <summary>
+        /// The in-position counts of output 1.
+        /// </summary>
+        public double InPositionCounts1
+        {
+            get { return this.Output(1).InPositionCounts.Value; }
+            set { this.Output(1).InPositionCounts.Value = value; }
+        }
+
+        /// <summary>
+        /// The in-position counts of output 2.
+        /// </summary>
+        public double InPositionCounts2
+        {
+            get { return this.Output(2).InPositionCounts.Value; }
+            set { this.Output(2).InPositionCounts.Value = value; }
+        }
+
+        /// <summary>
+        /// The in-position counts of output 3.
+        /// </summary>
+        public double InPositionCounts3
+        {
+            get { return this.Output(3).InPositionCounts.Value; }
+            set { this.Output(3).InPositionCounts.Value = value; }
+        }
+
+        /// <summary>
+        /// The in-position counts of output 4.
+        /// </summary>
+        public double InPositionCounts4
+        {
+            get { return this.Output(4).InPositionCounts.Value; }
+            set { this.Output(4).InPositionCounts.Value = value; }
+        }
+
+        /// <summary>
+        /// The IBackColor of the in-position counts of output 1.
+        /// </summary>
+        public IBackColor IInPositionCounts1BackColor
+        {
+            get { return new BackColorTarget(this.Output(1).InPositionCounts); }
+        }
+
+        /// <summary>
+        /// The IBackColor of the in-position counts of output 2.
+        /// </summary>
+        public IBackColor IInPositionCounts2BackColor
+        {
+            get { return new BackColorTarget(this.Output(2).InPositionCounts); }
+        }
+
+        /// <summary>
+        /// The IBackColor of the in-position counts of output 3.
+        /// </summary>
+        public IBackColor IInPositionCounts3BackColor
+        {
+            get { return new BackColorTarget(this.Output(3).InPositionCounts); }
+        }
+
+        /// <summary>
+        /// The IBackColor of the in-position counts of output 4.
+        /// </summary>
+        public IBackColor IInPositionCounts4BackColor
+        {
+            get { return new BackColorTarget(this.Output(4).InPositionCounts); }
+        }
+
+        /// <summary>
+        /// The motion counts of output 1.
+        /// </summary>
+        public double MotionCounts1
+        {
+            get { return this.Output(1).MotionCounts.Value; }
+            set { this.Output(1).MotionCounts.Value = value; }
+        }
+
+        /// <summary>
+        /// The motion counts of output 2.
+        /// </summary>
+        public double MotionCounts2
+        {
+            get { return this.Output(2).MotionCounts.Value; }
+            set { this.Output(2).MotionCounts.Value = value; }
+        }
+
+        /// <summary>
+        /// The motion counts of output 3.
+        /// </summary>
+        public double MotionCounts3
+        {
+            get { return this.Output(3).MotionCounts.Value; }
+            set { this.Output(3).MotionCounts.Value = value; }
+        }
+
+        /// <summary>
+        /// The motion counts of output 4.
+        /// </summary>
+        public double MotionCounts4
+        {
+            get { return this.Output(4).MotionCounts.Value; }
+            set { this.Output(4).MotionCounts.Value = value; }
+        }
+
+        /// <summary>
+        /// The IBackColor of the motion counts of output 1.
+        /// </summary>
+        public IBackColor IMotionCounts1BackColor
+        {
+            get { return new BackColorTarget(this.Output(1).MotionCounts); }
+        }
+
+        /// <summary>
+        /// The IBackColor of the motion counts of output 2.
+        /// </summary>
+        public IBackColor IMotionCounts2BackColor
+        {
+            get { return new BackColorTarget(this.Output(2).MotionCounts); }
+        }
+
+        /// <summary>
+        /// The IBackColor of the motion counts of output 3.
+        /// </summary>
+        public IBackColor IMotionCounts3BackColor
+        {
+            get { return new BackColorTarget(this.Output(3).MotionCounts); }
+        }
+
+        /// <summary>
+        /// The IBackColor of the motion counts of output 4.
+        /// </summary>
+        public IBackColor IMotionCounts4BackColor
+        {
+            get { return new BackColorTarget(this.Output(4).MotionCounts); }
+        }
+
+        private static FlowLayoutPanel Part(string caption, params Control[] editors)
+        {
+            FlowLayoutPanel part = new FlowLayoutPanel();
+            part.AutoSize = true;
+            part.WrapContents = false;
+            part.Margin = new Padding(0);
+            Label label = new Label();
+            label.Text = caption;
+            label.AutoSize = true;
+            label.Anchor = AnchorStyles.Left;
+            part.Controls.Add(label);
+            part.Controls.AddRange(editors);
+            return part;
+        }
+
+        private InputRow Input(int number)
+        {
+            return this.inputs[number - 1];
+        }
+
+        private OutputRow Output(int number)
+        {
+            return this.outputs[number - 1];
+        }
+
+        /// <summary>
+        /// The editors of one input.
+        /// </summary>
+        private sealed class InputRow
+        {
+            public readonly EnumComboBox Option = Parts.List(null);
+            public readonly MyNumericUpDown ChangeSpeed = Parts.Number(3, 0, 100);
+            public readonly MyNumericUpDown Filter = Parts.Number(0, 0, 10000);
+            public readonly FlowLayoutPanel ChangeSpeedPart;
+            public readonly FlowLayoutPanel FilterPart;
+            public readonly FieldRow Row;
+
+            public InputRow(FieldTable table, int number)
+            {
+                this.ChangeSpeedPart = Part("Change speed (rps)", this.ChangeSpeed);
+                this.FilterPart = Part("Filter (ms)", this.Filter);
+                this.Row = table.AddRow("X" + number, Parts.Line(this.Option, this.ChangeSpeedPart, this.FilterPart));
+            }
+        }
+
+        /// <summary>
+        /// The editors of one output.
+        /// </summary>
+        private sealed class OutputRow
+        {
+            public readonly EnumComboBox Option = Parts.List(null);
+            public readonly MyNumericUpDown BrakeDelay = Parts.Number(0, 0, 32000);
+            public readonly MyNumericUpDown BrakeEngage = Parts.Number(0, 0, 32000);
+            public readonly MyNumericUpDown InPositionCounts = Parts.Number(0, 0, 65535);
+            public readonly MyNumericUpDown MotionCounts = Parts.Number(0, 0, 65535);
+            public readonly EnumComboBox TachOut = Parts.List(null);
+            public readonly FlowLayoutPanel MotionPart;
+            public readonly FlowLayoutPanel TachOutPart;
+            public readonly FieldRow Row;
+
+            public OutputRow(FieldTable table, int number)
+            {
+                this.MotionPart = Part("In position / motion counts", this.InPositionCounts, this.MotionCounts);
+                this.TachOutPart = Part("Tach out", this.TachOut);
+                this.Row = table.AddRow("Y" + number, Parts.Line(
+                    this.Option, Part("Brake delay / engage (ms)", this.BrakeDelay, this.BrakeEngage), this.MotionPart, this.TachOutPart));
+            }
+        }
+    }
+}
