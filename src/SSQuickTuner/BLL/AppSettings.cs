@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Globalization;
-using System.Windows.Forms;
 using ELLATRO.Comm.SCL;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.Utility;
@@ -38,7 +37,7 @@ namespace ELLATRO.SSQuickTuner.BLL
         /// <summary>
         /// The user's settings in the registry.
         /// </summary>
-        public static readonly RegistryHelper Registery = new RegistryHelper(@"Software\" + Application.ProductName, RegDomain.CurrentUser);
+        public static readonly RegistryHelper Registery = new RegistryHelper(@"Software\SSQuickTuner", RegDomain.CurrentUser);
 
         /// <summary>
         /// Culture that formats the numbers sent to the drive and written to files.

@@ -1,0 +1,44 @@
+using System.Reflection;
+using ELLATRO.SSQuickTuner.Model;
+
+namespace ELLATRO.SSQuickTuner.BLL
+{
+    /// <summary>
+    /// Converts between the settings the screens hold and the parameters the drive holds.
+    /// </summary>
+    public static class ConfigurationFileHelper
+    {
+        /// <summary>
+        /// The drive parameters of <paramref name="config"/>, each a copy of its own.
+        /// </summary>
+        public static OtherDataInfo ConvertOtherConfigDataInfoToOtherDataInfo(OtherConfigDataInfo config, bool stepDrive)
+        {
+            OtherDataInfo data = new OtherDataInfo(stepDrive);
+            CopyParameters(config, data);
+            return data;
+        }
+
+        /// <summary>
+        /// Screen settings holding a copy of each parameter of <paramref name="data"/>; the
+        /// settings the drive does not hold keep their defaults.
+        /// </summary>
+        public static OtherConfigDataInfo ConvertOtherDataInfoToOtherConfigDataInfo(OtherDataInfo data, bool stepDrive)
+        {
+            OtherConfigDataInfo config = new OtherConfigDataInfo(stepDrive);
+            CopyParameters(data, config);
+            return config;
+        }
+
+        private static void CopyParameters(OtherDataInfo source, OtherDataInfo target)
+        {
+            foreach (PropertyInfo property in typeof(OtherDataInfo).GetProperties(BindingFlags.Instance | BindingFlags.Public))
+            {
+                System.ICloneable value = property.GetValue(source, null) as System.ICloneable;
+                if (value != null)
+                {
+                    property.SetValue(target, value.Clone(), null);
+                }
+            }
+        }
+    }
+}
