@@ -21,6 +21,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// </summary>
         public static object StateObject = new object();
 
+        /// <summary>
+        /// The end of a drive's answer to a command it carried out.
+        /// </summary>
+        public const string SuccessfulResponse = "%";
+
         public static void SendSCLCommand(string str)
         {
             AppSettings.CurrentCommunicationWrapper.DiscardInBuffer();
