@@ -96,7 +96,7 @@ namespace ELLATRO.STBConfigurator.AppMain
 			return false;
 		}
 
-		private void OnDataReceived(List<byte> buf)
+		private void DisplayResponseDataHandler(List<byte> buf)
 		{
 
 			// Only serial links are parsed here; Ethernet data is ignored.
@@ -395,6 +395,8 @@ namespace ELLATRO.STBConfigurator.AppMain
 				tmr_Main.Start();
 				
 			}
+			// The reconnect thread looks for a drive on the link just opened; the timer connects once it answers.
+			jn50z42Jy0();
 			// Saved settings are applied whenever a link type is chosen, whether or not the open
 			// succeeded.
 			if (uc_CommunicationSettingsMSeries.CommunicationType != CommunicationSettingsLite.EnumCommunicationTypeEx.None)

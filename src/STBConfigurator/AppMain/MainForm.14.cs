@@ -345,7 +345,7 @@ namespace ELLATRO.STBConfigurator.AppMain
         /// 驱动器断开与否
         /// </summary>
         /// <param name="data"></param>
-        private void CheckDriveStatus(object sender, List<byte> data)
+        private void Wrapper_OnDataReceived(object sender, List<byte> data)
         {
             // 窗体已释放、驱动器已连接或者不是串口通讯时直接返回
             if (this.IsDisposed || AppState.DriveIsConnected || AppSettings.CurrentCommunicationWrapper.CommunicationType != CommunicationSettingsLite.EnumCommunicationTypeEx.SerialPort)
@@ -504,6 +504,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                 AppSettings.IsTM1234Mode = true;
             }
         }
+        private void ubhOqw7xm1() { SwitchToQuickTunerMode(); }
 
         /// <summary>
         /// 驱动器断开后，降低通讯速率并将界面恢复为未连接状态
@@ -574,5 +575,6 @@ namespace ELLATRO.STBConfigurator.AppMain
             // the 2500 ms interval.
             tmr_Main.Start();
         }
+        private void ClearMainDrivePage() { SetDriveDisconnected(); }
     }
 }

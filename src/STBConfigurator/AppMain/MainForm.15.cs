@@ -48,7 +48,7 @@ namespace ELLATRO.STBConfigurator.AppMain
         /// <summary>
         /// Update the values on Data Register Grid
         /// </summary>
-        private void UpdateDataRegisterGrid()
+        private void WdyO7KyXLn()
         {
             // Register names are used as keys so each register is read once, even if it appears on
             // several grid rows. The list keeps the order in which names first appear, and that
@@ -141,6 +141,7 @@ namespace ELLATRO.STBConfigurator.AppMain
         {
             this.OpenFile(false);
         }
+        private void btnNew_Click(object sender, EventArgs e) { openStripMenuItem_Click(sender, e); }
 
         /// <summary>
         /// Open file open file flag with configurations
@@ -201,6 +202,7 @@ namespace ELLATRO.STBConfigurator.AppMain
 
             tmr_Main.Start();
         }
+        private void OpenProject(bool openWithConfiguration) { OpenFile(openWithConfiguration); }
 
         /// <summary>
         /// Saves current setting and data to a configuration file
@@ -235,6 +237,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             AppSettings.TunerDataChanged = false;
             AppSettings.OtherDataChanged = false;
         }
+        private void btnSave_Click(object sender, EventArgs e) { saveStripMenuItem_Click(sender, e); }
 
         /// <summary>
         /// Print the drive settings and the Q program

@@ -67,6 +67,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             AboutForm form = new AboutForm();
             form.ShowDialog();
         }
+        private void btnHelpAbout_Click(object sender, EventArgs e) { tsmi_About_Click(sender, e); }
 
         private void btn_About_Click(object sender, EventArgs e)
         {
@@ -198,6 +199,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             // previous drive.
             CloseChildForms();
         }
+        private void DataChanged(object sender, EventArgs e) { uc_CommunicationSettingsMSeries_IPAddressChanged(sender, e); }
 
         private void uc_CommunicationSettingsMSeries_RS485AddressChange(object sender, EventArgs e)
         {
@@ -279,6 +281,7 @@ namespace ELLATRO.STBConfigurator.AppMain
 
             CommunicationHelper.ExecuteSCLCommand("alarmreset");
         }
+        private void AdResetButton_Click() { btn_AlarmReset_Click(null, null); }
         #endregion
 
         #region Event Handler For Memory Card        

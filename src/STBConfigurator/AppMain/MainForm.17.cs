@@ -282,9 +282,19 @@ namespace ELLATRO.STBConfigurator.AppMain
             AppSettings.CurrentMotorInfo.MotorTurnBack_YN = chk_MotorTurnBack.Checked;
             DataSyncHelper.SetControlDataSyncColor(chk_MotorTurnBack, tempValue, value, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.Transparent);
         }
+        private void dataSyncHandler01(object sender, EventArgs e) { OnMotorTurnBackCheckedChanged(sender, e); }
 
         private void OnIgnoredEvent(object sender, EventArgs e) {
         }
+        // Events of controls this form does not have (jog input display, direction and 3X2Y I/O panels, report and scope pages) land here.
+        private void UpdateJogInputStatus(object sender, EventArgs e) { OnIgnoredEvent(sender, e); }
+        private void directionControlQR1_SI_Changed(object sender, EventArgs e) { OnIgnoredEvent(sender, e); }
+        private void directionControlPU_CW_Changed(object sender, EventArgs e) { OnIgnoredEvent(sender, e); }
+        private void IOSettings3X2YFocusHome_ControlChange(object sender, EventArgs e) { OnIgnoredEvent(sender, e); }
+        private void iOSettings3X2YHardLimit_ControlChange(object sender, EventArgs e) { OnIgnoredEvent(sender, e); }
+        private void iOSettings3X2YHome_ControlChange(object sender, EventArgs e) { OnIgnoredEvent(sender, e); }
+        private void ParameterComparisonReportForm_Load(object sender, EventArgs e) { OnIgnoredEvent(sender, e); }
+        private void RefreshOscilloscopeStatus() { OnIgnoredEvent(null, null); }
 
         private void OnAnalogFilterGainValueChanged(object sender, EventArgs e)  {
             // O1YhBFD3PE blocks re-entry while a handler writes a value back into its own control.
@@ -307,6 +317,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             this.O1YhBFD3PE = change;
             DataSyncHelper.SetControlDataSyncColor(FZ5UeKST0c, FZ5UeKST0c.Value, AppSettings.CurrentOtherConfigDataInfo.ANALOG_FILTER_GAIN.Value, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
         }
+        private void dataSyncHandler02(object sender, EventArgs e) { OnAnalogFilterGainValueChanged(sender, e); }
 
         private void OnAnalogFilterGainUp(object sender, EventArgs e)  {
             if (FZ5UeKST0c.Value < FZ5UeKST0c.Maximum) {
@@ -367,6 +378,7 @@ namespace ELLATRO.STBConfigurator.AppMain
 
             DataSyncHelper.SetControlDataSyncColor(m9d7feIXFJ, Math.Round(iim7xFhadU.Value, 3), Math.Round(AppSettings.CurrentOtherConfigDataInfo.InputNoiseFilter, 3), AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
         }
+        private void dataSyncHandler03(object sender, EventArgs e) { OnInputNoiseFilterValueChanged(sender, e); }
 
         private void nud_CTS_MSec_ValueChanged(object sender, EventArgs e) {
             if (O1YhBFD3PE) {
@@ -387,6 +399,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             
             DataSyncHelper.SetControlDataSyncColor(IfEUvBHDGG, Math.Round(IfEUvBHDGG.Value, 2), Math.Round(AppSettings.CurrentOtherConfigDataInfo.InputNoiseFilter, 2), AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
         }
+        private void dataSyncHandler04(object sender, EventArgs e) { nud_CTS_MSec_ValueChanged(sender, e); }
 
         private void OnCtsMsecUp(object sender, EventArgs e) {
             if (this.O1YhBFD3PE) {
@@ -481,17 +494,21 @@ namespace ELLATRO.STBConfigurator.AppMain
             UpdatePulseFrequencyLabel();
             DataSyncHelper.SetControlDataSyncColor(o7K7loQQgI, o7K7loQQgI.Value, AppSettings.CurrentOtherConfigDataInfo.STEPS_REV.Value, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
         }
+        private void dataSyncHandler06(object sender, EventArgs e) { OnStepsRevValueChanged(sender, e); }
 
         private void nud_MaxAccel_ValueChanged(object sender, EventArgs e) {
             DataSyncHelper.SetControlDataSyncColor(nud_MaxAccel, Math.Round(nud_MaxAccel.Value, 3), Math.Round(AppSettings.CurrentOtherConfigDataInfo.MAX_ACCEL.Value, 3), AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
         }
+        private void dataSyncHandler08(object sender, EventArgs e) { nud_MaxAccel_ValueChanged(sender, e); }
         private void nud_RunningCurrent_ValueChanged(object sender, EventArgs e) {
             DataSyncHelper.SetControlDataSyncColor(B03qq9oqdG, B03qq9oqdG.Value, AppSettings.CurrentOtherConfigDataInfo.MAX_CURRENT.Value, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
         }
+        private void dataSyncHandler09(object sender, EventArgs e) { nud_RunningCurrent_ValueChanged(sender, e); }
 
         private void OnTransmitDelayChanged(object sender, EventArgs e) {
             DataSyncHelper.SetControlDataSyncColor(c3AqnlmUy0.ITransmitDelayBackColor, c3AqnlmUy0.TransmitDelay, AppSettings.CurrentOtherConfigDataInfo.ACK_DELAY.Value, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
         }
+        private void dataSyncHandler14(object sender, EventArgs e) { OnTransmitDelayChanged(sender, e); }
         
         private void OnAxisHighLowChanged(object sender, EventArgs e)  {
             int curLoopFreq = AppSettings.CurrentOtherConfigDataInfo.AXISHIGHLOW.Value;
@@ -500,6 +517,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             int tempLoopFreq = (int)c3AqnlmUy0.AxisHighLow;
             DataSyncHelper.SetControlDataSyncColor(c3AqnlmUy0.IAxisHighLowBackColor, tempLoopFreq, curLoopFreq, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
         }
+        private void dataSyncHandler15(object sender, EventArgs e) { OnAxisHighLowChanged(sender, e); }
         #endregion Miscellaneous Tab        
         #endregion
     }

@@ -74,6 +74,8 @@ namespace ELLATRO.STBConfigurator.AppMain
                     AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);                
             }
         }
+        private void vgBFrUrDRG(object sender, EventArgs e) { SetStatusOnOutPutOption1_Selecte(sender, e); }
+        private void BindChangeFor4X3Y_Output1(object sender, EventArgs e) { SetStatusOnOutPutOption1_Selecte(sender, e); }
 
         private void SetStatusOnOutPutOption2_Selecte(object sender, EventArgs e)
         {
@@ -128,6 +130,8 @@ namespace ELLATRO.STBConfigurator.AppMain
                 }
             }
         }
+        private void ScPFLQ8Kiq(object sender, EventArgs e) { SetStatusOnOutPutOption2_Selecte(sender, e); }
+        private void BindChangeFor4X3Y_Output2(object sender, EventArgs e) { SetStatusOnOutPutOption2_Selecte(sender, e); }
 
         private void SetStatusOnOutPutOption3_Selecte(object sender, EventArgs e)
         {
@@ -199,6 +203,8 @@ namespace ELLATRO.STBConfigurator.AppMain
             }
 
         }
+        private void PUBFdSlOr0(object sender, EventArgs e) { SetStatusOnOutPutOption3_Selecte(sender, e); }
+        private void BindChangeFor4X3Y_Output3(object sender, EventArgs e) { SetStatusOnOutPutOption3_Selecte(sender, e); }
 
         /// <summary>
         /// Sets status on brake input delay 3 text box.
@@ -213,6 +219,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                         this.c5a7z8jDhx.BrakeDelay3, AppSettings.CurrentOtherConfigDataInfo.BRAKE_DELAY.Value,
                         AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
         }
+        private void dataSyncHandler17(object sender, EventArgs e) { SetStatusOnBrakeInputDelay3TextBox(sender, e); }
 
         /// <summary>
         /// Sets status on brake input engage 3 text box.
@@ -225,6 +232,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                         this.c5a7z8jDhx.BrakeEngage3, AppSettings.CurrentOtherConfigDataInfo.BRAKE_ENGAGE.Value,
                         AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
         }
+        private void dataSyncHandler18(object sender, EventArgs e) { SetStatusOnBrakeInputEngage3TextBox(sender, e); }
 
         /// <summary> Satatus changed. </summary>
         /// <param name="sender"> Source of the event. </param>
@@ -233,6 +241,7 @@ namespace ELLATRO.STBConfigurator.AppMain
         {
             OutputOptions cfd = (OutputOptions)sender;
         }
+        private void dataSyncHandler19(object sender, EventArgs e) { SetStatusOnPlanScaleWheelBandwidth(sender, e); }
 
         /// <summary>
         /// Sets status on upload.
@@ -275,6 +284,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                 }
             }
         }
+        private void dataSyncHandler20(object sender, EventArgs e) { SetStatusOnMotorChangedInFramePositionClicked(sender, e); }
 
         /// <summary>
         /// Sets status on input option 1 selected.
@@ -377,6 +387,8 @@ namespace ELLATRO.STBConfigurator.AppMain
             DataSyncHelper.SetControlDataSyncColor(y5AUygSZid.IInputOption2BackColor, cbxSelectedIndex, atoInDirection,
                 AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
         }
+        private void BindChangeSSIFor8X4Y_Input1(object sender, EventArgs e) { SetStatusOnInPutOption1_Selected(sender, e); }
+        private void dataSyncHandler21(object sender, EventArgs e) { SetStatusOnInPutOption1_Selected(sender, e); }
 
 
         /// <summary>
@@ -473,6 +485,8 @@ namespace ELLATRO.STBConfigurator.AppMain
             DataSyncHelper.SetControlDataSyncColor(y5AUygSZid.IInputOption2BackColor, cbxSelectedIndex, atoInDirection,
                 AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
         }
+        private void BindChangeSSIFor8X4Y_Input2(object sender, EventArgs e) { SetStatusOnInPutOption2_Selected(sender, e); }
+        private void dataSyncHandler22(object sender, EventArgs e) { SetStatusOnInPutOption2_Selected(sender, e); }
 
         /// <summary>
         /// Cmb SetStatusOnInPutOption3_Selected on selected index changed.
@@ -561,5 +575,7 @@ namespace ELLATRO.STBConfigurator.AppMain
 
 
         }
+        private void BindChangeSSIFor8X4Y_Input3(object sender, EventArgs e) { SetStatusOnInPutOption3_Selected(sender, e); }
+        private void dataSyncHandler23(object sender, EventArgs e) { SetStatusOnInPutOption3_Selected(sender, e); }
     }
 }

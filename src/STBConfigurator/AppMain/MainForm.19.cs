@@ -2,26 +2,18 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Runtime.CompilerServices;
-using ELLATRO.STBConfigurator.AppMain.V2;
 using C1.Win.C1FlexGrid;
 using ELLATRO.STBConfigurator.AppMain.CommonUI;
-using ELLATRO.STBConfigurator.AppMain.AMPHelper;
 using ELLATRO.STBConfigurator.AppMain.Properties;
 using ELLATRO.STBConfigurator.BLL;
 using ELLATRO.STBConfigurator.Common;
 using ELLATRO.STBConfigurator.DAL;
 using ELLATRO.STBConfigurator.Model;
-using ELLATRO.STBConfigurator.AppMain.AMPDB;
 using ELLATRO.Comm;
 using ELLATRO.QProgramPlatform;
 using ELLATRO.WinControl;
 using ELLATRO.Utility.Windows;
-using ELLATRO.STBConfigurator.AppMain.TyponGle;
 using ELLATRO.ControlHelper;
-using ELLATRO.STBConfigurator.AppMain.CommonUI.LangHelp;
-using ELLATRO.STBConfigurator.BLL.Motor;
-using ELLATRO.STBConfigurator.AppMain.AutoCurrent;
-using ELLATRO.STBConfigurator.AppMain.TestForm;
 using WorkModeForAll = ELLATRO.STBConfigurator.Common.AppEnum.WorkModeForAll;
 using InputOption8X4Y_SS_3 = ELLATRO.STBConfigurator.Common.AppEnum.InputOption8X4Y_SS_3;
 using InputOption8X4Y_SS_4 = ELLATRO.STBConfigurator.Common.AppEnum.InputOption8X4Y_SS_4;
@@ -36,6 +28,12 @@ namespace ELLATRO.STBConfigurator.AppMain
 {
     public partial class MainForm : Form
     {
+        // The input option handlers rewrite their labels while these are set, and skip the sync colouring
+        // while a change made by code itself is being passed on.
+        private bool _bLoadForm = true;
+        private bool _canChangedData = true;
+        private bool _IndicateNoDataChanged;
+
         // 在Input端口的选项发生变化的时候，看是哪个端口变化了还是两个端口都变化了
         [MethodImpl(MethodImplOptions.NoInlining)]
         void EnumInputOption1Or2_SelectedValueChanged(object sender, EventArgs e)
@@ -131,6 +129,8 @@ namespace ELLATRO.STBConfigurator.AppMain
                                                AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
             }
         }
+        private void BindChangeSSIFor8X4Y_Input4(object sender, EventArgs e) { EnumInputOption1Or2_SelectedValueChanged(sender, e); }
+        private void dataSyncHandler24(object sender, EventArgs e) { EnumInputOption1Or2_SelectedValueChanged(sender, e); }
 
         // 在Input5端口的选项发生变化的时候
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -615,6 +615,8 @@ namespace ELLATRO.STBConfigurator.AppMain
                                           AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
 
         }
+        private void BindChangeSSIFor8X4Y_Input5(object sender, EventArgs e) { EnumInputOption5_SelectedValueChanged(sender, e); }
+        private void dataSyncHandler25(object sender, EventArgs e) { EnumInputOption5_SelectedValueChanged(sender, e); }
 
         /// <summary>
         /// Handler for the input 6 selector, which is the alarm-reset terminal.
@@ -690,5 +692,7 @@ namespace ELLATRO.STBConfigurator.AppMain
 
 
         }
+        private void BindChangeSSIFor8X4Y_Input6(object sender, EventArgs e) { EnumInputOption6_SelectedValueChanged(sender, e); }
+        private void dataSyncHandler26(object sender, EventArgs e) { EnumInputOption6_SelectedValueChanged(sender, e); }
     }
 }

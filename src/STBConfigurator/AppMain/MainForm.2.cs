@@ -13,13 +13,12 @@ using ELLATRO.Globalization;
 using ELLATRO.STBConfigurator.BLL;
 using ELLATRO.STBConfigurator.Common;
 using ELLATRO.STBConfigurator.Model;
-using ELLATRO.STBConfigurator.AppMain.UserControls;
 
 namespace ELLATRO.STBConfigurator.AppMain
 {
     public partial class MainForm : Form
     {
-        private void BindControls()
+        private void InitializeControls()
         {
             // Any exception ends the whole binding at the failing step and only its message is
             // shown. Controls after that point keep their designer defaults.
@@ -428,16 +427,16 @@ namespace ELLATRO.STBConfigurator.AppMain
             uc_QProgramEditor.MaxSegment = 12;
         }
 
-        private void BindDGV()
+        private void UpdateDataRegisterRange()
         { }
 
-        private void InitSCLRelateControls()
+        private void InitializeVariablesCache()
         { }
 
-        private void InitAlarmByDatabaseInfo()
+        private void InitializeAlarmStatusCache()
         { }
 
-        private void InitMotorBySTBDriveModel()
+        private void cmbMotors_Selectedindex_Change()
         {
             string whereStr = string.Empty;
             Motor motorBll = new Motor();
@@ -495,5 +494,6 @@ namespace ELLATRO.STBConfigurator.AppMain
             qWgUjDyfww.HomingSpeedMaximum = (double)AppSettings.CurrentSelectedDriveModelInfo.MaxSpeed_NR;
             qWgUjDyfww.JogSpeedMaximum = (double)AppSettings.CurrentSelectedDriveModelInfo.MaxSpeed_NR;
         }
+        private void SetCompositeDriveModelLabelAndPicture() { SetSpeedMaximum(); }
     }
 }

@@ -62,6 +62,8 @@ namespace ELLATRO.STBConfigurator.AppMain
                                                    AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged,
                                                    Color.White);
         }
+        private void BindChangeSSIFor8X4Y_Input7(object sender, EventArgs e) { IInputOption7OnValueChanged(sender, e); }
+        private void dataSyncHandler47(object sender, EventArgs e) { IInputOption7OnValueChanged(sender, e); }
 
         //输入8
         private void IInputOption8OnValueChanged(object sender, EventArgs e)
@@ -99,6 +101,8 @@ namespace ELLATRO.STBConfigurator.AppMain
                                                    AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged,
                                                    Color.White);
         }
+        private void BindChangeSSIFor8X4Y_Input8(object sender, EventArgs e) { IInputOption8OnValueChanged(sender, e); }
+        private void dataSyncHandler48(object sender, EventArgs e) { IInputOption8OnValueChanged(sender, e); }
         #endregion
 
         #region 速度
@@ -120,6 +124,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                                                        Color.White);
             }
         }
+        private void dataSyncHandler49(object sender, EventArgs e) { IChangeSpeed5OnValueChanged(sender, e); }
         #endregion
 
         #region 输出选项
@@ -227,6 +232,8 @@ namespace ELLATRO.STBConfigurator.AppMain
                                                        Color.White);
             }
         }
+        private void BindChangeSSIFor8X4Y_Output1(object sender, EventArgs e) { DelegateUpdateOption1(sender, e); }
+        private void dataSyncHandler50(object sender, EventArgs e) { DelegateUpdateOption1(sender, e); }
 
         //输出2
         private void DelegateUpdateOption2(object sender, EventArgs e)
@@ -323,6 +330,8 @@ namespace ELLATRO.STBConfigurator.AppMain
                                                        Color.White);
             }
         }
+        private void BindChangeSSIFor8X4Y_Output2(object sender, EventArgs e) { DelegateUpdateOption2(sender, e); }
+        private void dataSyncHandler51(object sender, EventArgs e) { DelegateUpdateOption2(sender, e); }
 
         //输出3
         private void OnOptionUpdateOption3(object sender, EventArgs e)
@@ -427,6 +436,8 @@ namespace ELLATRO.STBConfigurator.AppMain
                                                        Color.White);
             }
         }
+        private void BindChangeSSIFor8X4Y_Output3(object sender, EventArgs e) { OnOptionUpdateOption3(sender, e); }
+        private void dataSyncHandler52(object sender, EventArgs e) { OnOptionUpdateOption3(sender, e); }
 
         //输出4
         private void OnOptionUpdateOption4(object sender, EventArgs e)
@@ -501,6 +512,8 @@ namespace ELLATRO.STBConfigurator.AppMain
                                                        Color.White);
             }
         }
+        private void BindChangeSSIFor8X4Y_Output4(object sender, EventArgs e) { OnOptionUpdateOption4(sender, e); }
+        private void dataSyncHandler53(object sender, EventArgs e) { OnOptionUpdateOption4(sender, e); }
         #endregion
 
         #region 抱闸
@@ -514,6 +527,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                                                    AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged,
                                                    Color.White);
         }
+        private void dataSyncHandler56(object sender, EventArgs e) { IBrakeDelay3OnValueChanged(sender, e); }
 
         private void IBrakeEngage3OnValueChanged(object sender, EventArgs e)
         {
@@ -525,11 +539,13 @@ namespace ELLATRO.STBConfigurator.AppMain
                                                    AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged,
                                                    Color.White);
         }
+        private void dataSyncHandler57(object sender, EventArgs e) { IBrakeEngage3OnValueChanged(sender, e); }
 
         private void ChangeTimerBeforeEnableStateUpdate(object sender, EventArgs e)
         {
             
         }
+        private void dataSyncHandler54(object sender, EventArgs e) { ChangeTimerBeforeEnableStateUpdate(sender, e); }
         #endregion
 
         private void OnDriverErrorStateOccurredHandler(object sender, EventArgs e)
@@ -539,6 +555,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                 return;
             }
         }
+        private void dataSyncHandler55(object sender, EventArgs e) { OnDriverErrorStateOccurredHandler(sender, e); }
 
         //输出器件的状态改变
         private void OnOutputOptionsValueChanged(object sender, EventArgs e)
@@ -584,6 +601,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                                                        Color.White);
             }
         }
+        private void dataSyncHandler58(object sender, EventArgs e) { OnOutputOptionsValueChanged(sender, e); }
 
         #endregion
     }

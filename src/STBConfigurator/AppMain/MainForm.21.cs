@@ -18,6 +18,8 @@ namespace ELLATRO.STBConfigurator.AppMain
     using System.Linq;
     public partial class MainForm : System.Windows.Forms.Form
     {
+        private bool isMoving;
+
         /// <summary>
         /// Handles Enter in the command terminal. A command that carries a '{' after its first two
         /// characters must end in a matching checksum, or it is rejected with "XX" and nothing is

@@ -232,7 +232,7 @@ namespace ELLATRO.STBConfigurator.AppMain
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="args"></param>
-        private void IndividualSegmentDownload(object sender, ButtonEventArgs args)
+        private void uc_QProgramEditor_DownloadButtonClick(object sender, ButtonEventArgs args)
         {
             String strMessage = String.Empty;
             int errorLineIndex = 0;
@@ -286,7 +286,7 @@ namespace ELLATRO.STBConfigurator.AppMain
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="args"></param>
-        private void IndividualSegmentUpload(object sender, ButtonEventArgs args)
+        private void uc_QProgramEditor_UploadButtonClick(object sender, ButtonEventArgs args)
         {
             // args.Index is the segment being uploaded. m_bStoppingTimer is set here but is not
             // cleared in this method.
@@ -319,7 +319,7 @@ namespace ELLATRO.STBConfigurator.AppMain
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="args"></param>
-        private void IndividualSegmentExecute(object sender, ButtonEventArgs args)
+        private void uc_QProgramEditor_ExecuteButtonClick(object sender, ButtonEventArgs args)
         {
             // The command is sent before the executing flag is set. This is the reverse of the
             // order in btn_QProgram_Execute_Click.
@@ -329,7 +329,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             
         }
 
-        private void RestoreFactorySegment(object sender, ButtonEventArgs args)
+        private void uc_QProgramEditor_ClearButtonClick(object sender, ButtonEventArgs args)
         {
             String strMessage = Language.GetMessage(DefinedMessage.ClearSegmentConfirm.ToString());
             String strQuestion = Language.GetMessage(DefinedMessage.Confirm.ToString());
@@ -611,6 +611,7 @@ namespace ELLATRO.STBConfigurator.AppMain
 
 
         }
+        private void dataSyncHandler27(object sender, EventArgs e) { ddlv_WorkMode_SelectedIndexChanged(sender, e); }
 
         private void ToolStripMenuItem16_Click(object sender, EventArgs e)
         {
@@ -654,6 +655,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             DataSyncHelper.SetControlDataSyncColor(cmb_AnalogRange, binValue, drivebinValue, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
 
         }
+        private void dataSyncHandler28(object sender, EventArgs e) { cmb_AnalogRange_SelectedIndexChanged_1(sender, e); }
         #endregion
 
         #region event methods for updating analog data sync effect
@@ -672,6 +674,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             DataSyncHelper.SetControlDataSyncColor(this.siBU1AnN0X, uivalue, drivevalue, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged,Color.White);
 
         }
+        private void dataSyncHandler29(object sender, EventArgs e) { numudi_Analog_Offset_ValueChanged(sender, e); }
         /// <summary>
         /// when the analog dead band value changed, check against current drive setting.
         /// </summary>
@@ -686,6 +689,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             DataSyncHelper.SetControlDataSyncColor(this.amEUoodVl3, uivalue, drivevalue, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged,Color.White);
 
         }
+        private void dataSyncHandler30(object sender, EventArgs e) { numudi_Analog_DeadBand_ValueChanged(sender, e); }
         #endregion
     }
 }

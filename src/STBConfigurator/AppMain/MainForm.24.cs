@@ -16,7 +16,6 @@ using ELLATRO.Comm.SCL;
 using ELLATRO.ControlHelper;
 using ELLATRO.Globalization;
 using ELLATRO.Globalization.Controls;
-using ELLATRO.STBConfigurator.AppMain.Resources;
 using ELLATRO.STBConfigurator.BLL;
 using FirmwareDownloaderForm = ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader.FirmwareDownloaderForm;
 using ELLATRO.Utility;
@@ -26,7 +25,6 @@ using ELLATRO.STBConfigurator.Model;
 using ELLATRO.STBConfigurator.Common;
 using ELLATRO.QProgramPlatform.Enums;
 using ELLATRO.Comm;
-using ELLATRO.STBConfigurator.AppMain.uc;
 using ELLATRO.WinControlForMServo;
 using Array = System.Array;
 
@@ -115,6 +113,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                 tmr_Main.Start();
             }
         }
+        private void tsb_Upload_Click(object sender, EventArgs e) { UploadFromDrive_Click(sender, e); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void UploadQProgram_Click(object sender, EventArgs e)
@@ -160,6 +159,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                 tmr_Main.Start();
             }
         }
+        private void tsb_UploadQProgram_Click(object sender, EventArgs e) { UploadQProgram_Click(sender, e); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void DownloadQProgram_Click(object sender, EventArgs e)
@@ -361,6 +361,8 @@ namespace ELLATRO.STBConfigurator.AppMain
             AppSettings.TunerDataChanged = false;
             AppSettings.OtherDataChanged = false;
         }
+        private void btnSaveAs_Click(object sender, EventArgs e) { SaveConfigurationFile_Click(sender, e); }
+        private void ExportTunerData_Click(object sender, EventArgs e) { SaveConfigurationFile_Click(sender, e); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void OpenConfigurationFile_Click(object sender, EventArgs e)
@@ -408,6 +410,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             tmr_Main.Start();
             
         }
+        private void ImportTunerData_Click(object sender, EventArgs e) { OpenConfigurationFile_Click(sender, e); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void DownloadToDrive_Click(object sender, EventArgs e)
@@ -640,6 +643,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             DataSyncHelper.SetControlDataSyncColor(c3AqnlmUy0.IDataFormatBackColor, originValueStr, AppSettings.CurrentOtherConfigDataInfo.DATA_FORMAT.Value, AppSettings.DataSyn, AppSettings.DataSynOK,
                                                    AppSettings.DataChanged, Color.Transparent);
         }
+        private void dataSyncHandler31(object sender, EventArgs e) { DataFormatSCL_Changed(sender, e); }
 
         #endregion
     }

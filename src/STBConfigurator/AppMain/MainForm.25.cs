@@ -245,6 +245,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                 }
             }
         }
+        private void cbxAutoSaveModbusAddress_CheckedChanged(object sender, EventArgs e) { ucControlMode_AutoExecuteQProgramCheckedChanged(sender, e); }
 
         private void btn_OpenWebScope_Click(object sender, EventArgs e)
         {
@@ -344,7 +345,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             }
         }
 
-        private void timer_ImageLoader_Tick(object sender, EventArgs e)
+        private void RebootSoftware(object sender, EventArgs e)
         {
             Process[] imageLoaderProcess = Process.GetProcessesByName("ImageLoaderETH");
 
@@ -607,5 +608,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                 #endregion  // Single
             }
         }
+        private void dataSyncHandler32(object sender, EventArgs e) { DisplayMSeriesStatus(sender, e); }
+        private void AfterCurrentSelectedDriveModelChange_UI_DisplayForIntergrated_YN(object sender, EventArgs e) { DisplayMSeriesStatus(sender, e); }
     }
 }

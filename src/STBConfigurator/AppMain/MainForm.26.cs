@@ -234,6 +234,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             int ctrlValue = BmxqJFDhRq.SelectedIndex;
             DataSyncHelper.SetControlDataSyncColor(BmxqJFDhRq, ctrlValue, value, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.Transparent);
         }
+        private void dataSyncHandler33(object sender, EventArgs e) { JerkCountsChanged(sender, e); }
 
         public void nud_JerkFilter_ValueChanged(object sender, EventArgs e)
         {
@@ -393,6 +394,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             // of 3 matches the first entry.
             DataSyncHelper.SetControlDataSyncColor(cmb_HomeSwitchSensors, cmb_HomeSwitchSensors.SelectedIndex, AppSettings.HomeSwitchIndex - 3, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
         }
+        private void dataSyncHandler34(object sender, EventArgs e) { InputSelects_SelectedIndexChanged(sender, e); }
 
         #endregion
 

@@ -5,11 +5,11 @@ namespace ELLATRO.STBConfigurator.AppMain
 {
 	public partial class MainForm : Form
 	{
-		private delegate void ReceiveBufferDelegate(List<byte> buf);
+		private delegate void DisplayResponse(List<byte> buf);
 
 		private delegate void ConnectResultDelegate(bool OK);
 
-		private delegate void InvokeActionDelegate();
+		private delegate void delegateShowMainForm();
 
 		private delegate void DataReceivedDelegate(List<byte> data);
 

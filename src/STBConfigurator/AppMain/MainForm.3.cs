@@ -2,7 +2,6 @@ using System;
 using System.IO.Ports;
 using System.Windows.Forms;
 using ELLATRO.Globalization;
-using ELLATRO.STBConfigurator.AppMain.UserControls;
 using ELLATRO.STBConfigurator.BLL;
 using ELLATRO.STBConfigurator.Common;
 using static ELLATRO.STBConfigurator.Common.AppEnum;
@@ -19,7 +18,7 @@ namespace ELLATRO.STBConfigurator.AppMain
         /// <summary>
         /// 根据驱动器的切换，当前选中的驱动器的运行电流也跟随变化
         /// </summary>
-        private void AfterCurrentSelectedDriveModelChange_SettingCurrent()
+        private void SettingsFromCurrentDriveModelAndWorkMode_Reset()
         {
             // With no drive model selected there is no limit to apply, so the running current is
             // left as it is.
@@ -67,7 +66,7 @@ namespace ELLATRO.STBConfigurator.AppMain
         /// <summary>
         /// 页面根据驱动器功能做相应的显示更新
         /// </summary>
-        private void AfterCurrentSelectedDriveModelChange_Change_UI_DisplayAbitityFucntion()
+        private void DriverModelSelectChanged()
         {
             if (AppSettings.CurrentSelectedDriveModelInfo == null)
             {
@@ -720,6 +719,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             // while the flag was already true leaves it true.
             this.O1YhBFD3PE = bLoadingData;
         }
+        private void DynamicallyGenerateControls() { DriverModelSelectChanged(); }
         #endregion
     }
 }

@@ -26,7 +26,7 @@ namespace ELLATRO.STBConfigurator.AppMain
 
         // 1.2.1 根据设备连接状态刷新按钮  2012-8-31
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void ShowDriveConnectionForm()
+        private void sgB0GEMMnP()
         {
             // Sets which controls can be used from the connection and busy flags. Connection-only
             // buttons follow DriveIsConnected, and the panel-parameter button is the reverse of
@@ -118,6 +118,15 @@ namespace ELLATRO.STBConfigurator.AppMain
             // Set outside the busy branch, so Stop stays usable while a Q program is executing.
             this.btn_QProgram_Stop.Enabled = AppState.DriveIsConnected && AppState.IsExecutingQProgram;
         }
+        private void UpdateTuningWizardButtons() { sgB0GEMMnP(); }
+        private void EnableOrDisabledRelatedButton() { sgB0GEMMnP(); }
+        private void SetConnectionControls() { sgB0GEMMnP(); }
+        private void SetButtonEnableState() { sgB0GEMMnP(); }
+        private void UpdateMainFormControlsEnableStatus() { sgB0GEMMnP(); }
+        private void SetParameterEnableWhileExecutingProgram() { sgB0GEMMnP(); }
+        private void setElectricGateControls() { sgB0GEMMnP(); }
+        private void ChangeUIDisplayStatus() { sgB0GEMMnP(); }
+        private void CommunicationSettings_UpdateAvailability() { sgB0GEMMnP(); }
 
         // 1.2.1.0 EnableToolStripButtonsWhenConnected 2016.6.12
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -133,6 +142,8 @@ namespace ELLATRO.STBConfigurator.AppMain
             this.btn_QProgram_TransmitOrderToChanged.Enabled = blEnable;
             this.btn_QProgram_TransmitOrderFromChanged.Enabled = blEnable;
         }
+        private void DisableControlsOnMainForm() { EnableToolStripButtonsWhenConnected(false); }
+        private void DisplayDammingData(bool blEnable) { EnableToolStripButtonsWhenConnected(blEnable); }
 
         // 1.2.2 ShowDriveStatus设置灯显示  2012-10-16
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -150,6 +161,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                 AppState.IsSampling = false;
             }
         }
+        private void lKH0lKktMw() { ReportServoOnOff(); }
 
         // 1.2.3.2 DisplayBrakeSettings 2012-9-5
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -179,6 +191,9 @@ namespace ELLATRO.STBConfigurator.AppMain
             this.lb_InPositionTime.Text = string.Format(Gr.eOK2mrJMYx(9650), AppSettings.InPositionCount * 0.2);
 
         }
+
+        private bool blEnableIdleReset;
+        private int Integral_Gain;
 
         // 1.2.4 DisplayDriveBasicConfiguration  2012-9-6
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -9,7 +9,7 @@ using ELLATRO.STBConfigurator.Common;
 using ELLATRO.STBConfigurator.Model;
 using ELLATRO.WinControl;
 using log4net;
-using STF.Configurator.Properties;
+using ELLATRO.STBConfigurator.AppMain.Properties;
 
 namespace ELLATRO.STBConfigurator.AppMain
 {
@@ -377,6 +377,8 @@ namespace ELLATRO.STBConfigurator.AppMain
 
             return infomations;
         }
+        private List<string> GetDriveSettingsTitle() { return BuildInfomation(); }
+        private List<string> GetPrintContent() { return BuildInfomation(); }
 
         private void RefreshIOStatus()
         {
@@ -436,6 +438,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                 }
             }
         }
+        private void MonitorPosition() { RefreshIOStatus(); }
         
         private void RefreshIOStatusAsync()
         {
@@ -649,6 +652,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             }
            
         }
+        private void MonitorAlarmStatus() { RefreshIOStatusAsync(); }
 
         private void RefreshOptionsToControl()
         {
@@ -669,5 +673,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             // Cleared only on normal return. If DisplayOtherData throws, the flag remains true.
             O1YhBFD3PE = false;  
         }
+        private void TiKOh0efyY() { RefreshOptionsToControl(); }
+        private void ConfigDriveAllSettings() { RefreshOptionsToControl(); }
     }
 }

@@ -26,7 +26,7 @@ namespace ELLATRO.STBConfigurator.AppMain
         /// </summary>
         /// <param name="e">返回错误信息</param>
         /// <returns>返回读取到的所有数据集合</returns>
-        private OtherDataInfo ReadAllDriveParameter(ref string e)
+        private OtherDataInfo UploadOtherData(ref string e)
         {
             // No drive model is selected, so there is nothing to read; e is left unchanged.
             if (AppSettings.CurrentSelectedDriveModelInfo == null)

@@ -8,7 +8,7 @@ namespace ELLATRO.STBConfigurator.AppMain
 {
 	public partial class MainForm : Form
 	{
-		private void RefreshAfterConnect()
+		private void pGU0txHY5D()
 		{
 			// The flag is true for the whole refresh body and is cleared before the last call.
 			O1YhBFD3PE = true;
@@ -94,7 +94,8 @@ namespace ELLATRO.STBConfigurator.AppMain
 			O1YhBFD3PE = false;
 			WdyO7KyXLn();
 		}
-		private void ResetAfterDisconnect()
+		private void processForGetMOTNAME() { pGU0txHY5D(); }
+		private void OffConnectedAct()
 		{
 			kavOnwBFSh(1000);
 			// The timer stops before the link is torn down and starts again only at the end of the
@@ -183,7 +184,7 @@ namespace ELLATRO.STBConfigurator.AppMain
 		/// are excluded. Most comparisons ignore case under the current culture, but the plain
 		/// Equals checks are case-sensitive ordinal.
 		/// </summary>
-		private bool IsParameterApplicable(string parameterName, bool strict)
+		private bool CanReadCommand(string parameterName, bool strict)
 		{
 			if (parameterName.Length == 0)
 			{
@@ -433,5 +434,6 @@ namespace ELLATRO.STBConfigurator.AppMain
 
 			return true;
 		}
+		private bool IsDownloadField(string parameterName, bool strict) { return CanReadCommand(parameterName, strict); }
     }
 }

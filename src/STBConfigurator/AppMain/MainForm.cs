@@ -3,7 +3,6 @@ namespace ELLATRO.STBConfigurator.AppMain
     using C1.Win.C1FlexGrid.Classic;
     using ELLATRO.ControlHelper;
     using ELLATRO.QProgramPlatform;
-    using ELLATRO.STBConfigurator.AppMain.UserControls;
     using ELLATRO.STBConfigurator.BLL;
     using ELLATRO.STBConfigurator.Common;
     using ELLATRO.WinControl;
@@ -19,53 +18,56 @@ namespace ELLATRO.STBConfigurator.AppMain
         /// <summary>
         /// 命令帧的错误类型
         /// </summary>
-        List<byte> _CommandFrameErrorTypes;
-        bool _frmMainSourceStarted = false;
-        bool _IsNotSaveChanged;//when user click Write to Flash Button, then check tab page change value, if not changed, set to True, else set False
-        bool _isRefreshSclPanel = false;
-        bool _isRefreshForm = false;
-        bool _blnIgnoreSelectedIndexChanged = false;
-        bool _TestModeOn = false;// This is used for slow down auto monitor speed by v100 -v109 when test mode.
-        bool _isFormClosing = false;
-        bool _isLoadingSettings = false;
-        bool _isDownloading = false;
+        List<byte> Ltvh8sxwmL;
+        bool lvBhahi3E7 = false;
+        bool w0MhomXjbC;//when user click Write to Flash Button, then check tab page change value, if not changed, set to True, else set False
+        bool smth1CpeE7 = false;
+        bool asoh2g1Bad = false;
+        bool O1YhBFD3PE = false;
+        private bool _bUpdating => O1YhBFD3PE;
+        bool Qn2hwVr2NU = false;// This is used for slow down auto monitor speed by v100 -v109 when test mode.
+        bool tachVX27Wq = false;
+        bool p10h9Hrj3c = false;
+        bool jLThD3pJW7 = false;
         #region monitor_v100
-        private ELLATRO.WinControl.CommunicationSettingsLite.EnumCommunicationTypeEx _rCommunicationTypeRemember;
+        private ELLATRO.WinControl.CommunicationSettingsLite.EnumCommunicationTypeEx F5hhr0EVDH;
         /// <summary>
         /// 机型代号
         /// </summary>
-        int _driveModelNo = 0;
+        int c9bhL0RlT1 = 0;
+        private int _driveModelNo => c9bhL0RlT1;
         /// <summary>
         /// 子机型代号
         /// </summary>
-        int _driveSubModelNo = 0;
-        private string _rData;
-        private int _rTotalPositionError;
-        private int _rCurrentCommandIndex;
+        int LENhds0JWm = 0;
+        private int _driveSubModelNo => LENhds0JWm;
+        private string KlrhisrsCu;
+        private int MlUhZxGx4N;
+        private int rWmhKv1emo;
         /// <summary>
         /// Static, so shared by every MainForm instance and visible to other classes without an
         /// instance.
         /// </summary>
         public static bool m_bTimerIsOn = false;
         public static bool m_bStoppingTimer = false;
-        private int _LastDriveAlm;
-        private int _DriveAlm;
+        private int aBPhS91Yve;
+        private int fgchPUX3xF;
         /// <summary>
         /// Holds four alarm entries, the same size as _CCLinkAlmArray below.
         /// </summary>
-        private int[] _LastCCLinkAlmArray = new int[4];
-        private int[] _CCLinkAlmArray = new int[4];
-        private bool _blnNeedServerOffLine = false;
-        private Thread _TimerThread;
-        private Thread _HBThread;
+        private int[] OPphTDjl3K = new int[4];
+        private int[] HAVhcqNTdP = new int[4];
+        private bool iOih3mfKeu = false;
+        private Thread dGThCdDrMQ;
+        private Thread XiXhHqx3og;
         public static bool m_bStoppingHeartBeatThread = false;
-        private List<int> _DriveAlms;
-        private List<int> _CCLinkAlms;
-        private int _Version;
+        private List<int> M5YhXrDRNS;
+        private List<int> uRPhm9puFW;
+        private int LfchR7hwpy;
         /// <summary>
         /// m_driveNodeList[0]=> IP Address    m_driveNodeList[1]=> Port
         /// </summary>
-        private List<string> m_driveNodeList;
+        private List<string> LYQhWRBVTd;
         #endregion
 
         #region 串口的相关操作
@@ -83,18 +85,22 @@ namespace ELLATRO.STBConfigurator.AppMain
 
 
         #region 重连线程
-        bool m_EthernetPortReconnected = false;
-        bool m_SerialPortReconnected = false;
+        bool fPWh5T3YMN = false;
+        private bool blIs4X3Y => fPWh5T3YMN;
+        bool asshbEZaUV = false;
+        private bool blIs8X4Y => asshbEZaUV;
         //根据所支持的最大节点数
-        int[] m_arrUsedNodes = new int[DetData.MaxAdvNodeCountLimit];
+        int[] CedhEg4cle = new int[DetData.MaxAdvNodeCountLimit];
+        private int[] inputfilterValue => CedhEg4cle;
         #endregion 重连线程
 
-        SplashForm GuiSE = null;
+        SplashForm aM5h4ZZglD = null;
 
         /// <summary>
         /// 工作模式
         /// </summary>
         ELLATRO.STBConfigurator.Common.AppEnum.WorkModeForAll _workMode = ELLATRO.STBConfigurator.Common.AppEnum.WorkModeForAll.SCL;
+        private ELLATRO.STBConfigurator.Common.AppEnum.WorkModeForAll IJvhkqWcyV { get => _workMode; set => _workMode = value; }
 
         /// <summary>
         /// Analogue Value Read Or Set Range
@@ -114,58 +120,60 @@ namespace ELLATRO.STBConfigurator.AppMain
         public const byte POWER_UP_BOOT = 240;
         public const byte POWER_UP_FW = 255;
 
-        private DateTime? _lastActionTime;
-        private System.Windows.Forms.Timer tmr_Status;
-        private System.Windows.Forms.Timer tmr_HeartBeat;
-        private System.Windows.Forms.Timer tmr_Monitor;
-        private IContainer components;
+        private DateTime? zynhluQoKa;
+        private System.Windows.Forms.Timer sokhATsMMw;
+        private System.Windows.Forms.Timer Vd1htWRNBd;
+        private System.Windows.Forms.Timer opDhvoqywB;
+        private IContainer G8DhGBvNSY;
         private ToolStrip ts_Main;
         private ToolStripButton tsb_Open;
         private ToolStripButton tsb_Save;
         private ToolStripSeparator tss_1;
         private ToolStripSeparator tss_2;
-        private TabControl tc_Main;
+        private TabControl eKQhzWdyvW;
         private TabPage tp_Main;
         private ToolStripButton tsb_Print;
-        private PrintDocument pd_Print;
+        private PrintDocument YUU7yL2L2Y;
         public System.Windows.Forms.Timer tmr_Main;
         private Panel pnl_Main;
         private TabPage tp_Motion;
-        private ToolStripButton tsb_Button3;
+        private ToolStripButton f2t7LHnmCL;
         private ToolStripDropDownButton tsdd_DropDown1;
-        private ToolStripMenuItem tsmi_Menu1;
-        private ToolStripMenuItem tsmi_Menu2;
+        private ToolStripMenuItem Ws877LO4Ja;
+        private ToolStripMenuItem Xfm7hvhYqk;
         private ToolTip toolTip;
-        private MyGroupBox grp_Group1;
-        private MyGroupBox grp_Group2;
-        private PictureBox pic_Picture1;
+        private MyGroupBox m69UY7qbbO;
+        private MyGroupBox yt17st41uP;
+        private PictureBox UyS7cM7YfX;
         private StatusList uc_StatusList1;
         private StatusList uc_StatusList2;
         private StatusList uc_StatusList3;
         private MyGroupBox grp_Group3;
-        private MyTextBox txt_Text1;
+        private MyTextBox NZb7aMbOWt;
+        private MyTextBox tb_MotorName => NZb7aMbOWt;
         private ToolStripSeparator tss_3;
-        private ToolStripButton tsb_Button4;
-        private Button btn_Button1;
-        private Panel pnl_Panel2;
-        private ToolStripButton tsb_Button5;
+        private ToolStripButton TYT7ZaAj1D;
+        private Button k4j7SHAwtP;
+        private Button btn_Servo => k4j7SHAwtP;
+        private Panel gOEUQke7Z5;
+        private ToolStripButton PtOhfpbEVm;
         private ToolStripDropDownButton tsdd_DropDown2;
-        private ToolStripMenuItem tsmi_Menu3;
-        private ToolStripMenuItem tsmi_Menu4;
+        private ToolStripMenuItem GKtqglvcYH;
+        private ToolStripMenuItem iYd711Gg5S;
         private ToolStripSeparator tss_4;
         public MyCheckBox chk_MotorTurnBack;
         public XpProgressBar pb_ProgressBar;
-        private Button btn_Button2;
+        private Button uw37K2MUpZ;
         private PictureBox pic_Picture2;
         private PictureBox pic_Picture3;
-        private Button btn_Button3;
-        private Button btn_Button4;
-        private Button btn_Button5;
+        private Button VFM7wubnF3;
+        private Button btn_Disconnect;
+        private Button btn_DLFirmware;
         private PictureBox pic_Picture4;
         private PictureBox pic_Picture5;
         private PictureBox pic_Picture6;
         private PictureBox pic_Picture7;
-        private TabPage tp_QProgrammer;
+        private TabPage c2y7Cagol1;
         public Panel pnl_QProgrammer;
         public Button btn_QProgram_Execute;
         public Button btn_QProgram_Open;
@@ -176,34 +184,42 @@ namespace ELLATRO.STBConfigurator.AppMain
         public Button btn_QProgram_Save;
         public Button btn_QProgram_Upload;
         private ToolStripDropDownButton tsdd_DropDown3;
-        private ToolStripMenuItem tsmi_Menu5;
-        private ToolStripMenuItem tsmi_Menu6;
-        private ToolStripMenuItem tsmi_Menu7;
+        private ToolStripMenuItem m6rq0JaaCX;
+        private ToolStripMenuItem BJF7DSEkT5;
+        private ToolStripMenuItem l09q2kZkfR;
         private ToolStripSeparator tss_5;
-        private ToolStripMenuItem tsmi_Menu8;
-        private ToolStripMenuItem tsmi_Menu9;
+        private ToolStripMenuItem rPXUEYGrbW;
+        private ToolStripMenuItem GK1q8QZOFa;
         private ToolStripSeparator tss_6;
         private ToolStripSeparator tss_7;
-        private ToolStripMenuItem tsmi_Menu10;
+        private ToolStripMenuItem tsmi_UploadFromDrive;
         private ToolStripDropDownButton tsdd_DropDown4;
         private ToolStripDropDownButton tsdd_DropDown5;
-        private MyGroupBox grp_ControlMode;
+        private MyGroupBox PVm7qUyHD5;
         public MyComboBox cmb_MainControlMode;
         public CommunicationSettingsLite uc_CommunicationSettingsMSeries;
-        private MyNumericUpDown nud_Numeric1;
-        private Label lbl_Label1;
-        private Panel pnl_Panel3;
-        private Label lbl_Label2;
-        private MyNumericUpDown nud_Numeric2;
-        private Label lbl_Label3;
-        private MyNumericUpDown nud_Numeric3;
-        private MyNumericUpDown nud_Numeric4;
-        private Label lbl_Label4;
-        private Label lbl_Label5;
-        private IOSettings4X3Y uc_IOSettings4X3Y;
+        private MyNumericUpDown B03qq9oqdG;
+        private MyNumericUpDown nud_Normal => B03qq9oqdG;
+        private Label E5h7vsk7xq;
+        private Panel iQfUtcVPvi;
+        private Label kFWqoRxhpM;
+        private MyNumericUpDown FZ5UeKST0c;
+        private MyNumericUpDown nud_AnalogFilterGain => FZ5UeKST0c;
+        private Label lb_BraketicTime;
+        private MyNumericUpDown IfEUvBHDGG;
+        private MyNumericUpDown nud_InputNoiseFilter => IfEUvBHDGG;
+        private MyNumericUpDown iim7xFhadU;
+        private MyNumericUpDown nud_InputNoiseFilter_EtherCAT => iim7xFhadU;
+        private Label lbl_InPositionCounts;
+        private Label lb_InPositionTime;
+        private IOSettings4X3Y c5a7z8jDhx;
+        private IOSettings4X3Y uc_ExtendCommand => c5a7z8jDhx;
         private Label lbl_Label6;
-        private MyNumericUpDown nud_Numeric5;
-        private IOSettings8X4Y uc_IOSettings8X4Y;
+        private MyNumericUpDown m9d7feIXFJ;
+        private IOSettings8X4Y y5AUygSZid;
+        private IOSettings8X4Y uc_ExtendCommand1 => y5AUygSZid;
+        private IOSettings8X4Y IOSettingUC => y5AUygSZid;
+        private IOSettings8X4Y _iOSettings => y5AUygSZid;
         private MyGroupBox grp_Monitor;
         public TabControl tc_Monitor;
         public TabPage tp_IOStatus;
@@ -227,8 +243,8 @@ namespace ELLATRO.STBConfigurator.AppMain
         public StatusList uc_Warnings;
         public StatusList uc_Warnings2;
         private TabPage tp_Monitor;
-        private TextBox txt_Text2;
-        private TextBox txt_Text3;
+        private TextBox CnUUh2Q2IJ;
+        private TextBox ro4UFFIejT;
         private TextBox txt_Text4;
         private TextBox txt_Text5;
         public Button btn_ClearPulseCounter;
@@ -244,24 +260,26 @@ namespace ELLATRO.STBConfigurator.AppMain
         public MyGroupBox grp_CommandHistory;
         public CheckBox chk_HideCheckSum;
         public SCLTerminal uc_SCLTerminal;
-        private Panel pnl_Panel4;
+        private Panel CmKqpfNyJ3;
         private Label lbl_Label7;
-        private GroupBox gb_GroupBox1;
-        private TabControl tc_Tab2;
-        private TabPage tp_Page1;
+        private GroupBox LGB7tLiUfY;
+        private TabControl yVEUJUYiTb;
+        private TabPage zqsUutjDfC;
         private TabPage tp_Page2;
-        private GroupBox gb_GroupBox2;
-        private GroupBox gb_GroupBox3;
-        private Button btn_Button6;
-        private MyNumericUpDown nud_Numeric6;
-        private MyNumericUpDown nud_Numeric7;
+        private GroupBox IPIU89K3Be;
+        private GroupBox xIF7QkYYIU;
+        private Button btn_HomeStoreParams;
+        private MyNumericUpDown o7K7loQQgI;
+        private MyNumericUpDown nud_ElectronicGearSteps => o7K7loQQgI;
+        private MyNumericUpDown siBU1AnN0X;
+        private MyNumericUpDown analogOffset => siBU1AnN0X;
         public MyComboBox cmb_AnalogRange;
         private Label lbl_Label8;
         private Label lbl_Label9;
         private Label lbl_Label10;
         private Label lbl_Label11;
         private Label lbl_Label12;
-        private ToolStripMenuItem tsmi_Menu11;
+        private ToolStripMenuItem tsmi_DownloadToDrive;
         private ToolStripMenuItem tsmi_Menu12;
         private ToolStripMenuItem tsmi_Menu13;
         private ToolStripMenuItem tsmi_Menu14;
@@ -285,44 +303,49 @@ namespace ELLATRO.STBConfigurator.AppMain
         private Label lbl_Label13;
         public Button btn_HardStop;
         private TabPage tp_Page3;
-        private MyCheckBox chk_CheckBox1;
+        private MyCheckBox WA6UbIhnsW;
         private ToolStripMenuItem tsmi_Menu24;
         private ToolStripSeparator tss_12;
-        private Button btn_Button7;
-        private GroupBox gb_GroupBox4;
-        private Button btn_Button8;
-        private GroupBox gb_GroupBox5;
+        private Button btn_PanelParams;
+        private GroupBox G22U6QIZTe;
+        private Button btn_ResetFactoryDefault;
+        private GroupBox aW3UI9RWek;
         private Label lbl_Label14;
         private Label lbl_Label15;
-        private GroupBox gb_GroupBox6;
-        private MyNumericUpDown nud_Numeric8;
+        private GroupBox groupBox10;
+        private MyNumericUpDown amEUoodVl3;
+        private MyNumericUpDown analogDeadBand => amEUoodVl3;
         private Label lbl_Label16;
         private Label lbl_Label17;
         public MyCheckBox chk_ForceEnable;
         private ToolStripMenuItem tsmi_Menu25;
         private ToolStripSeparator tss_13;
-        private MotionSimulation uc_MotionSimulation;
+        private MotionSimulation2 qWgUjDyfww;
+        private MotionSimulation2 ucMotionSimulation1 => qWgUjDyfww;
         private ToolStripSeparator tss_14;
         private ToolStripMenuItem tsmi_Menu26;
         public Button btn_QProgram_SetPassword;
         public MyRadioButton rb_PEFaultNotUsed;
         public MyRadioButton rb_PEFaultUsed;
         public Button btn_QProgram_ClearProgram;
-        private ToolStripButton tsb_Button6;
+        private ToolStripButton JQOhxjyU4L;
         private ToolStripButton tsb_Button7;
         private ToolStripSeparator tss_15;
         private ToolStripMenuItem tsmi_Menu27;
-        private ButtonList uc_ButtonList1;
-        private ButtonList uc_ButtonList2;
-        private ControlModeSCL uc_ControlModeSCL;
-        private ControlModeModbus uc_ControlModeModbus;
-        private ControlModeCANopen uc_ControlModeCANopen;
+        private ButtonList.ButtonList qbpqFa38WP;
+        private ButtonList.ButtonList i2VqO9naUk;
+        private ControlModeSCL c3AqnlmUy0;
+        private ControlModeSCL UC_SCLTerminalV3 => c3AqnlmUy0;
+        private ControlModeModbus WVjqhZStFe;
+        private ControlModeModbus UC_Modbus => WVjqhZStFe;
+        private ControlModeCANopen mHmq7ELlg7;
+        private ControlModeCANopen UC_CANopen => mHmq7ELlg7;
         private Label lbl_Label18;
-        private MyNumericUpDown nud_Numeric9;
+        private MyNumericUpDown zXa7G970Jr;
         private Label lbl_Label19;
-        private RadioButtonList uc_RadioButtonList;
-        private GroupBox gb_GroupBox7;
-        private Panel pnl_Panel5;
+        private RadioButtonList BmxqJFDhRq;
+        private GroupBox grbInput;
+        private Panel F3SUNFBTL9;
         private Label lbl_Label20;
         public Label lbl_JerkFilterUnit;
         public MyNumericUpDown nud_JerkFilter;
@@ -391,7 +414,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             get { return _enmAnalogRange; }
         }
 
-        private void InitializeExtraSettings()
+        private void ShowToolTip()
         {
         }
 
@@ -460,6 +483,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                 ComboBoxHelper.ShowDefaultValue(cmb_MainControlMode, defaultMode);
             }
         }
+        private void InitializeDriveModelList() { BindMainControlModeComboBox(); }
 
         /// <summary>
         /// 初始化数据寄存器表格
@@ -499,5 +523,6 @@ namespace ELLATRO.STBConfigurator.AppMain
                 grd_DataRegister.set_ColWidth(col, widths[col]);
             }
         }
+        private void BindModelNoList() { InitDataRegisterGrid(); }
     }
 }

@@ -9,7 +9,7 @@ namespace ELLATRO.STBConfigurator.AppMain {
         #region Methods
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void ClearControlStatus(bool resetConfigurationData)
+        private void AAIOg0G8Qo(bool resetConfigurationData)
         {
 
             //Clear control
@@ -120,6 +120,13 @@ namespace ELLATRO.STBConfigurator.AppMain {
                 O1YhBFD3PE = oldValue;
             }
         }
+        private void ShowConnectStatus(bool resetConfigurationData) { AAIOg0G8Qo(resetConfigurationData); }
+        private void ShowConnectStatus() { AAIOg0G8Qo(false); }
+        private void ShowDisconnectStatus_SCL() { AAIOg0G8Qo(false); }
+        private void ClearStatusRegisterDisplay() { AAIOg0G8Qo(false); }
+        private void HideAlldtGrids() { AAIOg0G8Qo(false); }
+        private void CloseChildForms() { AAIOg0G8Qo(false); }
+        private void ClearDriveModelDisplay() { AAIOg0G8Qo(false); }
 
         /// <summary>
         /// Convert raw data to formatted engineering data
@@ -229,7 +236,7 @@ namespace ELLATRO.STBConfigurator.AppMain {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private bool ExecuteSCLCommand(string sclCommand) {
+        private bool SendScl(string sclCommand) {
             try {
                 string sclCommandWithoutCS = string.Empty;
                 string sclResponseWithoutCS = string.Empty;
@@ -337,6 +344,8 @@ namespace ELLATRO.STBConfigurator.AppMain {
                 return false;
             }
         }
+        private bool AppStateCheck(string sclCommand) { return SendScl(sclCommand); }
+        private void fSbOenEu8x(string sclCommand) { SendScl(sclCommand); }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool SetDriveModelNo(Int32 modelNo, Int32 subModelNo, bool refreshDriveModel) {
@@ -405,7 +414,7 @@ namespace ELLATRO.STBConfigurator.AppMain {
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private bool AutoCheckDeviceNETAddressAndBaud() {
+        private bool OptConnect() {
             bool success = false;
 
             // Reads CurrentSelectedDriveModelInfo without a null check, so a drive model must

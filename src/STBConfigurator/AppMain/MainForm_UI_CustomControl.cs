@@ -55,6 +55,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             // state settled above.
             UpdateJogInputStatus(null, null);
         }  
+        private void OnUC_SCLTerminal_Enable_Changed(object sender, EventArgs e) { uc_ControlModeSCL_AutoExecuteQProgramCheckedChanged(sender, e); }
         #endregion
 
         #region UC_UserManual
@@ -122,6 +123,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                                                                                                     AppSettings.DataChanged, 
                                                                                                     Color.White);
         }
+        private void dataSyncHandler35(object sender, EventArgs e) { uc_ControlModeModbus_ResponseDelaySettingValueSyn(sender, e); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void uc_ControlModeModbus_Word32BitSettingValueSyn(object e, EventArgs i)
@@ -134,6 +136,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             DataSyncHelper.SetControlDataSyncColor(WVjqhZStFe.IWordOrder32BitBackColor, curr, target, AppSettings.DataSyn,
                                                                                                                                             AppSettings.DataSynOK, AppSettings.DataChanged, Color.Transparent);
         }
+        private void dataSyncHandler36(object sender, EventArgs e) { uc_ControlModeModbus_Word32BitSettingValueSyn(sender, e); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void uc_ControlModeModbus_AutoExecuteQProgramCheckedChanged(object sender, EventArgs e)
@@ -162,6 +165,8 @@ namespace ELLATRO.STBConfigurator.AppMain
 
             UpdateJogInputStatus(null, null);
         }
+        private void dataSyncHandler37(object sender, EventArgs e) { uc_ControlModeModbus_AutoExecuteQProgramCheckedChanged(sender, e); }
+        private void ucControlModeModbus_AutoExecuteQProgramCheckedChanged(object sender, EventArgs e) { uc_ControlModeModbus_AutoExecuteQProgramCheckedChanged(sender, e); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void uc_ControlModeModbus_AxisHighLowSelectedIndexChanged(object e, EventArgs i)
@@ -173,6 +178,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             DataSyncHelper.SetControlDataSyncColor(WVjqhZStFe.IAxisHighLowBackColor, target, curr, AppSettings.DataSyn,
                                                                                                                                     AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
         }
+        private void dataSyncHandler38(object sender, EventArgs e) { uc_ControlModeModbus_AxisHighLowSelectedIndexChanged(sender, e); }
 
         #endregion
 
@@ -227,6 +233,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             DataSyncHelper.SetControlDataSyncColor(mHmq7ELlg7.IIDRangeBackColor, target, curr, AppSettings.DataSyn,
                                                                                                                                                           AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
         }
+        private void dataSyncHandler39(object sender, EventArgs e) { uc_otherSetting_CANopenSetting_NodeIDRangeSelectedIndexChanged(sender, e); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void uc_otherSetting_CANopenSetting_NodeIDValueChanged(object e, EventArgs i)
@@ -238,6 +245,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             DataSyncHelper.SetControlDataSyncColor(mHmq7ELlg7.IIDBackColor, target, curr, AppSettings.DataSyn,
                                                                                                                                               AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
         }
+        private void dataSyncHandler40(object sender, EventArgs e) { uc_otherSetting_CANopenSetting_NodeIDValueChanged(sender, e); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void uc_otherSetting_CANopenSetting_BitRateSelectedIndexChanged(object e, EventArgs i)
@@ -249,6 +257,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             DataSyncHelper.SetControlDataSyncColor(mHmq7ELlg7.IBitRateBackColor, target, curr, AppSettings.DataSyn,
                                                                                                                                             AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
         }
+        private void dataSyncHandler41(object sender, EventArgs e) { uc_otherSetting_CANopenSetting_BitRateSelectedIndexChanged(sender, e); }
 
         #endregion
 
@@ -471,6 +480,8 @@ namespace ELLATRO.STBConfigurator.AppMain
             }
 
         }
+        private void BindChangeFor4X3Y_Input1(object sender, EventArgs e) { InputOption1ValueChanged(sender, e); }
+        private void dataSyncHandler42(object sender, EventArgs e) { InputOption1ValueChanged(sender, e); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void InputOption2ValueChanged(object e, EventArgs i)
@@ -520,6 +531,8 @@ namespace ELLATRO.STBConfigurator.AppMain
                                                                                                                                                                       AppSettings.DataChanged, Color.White);
             }
         }
+        private void BindChangeFor4X3Y_Input2(object sender, EventArgs e) { InputOption2ValueChanged(sender, e); }
+        private void dataSyncHandler43(object sender, EventArgs e) { InputOption2ValueChanged(sender, e); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void InputOption3ValueChanged(object e, EventArgs i)
@@ -652,6 +665,8 @@ namespace ELLATRO.STBConfigurator.AppMain
             limitValue = (int)(InputOption4X3Y_3)this.c5a7z8jDhx.InputOption3;
             DataSyncHelper.SetControlDataSyncColor(this.c5a7z8jDhx.IInputOption3BackColor, limitValue, currValue, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
         }
+        private void BindChangeFor4X3Y_Input3(object sender, EventArgs e) { InputOption3ValueChanged(sender, e); }
+        private void dataSyncHandler44(object sender, EventArgs e) { InputOption3ValueChanged(sender, e); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void InputOption4ValueChanged(object e, EventArgs i)
@@ -709,6 +724,8 @@ namespace ELLATRO.STBConfigurator.AppMain
             this.c5a7z8jDhx.ChangeSpeed4Visible = false;
             DataSyncHelper.SetControlDataSyncColor(this.c5a7z8jDhx.IInputOption4BackColor, limitValue, currValue, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
         }
+        private void BindChangeFor4X3Y_Input4(object sender, EventArgs e) { InputOption4ValueChanged(sender, e); }
+        private void dataSyncHandler45(object sender, EventArgs e) { InputOption4ValueChanged(sender, e); }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ChangeSpeed4ValueChanged(object e, EventArgs i)
@@ -721,6 +738,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                 DataSyncHelper.SetControlDataSyncColor(this.c5a7z8jDhx.IChangeSpeed4BackColor, targetValue, currValue, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
             }
         }
+        private void dataSyncHandler46(object sender, EventArgs e) { ChangeSpeed4ValueChanged(sender, e); }
         #endregion
 
         #endregion
