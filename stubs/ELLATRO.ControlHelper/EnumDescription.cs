@@ -44,7 +44,7 @@ namespace ELLATRO.ControlHelper
         /// <summary>
         /// One row a member of the enum, in declaration order; null when the type is no enum. The
         /// callers read the member's text as Text, Description, EnumText or KEY_COLUMN, its number
-        /// as Value or VALUE_RL, and its name as Name or ID.
+        /// as Value, VALUE_RL or the second item, and its name as Name or ID.
         /// </summary>
         public static DataTable Enum2Datatable(Type enumType)
         {
@@ -54,7 +54,7 @@ namespace ELLATRO.ControlHelper
             }
 
             DataTable table = new DataTable(enumType.Name);
-            string[] columns = { "Text", "Description", "EnumText", "KEY_COLUMN", "Value", "VALUE_RL", "Name", "ID" };
+            string[] columns = { "Text", "Value", "Description", "EnumText", "KEY_COLUMN", "VALUE_RL", "Name", "ID" };
             foreach (string column in columns)
             {
                 table.Columns.Add(column, column.StartsWith("V") ? typeof(int) : typeof(string));
@@ -64,7 +64,7 @@ namespace ELLATRO.ControlHelper
             {
                 string text = GetFieldText(field);
                 int value = Convert.ToInt32(field.GetValue(null));
-                table.Rows.Add(text, text, text, text, value, value, field.Name, field.Name);
+                table.Rows.Add(text, value, text, text, text, value, field.Name, field.Name);
             }
 
             return table;

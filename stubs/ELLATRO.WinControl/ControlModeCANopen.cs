@@ -12,8 +12,8 @@ namespace ELLATRO.WinControl
     {
         private readonly FieldTable table = new FieldTable();
         private readonly MyNumericUpDown nodeID = Parts.Number(0, 0, 15);
-        private readonly EnumComboBox nodeIDRange = Parts.List(null);
-        private readonly EnumComboBox bitRate = Parts.List(null);
+        private readonly EnumComboBox nodeIDRange;
+        private readonly EnumComboBox bitRate;
         private readonly FieldRow nodeIDRangeRow;
 
         /// <summary>
@@ -21,11 +21,29 @@ namespace ELLATRO.WinControl
         /// </summary>
         public ControlModeCANopen()
         {
+            this.nodeIDRange = Parts.List((sender, e) => Parts.Raise(this.NodeIDRangeSelectedIndexChanged, this));
+            this.bitRate = Parts.List((sender, e) => Parts.Raise(this.BitRateSelectedIndexChanged, this));
+            this.nodeID.ValueChanged += (sender, e) => Parts.Raise(this.NodeIDValueChanged, this);
             this.table.AddRow("Node ID", this.nodeID);
             this.nodeIDRangeRow = this.table.AddRow("Node ID range", this.nodeIDRange);
             this.table.AddRow("Bit rate", this.bitRate);
             this.Controls.Add(this.table);
         }
+
+        /// <summary>
+        /// Raised when the node ID changes.
+        /// </summary>
+        public event EventHandler NodeIDValueChanged;
+
+        /// <summary>
+        /// Raised when another node ID range is chosen.
+        /// </summary>
+        public event EventHandler NodeIDRangeSelectedIndexChanged;
+
+        /// <summary>
+        /// Raised when another bit rate is chosen.
+        /// </summary>
+        public event EventHandler BitRateSelectedIndexChanged;
 
         /// <summary>
         /// The node ID within its range.

@@ -65,6 +65,15 @@ namespace ELLATRO.WinControl
         }
 
         /// <summary>
+        /// Whether the address editor (the RS-485 address, the drive's Modbus address) shows.
+        /// </summary>
+        public bool ModbusEditorVisible
+        {
+            get { return this.RS485AddressEditorVisible; }
+            set { this.RS485AddressEditorVisible = value; }
+        }
+
+        /// <summary>
         /// The IBackColor of the word order.
         /// </summary>
         public IBackColor IWordOrder32BitBackColor

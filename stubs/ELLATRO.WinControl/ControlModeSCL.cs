@@ -16,7 +16,7 @@ namespace ELLATRO.WinControl
         private readonly EnumComboBox protocol = Parts.List(null);
         private readonly EnumComboBox baudRate;
         private readonly EnumComboBox commandMode = Parts.List(null);
-        private readonly EnumComboBox dataFormat = Parts.List(null);
+        private readonly EnumComboBox dataFormat;
         private readonly TextBox rs485Address = new TextBox();
         private readonly TextBox commandAddress = new TextBox();
         private readonly EnumComboBox axisHighLow;
@@ -42,6 +42,7 @@ namespace ELLATRO.WinControl
         {
             this.baudRate = Parts.List((sender, e) => Parts.Raise(this.BaudRateChanged, this));
             this.axisHighLow = Parts.List((sender, e) => Parts.Raise(this.AxisHighLowChanged, this));
+            this.dataFormat = Parts.List((sender, e) => Parts.Raise(this.DataFormatChanged, this));
             this.transmitDelay = Parts.Number(0, 0, 20);
             this.transmitDelay.ValueChanged += (sender, e) => Parts.Raise(this.TransmitDelayChanged, this);
             this.rs485Address.MaxLength = 1;
@@ -79,6 +80,11 @@ namespace ELLATRO.WinControl
         /// Raised when axis high/low changes.
         /// </summary>
         public event EventHandler AxisHighLowChanged;
+
+        /// <summary>
+        /// Raised when the data format changes.
+        /// </summary>
+        public event EventHandler DataFormatChanged;
 
         /// <summary>
         /// Raised when the transmit delay changes.

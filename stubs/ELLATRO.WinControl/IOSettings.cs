@@ -15,8 +15,11 @@ namespace ELLATRO.WinControl
     {
         private readonly FieldTable table = new FieldTable();
         private readonly List<InputRow> inputs = new List<InputRow>();
-        private readonly List<OutputRow> outputs = new List<OutputRow>();
+        private readonly List<OutputOptions> outputs = new List<OutputOptions>();
+        private readonly EventHandler[] inputOptionValueChanged = new EventHandler[8];
+        private readonly EventHandler[] outputOptionValueChanged = new EventHandler[4];
         private Type enumTachOutOption;
+        private double changeSpeedMaximum = 100;
 
         /// <summary>
         /// Builds the panel with <paramref name="inputCount"/> inputs X1.. and
@@ -26,15 +29,205 @@ namespace ELLATRO.WinControl
         {
             for (int i = 1; i <= inputCount; i++)
             {
-                this.inputs.Add(new InputRow(this.table, i));
+                int number = i;
+                InputRow input = new InputRow(this.table, number);
+                input.Option.SelectedIndexChanged += (sender, e) => Parts.Raise(this.inputOptionValueChanged[number - 1], this);
+                input.SetButton.Click += (sender, e) => this.OnSetBtnClick(number);
+                this.inputs.Add(input);
             }
 
             for (int i = 1; i <= outputCount; i++)
             {
-                this.outputs.Add(new OutputRow(this.table, i));
+                int number = i;
+                OutputOptions output = new OutputOptions();
+                output.Row = this.table.AddRow("Y" + number, output);
+                output.OptionList.SelectedIndexChanged += (sender, e) => Parts.Raise(this.outputOptionValueChanged[number - 1], output);
+                output.TachOutList.SelectedIndexChanged += (sender, e) => Parts.Raise(this.TachOutOptionValueChanged, output);
+                this.outputs.Add(output);
+            }
+
+            if (inputCount >= 4)
+            {
+                this.Input(4).ChangeSpeed.ValueChanged += (sender, e) => Parts.Raise(this.ChangeSpeed4ValueChanged, this);
+            }
+
+            if (inputCount >= 5)
+            {
+                this.Input(5).ChangeSpeed.ValueChanged += (sender, e) => Parts.Raise(this.ChangeSpeed5ValueChanged, this);
+            }
+
+            if (outputCount >= 3)
+            {
+                OutputOptions output3 = this.Output(3);
+                output3.BrakeDelayBox.ValueChanged += (sender, e) => Parts.Raise(this.BrakeDelay3ValueChanged, output3);
+                output3.BrakeEngageBox.ValueChanged += (sender, e) => Parts.Raise(this.BrakeEngage3ValueChanged, output3);
+                output3.TachOutList.SelectedIndexChanged += (sender, e) => Parts.Raise(this.TachOutOption3ValueChanged, output3);
             }
 
             this.Controls.Add(this.table);
+        }
+
+        /// <summary>
+        /// Raised when the option of input 1 changes.
+        /// </summary>
+        public event EventHandler InputOption1ValueChanged
+        {
+            add { this.inputOptionValueChanged[0] += value; }
+            remove { this.inputOptionValueChanged[0] -= value; }
+        }
+
+        /// <summary>
+        /// Raised when the option of input 2 changes.
+        /// </summary>
+        public event EventHandler InputOption2ValueChanged
+        {
+            add { this.inputOptionValueChanged[1] += value; }
+            remove { this.inputOptionValueChanged[1] -= value; }
+        }
+
+        /// <summary>
+        /// Raised when the option of input 3 changes.
+        /// </summary>
+        public event EventHandler InputOption3ValueChanged
+        {
+            add { this.inputOptionValueChanged[2] += value; }
+            remove { this.inputOptionValueChanged[2] -= value; }
+        }
+
+        /// <summary>
+        /// Raised when the option of input 4 changes.
+        /// </summary>
+        public event EventHandler InputOption4ValueChanged
+        {
+            add { this.inputOptionValueChanged[3] += value; }
+            remove { this.inputOptionValueChanged[3] -= value; }
+        }
+
+        /// <summary>
+        /// Raised when the option of input 5 changes.
+        /// </summary>
+        public event EventHandler InputOption5ValueChanged
+        {
+            add { this.inputOptionValueChanged[4] += value; }
+            remove { this.inputOptionValueChanged[4] -= value; }
+        }
+
+        /// <summary>
+        /// Raised when the option of input 6 changes.
+        /// </summary>
+        public event EventHandler InputOption6ValueChanged
+        {
+            add { this.inputOptionValueChanged[5] += value; }
+            remove { this.inputOptionValueChanged[5] -= value; }
+        }
+
+        /// <summary>
+        /// Raised when the option of input 7 changes.
+        /// </summary>
+        public event EventHandler InputOption7ValueChanged
+        {
+            add { this.inputOptionValueChanged[6] += value; }
+            remove { this.inputOptionValueChanged[6] -= value; }
+        }
+
+        /// <summary>
+        /// Raised when the option of input 8 changes.
+        /// </summary>
+        public event EventHandler InputOption8ValueChanged
+        {
+            add { this.inputOptionValueChanged[7] += value; }
+            remove { this.inputOptionValueChanged[7] -= value; }
+        }
+
+        /// <summary>
+        /// Raised when the option of output 1 changes; the sender is its OutputOptions.
+        /// </summary>
+        public event EventHandler OutputOption1ValueChanged
+        {
+            add { this.outputOptionValueChanged[0] += value; }
+            remove { this.outputOptionValueChanged[0] -= value; }
+        }
+
+        /// <summary>
+        /// Raised when the option of output 2 changes; the sender is its OutputOptions.
+        /// </summary>
+        public event EventHandler OutputOption2ValueChanged
+        {
+            add { this.outputOptionValueChanged[1] += value; }
+            remove { this.outputOptionValueChanged[1] -= value; }
+        }
+
+        /// <summary>
+        /// Raised when the option of output 3 changes; the sender is its OutputOptions.
+        /// </summary>
+        public event EventHandler OutputOption3ValueChanged
+        {
+            add { this.outputOptionValueChanged[2] += value; }
+            remove { this.outputOptionValueChanged[2] -= value; }
+        }
+
+        /// <summary>
+        /// Raised when the option of output 4 changes; the sender is its OutputOptions.
+        /// </summary>
+        public event EventHandler OutputOption4ValueChanged
+        {
+            add { this.outputOptionValueChanged[3] += value; }
+            remove { this.outputOptionValueChanged[3] -= value; }
+        }
+
+        /// <summary>
+        /// Raised when the change speed of input 4 changes.
+        /// </summary>
+        public event EventHandler ChangeSpeed4ValueChanged;
+
+        /// <summary>
+        /// Raised when the change speed of input 5 changes.
+        /// </summary>
+        public event EventHandler ChangeSpeed5ValueChanged;
+
+        /// <summary>
+        /// Raised when the brake delay of output 3 changes; the sender is its OutputOptions.
+        /// </summary>
+        public event EventHandler BrakeDelay3ValueChanged;
+
+        /// <summary>
+        /// Raised when the brake engage time of output 3 changes; the sender is its OutputOptions.
+        /// </summary>
+        public event EventHandler BrakeEngage3ValueChanged;
+
+        /// <summary>
+        /// Raised when the tach-out choice of output 3 changes; the sender is its OutputOptions.
+        /// </summary>
+        public event EventHandler TachOutOption3ValueChanged;
+
+        /// <summary>
+        /// Raised when the tach-out choice of any output changes; the sender is that output's
+        /// OutputOptions.
+        /// </summary>
+        public event EventHandler TachOutOptionValueChanged;
+
+        /// <summary>
+        /// Raised when the Set button of an input is pressed; the index is the input's number.
+        /// </summary>
+        public event EventHandler<IndexEventArgs> SetBtnClick;
+
+        /// <summary>
+        /// The largest change speed of every input, in rev/s.
+        /// </summary>
+        public double ChangeSpeedMaximum
+        {
+            get
+            {
+                return this.changeSpeedMaximum;
+            }
+            set
+            {
+                this.changeSpeedMaximum = value;
+                foreach (InputRow input in this.inputs)
+                {
+                    input.ChangeSpeed.Maximum = value;
+                }
+            }
         }
 
         /// <summary>
@@ -49,9 +242,9 @@ namespace ELLATRO.WinControl
             set
             {
                 this.enumTachOutOption = value;
-                foreach (OutputRow output in this.outputs)
+                foreach (OutputOptions output in this.outputs)
                 {
-                    output.TachOut.EnumType = value;
+                    output.TachOutList.EnumType = value;
                 }
             }
         }
@@ -536,8 +729,8 @@ namespace ELLATRO.WinControl
         /// </summary>
         public object OutputOption1
         {
-            get { return this.Output(1).Option.Value; }
-            set { this.Output(1).Option.Value = value; }
+            get { return this.Output(1).OptionList.Value; }
+            set { this.Output(1).OptionList.Value = value; }
         }
 
         /// <summary>
@@ -545,8 +738,8 @@ namespace ELLATRO.WinControl
         /// </summary>
         public object OutputOption2
         {
-            get { return this.Output(2).Option.Value; }
-            set { this.Output(2).Option.Value = value; }
+            get { return this.Output(2).OptionList.Value; }
+            set { this.Output(2).OptionList.Value = value; }
         }
 
         /// <summary>
@@ -554,8 +747,8 @@ namespace ELLATRO.WinControl
         /// </summary>
         public object OutputOption3
         {
-            get { return this.Output(3).Option.Value; }
-            set { this.Output(3).Option.Value = value; }
+            get { return this.Output(3).OptionList.Value; }
+            set { this.Output(3).OptionList.Value = value; }
         }
 
         /// <summary>
@@ -563,8 +756,8 @@ namespace ELLATRO.WinControl
         /// </summary>
         public object OutputOption4
         {
-            get { return this.Output(4).Option.Value; }
-            set { this.Output(4).Option.Value = value; }
+            get { return this.Output(4).OptionList.Value; }
+            set { this.Output(4).OptionList.Value = value; }
         }
 
         /// <summary>
@@ -572,8 +765,8 @@ namespace ELLATRO.WinControl
         /// </summary>
         public Type EnumOutputOption1
         {
-            get { return this.Output(1).Option.EnumType; }
-            set { this.Output(1).Option.EnumType = value; }
+            get { return this.Output(1).OptionList.EnumType; }
+            set { this.Output(1).OptionList.EnumType = value; }
         }
 
         /// <summary>
@@ -581,8 +774,8 @@ namespace ELLATRO.WinControl
         /// </summary>
         public Type EnumOutputOption2
         {
-            get { return this.Output(2).Option.EnumType; }
-            set { this.Output(2).Option.EnumType = value; }
+            get { return this.Output(2).OptionList.EnumType; }
+            set { this.Output(2).OptionList.EnumType = value; }
         }
 
         /// <summary>
@@ -590,8 +783,8 @@ namespace ELLATRO.WinControl
         /// </summary>
         public Type EnumOutputOption3
         {
-            get { return this.Output(3).Option.EnumType; }
-            set { this.Output(3).Option.EnumType = value; }
+            get { return this.Output(3).OptionList.EnumType; }
+            set { this.Output(3).OptionList.EnumType = value; }
         }
 
         /// <summary>
@@ -599,8 +792,8 @@ namespace ELLATRO.WinControl
         /// </summary>
         public Type EnumOutputOption4
         {
-            get { return this.Output(4).Option.EnumType; }
-            set { this.Output(4).Option.EnumType = value; }
+            get { return this.Output(4).OptionList.EnumType; }
+            set { this.Output(4).OptionList.EnumType = value; }
         }
 
         /// <summary>
@@ -644,7 +837,7 @@ namespace ELLATRO.WinControl
         /// </summary>
         public IBackColor IOutputOption1BackColor
         {
-            get { return new BackColorTarget(this.Output(1).Option); }
+            get { return new BackColorTarget(this.Output(1).OptionList); }
         }
 
         /// <summary>
@@ -652,7 +845,7 @@ namespace ELLATRO.WinControl
         /// </summary>
         public IBackColor IOutputOption2BackColor
         {
-            get { return new BackColorTarget(this.Output(2).Option); }
+            get { return new BackColorTarget(this.Output(2).OptionList); }
         }
 
         /// <summary>
@@ -660,7 +853,7 @@ namespace ELLATRO.WinControl
         /// </summary>
         public IBackColor IOutputOption3BackColor
         {
-            get { return new BackColorTarget(this.Output(3).Option); }
+            get { return new BackColorTarget(this.Output(3).OptionList); }
         }
 
         /// <summary>
@@ -668,7 +861,7 @@ namespace ELLATRO.WinControl
         /// </summary>
         public IBackColor IOutputOption4BackColor
         {
-            get { return new BackColorTarget(this.Output(4).Option); }
+            get { return new BackColorTarget(this.Output(4).OptionList); }
         }
 
         /// <summary>
@@ -676,8 +869,8 @@ namespace ELLATRO.WinControl
         /// </summary>
         public object TachOutOption1
         {
-            get { return this.Output(1).TachOut.Value; }
-            set { this.Output(1).TachOut.Value = value; }
+            get { return this.Output(1).TachOutList.Value; }
+            set { this.Output(1).TachOutList.Value = value; }
         }
 
         /// <summary>
@@ -685,8 +878,8 @@ namespace ELLATRO.WinControl
         /// </summary>
         public object TachOutOption2
         {
-            get { return this.Output(2).TachOut.Value; }
-            set { this.Output(2).TachOut.Value = value; }
+            get { return this.Output(2).TachOutList.Value; }
+            set { this.Output(2).TachOutList.Value = value; }
         }
 
         /// <summary>
@@ -694,8 +887,8 @@ namespace ELLATRO.WinControl
         /// </summary>
         public object TachOutOption3
         {
-            get { return this.Output(3).TachOut.Value; }
-            set { this.Output(3).TachOut.Value = value; }
+            get { return this.Output(3).TachOutList.Value; }
+            set { this.Output(3).TachOutList.Value = value; }
         }
 
         /// <summary>
@@ -703,8 +896,8 @@ namespace ELLATRO.WinControl
         /// </summary>
         public object TachOutOption4
         {
-            get { return this.Output(4).TachOut.Value; }
-            set { this.Output(4).TachOut.Value = value; }
+            get { return this.Output(4).TachOutList.Value; }
+            set { this.Output(4).TachOutList.Value = value; }
         }
 
         /// <summary>
@@ -748,7 +941,7 @@ namespace ELLATRO.WinControl
         /// </summary>
         public IBackColor ITachOut1BackColor
         {
-            get { return new BackColorTarget(this.Output(1).TachOut); }
+            get { return new BackColorTarget(this.Output(1).TachOutList); }
         }
 
         /// <summary>
@@ -756,7 +949,7 @@ namespace ELLATRO.WinControl
         /// </summary>
         public IBackColor ITachOut2BackColor
         {
-            get { return new BackColorTarget(this.Output(2).TachOut); }
+            get { return new BackColorTarget(this.Output(2).TachOutList); }
         }
 
         /// <summary>
@@ -764,7 +957,7 @@ namespace ELLATRO.WinControl
         /// </summary>
         public IBackColor ITachOut3BackColor
         {
-            get { return new BackColorTarget(this.Output(3).TachOut); }
+            get { return new BackColorTarget(this.Output(3).TachOutList); }
         }
 
         /// <summary>
@@ -772,7 +965,7 @@ namespace ELLATRO.WinControl
         /// </summary>
         public IBackColor ITachOut4BackColor
         {
-            get { return new BackColorTarget(this.Output(4).TachOut); }
+            get { return new BackColorTarget(this.Output(4).TachOutList); }
         }
 
         /// <summary>
@@ -816,8 +1009,8 @@ namespace ELLATRO.WinControl
         /// </summary>
         public double BrakeDelay1
         {
-            get { return this.Output(1).BrakeDelay.Value; }
-            set { this.Output(1).BrakeDelay.Value = value; }
+            get { return this.Output(1).BrakeDelayBox.Value; }
+            set { this.Output(1).BrakeDelayBox.Value = value; }
         }
 
         /// <summary>
@@ -825,8 +1018,8 @@ namespace ELLATRO.WinControl
         /// </summary>
         public double BrakeDelay2
         {
-            get { return this.Output(2).BrakeDelay.Value; }
-            set { this.Output(2).BrakeDelay.Value = value; }
+            get { return this.Output(2).BrakeDelayBox.Value; }
+            set { this.Output(2).BrakeDelayBox.Value = value; }
         }
 
         /// <summary>
@@ -834,8 +1027,8 @@ namespace ELLATRO.WinControl
         /// </summary>
         public double BrakeDelay3
         {
-            get { return this.Output(3).BrakeDelay.Value; }
-            set { this.Output(3).BrakeDelay.Value = value; }
+            get { return this.Output(3).BrakeDelayBox.Value; }
+            set { this.Output(3).BrakeDelayBox.Value = value; }
         }
 
         /// <summary>
@@ -843,7 +1036,7 @@ namespace ELLATRO.WinControl
         /// </summary>
         public IBackColor IBrakeDelay1BackColor
         {
-            get { return new BackColorTarget(this.Output(1).BrakeDelay); }
+            get { return new BackColorTarget(this.Output(1).BrakeDelayBox); }
         }
 
         /// <summary>
@@ -851,7 +1044,7 @@ namespace ELLATRO.WinControl
         /// </summary>
         public IBackColor IBrakeDelay2BackColor
         {
-            get { return new BackColorTarget(this.Output(2).BrakeDelay); }
+            get { return new BackColorTarget(this.Output(2).BrakeDelayBox); }
         }
 
         /// <summary>
@@ -859,7 +1052,7 @@ namespace ELLATRO.WinControl
         /// </summary>
         public IBackColor IBrakeDelay3BackColor
         {
-            get { return new BackColorTarget(this.Output(3).BrakeDelay); }
+            get { return new BackColorTarget(this.Output(3).BrakeDelayBox); }
         }
 
         /// <summary>
@@ -867,8 +1060,8 @@ namespace ELLATRO.WinControl
         /// </summary>
         public double BrakeEngage1
         {
-            get { return this.Output(1).BrakeEngage.Value; }
-            set { this.Output(1).BrakeEngage.Value = value; }
+            get { return this.Output(1).BrakeEngageBox.Value; }
+            set { this.Output(1).BrakeEngageBox.Value = value; }
         }
 
         /// <summary>
@@ -876,8 +1069,8 @@ namespace ELLATRO.WinControl
         /// </summary>
         public double BrakeEngage2
         {
-            get { return this.Output(2).BrakeEngage.Value; }
-            set { this.Output(2).BrakeEngage.Value = value; }
+            get { return this.Output(2).BrakeEngageBox.Value; }
+            set { this.Output(2).BrakeEngageBox.Value = value; }
         }
 
         /// <summary>
@@ -885,8 +1078,8 @@ namespace ELLATRO.WinControl
         /// </summary>
         public double BrakeEngage3
         {
-            get { return this.Output(3).BrakeEngage.Value; }
-            set { this.Output(3).BrakeEngage.Value = value; }
+            get { return this.Output(3).BrakeEngageBox.Value; }
+            set { this.Output(3).BrakeEngageBox.Value = value; }
         }
 
         /// <summary>
@@ -894,7 +1087,7 @@ namespace ELLATRO.WinControl
         /// </summary>
         public IBackColor IBrakeEngage1BackColor
         {
-            get { return new BackColorTarget(this.Output(1).BrakeEngage); }
+            get { return new BackColorTarget(this.Output(1).BrakeEngageBox); }
         }
 
         /// <summary>
@@ -902,7 +1095,7 @@ namespace ELLATRO.WinControl
         /// </summary>
         public IBackColor IBrakeEngage2BackColor
         {
-            get { return new BackColorTarget(this.Output(2).BrakeEngage); }
+            get { return new BackColorTarget(this.Output(2).BrakeEngageBox); }
         }
 
         /// <summary>
@@ -910,43 +1103,43 @@ namespace ELLATRO.WinControl
         /// </summary>
         public IBackColor IBrakeEngage3BackColor
         {
-            get { return new BackColorTarget(this.Output(3).BrakeEngage); }
+            get { return new BackColorTarget(this.Output(3).BrakeEngageBox); }
         }
 
         /// <summary>
         /// The in-position counts of output 1.
         /// </summary>
-        public double InPositionCounts1
+        public int InPositionCounts1
         {
-            get { return this.Output(1).InPositionCounts.Value; }
-            set { this.Output(1).InPositionCounts.Value = value; }
+            get { return (int)this.Output(1).InPositionCountsBox.Value; }
+            set { this.Output(1).InPositionCountsBox.Value = value; }
         }
 
         /// <summary>
         /// The in-position counts of output 2.
         /// </summary>
-        public double InPositionCounts2
+        public int InPositionCounts2
         {
-            get { return this.Output(2).InPositionCounts.Value; }
-            set { this.Output(2).InPositionCounts.Value = value; }
+            get { return (int)this.Output(2).InPositionCountsBox.Value; }
+            set { this.Output(2).InPositionCountsBox.Value = value; }
         }
 
         /// <summary>
         /// The in-position counts of output 3.
         /// </summary>
-        public double InPositionCounts3
+        public int InPositionCounts3
         {
-            get { return this.Output(3).InPositionCounts.Value; }
-            set { this.Output(3).InPositionCounts.Value = value; }
+            get { return (int)this.Output(3).InPositionCountsBox.Value; }
+            set { this.Output(3).InPositionCountsBox.Value = value; }
         }
 
         /// <summary>
         /// The in-position counts of output 4.
         /// </summary>
-        public double InPositionCounts4
+        public int InPositionCounts4
         {
-            get { return this.Output(4).InPositionCounts.Value; }
-            set { this.Output(4).InPositionCounts.Value = value; }
+            get { return (int)this.Output(4).InPositionCountsBox.Value; }
+            set { this.Output(4).InPositionCountsBox.Value = value; }
         }
 
         /// <summary>
@@ -954,7 +1147,7 @@ namespace ELLATRO.WinControl
         /// </summary>
         public IBackColor IInPositionCounts1BackColor
         {
-            get { return new BackColorTarget(this.Output(1).InPositionCounts); }
+            get { return new BackColorTarget(this.Output(1).InPositionCountsBox); }
         }
 
         /// <summary>
@@ -962,7 +1155,7 @@ namespace ELLATRO.WinControl
         /// </summary>
         public IBackColor IInPositionCounts2BackColor
         {
-            get { return new BackColorTarget(this.Output(2).InPositionCounts); }
+            get { return new BackColorTarget(this.Output(2).InPositionCountsBox); }
         }
 
         /// <summary>
@@ -970,7 +1163,7 @@ namespace ELLATRO.WinControl
         /// </summary>
         public IBackColor IInPositionCounts3BackColor
         {
-            get { return new BackColorTarget(this.Output(3).InPositionCounts); }
+            get { return new BackColorTarget(this.Output(3).InPositionCountsBox); }
         }
 
         /// <summary>
@@ -978,43 +1171,43 @@ namespace ELLATRO.WinControl
         /// </summary>
         public IBackColor IInPositionCounts4BackColor
         {
-            get { return new BackColorTarget(this.Output(4).InPositionCounts); }
+            get { return new BackColorTarget(this.Output(4).InPositionCountsBox); }
         }
 
         /// <summary>
         /// The motion counts of output 1.
         /// </summary>
-        public double MotionCounts1
+        public int MotionCounts1
         {
-            get { return this.Output(1).MotionCounts.Value; }
-            set { this.Output(1).MotionCounts.Value = value; }
+            get { return (int)this.Output(1).MotionCountsBox.Value; }
+            set { this.Output(1).MotionCountsBox.Value = value; }
         }
 
         /// <summary>
         /// The motion counts of output 2.
         /// </summary>
-        public double MotionCounts2
+        public int MotionCounts2
         {
-            get { return this.Output(2).MotionCounts.Value; }
-            set { this.Output(2).MotionCounts.Value = value; }
+            get { return (int)this.Output(2).MotionCountsBox.Value; }
+            set { this.Output(2).MotionCountsBox.Value = value; }
         }
 
         /// <summary>
         /// The motion counts of output 3.
         /// </summary>
-        public double MotionCounts3
+        public int MotionCounts3
         {
-            get { return this.Output(3).MotionCounts.Value; }
-            set { this.Output(3).MotionCounts.Value = value; }
+            get { return (int)this.Output(3).MotionCountsBox.Value; }
+            set { this.Output(3).MotionCountsBox.Value = value; }
         }
 
         /// <summary>
         /// The motion counts of output 4.
         /// </summary>
-        public double MotionCounts4
+        public int MotionCounts4
         {
-            get { return this.Output(4).MotionCounts.Value; }
-            set { this.Output(4).MotionCounts.Value = value; }
+            get { return (int)this.Output(4).MotionCountsBox.Value; }
+            set { this.Output(4).MotionCountsBox.Value = value; }
         }
 
         /// <summary>
@@ -1022,7 +1215,7 @@ namespace ELLATRO.WinControl
         /// </summary>
         public IBackColor IMotionCounts1BackColor
         {
-            get { return new BackColorTarget(this.Output(1).MotionCounts); }
+            get { return new BackColorTarget(this.Output(1).MotionCountsBox); }
         }
 
         /// <summary>
@@ -1030,7 +1223,7 @@ namespace ELLATRO.WinControl
         /// </summary>
         public IBackColor IMotionCounts2BackColor
         {
-            get { return new BackColorTarget(this.Output(2).MotionCounts); }
+            get { return new BackColorTarget(this.Output(2).MotionCountsBox); }
         }
 
         /// <summary>
@@ -1038,7 +1231,7 @@ namespace ELLATRO.WinControl
         /// </summary>
         public IBackColor IMotionCounts3BackColor
         {
-            get { return new BackColorTarget(this.Output(3).MotionCounts); }
+            get { return new BackColorTarget(this.Output(3).MotionCountsBox); }
         }
 
         /// <summary>
@@ -1046,10 +1239,21 @@ namespace ELLATRO.WinControl
         /// </summary>
         public IBackColor IMotionCounts4BackColor
         {
-            get { return new BackColorTarget(this.Output(4).MotionCounts); }
+            get { return new BackColorTarget(this.Output(4).MotionCountsBox); }
         }
 
-        private static FlowLayoutPanel Part(string caption, params Control[] editors)
+        /// <summary>
+        /// Adds a row to the panel, under the others.
+        /// </summary>
+        internal FieldRow AddRow(string caption, Control editor)
+        {
+            return this.table.AddRow(caption, editor);
+        }
+
+        /// <summary>
+        /// A captioned group of editors.
+        /// </summary>
+        internal static FlowLayoutPanel Part(string caption, params Control[] editors)
         {
             FlowLayoutPanel part = new FlowLayoutPanel();
             part.AutoSize = true;
@@ -1064,12 +1268,20 @@ namespace ELLATRO.WinControl
             return part;
         }
 
+        private void OnSetBtnClick(int number)
+        {
+            if (this.SetBtnClick != null)
+            {
+                this.SetBtnClick(this, new IndexEventArgs(number));
+            }
+        }
+
         private InputRow Input(int number)
         {
             return this.inputs[number - 1];
         }
 
-        private OutputRow Output(int number)
+        private OutputOptions Output(int number)
         {
             return this.outputs[number - 1];
         }
@@ -1083,6 +1295,7 @@ namespace ELLATRO.WinControl
             public readonly MyNumericUpDown ChangeSpeed = Parts.Number(3, 0, 100);
             public readonly MyNumericUpDown Filter = Parts.Number(0, 0, 10000);
             public readonly FlowLayoutPanel ChangeSpeedPart;
+            public readonly Button SetButton = new Button();
             public readonly FlowLayoutPanel FilterPart;
             public readonly FieldRow Row;
 
@@ -1090,31 +1303,9 @@ namespace ELLATRO.WinControl
             {
                 this.ChangeSpeedPart = Part("Change speed (rps)", this.ChangeSpeed);
                 this.FilterPart = Part("Filter (ms)", this.Filter);
-                this.Row = table.AddRow("X" + number, Parts.Line(this.Option, this.ChangeSpeedPart, this.FilterPart));
-            }
-        }
-
-        /// <summary>
-        /// The editors of one output.
-        /// </summary>
-        private sealed class OutputRow
-        {
-            public readonly EnumComboBox Option = Parts.List(null);
-            public readonly MyNumericUpDown BrakeDelay = Parts.Number(0, 0, 32000);
-            public readonly MyNumericUpDown BrakeEngage = Parts.Number(0, 0, 32000);
-            public readonly MyNumericUpDown InPositionCounts = Parts.Number(0, 0, 65535);
-            public readonly MyNumericUpDown MotionCounts = Parts.Number(0, 0, 65535);
-            public readonly EnumComboBox TachOut = Parts.List(null);
-            public readonly FlowLayoutPanel MotionPart;
-            public readonly FlowLayoutPanel TachOutPart;
-            public readonly FieldRow Row;
-
-            public OutputRow(FieldTable table, int number)
-            {
-                this.MotionPart = Part("In position / motion counts", this.InPositionCounts, this.MotionCounts);
-                this.TachOutPart = Part("Tach out", this.TachOut);
-                this.Row = table.AddRow("Y" + number, Parts.Line(
-                    this.Option, Part("Brake delay / engage (ms)", this.BrakeDelay, this.BrakeEngage), this.MotionPart, this.TachOutPart));
+                this.SetButton.Text = "Set";
+                this.SetButton.AutoSize = true;
+                this.Row = table.AddRow("X" + number, Parts.Line(this.Option, this.ChangeSpeedPart, this.FilterPart, this.SetButton));
             }
         }
     }

@@ -1,7 +1,15 @@
 // Stand-in for the outside ELLATRO.WinControl library: the I/O settings panels for the numbers
 // of inputs (X) and outputs (Y) the drives have, and the input-only DigitalInputSettings panels.
+using System;
+using System.Windows.Forms;
+
 namespace ELLATRO.WinControl
 {
+    /// <summary>
+    /// Handles the choice of an output for a job; <paramref name="outputID"/> counts from 0 (Y1).
+    /// </summary>
+    public delegate void OutputIDChangedEventHandler(int outputID, object sender, EventArgs e);
+
     /// <summary>
     /// The I/O settings of a drive with 8 inputs and 4 outputs.
     /// </summary>
@@ -36,11 +44,44 @@ namespace ELLATRO.WinControl
     public class IOSettings4X3Y : IOSettings
     {
         /// <summary>
-        /// Builds the panel, X1 to X4 and Y1 to Y3.
+        /// Builds the panel, X1 to X4 and Y1 to Y3, with the choice of the motor enable and brake
+        /// release outputs.
         /// </summary>
         public IOSettings4X3Y()
             : base(4, 3)
         {
+            ComboBox motorEnableOutput = OutputList();
+            motorEnableOutput.SelectedIndexChanged += (sender, e) => Raise(this.MotorEnableOutputIDChanged, motorEnableOutput);
+            this.AddRow("Motor enable output", motorEnableOutput);
+            ComboBox brakeReleaseOutput = OutputList();
+            brakeReleaseOutput.SelectedIndexChanged += (sender, e) => Raise(this.BrakeReleaseOutputIDChanged, brakeReleaseOutput);
+            this.AddRow("Brake release output", brakeReleaseOutput);
+        }
+
+        /// <summary>
+        /// Raised when another output is chosen as the motor enable output.
+        /// </summary>
+        public event OutputIDChangedEventHandler MotorEnableOutputIDChanged;
+
+        /// <summary>
+        /// Raised when another output is chosen as the brake release output.
+        /// </summary>
+        public event OutputIDChangedEventHandler BrakeReleaseOutputIDChanged;
+
+        private static ComboBox OutputList()
+        {
+            ComboBox list = new ComboBox();
+            list.DropDownStyle = ComboBoxStyle.DropDownList;
+            list.Items.AddRange(new object[] { "Y1", "Y2", "Y3" });
+            return list;
+        }
+
+        private void Raise(OutputIDChangedEventHandler handler, ComboBox list)
+        {
+            if (handler != null && list.SelectedIndex >= 0)
+            {
+                handler(list.SelectedIndex, this, EventArgs.Empty);
+            }
         }
     }
 

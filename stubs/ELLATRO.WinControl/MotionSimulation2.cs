@@ -59,12 +59,18 @@ namespace ELLATRO.WinControl
             this.relativeCCWMove.Click += (sender, e) => Parts.Raise(this.RelativeCCWMoveClick, this);
             this.cwJog.Text = "Jog CW";
             this.cwJog.AutoSize = true;
+            this.cwJog.MouseDown += (sender, e) => Raise(this.CWJogMouseDown, this, e);
+            this.cwJog.MouseUp += (sender, e) => Raise(this.CWJogMouseUp, this, e);
             this.ccwJog.Text = "Jog CCW";
             this.ccwJog.AutoSize = true;
+            this.ccwJog.MouseDown += (sender, e) => Raise(this.CCWJogMouseDown, this, e);
+            this.ccwJog.MouseUp += (sender, e) => Raise(this.CCWJogMouseUp, this, e);
             this.startHome.Text = "Start homing";
             this.startHome.AutoSize = true;
+            this.startHome.Click += (sender, e) => Parts.Raise(this.StartHomeClick, this);
             this.stopHome.Text = "Stop homing";
             this.stopHome.AutoSize = true;
+            this.stopHome.Click += (sender, e) => Parts.Raise(this.StopHomeClick, this);
             this.movetoSensor.Text = "Move to sensor";
             this.movetoSensor.AutoSize = true;
             this.movetoSensor.Click += (sender, e) => Parts.Raise(this.MovetoSensorClick, this);
@@ -118,11 +124,41 @@ namespace ELLATRO.WinControl
         public event EventHandler MovetoSensorClick;
 
         /// <summary>
-        /// The distance.
+        /// Raised when the start homing button is pressed.
         /// </summary>
-        public double CommandDistance
+        public event EventHandler StartHomeClick;
+
+        /// <summary>
+        /// Raised when the stop homing button is pressed.
+        /// </summary>
+        public event EventHandler StopHomeClick;
+
+        /// <summary>
+        /// Raised when a mouse button goes down on the CW jog button.
+        /// </summary>
+        public event MouseEventHandler CWJogMouseDown;
+
+        /// <summary>
+        /// Raised when a mouse button comes up on the CW jog button.
+        /// </summary>
+        public event MouseEventHandler CWJogMouseUp;
+
+        /// <summary>
+        /// Raised when a mouse button goes down on the CCW jog button.
+        /// </summary>
+        public event MouseEventHandler CCWJogMouseDown;
+
+        /// <summary>
+        /// Raised when a mouse button comes up on the CCW jog button.
+        /// </summary>
+        public event MouseEventHandler CCWJogMouseUp;
+
+        /// <summary>
+        /// The distance, in steps.
+        /// </summary>
+        public int CommandDistance
         {
-            get { return this.commandDistance.Value; }
+            get { return (int)this.commandDistance.Value; }
             set { this.commandDistance.Value = value; }
         }
 
@@ -451,6 +487,15 @@ namespace ELLATRO.WinControl
         }
 
         /// <summary>
+        /// The enum listing the sensors.
+        /// </summary>
+        public Type EnumSensor
+        {
+            get { return this.sensor.EnumType; }
+            set { this.sensor.EnumType = value; }
+        }
+
+        /// <summary>
         /// The sensor chosen, or null.
         /// </summary>
         public object Sensor
@@ -628,6 +673,14 @@ namespace ELLATRO.WinControl
         {
             get { return this.movetoSensorRow.Visible; }
             set { this.movetoSensorRow.Visible = value; }
+        }
+
+        private static void Raise(MouseEventHandler handler, object sender, MouseEventArgs e)
+        {
+            if (handler != null)
+            {
+                handler(sender, e);
+            }
         }
     }
 }

@@ -14,6 +14,16 @@ namespace ELLATRO.WinControl
         private bool isEmpty;
 
         /// <summary>
+        /// Raised instead of the plain step when the up button is pressed, if handled.
+        /// </summary>
+        public event EventHandler UpButtonClick;
+
+        /// <summary>
+        /// Raised instead of the plain step when the down button is pressed, if handled.
+        /// </summary>
+        public event EventHandler DownButtonClick;
+
+        /// <summary>
         /// The value taken when the box is left empty.
         /// </summary>
         public double DefaultValue { get; set; }
@@ -84,6 +94,36 @@ namespace ELLATRO.WinControl
         public void SetBackColor(Color color)
         {
             this.BackColor = color;
+        }
+
+        /// <summary>
+        /// Raises UpButtonClick when handled, else steps up by Increment.
+        /// </summary>
+        public override void UpButton()
+        {
+            if (this.UpButtonClick != null)
+            {
+                this.UpButtonClick(this, EventArgs.Empty);
+            }
+            else
+            {
+                base.UpButton();
+            }
+        }
+
+        /// <summary>
+        /// Raises DownButtonClick when handled, else steps down by Increment.
+        /// </summary>
+        public override void DownButton()
+        {
+            if (this.DownButtonClick != null)
+            {
+                this.DownButtonClick(this, EventArgs.Empty);
+            }
+            else
+            {
+                base.DownButton();
+            }
         }
 
         /// <summary>

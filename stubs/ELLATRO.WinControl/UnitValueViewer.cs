@@ -1,5 +1,6 @@
 // Part of the stand-in for the outside ELLATRO.WinControl library: the read-only number with a
 // unit that its velocity and acceleration viewers share.
+using System;
 using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
@@ -33,6 +34,11 @@ namespace ELLATRO.WinControl
         }
 
         /// <summary>
+        /// Raised when the value changes.
+        /// </summary>
+        public event EventHandler ValueChanged;
+
+        /// <summary>
         /// The value in the base unit.
         /// </summary>
         public double Value
@@ -43,8 +49,13 @@ namespace ELLATRO.WinControl
             }
             set
             {
+                bool changed = this.value != value;
                 this.value = value;
                 this.ShowValue();
+                if (changed && this.ValueChanged != null)
+                {
+                    this.ValueChanged(this, EventArgs.Empty);
+                }
             }
         }
 

@@ -118,7 +118,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
         private void InitializeComponent()
         {
-            ComponentResourceManager resources = new ComponentResourceManager(typeof(BrakeSettingsForm));
             this.grpBrake = new GroupBox();
             this.nudBrakeEngage = new MyNumericUpDown();
             this.nudBrakeDelay = new MyNumericUpDown();
@@ -245,7 +244,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.Controls.Add(this.grpBrake);
             this.Font = new Font(SystemFonts.DefaultFont.FontFamily, 9f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.Icon = (Icon)resources.GetObject("$this.Icon");
+            this.Icon = Properties.Resources.Icon;
             this.MaximizeBox = false;
             this.Name = "BrakeSettingsForm";
             this.StartPosition = FormStartPosition.CenterParent;

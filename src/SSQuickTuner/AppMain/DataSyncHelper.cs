@@ -128,6 +128,14 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 iBackColor.SetBackColor(notSyncColor);
             }
         }
+        /// <summary>
+        /// Colours <paramref name="iBackColor"/> by whether two flags agree.
+        /// </summary>
+        public static void SetControlDataSyncColor(IBackColor iBackColor, bool currentValue, bool objectValue, bool dataSync,
+            Color syncPassColor, Color syncFailColor, Color notSyncColor)
+        {
+            SetControlDataSyncColor(iBackColor, currentValue ? 1 : 0, objectValue ? 1 : 0, dataSync, syncPassColor, syncFailColor, notSyncColor);
+        }
         #endregion
 
         #region 各种控件

@@ -28,7 +28,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(InPositionSettingsForm));
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.panel1 = new System.Windows.Forms.Panel();
             this.l_PosErrorRangeDesc = new System.Windows.Forms.Label();
@@ -195,7 +194,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.Controls.Add(this.groupBox1);
             this.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.Icon = Properties.Resources.Icon;
             this.MaximizeBox = false;
             this.Name = "InPositionSettingsForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;

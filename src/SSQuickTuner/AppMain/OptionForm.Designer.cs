@@ -17,7 +17,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(OptionForm));
             this.gboAlarmFixed = new System.Windows.Forms.GroupBox();
             this.checkbox10 = new System.Windows.Forms.CheckBox();
             this.checkbox9 = new System.Windows.Forms.CheckBox();
@@ -902,7 +901,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.Controls.Add(this.btnClose);
             this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.Icon = Properties.Resources.Icon;
             this.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.MaximizeBox = false;
             this.MinimizeBox = false;

@@ -7,7 +7,6 @@ using ELLATRO.SSQuickTuner.Common;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.ControlHelper;
 using ELLATRO.SSQuickTuner.AppMain.CommonUI;
-using ELLATRO.SSQuickTuner.AppMain.DriveAdjust;
 using System.Data;
 using ELLATRO.Globalization;
 using ELLATRO.WinControl;

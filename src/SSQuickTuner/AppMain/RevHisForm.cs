@@ -70,7 +70,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(RevHisForm));
 
             this.wb = new System.Windows.Forms.WebBrowser();
             this.SuspendLayout();
@@ -88,7 +87,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.ClientSize = new System.Drawing.Size(784, 562);
             this.Controls.Add(this.wb);
             this.Font = new System.Drawing.Font("微软雅黑", 8F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.Icon = Properties.Resources.Icon;
             this.Name = "RevHisForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "修订记录";

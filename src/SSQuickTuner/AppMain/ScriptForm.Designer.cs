@@ -19,7 +19,6 @@ namespace ELLATRO.SSQuickTuner.AppMain {
         #region  Script Editor
 
         private void InitializeComponent() {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ScriptForm));
             this.groupBoxFunction = new System.Windows.Forms.GroupBox();
             this.checkBoxHeartBeat = new System.Windows.Forms.CheckBox();
             this.buttonClearCmd = new System.Windows.Forms.Button();
@@ -273,7 +272,7 @@ namespace ELLATRO.SSQuickTuner.AppMain {
             this.Controls.Add(this.groupBoxFunction);
             this.Font = new System.Drawing.Font("Arial", 9F);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.Icon = Properties.Resources.Icon;
             this.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.MaximizeBox = false;
             this.MinimizeBox = false;

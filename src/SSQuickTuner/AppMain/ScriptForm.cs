@@ -126,7 +126,7 @@ namespace ELLATRO.SSQuickTuner.AppMain {
                         else {
                             #region Response
 
-                            // The pattern is the CR enum's numeric value written as digits, not
+                            // The pattern is CR's character code written as digits, not
                             // the CR character. So this tests whether that number appears in the
                             // reply text, while the split below looks for the character with that
                             // code.

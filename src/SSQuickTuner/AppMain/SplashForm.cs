@@ -8,6 +8,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
     using System.Windows.Forms;
 
     using ELLATRO.SSQuickTuner.BLL;
+    using ELLATRO.SSQuickTuner.Common;
     using static ELLATRO.SSQuickTuner.Common.AppEnum;
 
     #endregion

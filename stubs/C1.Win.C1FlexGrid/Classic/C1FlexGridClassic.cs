@@ -86,7 +86,7 @@ namespace C1.Win.C1FlexGrid.Classic
         /// <summary>
         /// Raised when a cell that is not fixed is double-clicked.
         /// </summary>
-        public new event RowColEventHandler DoubleClick;
+        public event RowColEventHandler CellDoubleClick;
 
         #endregion
 
@@ -600,9 +600,9 @@ namespace C1.Win.C1FlexGrid.Classic
                 return;
             }
 
-            if (this.DoubleClick != null)
+            if (this.CellDoubleClick != null)
             {
-                this.DoubleClick(this, new RowColEventArgs(e.RowIndex, e.ColumnIndex));
+                this.CellDoubleClick(this, new RowColEventArgs(e.RowIndex, e.ColumnIndex));
             }
 
             // Editable by keyboard and mouse: a double-click opens the editor.

@@ -1,4 +1,3 @@
-using ELLATRO.SSQuickTuner.AppMain.DriveGraphics;
 
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using ELLATRO.SSQuickTuner.AppMain;
+using ELLATRO.SSQuickTuner.Common;
 using ELLATRO.WinControl;
 using ELLATRO.ControlHelper;
 
