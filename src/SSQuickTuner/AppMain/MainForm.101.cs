@@ -24,6 +24,16 @@ namespace ELLATRO.SSQuickTuner.AppMain
 {
     public partial class MainForm : BaseForm
     {
+        /// <summary>
+        /// The I/O layout helper (the one held in leWq45YGb8).
+        /// </summary>
+        private InputOutputControlHelper _inputOutputControlHelper => leWq45YGb8;
+
+        /// <summary>
+        /// True while the form is filled by code (the WuGq2UbMPE flag).
+        /// </summary>
+        private bool isLoadingAxisStatus => WuGq2UbMPE;
+
 
         #region  绑定底下八个输入输出框
 

@@ -35,6 +35,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
     public partial class MainForm : BaseForm
     {
         /// <summary>
+        /// True while the form is filled by code (the WuGq2UbMPE flag).
+        /// </summary>
+        private bool isChangingIODisplay => WuGq2UbMPE;
+
+        /// <summary>
         /// Handler for input 5's option. It first relabels status line 4 and may reset the home
         /// switch choice, and only then, unless the display is being rebuilt, colours the option by
         /// comparing it with the drive's stored value.

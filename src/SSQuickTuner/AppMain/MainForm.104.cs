@@ -19,6 +19,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
     public partial class MainForm
     {
         /// <summary>
+        /// Set while the form is filled by code (the WuGq2UbMPE flag).
+        /// </summary>
+        private bool _updateUIInfo { get => WuGq2UbMPE; set => WuGq2UbMPE = value; }
+
+        /// <summary>
         /// This handler refreshes output 2: status row 1, the OUT2 label, MotionOut2 and the brake
         /// group. Its handler name does not match the output number, so check the bodies before
         /// rewiring events.

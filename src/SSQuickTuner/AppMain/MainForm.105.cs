@@ -9,6 +9,16 @@ namespace ELLATRO.SSQuickTuner.AppMain
 {
     public partial class MainForm : BaseForm
     {
+        /// <summary>
+        /// The I/O layout helper (the one held in leWq45YGb8).
+        /// </summary>
+        private InputOutputControlHelper vm_InputOutputControlHelper => leWq45YGb8;
+
+        /// <summary>
+        /// Set while the form is filled by code (the WuGq2UbMPE flag).
+        /// </summary>
+        private bool blockUpdateStatusAndDataSyncColor_FlagForcibly { get => WuGq2UbMPE; set => WuGq2UbMPE = value; }
+
         private void TachOut_UpdateDataSyncColor(object sender, EventArgs e)
         {
             // With no axes loaded there is no current axis data to compare against, so nothing is

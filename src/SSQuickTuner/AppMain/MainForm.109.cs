@@ -48,6 +48,16 @@ namespace ELLATRO.SSQuickTuner.AppMain
 	public partial class MainForm : BaseForm
 	{
 		/// <summary>
+		/// The I/O layout helper (the one held in leWq45YGb8).
+		/// </summary>
+		private InputOutputControlHelper globalVariables => leWq45YGb8;
+
+		/// <summary>
+		/// Set while the form is filled by code (the WuGq2UbMPE flag).
+		/// </summary>
+		private bool isSettingSpeedModeInt { get => WuGq2UbMPE; set => WuGq2UbMPE = value; }
+
+		/// <summary>
 		/// Keeps inputs 3 and 4 on the same function: input 3 always ends up with input 4's numeric
 		/// value, then the limit labels, the homing-sensor choice, the sync colours and the saved
 		/// limit value follow from that pair.
@@ -408,5 +418,10 @@ namespace ELLATRO.SSQuickTuner.AppMain
 			}
 			DataSyncHelper.SetControlDataSyncColor(variablesArrangeEnd5X2Y_SSDCJ.IInputOption8BackColor, num2, num, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
 		}
+
+		/// <summary>
+		/// The text a hidden string stands for (its stand-in, by number).
+		/// </summary>
+		private string DecodeString(string text, int key, int length) => OVUGnGXQXq3WcGBlXX.F4OAoMIr7D9dUX9b8B.lltbWHgpfI(key);
   }
 }

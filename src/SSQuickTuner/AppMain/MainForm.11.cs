@@ -21,6 +21,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
     public partial class MainForm : BaseForm
     {
         /// <summary>
+        /// The drive's input pins, one entry an input; zero where the drive lacks it (O5NqpEahfV).
+        /// </summary>
+        private System.Collections.Generic.List<int> IOSwitchX14 => O5NqpEahfV;
+
+        /// <summary>
         /// Picks the option lists for inputs 1 and 2 on the 4-input board from the current work
         /// mode and, in position mode, the position control type and digital signal type. Each enum
         /// type is replaced only when it differs from the one already bound, so calling this again

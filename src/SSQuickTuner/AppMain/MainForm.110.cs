@@ -5,6 +5,7 @@ using System.Data;
 using System.Windows.Forms;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.Comm;
 using ELLATRO.ControlHelper;
@@ -21,6 +22,16 @@ namespace ELLATRO.SSQuickTuner.AppMain
     /// </summary>
     public partial class MainForm : BaseForm
     {
+        /// <summary>
+        /// The I/O layout helper (the one held in leWq45YGb8).
+        /// </summary>
+        private InputOutputControlHelper IOControlManager => leWq45YGb8;
+
+        /// <summary>
+        /// Set while the form is filled by code (the WuGq2UbMPE flag).
+        /// </summary>
+        private bool InitializingStatus { get => WuGq2UbMPE; set => WuGq2UbMPE = value; }
+
         #region IO
         /// <summary>
         /// Event that triggered the IOSettings output 1 value changed
@@ -416,6 +427,13 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 DataSyncHelper.SetControlDataSyncColor(IOSettings8X4Y.IInPositionCounts2BackColor, IOSettings8X4Y.InPositionCounts2, AppSettings.CurrentAxisUIData.STATIC_INPOSITION_COUNT.Value, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
                 DataSyncHelper.SetControlDataSyncColor(IOSettings8X4Y.IInPositionCounts3BackColor, IOSettings8X4Y.InPositionCounts3, AppSettings.CurrentAxisUIData.STATIC_INPOSITION_COUNT.Value, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
                 DataSyncHelper.SetControlDataSyncColor(IOSettings8X4Y.IInPositionCounts4BackColor, IOSettings8X4Y.InPositionCounts4, AppSettings.CurrentAxisUIData.STATIC_INPOSITION_COUNT.Value, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
+
+                // The 6X2Y SS layout (lIO9rNDayY) shares the count the same way over its two
+                // outputs.
+                lIO9rNDayY.InPositionCounts1 = inPosCounts;
+                lIO9rNDayY.InPositionCounts2 = inPosCounts;
+                DataSyncHelper.SetControlDataSyncColor(lIO9rNDayY.IInPositionCounts1BackColor, lIO9rNDayY.InPositionCounts1, AppSettings.CurrentAxisUIData.STATIC_INPOSITION_COUNT.Value, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
+                DataSyncHelper.SetControlDataSyncColor(lIO9rNDayY.IInPositionCounts2BackColor, lIO9rNDayY.InPositionCounts2, AppSettings.CurrentAxisUIData.STATIC_INPOSITION_COUNT.Value, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
             }
         }
 
@@ -454,6 +472,8 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 // value.
                 IOSettings8X4Y.MotionCounts1 = motionCounts;
                 IOSettings8X4Y.MotionCounts2 = motionCounts;
+                lIO9rNDayY.MotionCounts1 = motionCounts;
+                lIO9rNDayY.MotionCounts2 = motionCounts;
 
                 InitializingStatus = isNotchanged;
 
@@ -465,6 +485,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             DataSyncHelper.SetControlDataSyncColor(IOSettings8X4Y.IMotionCounts1BackColor, IOSettings8X4Y.MotionCounts1, CLCounts, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
             DataSyncHelper.SetControlDataSyncColor(IOSettings8X4Y.IMotionCounts2BackColor, IOSettings8X4Y.MotionCounts2, CLCounts, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
+            // The 6X2Y SS layout (lIO9rNDayY) is coloured against the current axis data.
+            DataSyncHelper.SetControlDataSyncColor(lIO9rNDayY.IMotionCounts1BackColor, lIO9rNDayY.MotionCounts1, AppSettings.CurrentAxisUIData.DYNAMIC_INPOSITION_COUNT.Value, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
+            DataSyncHelper.SetControlDataSyncColor(lIO9rNDayY.IMotionCounts2BackColor, lIO9rNDayY.MotionCounts2, AppSettings.CurrentAxisUIData.DYNAMIC_INPOSITION_COUNT.Value, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
         }
 
         /// <summary>

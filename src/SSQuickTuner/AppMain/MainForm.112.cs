@@ -16,6 +16,21 @@ namespace ELLATRO.SSQuickTuner.AppMain
 {
     public partial class MainForm : BaseForm
     {
+        /// <summary>
+        /// The I/O layout helper (the one held in leWq45YGb8).
+        /// </summary>
+        private InputOutputControlHelper isInputOutputVisible => leWq45YGb8;
+
+        /// <summary>
+        /// True while the form is filled by code (the WuGq2UbMPE flag).
+        /// </summary>
+        private bool suppress8X4YEvents => WuGq2UbMPE;
+
+        /// <summary>
+        /// The drive's output pins, one entry an output; zero where the drive lacks it (mNyqPRaslG).
+        /// </summary>
+        private System.Collections.Generic.List<int> outputPinCountList => mNyqPRaslG;
+
         //-----   For IOSettings8X4Y_TSMX_Visible
         private void IOutputOption1BackColor_SelectedIndexChanged(object sender, EventArgs e)
         {

@@ -21,6 +21,21 @@ namespace ELLATRO.SSQuickTuner.AppMain
     public partial class MainForm : BaseForm 
     {
         /// <summary>
+        /// The I/O layout helper (the one held in leWq45YGb8).
+        /// </summary>
+        private InputOutputControlHelper m_inputOutputControlHelper => leWq45YGb8;
+
+        /// <summary>
+        /// Set while the form is filled by code (the WuGq2UbMPE flag).
+        /// </summary>
+        private bool m_handlingInputOptionSTFSensor { get => WuGq2UbMPE; set => WuGq2UbMPE = value; }
+
+        /// <summary>
+        /// The text of the home switch choice that names no sensor yet (the first one).
+        /// </summary>
+        private string HomeSwitchSensors => AppEnum.HomeSwitchForEtherCAT.Input.ToString();
+
+        /// <summary>
         /// I/O对话框
         /// </summary>
         #region IO Dialog

@@ -26,6 +26,16 @@ namespace ELLATRO.SSQuickTuner.AppMain
 {
     public partial class MainForm : BaseForm
     {
+        /// <summary>
+        /// The I/O layout helper (the one held in leWq45YGb8).
+        /// </summary>
+        private InputOutputControlHelper m_InputOutputControlHelper => leWq45YGb8;
+
+        /// <summary>
+        /// Set while the form is filled by code (the WuGq2UbMPE flag).
+        /// </summary>
+        private bool m_SetInput3OptionState { get => WuGq2UbMPE; set => WuGq2UbMPE = value; }
+
         #region IO Handle
 
         /// <summary>
@@ -83,7 +93,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         // If no item is selected there is nothing to reset, so the null check
                         // skips the switch.
                         if (currentHomeSwithSensorValue != null
-                            && currentHomeSwithSensorValue.Text == HomeSwitchForEtherCAT.Input.Value)
+                            && currentHomeSwithSensorValue.Text == HomeSwitchForEtherCAT.Input.ToString())
                         {
                             // Only the options that name X3 reset a home-switch choice of Input to
                             // the X7 default. Any other value leaves the current choice unchanged.
@@ -204,7 +214,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         || AppSettings.CurrentSelectedDriveModelInfo.SupportEthernet_YN)
                     {
                         var currentHomeSwithSensorValue = (ComboBoxItem)cmb_HomeSwitchSensors.SelectedItem;
-                        if (currentHomeSwithSensorValue != null && currentHomeSwithSensorValue.Text == HomeSwitchForEtherCAT.Input.Value)
+                        if (currentHomeSwithSensorValue != null && currentHomeSwithSensorValue.Text == HomeSwitchForEtherCAT.Input.ToString())
                         {
                             // This list uses the X4 entries, including the shared X3/X4 pairs. Any
                             // value not listed leaves the home-switch choice unchanged.

@@ -32,6 +32,16 @@ namespace ELLATRO.SSQuickTuner.AppMain
 {
     public partial class MainForm : BaseForm
     {
+        /// <summary>
+        /// The I/O layout helper (the one held in leWq45YGb8).
+        /// </summary>
+        private InputOutputControlHelper m_objCtrlHelper => leWq45YGb8;
+
+        /// <summary>
+        /// Set while the form is filled by code (the WuGq2UbMPE flag).
+        /// </summary>
+        private bool bIgnoreSTFInputOptionEvent { get => WuGq2UbMPE; set => WuGq2UbMPE = value; }
+
         #region Draw STF inputs and outputs
 
         /// <summary>

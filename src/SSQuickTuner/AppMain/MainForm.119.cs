@@ -14,6 +14,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
     public partial class MainForm : BaseForm
     {
         /// <summary>
+        /// Set while the form is filled by code (the WuGq2UbMPE flag).
+        /// </summary>
+        private bool _isFirstTimeToSetIO8X4Y_3_4 { get => WuGq2UbMPE; set => WuGq2UbMPE = value; }
+
+        /// <summary>
         /// handle IOSettings Input3, Input 4  
         /// </summary>
         /// <param name="sender"></param>
@@ -610,5 +615,10 @@ namespace ELLATRO.SSQuickTuner.AppMain
                    iRAM2,
                       AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
         }
+
+        /// <summary>
+        /// The caption text stored under the given key in the current language.
+        /// </summary>
+        private string l818(string key) => AppSettings.GlobalLanguageHelper.GetCaption(key);
     }
 }

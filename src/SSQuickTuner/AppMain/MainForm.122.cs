@@ -716,5 +716,20 @@ namespace ELLATRO.SSQuickTuner.AppMain
         {
         }
 
+
+        /// <summary>
+        /// Draws the command trajectory of the position loop.
+        /// </summary>
+        private void JuWru58n2k() => CommandTrajectoryPlot();
+
+        /// <summary>
+        /// Draws the command speed curve of the velocity loop.
+        /// </summary>
+        private void YfhrmQKJkf() => PositionCommandPlot();
+
+        /// <summary>
+        /// Draws the frequency response of the notch filter.
+        /// </summary>
+        private void CkArZsWv3s() => FilterBodePlot();
     }
 }

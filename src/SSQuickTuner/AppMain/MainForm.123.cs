@@ -16,6 +16,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
     /// </summary>
     public partial class MainForm : BaseForm
     {
+        /// <summary>
+        /// When the last sampling run was started.
+        /// </summary>
+        private DateTime fcdkzxqjtw;
+
         private void SampleSettings_SampleEdgeOValueChanged(object sender, EventArgs e)
         {
             // Nothing can be compared before any axis is loaded.
@@ -44,7 +49,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 && sampleParameters != AppEnum.SamplingParameters.TargetSpeed)
             {
                 double sampleThresholdShow = dataInfoShow.CAPTURE_THRESHOLD.Value;
-                double sampleThreshold = GetSampleThreshold();
+                double sampleThreshold = getSampleThreshold();
                 DataSyncHelper.SetControlDataSyncColor(mXYW2gR97i.IThresholdBackColor,
                     sampleThreshold, sampleThresholdShow, AppSettings.DataSyn, AppSettings.DataSynOK,
                     AppSettings.DataChanged, Color.White);
@@ -60,7 +65,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 || sampleParameters == AppEnum.SamplingParameters.TargetSpeed)
             {
                 double sampleThresholdShow = dataInfoShow.CAPTURE_THRESHOLD.Value;
-                double sampleThreshold = GetSampleThreshold();
+                double sampleThreshold = getSampleThreshold();
                 DataSyncHelper.SetControlDataSyncColor(mXYW2gR97i.IThresholdSpeedBackColor,
                     sampleThreshold, sampleThresholdShow, AppSettings.DataSyn, AppSettings.DataSynOK,
                     AppSettings.DataChanged, Color.White);
@@ -683,6 +688,33 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             m_isSamplingStart = true;
             tmr_Main.Start();
+        }
+
+        /// <summary>
+        /// Sends the sampling setup to the drive before a run: on a real start the changed sample
+        /// type, period, threshold and capture delay of the selected axis, and every time the
+        /// sample byte of the run.
+        /// </summary>
+        private void StartSampling(bool isSamplingStart)
+        {
+            TunerDataInfo tunerData = AppSettings.AxisInfoList[AppSettings.CurrentSelectAxis - 1].OneAxisTunerData;
+            if (isSamplingStart)
+            {
+                BuildTunerDataInfo(ref tunerData, false);
+            }
+            tunerData.SAMP_BYTE.Value = AppSettings.CurrentSampleByte;
+            tunerData.SAMP_BYTE.IsChanged = true;
+
+            DownFieldInfo<int>[] fields = { tunerData.SAMP_TYPE, tunerData.SAMP_PERIOD, tunerData.CAPTURE_THRESHOLD, tunerData.CAPTURE_DELAY, tunerData.SAMP_BYTE };
+            foreach (DownFieldInfo<int> field in fields)
+            {
+                if (field.IsChanged)
+                {
+                    AppSettings.CurrentCommunicationWrapper.DiscardInBuffer();
+                    CommunicationHelper.ExecuteSCLCommand(field.SCLCommand + field.Value.ToString(AppSettings.EnglishCultureInfo), 50);
+                    field.IsChanged = false;
+                }
+            }
         }
     }
 }

@@ -665,5 +665,20 @@ namespace ELLATRO.SSQuickTuner.AppMain
             return isNoCmds;
         }
         #endregion
+
+        /// <summary>
+        /// Sends a command the way the terminal does and tells whether the drive accepted it.
+        /// </summary>
+        private bool CommandExecute(string command) => ExecuteTerminalCommand(command);
+
+        /// <summary>
+        /// Enables the buttons for the current connection and transfer state.
+        /// </summary>
+        private void _SetButtonEnabled() => OtherControlUIenable();
+
+        /// <summary>
+        /// Sends the changed tuning values of the selected axis to the drive's NV0.
+        /// </summary>
+        private void btnUpdateNV0_Click() => SendNonVolatileParameters(false);
     }
 }

@@ -430,5 +430,48 @@ namespace ELLATRO.SSQuickTuner.AppMain
         #endregion
 
 
+
+        /// <summary>
+        /// Tells whether the drive already holds these program lines, without their comments, in
+        /// the given queue, so that the segment need not be sent again.
+        /// </summary>
+        private bool G6dyPtRMRk(int queue, List<string> commands)
+        {
+            List<string> driveLines = new List<string>();
+            if (AppSettings.CurrentCommunicationWrapper.ExecuteQueueUpload(queue, ref driveLines, 300) != QueryUploadResponse.OK)
+            {
+                return false;
+            }
+
+            List<string> programLines = new List<string>();
+            foreach (string line in commands)
+            {
+                int commentIndex = line.IndexOf(OVUGnGXQXq3WcGBlXX.F4OAoMIr7D9dUX9b8B.lltbWHgpfI(2484));
+                string command = (commentIndex >= 0 ? line.Substring(0, commentIndex) : line).Trim();
+                if (command.Length == 0)
+                {
+                    break;
+                }
+                programLines.Add(command);
+            }
+
+            if (programLines.Count == 0 || programLines.Count != driveLines.Count)
+            {
+                return false;
+            }
+            for (int i = 0; i < programLines.Count; i++)
+            {
+                if (programLines[i] != driveLines[i].Trim())
+                {
+                    return false;
+                }
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// Enables the buttons for the current connection and transfer state.
+        /// </summary>
+        private void eCLrJ8p2wu() => OtherControlUIenable();
     }
 }

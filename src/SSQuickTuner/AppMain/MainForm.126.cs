@@ -576,7 +576,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     this.UploadOtherConfigData();
                     this.RefreshAllControls(false);
                     this.pb_ProgressBar.Position = this.pb_ProgressBar.PositionMax;
-                    this.RefreshProgressBar(this);
+                    RefreshProgressBar(this);
                     // Freshly uploaded data matches the drive, so the changed flags are cleared
                     // only on success.
                     AppSettings.TunerDataChanged = false;
@@ -646,6 +646,108 @@ namespace ELLATRO.SSQuickTuner.AppMain
         #endregion ToolStripMenuItem - 上传
         #endregion 事件处理程序方法
         #endregion 方法
+
+        /// <summary>
+        /// Enables the menus and buttons for the current connection and transfer state.
+        /// </summary>
+        private void RefreshMenuState() => OtherControlUIenable();
+
+        /// <summary>
+        /// Shows only the input and output status items the drive model has.
+        /// </summary>
+        private void UpdateIOVisualForDevice() => SetInputOutputUserControlShowNumber();
+
+        /// <summary>
+        /// The analog range choice changed.
+        /// </summary>
+        private void cb_AnalogRnage_SelectedIndexChanged(object sender, EventArgs e) => cbx_AnalogRange_SelectedIndexChanged(sender, e);
+
+        /// <summary>
+        /// The pulse input choice of digital position control changed.
+        /// </summary>
+        private void cb_MotorMotion_SelectedIndexChanged(object sender, EventArgs e) => cmbDigitalInput_SelectedIndexChanged(sender, e);
+
+        /// <summary>
+        /// Reads the tuner data of every axis from the drive into the axis lists; step drives
+        /// have none. Throws when the drive does not answer.
+        /// </summary>
+        private void UploadTunerData()
+        {
+            if (AppSettings.CurrentSelectedDriveModelInfo.StepDrive_YN)
+            {
+                return;
+            }
+
+            for (int axis = 1; axis <= AppSettings.CurrentSelectedDriveModelInfo.AxisNumber_NR; axis++)
+            {
+                if (AppSettings.CurrentSelectedDriveModelInfo.AxisNumber_NR != 1)
+                {
+                    AppSettings.CurrentCommunicationWrapper.RS485Address = AppSettings.AxisInfoList[axis - 1].AxisAddress;
+                }
+                string error = string.Empty;
+                TunerDataInfo tunerData = GetPerformanceDataFromDrive(ref error);
+                if (tunerData == null)
+                {
+                    throw new Exception(AppSettings.GlobalLanguageHelper.GetMessage(DefinedMessage.UploadDataFailed.ToString()) + ": " + error);
+                }
+                AppSettings.AxisInfoList[axis - 1].OneAxisTunerData = tunerData;
+                AppSettings.AxisInfoListOriginal[axis - 1].OneAxisTunerData = tunerData.Clone() as TunerDataInfo;
+            }
+
+            if (AppSettings.CurrentSelectedDriveModelInfo.AxisNumber_NR != 1)
+            {
+                AppSettings.CurrentCommunicationWrapper.RS485Address = AppSettings.AxisInfoList[AppSettings.CurrentSelectAxis - 1].AxisAddress;
+            }
+            AppSettings.CurrentAxisTunerDataInfo = AppSettings.AxisInfoList[AppSettings.CurrentSelectAxis - 1].OneAxisTunerData;
+        }
+
+        /// <summary>
+        /// Reads the other settings of every axis from the drive into the axis lists, as download
+        /// data and as the data the form shows. Throws when the drive does not answer.
+        /// </summary>
+        private void UploadOtherConfigData()
+        {
+            bool stepDrive = AppSettings.CurrentSelectedDriveModelInfo.StepDrive_YN;
+            for (int axis = 1; axis <= AppSettings.CurrentSelectedDriveModelInfo.AxisNumber_NR; axis++)
+            {
+                if (AppSettings.CurrentSelectedDriveModelInfo.AxisNumber_NR != 1)
+                {
+                    AppSettings.CurrentCommunicationWrapper.RS485Address = AppSettings.AxisInfoList[axis - 1].AxisAddress;
+                }
+                string error = string.Empty;
+                OtherDataInfo otherData = GetOtherDataFromDrive(ref error);
+                if (otherData == null)
+                {
+                    throw new Exception(AppSettings.GlobalLanguageHelper.GetMessage(DefinedMessage.UploadDataFailed.ToString()) + ": " + error);
+                }
+                AppSettings.AxisInfoList[axis - 1].OneAxisDownloadData = otherData;
+                AppSettings.AxisInfoListOriginal[axis - 1].OneAxisDownloadData = otherData.Clone() as OtherDataInfo;
+
+                OtherConfigDataInfo uiData = ConfigurationFileHelper.ConvertOtherDataInfoToOtherConfigDataInfo(otherData, stepDrive);
+                AppSettings.AxisInfoList[axis - 1].OneAxisUIData = uiData;
+                AppSettings.AxisInfoListOriginal[axis - 1].OneAxisUIData = uiData.Clone() as OtherConfigDataInfo;
+            }
+
+            if (AppSettings.CurrentSelectedDriveModelInfo.AxisNumber_NR != 1)
+            {
+                AppSettings.CurrentCommunicationWrapper.RS485Address = AppSettings.AxisInfoList[AppSettings.CurrentSelectAxis - 1].AxisAddress;
+            }
+            AppSettings.CurrentAixsDownloadData = AppSettings.AxisInfoList[AppSettings.CurrentSelectAxis - 1].OneAxisDownloadData;
+            AppSettings.CurrentAxisUIData = AppSettings.AxisInfoList[AppSettings.CurrentSelectAxis - 1].OneAxisUIData;
+            AppSettings.DataSyn = true;
+        }
+
+        /// <summary>
+        /// Shows the settings and, for servo drives, the tuner data of the selected axis.
+        /// </summary>
+        private void RefreshAllControls(bool alwaysFresh)
+        {
+            DisplayOtherData(AppSettings.CurrentAxisUIData, alwaysFresh);
+            if (!AppSettings.CurrentSelectedDriveModelInfo.StepDrive_YN)
+            {
+                DisplayTunerData(AppSettings.CurrentAxisTunerDataInfo);
+            }
+        }
     }
 
 

@@ -30,6 +30,11 @@ namespace ELLATRO.SSQuickTuner.AppMain {
     /// MainForm Class
     /// </summary>
     public partial class MainForm : BaseForm {
+        /// <summary>
+        /// The end of the drive's answer to a command it has carried out.
+        /// </summary>
+        private const string ACK = CommunicationHelper.SuccessfulResponse;
+
         #region METHOD
         private void tsmi_QProgramAssemble_Click(object sender, EventArgs e) {
             String Message = "";
@@ -497,5 +502,35 @@ namespace ELLATRO.SSQuickTuner.AppMain {
             OpenPort();
         }
         #endregion METHOD
+
+        /// <summary>
+        /// Closes the connection to the drive.
+        /// </summary>
+        private void ClosePort() {
+            if (AppSettings.CurrentCommunicationWrapper.IsOpen) {
+                AppSettings.CurrentCommunicationWrapper.Close();
+            }
+            AppState.DriveIsConnected = false;
+        }
+
+        /// <summary>
+        /// Shows the data of the selected axis again.
+        /// </summary>
+        private void RefreshUIForDriveConnectStatusChanged(bool alwaysFresh) => RefreshAllControls(alwaysFresh);
+
+        /// <summary>
+        /// Enables the buttons for the current connection and transfer state.
+        /// </summary>
+        private void TimerIsIdle() => OtherControlUIenable();
+
+        /// <summary>
+        /// Sends the tuner settings of every axis to the drive.
+        /// </summary>
+        private bool ExecuteOnceDownloadTunerData(bool changedOnly, ref string errorMessage) => DownloadTunerData(changedOnly, ref errorMessage);
+
+        /// <summary>
+        /// Sends the motion and I/O settings of every axis to the drive.
+        /// </summary>
+        private bool ExecuteDownloadMotionAndIOParameters(ref string errorMessage) => DownloadToDrive(ref errorMessage);
     }
 }

@@ -587,5 +587,63 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 AppSettings.DataSyn,
                 AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
         }
+
+        /// <summary>
+        /// Lets the user pick a script file and returns its lines; no lines when none is picked.
+        /// </summary>
+        private List<string> ReadScriptFile()
+        {
+            List<string> lines = new List<string>();
+            System.Windows.Forms.OpenFileDialog fileDialog = new System.Windows.Forms.OpenFileDialog();
+            fileDialog.Filter = "TXT Files(*.txt)|*.txt";
+            if (fileDialog.ShowDialog() == DialogResult.OK)
+            {
+                lines.AddRange(File.ReadAllLines(fileDialog.FileName, System.Text.Encoding.Default));
+            }
+            return lines;
+        }
+
+        /// <summary>
+        /// Shows the drive's alarm code in the terminal.
+        /// </summary>
+        private void DisplayAlarmCodeMsg()
+        {
+            uc_SCLTerminal.AppendHistory(string.Format("Alarm: {0:X4}\r\n", AppSettings.AlarmCode));
+        }
+
+        /// <summary>
+        /// Stops the heartbeat polling and the process data the drive sends on its own.
+        /// </summary>
+        private void StopProcessdataAndHeartBeat()
+        {
+            AppSettings.HeartBeatOff = true;
+            CommunicationHelper.ExecuteSCLCommand(SCLCommands.MuteProcessData, 50);
+        }
+
+        /// <summary>
+        /// Runs once after the other program was started: enables the form again, reopens the
+        /// port and resumes the heartbeat and the main timer.
+        /// </summary>
+        private void resetControlBoardTimer_Tick(object sender, EventArgs e)
+        {
+            rd1qo7ttIk.Stop();
+            this.Enabled = true;
+            AppSettings.HeartBeatOff = false;
+            OpenPort();
+            tmr_Main.Start();
+        }
+
+        /// <summary>
+        /// Locks the drive with a password the user enters.
+        /// </summary>
+        private void uc_ControlModeSCL_TermModeUnLockClicked(object sender, EventArgs e)
+        {
+            PasswordInputForm frmPsdInput = new PasswordInputForm();
+            if (frmPsdInput.ShowDialog() == DialogResult.OK)
+            {
+                string command = string.Format(BLL.SCLCommands.Lock, frmPsdInput.Password);
+                CommunicationHelper.ExecuteSCLCommand(command, 50);
+            }
+        }
     }
 }

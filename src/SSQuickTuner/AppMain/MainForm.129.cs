@@ -566,5 +566,85 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
         }
         #endregion
+
+        /// <summary>
+        /// Stops the sampling of the local monitor and puts its start and stop buttons back.
+        /// </summary>
+        private void BtnSampleOff_Click()
+        {
+            AppState.IsSampling = false;
+            m_isSamplingStart = false;
+            mXYW2gR97i.StartEnable = true;
+            mXYW2gR97i.StopEnable = false;
+        }
+
+        /// <summary>
+        /// Connects to the drive at the address now set.
+        /// </summary>
+        private void bt_Connect_Click(object sender, EventArgs e) => toolStripButtonComPort_Click(sender, e);
+
+        /// <summary>
+        /// Recolours the gain fields of the control loop panel: the full closed-loop set in full
+        /// closed-loop mode, the plain set otherwise.
+        /// </summary>
+        private void controlLoopStepServo1_CheckedChanged(object sender, EventArgs e)
+        {
+            if (AppSettings.InFullClosedLoopMode)
+            {
+                controlUCloopStepServo_FC_VelocityGainChanged(null, null);
+                uc_ControlLoopStepServo_FC_VelocityIntegGainChanged(null, null);
+                controlUCloopStepServo_FC_VelocityInertiaFFGainChanged(null, null);
+                uc_ControlLoopStepServo_FC_PIDOutputFilterChanged(null, null);
+                controlUCloopStepServo_FC_PositionProportionalGainChanged(null, null);
+                controlUCloopStepServo_FC_PositionDerivativeGainChanged(null, null);
+                controlUCloopStepServo_FC_PositionDerivativeFilterChanged(null, null);
+            }
+            else
+            {
+                OnVelocityGainChanged(null, null);
+                OnVelocityIntegGainChanged(null, null);
+                OnInertiaFFGainChanged(null, null);
+                OnPidOutputFilterChanged(null, null);
+                OnPositionGainChanged(null, null);
+                OnDampingGainChanged(null, null);
+                OnDampingFilterChanged(null, null);
+            }
+        }
+
+        /// <summary>
+        /// Recolours the closed-loop tuning fields.
+        /// </summary>
+        private void RefreshClosedLoopControls(object sender, EventArgs e) => controlLoopStepServo1_CheckedChanged(sender, e);
+
+        // The tuning values below all follow from the gains of the control loop panel, so each
+        // recolours those gains.
+        private void UI_AutoSetIM_CheckedChanged(object sender, EventArgs e) => controlLoopStepServo1_CheckedChanged(sender, e);
+        private void UI_Inertia_RatioL_TextChanged(object sender, EventArgs e) => controlLoopStepServo1_CheckedChanged(sender, e);
+        private void UI_VELOCITY_REF_FILTER_TextChanged(object sender, EventArgs e) => controlLoopStepServo1_CheckedChanged(sender, e);
+        private void UI_VelocityBandWidth_TextChanged(object sender, EventArgs e) => controlLoopStepServo1_CheckedChanged(sender, e);
+        private void UI_QThresholdWidth_TextChanged(object sender, EventArgs e) => controlLoopStepServo1_CheckedChanged(sender, e);
+        private void UI_Low_Pass_Filter_TextChanged(object sender, EventArgs e) => controlLoopStepServo1_CheckedChanged(sender, e);
+        private void UI_PositionBandWidth_TextChanged(object sender, EventArgs e) => controlLoopStepServo1_CheckedChanged(sender, e);
+        private void UI_Smooth_Filter_TextChanged(object sender, EventArgs e) => controlLoopStepServo1_CheckedChanged(sender, e);
+        private void UI_NF1_Depth_TextChanged(object sender, EventArgs e) => controlLoopStepServo1_CheckedChanged(sender, e);
+        private void UI_NF1_Center_Frequency_TextChanged(object sender, EventArgs e) => controlLoopStepServo1_CheckedChanged(sender, e);
+        private void UI_NF1_Width_TextChanged(object sender, EventArgs e) => controlLoopStepServo1_CheckedChanged(sender, e);
+        private void UI_NF2_Depth_TextChanged(object sender, EventArgs e) => controlLoopStepServo1_CheckedChanged(sender, e);
+        private void UI_NF2_Center_Frequency_TextChanged(object sender, EventArgs e) => controlLoopStepServo1_CheckedChanged(sender, e);
+        private void UI_NF2_Width_TextChanged(object sender, EventArgs e) => controlLoopStepServo1_CheckedChanged(sender, e);
+        private void UI_NotchFilter_Enable_Changed(object sender, EventArgs e) => controlLoopStepServo1_CheckedChanged(sender, e);
+
+        /// <summary>
+        /// Applies the current language to the form again, for pages added since it was last set.
+        /// </summary>
+        private void Langrage_LanguageOrLanguageChanged(object sender, EventArgs e)
+        {
+            ELLATRO.Globalization.Language.SetLanguage(this);
+        }
+
+        /// <summary>
+        /// Refreshes the settings shown after the stepper or servo settings group was switched.
+        /// </summary>
+        private void tc_FirstEncoder_SelectedIndexChanged(object sender, EventArgs e) => uc_MotorDriveSCLCommand_CheckedChanged(sender, e);
     }
 }

@@ -15,6 +15,16 @@ namespace ELLATRO.SSQuickTuner.AppMain
 {
     public partial class MainForm : BaseForm
     {
+        /// <summary>
+        /// The I/O layout helper (the one held in leWq45YGb8).
+        /// </summary>
+        private InputOutputControlHelper ioSettingsVisibility => leWq45YGb8;
+
+        /// <summary>
+        /// True while the form is filled by code (the WuGq2UbMPE flag).
+        /// </summary>
+        private bool bool_InitializingControls => WuGq2UbMPE;
+
         #region UI Event
 
         #region Digital Input Operations
@@ -1024,5 +1034,10 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
         #endregion
 
+
+        /// <summary>
+        /// The number the drive expects for the home sensor chosen.
+        /// </summary>
+        private int GetHomeSwitchSensorsValue() => GetHomeSwitchIndex();
     }
 }

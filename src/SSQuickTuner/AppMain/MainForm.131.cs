@@ -13,15 +13,9 @@ using C1.Win.C1FlexGrid;
 using ELLATRO.Utility;
 using ELLATRO.WinControlForMServo;
 using System.Data;
-using ELLATRO.FirmwareDownloader;
-using ELLATRO.R3.QPath;
-using ELLATRO.R3.QPath.MotionControl;
 using System.Drawing.Imaging;
 using ZedGraph;
 using log4net;
-using WinUSBNet;
-using ELLATRO.Upgrade;
-using ELLATRO.WinControl.ErrorDocument;
 using System.Xml.Serialization;
 
 namespace ELLATRO.SSQuickTuner.AppMain
@@ -86,11 +80,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     AppEnum.InputOption6X3Y_1ForVelocityMode item = (AppEnum.InputOption6X3Y_1ForVelocityMode)bf1ho2bMgy.InputOption1;
                     if (item == AppEnum.InputOption6X3Y_1ForVelocityMode.RunStop)
                     {
-                        uc_InputStatus.SetItemText(0, string.Format(Localization.GetString("ReverseInput1", Common.AppSettings.CurrentLanguage), AppConst.InputOutputDescription.RunStop));
+                        uc_InputStatus.SetItemText(0, string.Format(Localization.GetString("ReverseInput1", AppSettings.CurrentLanguage), AppConst.InputOutputDescription.RunStop));
                     }
                     else
                     {
-                        uc_InputStatus.SetItemText(0, string.Format(Localization.GetString("ReverseInput1", Common.AppSettings.CurrentLanguage), AppConst.InputOutputDescription.GeneralPurpose));
+                        uc_InputStatus.SetItemText(0, string.Format(Localization.GetString("ReverseInput1", AppSettings.CurrentLanguage), AppConst.InputOutputDescription.GeneralPurpose));
                     }
                 }
                 else if (workmode == AppEnum.WorkModeForAll.Position)
@@ -102,25 +96,25 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     {
                         if ((AppEnum.DigitalSignalType)DGKWE7ik8r.DigitalSignalType == AppEnum.DigitalSignalType.PulseAndDirection)
                         {
-                            uc_InputStatus.SetItemText(0, string.Format(Localization.GetString("ReverseInput1", Common.AppSettings.CurrentLanguage), AppConst.InputOutputDescription.Pulse));
+                            uc_InputStatus.SetItemText(0, string.Format(Localization.GetString("ReverseInput1", AppSettings.CurrentLanguage), AppConst.InputOutputDescription.Pulse));
                         }
                         else if ((AppEnum.DigitalSignalType)DGKWE7ik8r.DigitalSignalType == AppEnum.DigitalSignalType.CWAndCCW)
                         {
-                            uc_InputStatus.SetItemText(0, string.Format(Localization.GetString("ReverseInput1", Common.AppSettings.CurrentLanguage), AppConst.InputOutputDescription.CWPulse));
+                            uc_InputStatus.SetItemText(0, string.Format(Localization.GetString("ReverseInput1", AppSettings.CurrentLanguage), AppConst.InputOutputDescription.CWPulse));
                         }
                         else if ((AppEnum.DigitalSignalType)DGKWE7ik8r.DigitalSignalType == AppEnum.DigitalSignalType.AorBQuadrature)
                         {
-                            uc_InputStatus.SetItemText(0, string.Format(Localization.GetString("ReverseInput1", Common.AppSettings.CurrentLanguage), AppConst.InputOutputDescription.AQuad));
+                            uc_InputStatus.SetItemText(0, string.Format(Localization.GetString("ReverseInput1", AppSettings.CurrentLanguage), AppConst.InputOutputDescription.AQuad));
                         }
                     }
                     else if ((AppEnum.PositionControlType)DGKWE7ik8r.PositionControlType == AppEnum.PositionControlType.Analog)
                     {
-                        uc_InputStatus.SetItemText(0, string.Format(Localization.GetString("ReverseInput1", Common.AppSettings.CurrentLanguage), AppConst.InputOutputDescription.GeneralPurpose));
+                        uc_InputStatus.SetItemText(0, string.Format(Localization.GetString("ReverseInput1", AppSettings.CurrentLanguage), AppConst.InputOutputDescription.GeneralPurpose));
                     }
                 }
                 else
                 {
-                    uc_InputStatus.SetItemText(0, string.Format(Localization.GetString("ReverseInput1", Common.AppSettings.CurrentLanguage), AppConst.InputOutputDescription.GeneralPurpose));
+                    uc_InputStatus.SetItemText(0, string.Format(Localization.GetString("ReverseInput1", AppSettings.CurrentLanguage), AppConst.InputOutputDescription.GeneralPurpose));
                 }
             }
 
@@ -172,16 +166,16 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     AppEnum.InputOption6X3Y_2ForAnalogTorqueMode item = (AppEnum.InputOption6X3Y_2ForAnalogTorqueMode)bf1ho2bMgy.InputOption2;
                     if (item == AppEnum.InputOption6X3Y_2ForAnalogTorqueMode.DirectionCWWhenClosed || item == AppEnum.InputOption6X3Y_2ForAnalogTorqueMode.DirectionCWWhenOpen)
                     {
-                        uc_InputStatus.SetItemText(1, string.Format(Localization.GetString("ReverseInput2", Common.AppSettings.CurrentLanguage), AppConst.InputOutputDescription.Dir));
+                        uc_InputStatus.SetItemText(1, string.Format(Localization.GetString("ReverseInput2", AppSettings.CurrentLanguage), AppConst.InputOutputDescription.Dir));
                     }
                     else
                     {
-                        uc_InputStatus.SetItemText(1, string.Format(Localization.GetString("ReverseInput2", Common.AppSettings.CurrentLanguage), AppConst.InputOutputDescription.GeneralPurpose));
+                        uc_InputStatus.SetItemText(1, string.Format(Localization.GetString("ReverseInput2", AppSettings.CurrentLanguage), AppConst.InputOutputDescription.GeneralPurpose));
                     }
                 }
                 else if (workmode == AppEnum.WorkModeForAll.Velocity)
                 {
-                    uc_InputStatus.SetItemText(1, string.Format(Localization.GetString("ReverseInput2", Common.AppSettings.CurrentLanguage), AppConst.InputOutputDescription.Dir));
+                    uc_InputStatus.SetItemText(1, string.Format(Localization.GetString("ReverseInput2", AppSettings.CurrentLanguage), AppConst.InputOutputDescription.Dir));
                 }
                 else if (workmode == AppEnum.WorkModeForAll.Position)
                 {
@@ -192,25 +186,25 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     {
                         if ((AppEnum.DigitalSignalType)DGKWE7ik8r.DigitalSignalType == AppEnum.DigitalSignalType.PulseAndDirection)
                         {
-                            uc_InputStatus.SetItemText(1, string.Format(Localization.GetString("ReverseInput2", Common.AppSettings.CurrentLanguage), AppConst.InputOutputDescription.Dir));
+                            uc_InputStatus.SetItemText(1, string.Format(Localization.GetString("ReverseInput2", AppSettings.CurrentLanguage), AppConst.InputOutputDescription.Dir));
                         }
                         else if ((AppEnum.DigitalSignalType)DGKWE7ik8r.DigitalSignalType == AppEnum.DigitalSignalType.CWAndCCW)
                         {
-                            uc_InputStatus.SetItemText(1, string.Format(Localization.GetString("ReverseInput2", Common.AppSettings.CurrentLanguage), AppConst.InputOutputDescription.CCWPulse));
+                            uc_InputStatus.SetItemText(1, string.Format(Localization.GetString("ReverseInput2", AppSettings.CurrentLanguage), AppConst.InputOutputDescription.CCWPulse));
                         }
                         else if ((AppEnum.DigitalSignalType)DGKWE7ik8r.DigitalSignalType == AppEnum.DigitalSignalType.AorBQuadrature)
                         {
-                            uc_InputStatus.SetItemText(1, string.Format(Localization.GetString("ReverseInput2", Common.AppSettings.CurrentLanguage), AppConst.InputOutputDescription.BQuad));
+                            uc_InputStatus.SetItemText(1, string.Format(Localization.GetString("ReverseInput2", AppSettings.CurrentLanguage), AppConst.InputOutputDescription.BQuad));
                         }
                     }
                     else if ((AppEnum.PositionControlType)DGKWE7ik8r.PositionControlType == AppEnum.PositionControlType.Analog)
                     {
-                        uc_InputStatus.SetItemText(1, string.Format(Localization.GetString("ReverseInput2", Common.AppSettings.CurrentLanguage), AppConst.InputOutputDescription.GeneralPurpose));
+                        uc_InputStatus.SetItemText(1, string.Format(Localization.GetString("ReverseInput2", AppSettings.CurrentLanguage), AppConst.InputOutputDescription.GeneralPurpose));
                     }
                 }
                 else
                 {
-                    uc_InputStatus.SetItemText(1, string.Format(Localization.GetString("ReverseInput2", Common.AppSettings.CurrentLanguage), AppConst.InputOutputDescription.GeneralPurpose));
+                    uc_InputStatus.SetItemText(1, string.Format(Localization.GetString("ReverseInput2", AppSettings.CurrentLanguage), AppConst.InputOutputDescription.GeneralPurpose));
                 }
             }
 
@@ -278,11 +272,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     if ((AppEnum.InputOption6X3Y_3ForSCLMode)bf1ho2bMgy.InputOption3 == AppEnum.InputOption6X3Y_3ForSCLMode.NotUsedServoOff ||
                         (AppEnum.InputOption6X3Y_3ForSCLMode)bf1ho2bMgy.InputOption3 == AppEnum.InputOption6X3Y_3ForSCLMode.NotUsedServoOn)
                     {
-                        uc_InputStatus.SetItemText(2, string.Format(Localization.GetString("ReverseInput3", Common.AppSettings.CurrentLanguage), AppConst.InputOutputDescription.GeneralPurpose));
+                        uc_InputStatus.SetItemText(2, string.Format(Localization.GetString("ReverseInput3", AppSettings.CurrentLanguage), AppConst.InputOutputDescription.GeneralPurpose));
                     }
                     else
                     {
-                        uc_InputStatus.SetItemText(2, string.Format(Localization.GetString("ReverseInput3", Common.AppSettings.CurrentLanguage), AppConst.InputOutputDescription.ServoOn));
+                        uc_InputStatus.SetItemText(2, string.Format(Localization.GetString("ReverseInput3", AppSettings.CurrentLanguage), AppConst.InputOutputDescription.ServoOn));
                     }
                 }
                 else if (workmode == AppEnum.WorkModeForAll.Velocity)
@@ -290,11 +284,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     AppEnum.InputOption6X3Y_3ForVelocityMode item = (AppEnum.InputOption6X3Y_3ForVelocityMode)bf1ho2bMgy.InputOption3;
                     if (item == AppEnum.InputOption6X3Y_3ForVelocityMode.ChangeSpeedTo)
                     {
-                        uc_InputStatus.SetItemText(2, string.Format(Localization.GetString("ReverseInput3", Common.AppSettings.CurrentLanguage), AppConst.InputOutputDescription.ChangeSpeed));
+                        uc_InputStatus.SetItemText(2, string.Format(Localization.GetString("ReverseInput3", AppSettings.CurrentLanguage), AppConst.InputOutputDescription.ChangeSpeed));
                     }
                     else
                     {
-                        uc_InputStatus.SetItemText(2, string.Format(Localization.GetString("ReverseInput3", Common.AppSettings.CurrentLanguage), AppConst.InputOutputDescription.GeneralPurpose));
+                        uc_InputStatus.SetItemText(2, string.Format(Localization.GetString("ReverseInput3", AppSettings.CurrentLanguage), AppConst.InputOutputDescription.GeneralPurpose));
                     }
                 }
                 else
@@ -302,11 +296,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
                     if ((AppEnum.InputOption6X3Y_3)bf1ho2bMgy.InputOption3 == AppEnum.InputOption6X3Y_3.NotUsed)
                     {
-                        uc_InputStatus.SetItemText(2, string.Format(Localization.GetString("ReverseInput3", Common.AppSettings.CurrentLanguage), AppConst.InputOutputDescription.GeneralPurpose));
+                        uc_InputStatus.SetItemText(2, string.Format(Localization.GetString("ReverseInput3", AppSettings.CurrentLanguage), AppConst.InputOutputDescription.GeneralPurpose));
                     }
                     else
                     {
-                        uc_InputStatus.SetItemText(2, string.Format(Localization.GetString("ReverseInput3", Common.AppSettings.CurrentLanguage), AppConst.InputOutputDescription.ServoOn));
+                        uc_InputStatus.SetItemText(2, string.Format(Localization.GetString("ReverseInput3", AppSettings.CurrentLanguage), AppConst.InputOutputDescription.ServoOn));
                     }
                 }
             }
@@ -424,11 +418,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 AppEnum.InputOption6X3Y_4 item = (AppEnum.InputOption6X3Y_4)bf1ho2bMgy.InputOption4;
                 if (item == AppEnum.InputOption6X3Y_4.NotUsed)
                 {
-                    uc_InputStatus.SetItemText(3, string.Format(Localization.GetString("ReverseInput4", Common.AppSettings.CurrentLanguage), AppConst.InputOutputDescription.GeneralPurpose));
+                    uc_InputStatus.SetItemText(3, string.Format(Localization.GetString("ReverseInput4", AppSettings.CurrentLanguage), AppConst.InputOutputDescription.GeneralPurpose));
                 }
                 else
                 {
-                    uc_InputStatus.SetItemText(3, string.Format(Localization.GetString("ReverseInput4", Common.AppSettings.CurrentLanguage), AppConst.InputOutputDescription.ResetAlarm));
+                    uc_InputStatus.SetItemText(3, string.Format(Localization.GetString("ReverseInput4", AppSettings.CurrentLanguage), AppConst.InputOutputDescription.ResetAlarm));
                 }
             }
             // Descriptions above are refreshed even while WuGq2UbMPE is set. Only the sync

@@ -17,6 +17,8 @@ namespace ELLATRO.SSQuickTuner.AppMain
     /// </summary>
     public partial class MainForm : BaseForm
     {
+        private bool SendSCLCommandWithResponse(string command) => this.ExecuteTerminalCommand(command);
+
         #region Event Handlers
         private void cmb_OutputOption3_SelectedIndexChanged(object sender, EventArgs e)
         {

@@ -10,8 +10,6 @@ using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.Utility;
 using ELLATRO.WinControl;
-using ELLATRO.WinControl.ModifySettings.Advance.STF;
-using ELLATRO.WinControl.ModifySettings.Basic8X4Y;
 using ELLATRO.ControlHelper;
 using ELLATRO.SSQuickTuner.AppMain.CommonUI;
 

@@ -18,6 +18,13 @@ namespace ELLATRO.SSQuickTuner.AppMain
     /// </summary>
     public partial class MainForm : BaseForm
     {
+        private InputOutputControlHelper _ioControlHelper => this.leWq45YGb8;
+
+        /// <summary>
+        /// Set while the motion counts are copied across the four outputs.
+        /// </summary>
+        private bool _isMotionCountSyn;
+
         private void ioSettings8X4Y1_InputOption5_SelectedChanged(object sender, EventArgs e)
         {
             // A null option means the control has no selection yet, for example while lists are
@@ -129,7 +136,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             {
                 InputOption8X4Y_SSDC_5_ForVelocityMode inputOption8X4Y_ForVelocityMode =
                     (InputOption8X4Y_SSDC_5_ForVelocityMode)(object)_ioSettings8X4Y1.InputOption5;
-                _ioSettings8X4Y.ChangeSpeed5Visible =
+                _ioSettings8X4Y1.ChangeSpeed5Visible =
                     inputOption8X4Y_ForVelocityMode == InputOption8X4Y_SSDC_5_ForVelocityMode.ChangeSpeedTo;
 
                 // In velocity mode, two-speed operation takes precedence over the servo-enable

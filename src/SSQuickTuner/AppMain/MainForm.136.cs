@@ -48,6 +48,18 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
         #region Common
 
+        private delegate void SetProcessControl();
+
+        /// <summary>
+        /// Drops the bytes received from the drive and not yet handled.
+        /// </summary>
+        private void ClearData()
+        {
+            this.GsdkD26pIY.Clear();
+        }
+
+        private void Load_DriveFWRevision() => this.DisplayFirmwareRev();
+
         private void btn_LaunchSSProgrammer_Click(object sender, EventArgs e)
         {
             // The main timer and the heartbeat are stopped, and the data cleared, before the port
@@ -177,6 +189,20 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 // the new settings.
                 ModbusSettings_Changed(null, null);
             }
+        }
+
+        /// <summary>
+        /// Colours the Modbus fields against the values read from the drive.
+        /// </summary>
+        private void ModbusSettings_Changed(object sender, EventArgs e)
+        {
+            if (AppSettings.AxisInfoList.Count == 0)
+                return;
+            OtherConfigDataInfo uiData = AppSettings.CurrentAxisUIData;
+            DataSyncHelper.SetControlDataSyncColor(this.qVUWfjF3s4.ITransmitDelayBackColor, this.qVUWfjF3s4.TransmitDelay, uiData.ACK_DELAY.Value, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
+            DataSyncHelper.SetControlDataSyncColor(this.qVUWfjF3s4.IBaudRateBackColor, (int)(BaudRate)this.qVUWfjF3s4.BaudRate, uiData.BAUDRATE.Value, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
+            DataSyncHelper.SetControlDataSyncColor(this.qVUWfjF3s4.IRS485AddressBackColor, this.qVUWfjF3s4.RS485Address, uiData.ADDRESS.Value, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
+            DataSyncHelper.SetControlDataSyncColor(this.qVUWfjF3s4.IAxisHighLowBackColor, (int)(AxisHighLow)this.qVUWfjF3s4.AxisHighLow, uiData.AXISHIGHLOW.Value, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
         }
 
         #endregion

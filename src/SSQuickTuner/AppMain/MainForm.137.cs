@@ -3,36 +3,29 @@ using System.Windows.Forms;
 using System.Drawing;
 using ELLATRO.Globalization4;
 using ELLATRO.SSQuickTuner.BLL;
-using ELLATRO.SSQuickTuner.BLL.Linak;
-using ELLATRO.SSQuickProgramDataModel;
 using ELLATRO.WinControlForMServo;
 using ELLATRO.SSQuickTuner.Common;
 using ZedGraph;
-using ELLATRO.SSQuickTuner.Model.Entities;
 using ELLATRO.Comm;
 using ELLATRO.WinControl;
 using System.Configuration;
 using C1.Win.C1FlexGrid;
 using System.Diagnostics.Eventing.Reader;
 using System.Security.Policy;
-using ELLATRO.SSQuickProgramDataModel.QProgram;
 using ELLATRO.Utility;
 using System.Runtime;
-using WinUSBNet;
-using WinUSBNet.API;
 using static ELLATRO.SSQuickTuner.BLL.Tuning;
 using ELLATRO.QProgramPlatform;
-using ELLATRO.SSQuickTuner.Common.CommandCtr.Instance;
-using ELLATRO.SSQuickTuner.Common.TabPageState;
 using static ELLATRO.SSQuickTuner.Common.AppConst;
-using ELLATRO.WinControl.KnobControl;
 using ELLATRO.ControlHelper;
-using ELLATRO.WinControl.HelpWindow;
 using static ELLATRO.WinControl.IOSettings;
 namespace ELLATRO.SSQuickTuner.AppMain
 {
     public partial class MainForm : BaseForm
     {
+        private InputOutputControlHelper inputOutput => this.leWq45YGb8;
+        private bool setUIData_Off => this.WuGq2UbMPE;
+
         #region events
 
         // 控制Loop(步进)
@@ -377,8 +370,8 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
 
             // Motion and tach outputs on output 1 are always hidden whenever this option changes.
-            uc_IOSettings_4X2Y.MotionOut1Visible = false;
-            uc_IOSettings_4X2Y.TachOut1Visible = false;
+            uc_IOSettings_4X2Y_CSM.MotionOut1Visible = false;
+            uc_IOSettings_4X2Y_CSM.TachOut1Visible = false;
 
             // The labels and hidden outputs above are applied even during loading. The comparison
             // with the stored ALARM_OUTPUT is made only for user edits.

@@ -2,15 +2,11 @@ using System;
 using System.Collections.Generic;
 using C1.Win.C1FlexGrid;
 using ELLATRO.ControlHelper;
-using ELLATRO.QProgramPlatform.Core;
-using ELLATRO.SSQuickTuner.AppMain.DataDispatcher;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
 using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.Common.Helper;
 using ELLATRO.SSQuickTuner.Model;
-using ELLATRO.SSQuickTuner.Model.Model;
-using ELLATRO.SSQuickTuner.Model.ModelCard;
 using ELLATRO.WinControl;
 using ELLATRO.WinControlForMServo;
 
@@ -20,7 +16,6 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 
-using ELLATRO.SSQuickTuner.AppMain.OperationCenter.MotionAssistant;
 
 namespace ELLATRO.SSQuickTuner.AppMain
 {
@@ -262,6 +257,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 AppSettings.DataChanged,
                  Color.White);
         }
+
+        private void DisplayTachOutOption1(object sender, EventArgs e) => this.MainForm_OutputOption1_Changed(sender, e);
+        private void DisplayTachOutOption2(object sender, EventArgs e) => this.MainForm_OutputOption2_Changed(sender, e);
 
         private void MainForm_OutputOption1_Changed(object sender, EventArgs e)
         {

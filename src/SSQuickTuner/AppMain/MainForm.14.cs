@@ -1,23 +1,14 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Media;
 using ELLATRO.SSQuickTuner.Common;
 using ELLATRO.SSQuickTuner.BLL;
-using ELLATRO.SSQuickTuner.Common.Utils;
 using ELLATRO.SSQuickTuner.AppMain.CommonUI;
 using static ELLATRO.SSQuickTuner.Common.AppEnum;
-using ELLATRO.QProgram.QRule;
-using Iridium.Numerical;
-using Iridium.DataSeriesProcessing;
-using ELLATRO.SSQuickTuner.BLL.DataAuthority;
-using ELLATRO.SSQuickTuner.Model.DataAuthority;
-using ELLATRO.SSQuickTuner.AppMain.CommonUI.MotorView;
-using ELLATRO.SSQuickTuner.AppMain.QProgramHandle;
 using ELLATRO.SSQuickTuner.Model;
-using ELLATRO.SSQuickTuner.AppMain.CommonUI.DynamicChart;
 using ELLATRO.WinControlForMServo;
-using StatusAlarmDocks = ELLATRO.SSQuickTuner.AppMain.CommonUI.StatusAlarmDocks;
 
 namespace ELLATRO.SSQuickTuner.AppMain
 {
@@ -28,6 +19,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
     /// </summary>
     public partial class MainForm : BaseForm
     {
+        /// <summary>
+        /// The I/O option labels the bind methods below show, by number.
+        /// </summary>
+        private readonly string[] localizedStrings = Enumerable.Range(0, 70).Select(ELLATRO.Globalization.Localization.Get).ToArray();
+
         /// <summary>
         /// Fills the output labels and choice lists of the 4X3Y panel from the selected drive model
         /// and, for non-RS drives, from the connection state and firmware level.

@@ -9,27 +9,26 @@ using System.Collections;
 using log4net;
 
 using ELLATRO.SSQuickTuner.Common;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.CRC;
 
 using ELLATRO.Comm;
-using ELLATRO.SCLScript;
 using ELLATRO.QProgramPlatform;
 
 using ELLATRO.WinControl;
-using ELLATRO.WinControl.Grid;
 using ELLATRO.ControlHelper;
 using ELLATRO.SSQuickTuner.AppMain.Properties;
-using ELLATRO.FirmwareDownloader;
 using ELLATRO.Utility;
 
-using MathNet.Iridium.Core;
 
 
 namespace ELLATRO.SSQuickTuner.AppMain
 {
     public partial class MainForm : BaseForm
     {
+        private bool TC_SendSCLCommand(string command) => this.ExecuteTerminalCommand(command);
+
         private void sIOsettings3X2YZ1_InPositionCounts1TextChanged(object sender, EventArgs e)
         {
             // Brake delay's sync colour is compared against the drive's BRAKE_DELAY value.
@@ -192,7 +191,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     AppSettings.CurrentCommunicationWrapper.RS485Address = AppSettings.CurrentSelectAxis.ToString();
 
                     string strTuningAxis = string.Empty;
-                    if (AppSettings.CurrentLanguage == EnumAppLanguage.zh_CN)
+                    if (AppSettings.CurrentLanguage != EnumAppLanguage.zh_CN)
                     {
                         strTuningAxis = string.Format("Tuning Axis{0}", AppSettings.CurrentSelectAxis);
                     }

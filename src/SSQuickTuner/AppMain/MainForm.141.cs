@@ -2,24 +2,41 @@ using System;
 using System.Windows.Forms;
 using ELLATRO.Comm;
 using ELLATRO.ControlHelper;
-using ELLATRO.FirmwareDownloader;
-using ELLATRO.ProgramPlatform;
 using ELLATRO.Globalization;
-using ELLATRO.SSQuickTuner.AppTool;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.Utility;
 using ELLATRO.WinControl;
 using ELLATRO.WinControlForMServo;
-using WinUSBNet;
 using static ELLATRO.SSQuickTuner.Common.AppEnum;
-using ELLATRO.SSQuickTuner.Common.WinAPIHelper;
 
 namespace ELLATRO.SSQuickTuner.AppMain
 {
     public partial class MainForm : BaseForm
     {	
+        private bool ExecuteCommand(string command) => this.ExecuteTerminalCommand(command);
+
+        /// <summary>
+        /// Shows the move distance, velocity, acceleration and deceleration last stored for the axis.
+        /// </summary>
+        private void RefreshMoveSettings_Click(object sender, EventArgs e)
+        {
+            w40pN1iRHe.Value = AppSettings.CurrentAxisTunerDownloadDataTemp.P_TO_P_REL_DISTANCE.Value;
+            PhgpDx74rL.Value = AppSettings.CurrentAxisTunerDownloadDataTemp.P_TO_P_VELOCITY.Value;
+            EwEpdc36W3.Value = AppSettings.CurrentAxisTunerDownloadDataTemp.P_TO_P_ACCEL.Value;
+            gyvpamGqFV.Value = AppSettings.CurrentAxisTunerDownloadDataTemp.P_TO_P_DECEL.Value;
+        }
+
+        /// <summary>
+        /// Shows the jog velocity and acceleration last stored for the axis.
+        /// </summary>
+        private void RefreshJogSettings_Click(object sender, EventArgs e)
+        {
+            UYNpz2UpNH.Value = AppSettings.CurrentAxisTunerDownloadDataTemp.VM_VELOCITY.Value;
+            W7fPXAqgb1.Value = AppSettings.CurrentAxisTunerDownloadDataTemp.VM_ACCEL.Value;
+        }
+
         private void button28_Click(object sender, EventArgs e)
         {
             try

@@ -15,6 +15,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
 {
     public partial class MainForm : BaseForm
     {
+        private bool myMr374DL7(string command) => this.ExecuteTerminalCommand(command);
+        private int fk7eyGDZeA() => this.GetHomeSwitchIndex();
+
         #region Input
 
         /// <summary>

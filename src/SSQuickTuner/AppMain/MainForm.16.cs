@@ -9,14 +9,9 @@ using ELLATRO.ControlHelper;
 using ELLATRO.QProgramPlatform;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
-using ELLATRO.SSQuickTuner.Common.Enum;
-using ELLATRO.SSQuickTuner.Common.Enum.UI;
-using ELLATRO.SSQuickTuner.Common.Model;
 using ELLATRO.WinControl;
 using ELLATRO.WinControlForMServo;
-using ELLATRO.WinControlForMServo.Enum;
 using static ELLATRO.SSQuickTuner.Common.AppEnum;
-using BaudRateBox = ELLATRO.WinControl.BaudRateBox;
 #endregion
 
 namespace ELLATRO.SSQuickTuner.AppMain
@@ -83,6 +78,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
             catch { }
         }
+
+        private void QProgram_btnDownLoad_Click(object sender, ButtonEventArgs e) => this.QProgramEditor_DownloadClick(sender, e);
+        private void QProgram_btnUpload_Click(object sender, ButtonEventArgs e) => this.QProgramEditor_UploadClick(sender, e);
+        private void QProgram_btnExecute_Click(object sender, ButtonEventArgs e) => this.QProgramEditor_ExecuteClick(sender, e);
+        private void QProgram_btnClear_Click(object sender, ButtonEventArgs e) => this.QProgramEditor_ClearClick(sender, e);
 
         /// <summary>
         /// 给面版界面盛装容器
@@ -285,6 +285,8 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
         }
 
+        private void DisplayCurrentSettings() => this.SetMaxCurrentAndMaxPeakCurrent();
+
         /// <summary>
         /// 为UI控件的最大电流属性赋值(Set Current Limit)
         /// </summary>
@@ -381,6 +383,8 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
             //------------------STEP DRIVE 参数--------------------
         }
+
+        private void DisPlayDef() => this.ReadInfomationByNoConnection();
 
         /// <summary>
         /// Sets the default value when detecting  no drive in the case with status bar
@@ -494,6 +498,8 @@ namespace ELLATRO.SSQuickTuner.AppMain
             ELLATRO.SSQuickTuner.BLL.AppSettings.GlobalLanguageHelper.SetLanguage(this.PbwpAks8g4);
 
         }
+        private void CreateSubPages(int axisCount) => this.InitQProgramListByAxis(axisCount);
+
         /// <summary>
         /// The Initialisation of QProgramme data
         /// </summary>

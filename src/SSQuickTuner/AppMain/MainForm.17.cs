@@ -5,18 +5,63 @@ using System.Windows.Forms;
 using ELLATRO.ControlHelper;
 using ELLATRO.SSQuickTuner.AppMain.CommonUI;
 using ELLATRO.SSQuickTuner.AppMain.UserControls;
-using ELLATRO.SSQuickTuner.AppMain.UserControls.CoreMotion1014AE;
-using ELLATRO.SSQuickTuner.AppMain.UserControls.SCLTestMonitors;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.WinControl;
+using CommunicationSettingsLite = ELLATRO.SSQuickTuner.AppMain.UserControls.CommunicationSettingsLite;
 using static ELLATRO.SSQuickTuner.Common.AppEnum;
 
 namespace ELLATRO.SSQuickTuner.AppMain
 {
     public partial class MainForm : BaseForm
     {
+        #region Fields
+
+        // The command scale units shown for a 0-5 V or ±5 V analog range and for a ±10 V range.
+        private const string PositionCommandUnit_5V = "0.01Rev/V";
+        private const string PositionCommandUnit_10V = "0.01Rev/10V";
+        private const string VelocityCommandUnit_5V = "Rev/Sec/V";
+        private const string VelocityCommandUnit_10V = "Rev/Sec/10V";
+        private const string TorqueCommandUnit_5V = "0.1%";
+        private const string TorqueCommandUnit_10V = "Rated Current/Volt";
+
+        /// <summary>
+        /// The home-switch enum last bound to cmb_HomeSwitchSensors.
+        /// </summary>
+        private Type HomeSwitchForEtherCATEnumChanged;
+
+        /// <summary>
+        /// Set to leave the absolute-encoder controls as they are when a model is shown.
+        /// </summary>
+        private bool isAbsoluteEncoderUIHidden;
+
+        private InputOutputControlHelper ioControlHelper => this.leWq45YGb8;
+        private bool isRefreshingUI { get => this.WuGq2UbMPE; set => this.WuGq2UbMPE = value; }
+        private List<int> inputAvailableFlags => this.O5NqpEahfV;
+        private List<int> outputAvailableFlags => this.mNyqPRaslG;
+        private List<AxisInfomation> tmpAxisArray => this.XuiqFWcIBR;
+
+        /// <summary>
+        /// The I/O settings panels, one per input/output layout, each named after its layout
+        /// (<see cref="IOTestTabControlName"/>); one of them is shown at a time.
+        /// </summary>
+        private Control[] ioTestControlList => new Control[]
+        {
+            this.UC_3X1Y_IO_Setting, this.uc_3X1Y_IO_Setting_ESM08, this.uc_3X2Y_IO_Setting_ESM08_STD,
+            this.UC_4X2Y_IO_Setting, this.uc4x2Y_CSM_IO_Setting, this.UC_4X3Y_IO_Setting,
+            this.UC_4X3Y_IO_Setting_SSDC, this.UC_5X3Y_IO_Setting, this.UC_6x2Y_SS_IO_Setting,
+            this.UC_6x3Y_IO_Setting, this.UC_8x4Y_IO_Setting, this.uc_8x4Y_SS_IO_Setting,
+            this.UC_8x4Y_TSMX_IO_Setting, this.UC_8X4Y_IO_Setting_SSDC, this.UC_8X4Y_IO_Setting_SSDCSimpleIO,
+            this.UC_8X4Y_IO_Setting_SSD_StepperSimpleIO, this.UC_5X2Y_IO_Setting_SSD_Stepper_Simple,
+            this.UC_7X4Y_IO_Setting_SSD_Stepper, this.UC_5X3Y_IO_Setting_ForNewTXM34X,
+            this.UC_2X0Y_IO_Setting_TSM17X_MY, this.UC_3X0Y_IO_Setting_TSM24X_MY, this.UC_8x4Y_IO_Setting_F,
+            this.UC_5X2Y_IO_Setting_STF_BasicIO, this.UC_5X3Y_IO_Setting_STF4Axis_BasicIO,
+            this.UC_3X2Y_IO_Setting_STF4Axis_BasicIO, this.UC_2X1Y_STF_IO_Setting, this.UC_3X1Y_STF_6X_SX_IO_Setting
+        };
+
+        #endregion
+
         /// <summary>
         /// 显示软件设置的参数。
         /// </summary>
@@ -1046,14 +1091,14 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         if (uc_TorqueControl.EnumRange != typeof(AnalogRange))
                         {
                             uc_TorqueControl.EnumRange = typeof(AnalogRange);
-                            uc_TorqueControl.Range = AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
+                            uc_TorqueControl.Range = AppEnum.AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
                             uc_TorqueControl.CommandOffsetMinimum = 0;
                             uc_TorqueControl.CommandOffsetMaximum = 5000;
                         }
                         if (uc_VelocityControl.EnumRange != typeof(AnalogRange))
                         {
                             uc_VelocityControl.EnumRange = typeof(AnalogRange);
-                            uc_VelocityControl.Range = AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
+                            uc_VelocityControl.Range = AppEnum.AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
                             uc_VelocityControl.CommandOffsetMinimum = 0;
                             uc_VelocityControl.CommandOffsetMaximum = 5000;
                             nud_TorqueCom_Otiginal.Minimum = 0;
@@ -1062,14 +1107,14 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         if (uc_PositionControl.EnumRange != typeof(AnalogRange))
                         {
                             uc_PositionControl.EnumRange = typeof(AnalogRange);
-                            uc_PositionControl.Range = AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
+                            uc_PositionControl.Range = AppEnum.AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
                             uc_PositionControl.CommandOffsetMinimum = 0;
                             uc_PositionControl.CommandOffsetMaximum = 5000;
                         }
                         if (AnalogEnumRange != typeof(AnalogRange))
                         {
                             AnalogEnumRange = typeof(AnalogRange);
-                            AnalogRange = AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
+                            AnalogRange = AppEnum.AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
                         }
 
                         // Set unconditionally as well, so the original torque command box keeps
@@ -1141,14 +1186,14 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         if (uc_TorqueControl.EnumRange != typeof(AnalogRange))
                         {
                             uc_TorqueControl.EnumRange = typeof(AnalogRange);
-                            uc_TorqueControl.Range = AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
+                            uc_TorqueControl.Range = AppEnum.AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
                             uc_TorqueControl.CommandOffsetMinimum = 0;
                             uc_TorqueControl.CommandOffsetMaximum = 5000;
                         }
                         if (uc_VelocityControl.EnumRange != typeof(AnalogRange))
                         {
                             uc_VelocityControl.EnumRange = typeof(AnalogRange);
-                            uc_VelocityControl.Range = AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
+                            uc_VelocityControl.Range = AppEnum.AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
                             uc_VelocityControl.CommandOffsetMinimum = 0;
                             uc_VelocityControl.CommandOffsetMaximum = 5000;
                             nud_TorqueCom_Otiginal.Minimum = 0;
@@ -1157,14 +1202,14 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         if (uc_PositionControl.EnumRange != typeof(AnalogRange))
                         {
                             uc_PositionControl.EnumRange = typeof(AnalogRange);
-                            uc_PositionControl.Range = AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
+                            uc_PositionControl.Range = AppEnum.AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
                             uc_PositionControl.CommandOffsetMinimum = 0;
                             uc_PositionControl.CommandOffsetMaximum = 5000;
                         }
                         if (AnalogEnumRange != typeof(AnalogRange))
                         {
                             AnalogEnumRange = typeof(AnalogRange);
-                            AnalogRange = AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
+                            AnalogRange = AppEnum.AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
                         }
 
                         nud_TorqueCom_Otiginal.Minimum = 0;
@@ -1215,14 +1260,14 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         if (uc_TorqueControl.EnumRange != typeof(AnalogRange))
                         {
                             uc_TorqueControl.EnumRange = typeof(AnalogRange);
-                            uc_TorqueControl.Range = AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
+                            uc_TorqueControl.Range = AppEnum.AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
                             uc_TorqueControl.CommandOffsetMinimum = 0;
                             uc_TorqueControl.CommandOffsetMaximum = 5000;
                         }
                         if (uc_VelocityControl.EnumRange != typeof(AnalogRange))
                         {
                             uc_VelocityControl.EnumRange = typeof(AnalogRange);
-                            uc_VelocityControl.Range = AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
+                            uc_VelocityControl.Range = AppEnum.AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
                             uc_VelocityControl.CommandOffsetMinimum = 0;
                             uc_VelocityControl.CommandOffsetMaximum = 5000;
                             nud_TorqueCom_Otiginal.Minimum = 0;
@@ -1231,14 +1276,14 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         if (uc_PositionControl.EnumRange != typeof(AnalogRange))
                         {
                             uc_PositionControl.EnumRange = typeof(AnalogRange);
-                            uc_PositionControl.Range = AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
+                            uc_PositionControl.Range = AppEnum.AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
                             uc_PositionControl.CommandOffsetMinimum = 0;
                             uc_PositionControl.CommandOffsetMaximum = 5000;
                         }
                         if (AnalogEnumRange != typeof(AnalogRange))
                         {
                             AnalogEnumRange = typeof(AnalogRange);
-                            AnalogRange = AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
+                            AnalogRange = AppEnum.AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
                         }
 
                         nud_TorqueCom_Otiginal.Minimum = 0;
@@ -1479,28 +1524,28 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         if (uc_TorqueControl.EnumRange != typeof(AnalogRange))
                         {
                             uc_TorqueControl.EnumRange = typeof(AnalogRange);
-                            uc_TorqueControl.Range = AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
+                            uc_TorqueControl.Range = AppEnum.AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
                             uc_TorqueControl.CommandOffsetMinimum = 0;
                             uc_TorqueControl.CommandOffsetMaximum = 5000;
                         }
                         if (uc_VelocityControl.EnumRange != typeof(AnalogRange))
                         {
                             uc_VelocityControl.EnumRange = typeof(AnalogRange);
-                            uc_VelocityControl.Range = AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
+                            uc_VelocityControl.Range = AppEnum.AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
                             uc_VelocityControl.CommandOffsetMinimum = 0;
                             uc_VelocityControl.CommandOffsetMaximum = 5000;
                         }
                         if (uc_PositionControl.EnumRange != typeof(AnalogRange))
                         {
                             uc_PositionControl.EnumRange = typeof(AnalogRange);
-                            uc_PositionControl.Range = AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
+                            uc_PositionControl.Range = AppEnum.AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
                             uc_PositionControl.CommandOffsetMinimum = 0;
                             uc_PositionControl.CommandOffsetMaximum = 5000;
                         }
                         if (AnalogEnumRange != typeof(AnalogRange))
                         {
                             AnalogEnumRange = typeof(AnalogRange);
-                            AnalogRange = AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
+                            AnalogRange = AppEnum.AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
                         }
 
                         nud_TorqueCom_Otiginal.Minimum = 0;
@@ -1555,28 +1600,28 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         if (uc_TorqueControl.EnumRange != typeof(AnalogRange))
                         {
                             uc_TorqueControl.EnumRange = typeof(AnalogRange);
-                            uc_TorqueControl.Range = AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
+                            uc_TorqueControl.Range = AppEnum.AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
                             uc_TorqueControl.CommandOffsetMinimum = 0;
                             uc_TorqueControl.CommandOffsetMaximum = 5000;
                         }
                         if (uc_VelocityControl.EnumRange != typeof(AnalogRange))
                         {
                             uc_VelocityControl.EnumRange = typeof(AnalogRange);
-                            uc_VelocityControl.Range = AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
+                            uc_VelocityControl.Range = AppEnum.AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
                             uc_VelocityControl.CommandOffsetMinimum = 0;
                             uc_VelocityControl.CommandOffsetMaximum = 5000;
                         }
                         if (uc_PositionControl.EnumRange != typeof(AnalogRange))
                         {
                             uc_PositionControl.EnumRange = typeof(AnalogRange);
-                            uc_PositionControl.Range = AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
+                            uc_PositionControl.Range = AppEnum.AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
                             uc_PositionControl.CommandOffsetMinimum = 0;
                             uc_PositionControl.CommandOffsetMaximum = 5000;
                         }
                         if (AnalogEnumRange != typeof(AnalogRange))
                         {
                             AnalogEnumRange = typeof(AnalogRange);
-                            AnalogRange = AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
+                            AnalogRange = AppEnum.AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
                         }
                         nud_TorqueCom_Otiginal.Minimum = 0;
                         nud_TorqueCom_Otiginal.Maximum = 5000;
@@ -1647,28 +1692,28 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         if (uc_TorqueControl.EnumRange != typeof(AnalogRange))
                         {
                             uc_TorqueControl.EnumRange = typeof(AnalogRange);
-                            uc_TorqueControl.Range = AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
+                            uc_TorqueControl.Range = AppEnum.AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
                             uc_TorqueControl.CommandOffsetMinimum = 0;
                             uc_TorqueControl.CommandOffsetMaximum = 5000;
                         }
                         if (uc_VelocityControl.EnumRange != typeof(AnalogRange))
                         {
                             uc_VelocityControl.EnumRange = typeof(AnalogRange);
-                            uc_VelocityControl.Range = AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
+                            uc_VelocityControl.Range = AppEnum.AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
                             uc_VelocityControl.CommandOffsetMinimum = 0;
                             uc_VelocityControl.CommandOffsetMaximum = 5000;
                         }
                         if (uc_PositionControl.EnumRange != typeof(AnalogRange))
                         {
                             uc_PositionControl.EnumRange = typeof(AnalogRange);
-                            uc_PositionControl.Range = AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
+                            uc_PositionControl.Range = AppEnum.AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
                             uc_PositionControl.CommandOffsetMinimum = 0;
                             uc_PositionControl.CommandOffsetMaximum = 5000;
                         }
                         if (AnalogEnumRange != typeof(AnalogRange))
                         {
                             AnalogEnumRange = typeof(AnalogRange);
-                            AnalogRange = AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
+                            AnalogRange = AppEnum.AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
                         }
                         nud_TorqueCom_Otiginal.Minimum = 0;
                         nud_TorqueCom_Otiginal.Maximum = 5000;
@@ -1735,28 +1780,28 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         if (uc_TorqueControl.EnumRange != typeof(AnalogRange))
                         {
                             uc_TorqueControl.EnumRange = typeof(AnalogRange);
-                            uc_TorqueControl.Range = AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
+                            uc_TorqueControl.Range = AppEnum.AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
                             uc_TorqueControl.CommandOffsetMinimum = 0;
                             uc_TorqueControl.CommandOffsetMaximum = 5000;
                         }
                         if (uc_VelocityControl.EnumRange != typeof(AnalogRange))
                         {
                             uc_VelocityControl.EnumRange = typeof(AnalogRange);
-                            uc_VelocityControl.Range = AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
+                            uc_VelocityControl.Range = AppEnum.AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
                             uc_VelocityControl.CommandOffsetMinimum = 0;
                             uc_VelocityControl.CommandOffsetMaximum = 5000;
                         }
                         if (uc_PositionControl.EnumRange != typeof(AnalogRange))
                         {
                             uc_PositionControl.EnumRange = typeof(AnalogRange);
-                            uc_PositionControl.Range = AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
+                            uc_PositionControl.Range = AppEnum.AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
                             uc_PositionControl.CommandOffsetMinimum = 0;
                             uc_PositionControl.CommandOffsetMaximum = 5000;
                         }
                         if (AnalogEnumRange != typeof(AnalogRange))
                         {
                             AnalogEnumRange = typeof(AnalogRange);
-                            AnalogRange = AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
+                            AnalogRange = AppEnum.AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
                         }
                         nud_TorqueCom_Otiginal.Minimum = 0;
                         nud_TorqueCom_Otiginal.Maximum = 5000;
@@ -1842,28 +1887,28 @@ namespace ELLATRO.SSQuickTuner.AppMain
                                 if (uc_TorqueControl.EnumRange != typeof(AnalogRange))
                                 {
                                     uc_TorqueControl.EnumRange = typeof(AnalogRange);
-                                    uc_TorqueControl.Range = AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
+                                    uc_TorqueControl.Range = AppEnum.AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
                                     uc_TorqueControl.CommandOffsetMinimum = 0;
                                     uc_TorqueControl.CommandOffsetMaximum = 5000;
                                 }
                                 if (uc_VelocityControl.EnumRange != typeof(AnalogRange))
                                 {
                                     uc_VelocityControl.EnumRange = typeof(AnalogRange);
-                                    uc_VelocityControl.Range = AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
+                                    uc_VelocityControl.Range = AppEnum.AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
                                     uc_VelocityControl.CommandOffsetMinimum = 0;
                                     uc_VelocityControl.CommandOffsetMaximum = 5000;
                                 }
                                 if (uc_PositionControl.EnumRange != typeof(AnalogRange))
                                 {
                                     uc_PositionControl.EnumRange = typeof(AnalogRange);
-                                    uc_PositionControl.Range = AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
+                                    uc_PositionControl.Range = AppEnum.AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
                                     uc_PositionControl.CommandOffsetMinimum = 0;
                                     uc_PositionControl.CommandOffsetMaximum = 5000;
                                 }
                                 if (AnalogEnumRange != typeof(AnalogRange))
                                 {
                                     AnalogEnumRange = typeof(AnalogRange);
-                                    AnalogRange = AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
+                                    AnalogRange = AppEnum.AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
                                 }
                                 nud_TorqueCom_Otiginal.Minimum = 0;
                                 nud_TorqueCom_Otiginal.Maximum = 5000;
@@ -2059,28 +2104,28 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         if (uc_TorqueControl.EnumRange != typeof(AnalogRange))
                         {
                             uc_TorqueControl.EnumRange = typeof(AnalogRange);
-                            uc_TorqueControl.Range = AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
+                            uc_TorqueControl.Range = AppEnum.AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
                             uc_TorqueControl.CommandOffsetMinimum = 0;
                             uc_TorqueControl.CommandOffsetMaximum = 5000;
                         }
                         if (uc_VelocityControl.EnumRange != typeof(AnalogRange))
                         {
                             uc_VelocityControl.EnumRange = typeof(AnalogRange);
-                            uc_VelocityControl.Range = AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
+                            uc_VelocityControl.Range = AppEnum.AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
                             uc_VelocityControl.CommandOffsetMinimum = 0;
                             uc_VelocityControl.CommandOffsetMaximum = 5000;
                         }
                         if (uc_PositionControl.EnumRange != typeof(AnalogRange))
                         {
                             uc_PositionControl.EnumRange = typeof(AnalogRange);
-                            uc_PositionControl.Range = AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
+                            uc_PositionControl.Range = AppEnum.AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
                             uc_PositionControl.CommandOffsetMinimum = 0;
                             uc_PositionControl.CommandOffsetMaximum = 5000;
                         }
                         if (AnalogEnumRange != typeof(AnalogRange))
                         {
                             AnalogEnumRange = typeof(AnalogRange);
-                            AnalogRange = AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
+                            AnalogRange = AppEnum.AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
                         }
                         nud_TorqueCom_Otiginal.Minimum = 0;
                         nud_TorqueCom_Otiginal.Maximum = 5000;
@@ -2750,28 +2795,28 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         if (uc_TorqueControl.EnumRange != typeof(AnalogRange))
                         {
                             uc_TorqueControl.EnumRange = typeof(AnalogRange);
-                            uc_TorqueControl.Range = AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
+                            uc_TorqueControl.Range = AppEnum.AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
                             uc_TorqueControl.CommandOffsetMinimum = 0;
                             uc_TorqueControl.CommandOffsetMaximum = 5000;
                         }
                         if (uc_VelocityControl.EnumRange != typeof(AnalogRange))
                         {
                             uc_VelocityControl.EnumRange = typeof(AnalogRange);
-                            uc_VelocityControl.Range = AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
+                            uc_VelocityControl.Range = AppEnum.AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
                             uc_VelocityControl.CommandOffsetMinimum = 0;
                             uc_VelocityControl.CommandOffsetMaximum = 5000;
                         }
                         if (uc_PositionControl.EnumRange != typeof(AnalogRange))
                         {
                             uc_PositionControl.EnumRange = typeof(AnalogRange);
-                            uc_PositionControl.Range = AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
+                            uc_PositionControl.Range = AppEnum.AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
                             uc_PositionControl.CommandOffsetMinimum = 0;
                             uc_PositionControl.CommandOffsetMaximum = 5000;
                         }
                         if (AnalogEnumRange != typeof(AnalogRange))
                         {
                             AnalogEnumRange = typeof(AnalogRange);
-                            AnalogRange = AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
+                            AnalogRange = AppEnum.AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
                         }
                         nud_TorqueCom_Otiginal.Minimum = 0;
                         nud_TorqueCom_Otiginal.Maximum = 5000;
@@ -3260,14 +3305,14 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         if (uc_TorqueControl.EnumRange != typeof(AnalogRange))
                         {
                             uc_TorqueControl.EnumRange = typeof(AnalogRange);
-                            uc_TorqueControl.Range = AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
+                            uc_TorqueControl.Range = AppEnum.AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
                             uc_TorqueControl.CommandOffsetMinimum = 0;
                             uc_TorqueControl.CommandOffsetMaximum = 5000;
                         }
                         if (uc_VelocityControl.EnumRange != typeof(AnalogRange))
                         {
                             uc_VelocityControl.EnumRange = typeof(AnalogRange);
-                            uc_VelocityControl.Range = AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
+                            uc_VelocityControl.Range = AppEnum.AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
                             uc_VelocityControl.CommandOffsetMinimum = 0;
                             uc_VelocityControl.CommandOffsetMaximum = 5000;
                             nud_TorqueCom_Otiginal.Minimum = 0;
@@ -3276,14 +3321,14 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         if (uc_PositionControl.EnumRange != typeof(AnalogRange))
                         {
                             uc_PositionControl.EnumRange = typeof(AnalogRange);
-                            uc_PositionControl.Range = AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
+                            uc_PositionControl.Range = AppEnum.AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
                             uc_PositionControl.CommandOffsetMinimum = 0;
                             uc_PositionControl.CommandOffsetMaximum = 5000;
                         }
                         if (AnalogEnumRange != typeof(AnalogRange))
                         {
                             AnalogEnumRange = typeof(AnalogRange);
-                            AnalogRange = AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
+                            AnalogRange = AppEnum.AnalogRange.Vol0To5; // 设置一个初始化最大最小值，后续会修改
                         }
 
                         nud_TorqueCom_Otiginal.Minimum = 0;
@@ -3788,6 +3833,283 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             RefreshCommunicationSettings();
         }
-        
+
+        /// <summary>
+        /// Rebuilds the axis data and the drive settings shown for the selected model.
+        /// </summary>
+        private void RefreshHardwareSettings() => this.DisplayDriveSettings();
+
+        /// <summary>
+        /// Binds and shows the I/O options of the layout now in use.
+        /// </summary>
+        private void RefreshIOTestDisplay() => this.OnSelectInputOutputConfiguration();
+
+        private void cmb_MainControlMode_SelectedIndexChanged(object sender, EventArgs e) => this.cmb_MainControlMode_SelectedIndexChanged_For_4Output(sender, e);
+
+        /// <summary>
+        /// Shows the servo settings group in place of the stepper one.
+        /// </summary>
+        private void ServoControlSettings_Changed(object sender, EventArgs e)
+        {
+            grp_ServoSettings.Visible = true;
+            grp_StepperSettings.Visible = false;
+        }
+
+        /// <summary>
+        /// Called after the servo or stepper settings group is chosen; no control on this form
+        /// depends on the motor drive SCL command choice.
+        /// </summary>
+        private void uc_MotorDriveSCLCommand_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Called at the end of <see cref="DisplayDriveSettings"/>; the communication settings
+        /// that depend on the model are already set there.
+        /// </summary>
+        private void RefreshCommunicationSettings()
+        {
+        }
+
+        /// <summary>
+        /// Called before the I/O layout is chosen; this form has no position table controls.
+        /// </summary>
+        private void SetPositionTableControlVisibleWhenDriveSTF_EtherCAT_OMX_ESX()
+        {
+        }
+
+        /// <summary>
+        /// Called before the I/O layout is chosen; this form has no position table page.
+        /// </summary>
+        private void SetPositionTableTabControlVisibleWhenDriveSTF_EtherCAT_OMX_ESX()
+        {
+        }
+
+        #region I/O test buttons
+
+        /// <summary>
+        /// Puts input test button <paramref name="number"/> (counted from 1) back in its released state.
+        /// </summary>
+        private void ReleaseInputTestButton(int number)
+        {
+            this.uc_InputTestButtons.SetButtonBackColor(number - 1, SystemColors.Control);
+        }
+
+        /// <summary>
+        /// Puts output test button <paramref name="number"/> (counted from 1) back in its released state.
+        /// </summary>
+        private void ReleaseOutputTestButton(int number)
+        {
+            this.uc_OutputTestButtons.SetButtonBackColor(number - 1, SystemColors.Control);
+        }
+
+        /// <summary>
+        /// Puts input and output test buttons <paramref name="number"/> back in their released state.
+        /// </summary>
+        private void ReleaseInputOutputTestButtons(int number)
+        {
+            this.ReleaseInputTestButton(number);
+            this.ReleaseOutputTestButton(number);
+        }
+
+        // The test buttons of each I/O layout; called with null arguments to release them.
+        private void btn_InputOutputTestControlReset_1_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputOutputTestButtons(1);
+        private void btn_InputOutputTestControlReset_2_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputOutputTestButtons(2);
+        private void btn_InputOutputTestControlReset_3_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputOutputTestButtons(3);
+        private void btn_InputOutputTestControlReset_4_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputOutputTestButtons(4);
+        private void btn_InputTest_1_MouseDown_2x0_TSM17X_MY_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(1);
+        private void btn_InputTest_1_MouseDown_2x1_STF_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(1);
+        private void btn_InputTest_1_MouseDown_3x0_TSM24X_MY_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(1);
+        private void btn_InputTest_1_MouseDown_3x1_STF_6X_SX_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(1);
+        private void btn_InputTest_1_MouseDown_3x2_STF4Axis_BasicIO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(1);
+        private void btn_InputTest_1_MouseDown_4x2_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(1);
+        private void btn_InputTest_1_MouseDown_4x3_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(1);
+        private void btn_InputTest_1_MouseDown_4x3_SSDC_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(1);
+        private void btn_InputTest_1_MouseDown_5x2_STF_BasicIO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(1);
+        private void btn_InputTest_1_MouseDown_5x3_ForNewTXM34X_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(1);
+        private void btn_InputTest_1_MouseDown_5x3_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(1);
+        private void btn_InputTest_1_MouseDown_5x3_STF4Axis_BasicIO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(1);
+        private void btn_InputTest_1_MouseDown_6x2_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(1);
+        private void btn_InputTest_1_MouseDown_6x3_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(1);
+        private void btn_InputTest_1_MouseDown_8x4_BasicIO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(1);
+        private void btn_InputTest_1_MouseDown_8x4_F_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(1);
+        private void btn_InputTest_1_MouseDown_8x4_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(1);
+        private void btn_InputTest_1_MouseDown_8x4_SSDC_Simple_IO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(1);
+        private void btn_InputTest_1_MouseDown_8x4_SS_DC_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(1);
+        private void btn_InputTest_1_MouseDown_8x4_SS_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(1);
+        private void btn_InputTest_1_MouseDown_ESM08_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(1);
+        private void btn_InputTest_1_MouseDown_ESM08_STD_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(1);
+        private void btn_InputTest_1_MouseDown_ESMC_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(1);
+        private void btn_InputTest_2_MouseDown_2x0_TSM17X_MY_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(2);
+        private void btn_InputTest_2_MouseDown_2x1_STF_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(2);
+        private void btn_InputTest_2_MouseDown_3x0_TSM24X_MY_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(2);
+        private void btn_InputTest_2_MouseDown_3x1_STF_6X_SX_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(2);
+        private void btn_InputTest_2_MouseDown_3x2_STF4Axis_BasicIO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(2);
+        private void btn_InputTest_2_MouseDown_4x2_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(2);
+        private void btn_InputTest_2_MouseDown_4x3_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(2);
+        private void btn_InputTest_2_MouseDown_4x3_SSDC_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(2);
+        private void btn_InputTest_2_MouseDown_5x2_STF_BasicIO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(2);
+        private void btn_InputTest_2_MouseDown_5x3_ForNewTXM34X_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(2);
+        private void btn_InputTest_2_MouseDown_5x3_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(2);
+        private void btn_InputTest_2_MouseDown_5x3_STF4Axis_BasicIO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(2);
+        private void btn_InputTest_2_MouseDown_6x2_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(2);
+        private void btn_InputTest_2_MouseDown_6x3_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(2);
+        private void btn_InputTest_2_MouseDown_8x4_BasicIO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(2);
+        private void btn_InputTest_2_MouseDown_8x4_F_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(2);
+        private void btn_InputTest_2_MouseDown_8x4_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(2);
+        private void btn_InputTest_2_MouseDown_8x4_SSDC_Simple_IO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(2);
+        private void btn_InputTest_2_MouseDown_8x4_SS_DC_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(2);
+        private void btn_InputTest_2_MouseDown_8x4_SS_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(2);
+        private void btn_InputTest_2_MouseDown_ESM08_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(2);
+        private void btn_InputTest_2_MouseDown_ESM08_STD_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(2);
+        private void btn_InputTest_2_MouseDown_ESMC_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(2);
+        private void btn_InputTest_3_MouseDown_3x0_TSM24X_MY_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(3);
+        private void btn_InputTest_3_MouseDown_3x2_STF4Axis_BasicIO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(3);
+        private void btn_InputTest_3_MouseDown_4x2_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(3);
+        private void btn_InputTest_3_MouseDown_4x3_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(3);
+        private void btn_InputTest_3_MouseDown_4x3_SSDC_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(3);
+        private void btn_InputTest_3_MouseDown_5x2_SSD_Stepper_Simple_IO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(3);
+        private void btn_InputTest_3_MouseDown_5x2_STF_BasicIO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(3);
+        private void btn_InputTest_3_MouseDown_5x3_ForNewTXM34X_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(3);
+        private void btn_InputTest_3_MouseDown_5x3_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(3);
+        private void btn_InputTest_3_MouseDown_5x3_STF4Axis_BasicIO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(3);
+        private void btn_InputTest_3_MouseDown_6x2_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(3);
+        private void btn_InputTest_3_MouseDown_6x3_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(3);
+        private void btn_InputTest_3_MouseDown_7x4_SSD_Stepper_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(3);
+        private void btn_InputTest_3_MouseDown_8x4_BasicIO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(3);
+        private void btn_InputTest_3_MouseDown_8x4_F_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(3);
+        private void btn_InputTest_3_MouseDown_8x4_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(3);
+        private void btn_InputTest_3_MouseDown_8x4_SSDC_Simple_IO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(3);
+        private void btn_InputTest_3_MouseDown_8x4_SSD_Stepper_Simple_IO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(3);
+        private void btn_InputTest_3_MouseDown_8x4_SS_DC_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(3);
+        private void btn_InputTest_3_MouseDown_8x4_SS_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(3);
+        private void btn_InputTest_3_MouseDown_ESM08_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(3);
+        private void btn_InputTest_3_MouseDown_ESM08_STD_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(3);
+        private void btn_InputTest_3_MouseDown_ESMC_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(3);
+        private void btn_InputTest_4_MouseDown_4x2_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(4);
+        private void btn_InputTest_4_MouseDown_4x3_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(4);
+        private void btn_InputTest_4_MouseDown_4x3_SSDC_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(4);
+        private void btn_InputTest_4_MouseDown_5x2_SSD_Stepper_Simple_IO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(4);
+        private void btn_InputTest_4_MouseDown_5x2_STF_BasicIO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(4);
+        private void btn_InputTest_4_MouseDown_5x3_ForNewTXM34X_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(4);
+        private void btn_InputTest_4_MouseDown_5x3_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(4);
+        private void btn_InputTest_4_MouseDown_5x3_STF4Axis_BasicIO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(4);
+        private void btn_InputTest_4_MouseDown_6x2_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(4);
+        private void btn_InputTest_4_MouseDown_6x3_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(4);
+        private void btn_InputTest_4_MouseDown_7x4_SSD_Stepper_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(4);
+        private void btn_InputTest_4_MouseDown_8x4_BasicIO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(4);
+        private void btn_InputTest_4_MouseDown_8x4_F_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(4);
+        private void btn_InputTest_4_MouseDown_8x4_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(4);
+        private void btn_InputTest_4_MouseDown_8x4_SSDC_Simple_IO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(4);
+        private void btn_InputTest_4_MouseDown_8x4_SSD_Stepper_Simple_IO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(4);
+        private void btn_InputTest_4_MouseDown_8x4_SS_DC_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(4);
+        private void btn_InputTest_4_MouseDown_8x4_SS_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(4);
+        private void btn_InputTest_4_MouseDown_ESM08_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(4);
+        private void btn_InputTest_4_MouseDown_ESMC_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(4);
+        private void btn_InputTest_5_MouseDown_3x1_STF_6X_SX_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(5);
+        private void btn_InputTest_5_MouseDown_5x2_SSD_Stepper_Simple_IO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(5);
+        private void btn_InputTest_5_MouseDown_5x2_STF_BasicIO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(5);
+        private void btn_InputTest_5_MouseDown_5x3_ForNewTXM34X_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(5);
+        private void btn_InputTest_5_MouseDown_5x3_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(5);
+        private void btn_InputTest_5_MouseDown_5x3_STF4Axis_BasicIO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(5);
+        private void btn_InputTest_5_MouseDown_6x2_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(5);
+        private void btn_InputTest_5_MouseDown_6x3_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(5);
+        private void btn_InputTest_5_MouseDown_7x4_SSD_Stepper_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(5);
+        private void btn_InputTest_5_MouseDown_8x4_BasicIO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(5);
+        private void btn_InputTest_5_MouseDown_8x4_F_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(5);
+        private void btn_InputTest_5_MouseDown_8x4_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(5);
+        private void btn_InputTest_5_MouseDown_8x4_SSDC_Simple_IO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(5);
+        private void btn_InputTest_5_MouseDown_8x4_SS_DC_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(5);
+        private void btn_InputTest_5_MouseDown_8x4_SS_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(5);
+        private void btn_InputTest_6_MouseDown_6x2_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(6);
+        private void btn_InputTest_6_MouseDown_6x3_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(6);
+        private void btn_InputTest_6_MouseDown_8x4_BasicIO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(6);
+        private void btn_InputTest_6_MouseDown_8x4_F_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(6);
+        private void btn_InputTest_6_MouseDown_8x4_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(6);
+        private void btn_InputTest_6_MouseDown_8x4_SSDC_Simple_IO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(6);
+        private void btn_InputTest_6_MouseDown_8x4_SS_DC_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(6);
+        private void btn_InputTest_6_MouseDown_8x4_SS_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(6);
+        private void btn_InputTest_7_MouseDown_3x2_STF4Axis_BasicIO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(7);
+        private void btn_InputTest_7_MouseDown_5x2_SSD_Stepper_Simple_IO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(7);
+        private void btn_InputTest_7_MouseDown_7x4_SSD_Stepper_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(7);
+        private void btn_InputTest_7_MouseDown_8x4_BasicIO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(7);
+        private void btn_InputTest_7_MouseDown_8x4_F_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(7);
+        private void btn_InputTest_7_MouseDown_8x4_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(7);
+        private void btn_InputTest_7_MouseDown_8x4_SSDC_Simple_IO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(7);
+        private void btn_InputTest_7_MouseDown_8x4_SSD_Stepper_Simple_IO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(7);
+        private void btn_InputTest_7_MouseDown_8x4_SS_DC_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(7);
+        private void btn_InputTest_7_MouseDown_8x4_SS_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(7);
+        private void btn_InputTest_8_MouseDown_5x2_SSD_Stepper_Simple_IO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(8);
+        private void btn_InputTest_8_MouseDown_7x4_SSD_Stepper_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(8);
+        private void btn_InputTest_8_MouseDown_8x4_BasicIO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(8);
+        private void btn_InputTest_8_MouseDown_8x4_F_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(8);
+        private void btn_InputTest_8_MouseDown_8x4_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(8);
+        private void btn_InputTest_8_MouseDown_8x4_SSDC_Simple_IO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(8);
+        private void btn_InputTest_8_MouseDown_8x4_SS_DC_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(8);
+        private void btn_InputTest_8_MouseDown_8x4_SS_MouseDown(object sender, MouseEventArgs e) => this.ReleaseInputTestButton(8);
+        private void btn_OutputTest_1_MouseDown_2x1_STF_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(1);
+        private void btn_OutputTest_1_MouseDown_3x1_STF_6X_SXMouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(1);
+        private void btn_OutputTest_1_MouseDown_3x2_STF4Axis_BasicIO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(1);
+        private void btn_OutputTest_1_MouseDown_4x2_CSM_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(1);
+        private void btn_OutputTest_1_MouseDown_4x2_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(1);
+        private void btn_OutputTest_1_MouseDown_4x3_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(1);
+        private void btn_OutputTest_1_MouseDown_4x3_SSDC_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(1);
+        private void btn_OutputTest_1_MouseDown_5x2_SSD_Stepper_Simple_IO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(1);
+        private void btn_OutputTest_1_MouseDown_5x2_STF_BasicIO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(1);
+        private void btn_OutputTest_1_MouseDown_5x3_ForNewTXM34X_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(1);
+        private void btn_OutputTest_1_MouseDown_5x3_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(1);
+        private void btn_OutputTest_1_MouseDown_5x3_STF4Axis_BasicIO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(1);
+        private void btn_OutputTest_1_MouseDown_6x2_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(1);
+        private void btn_OutputTest_1_MouseDown_6x3_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(1);
+        private void btn_OutputTest_1_MouseDown_7x4_SSD_Stepper_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(1);
+        private void btn_OutputTest_1_MouseDown_8x4_BasicIO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(1);
+        private void btn_OutputTest_1_MouseDown_8x4_F_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(1);
+        private void btn_OutputTest_1_MouseDown_8x4_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(1);
+        private void btn_OutputTest_1_MouseDown_8x4_SSDC_Simple_IO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(1);
+        private void btn_OutputTest_1_MouseDown_8x4_SSD_Stepper_Simple_IO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(1);
+        private void btn_OutputTest_1_MouseDown_8x4_SS_DC_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(1);
+        private void btn_OutputTest_1_MouseDown_8x4_SS_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(1);
+        private void btn_OutputTest_1_MouseDown_ESM08_STD_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(1);
+        private void btn_OutputTest_2_MouseDown_3x2_STF4Axis_BasicIO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(2);
+        private void btn_OutputTest_2_MouseDown_4x2_CSM_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(2);
+        private void btn_OutputTest_2_MouseDown_4x2_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(2);
+        private void btn_OutputTest_2_MouseDown_4x3_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(2);
+        private void btn_OutputTest_2_MouseDown_4x3_SSDC_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(2);
+        private void btn_OutputTest_2_MouseDown_5x2_SSD_Stepper_Simple_IO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(2);
+        private void btn_OutputTest_2_MouseDown_5x2_STF_BasicIO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(2);
+        private void btn_OutputTest_2_MouseDown_5x3_ForNewTXM34X_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(2);
+        private void btn_OutputTest_2_MouseDown_5x3_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(2);
+        private void btn_OutputTest_2_MouseDown_5x3_STF4Axis_BasicIO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(2);
+        private void btn_OutputTest_2_MouseDown_6x2_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(2);
+        private void btn_OutputTest_2_MouseDown_6x3_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(2);
+        private void btn_OutputTest_2_MouseDown_7x4_SSD_Stepper_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(2);
+        private void btn_OutputTest_2_MouseDown_8x4_BasicIO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(2);
+        private void btn_OutputTest_2_MouseDown_8x4_F_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(2);
+        private void btn_OutputTest_2_MouseDown_8x4_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(2);
+        private void btn_OutputTest_2_MouseDown_8x4_SSDC_Simple_IO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(2);
+        private void btn_OutputTest_2_MouseDown_8x4_SS_DC_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(2);
+        private void btn_OutputTest_2_MouseDown_8x4_SS_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(2);
+        private void btn_OutputTest_2_MouseDown_ESM08_STD_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(2);
+        private void btn_OutputTest_3_MouseDown_4x3_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(3);
+        private void btn_OutputTest_3_MouseDown_4x3_SSDC_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(3);
+        private void btn_OutputTest_3_MouseDown_5x3_ForNewTXM34X_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(3);
+        private void btn_OutputTest_3_MouseDown_5x3_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(3);
+        private void btn_OutputTest_3_MouseDown_5x3_STF4Axis_BasicIO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(3);
+        private void btn_OutputTest_3_MouseDown_6x3_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(3);
+        private void btn_OutputTest_3_MouseDown_7x4_SSD_Stepper_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(3);
+        private void btn_OutputTest_3_MouseDown_8x4_BasicIO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(3);
+        private void btn_OutputTest_3_MouseDown_8x4_F_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(3);
+        private void btn_OutputTest_3_MouseDown_8x4_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(3);
+        private void btn_OutputTest_3_MouseDown_8x4_SSDC_Simple_IO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(3);
+        private void btn_OutputTest_3_MouseDown_8x4_SS_DC_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(3);
+        private void btn_OutputTest_3_MouseDown_8x4_SS_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(3);
+        private void btn_OutputTest_4_MouseDown_8x4_BasicIO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(4);
+        private void btn_OutputTest_4_MouseDown_8x4_F_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(4);
+        private void btn_OutputTest_4_MouseDown_8x4_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(4);
+        private void btn_OutputTest_4_MouseDown_8x4_SSDC_Simple_IO_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(4);
+        private void btn_OutputTest_4_MouseDown_8x4_SS_DC_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(4);
+        private void btn_OutputTest_4_MouseDown_8x4_SS_MouseDown(object sender, MouseEventArgs e) => this.ReleaseOutputTestButton(4);
+
+        #endregion
     }
 }

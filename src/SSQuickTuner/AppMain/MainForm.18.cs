@@ -147,6 +147,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
             btn_QProgram_Stop.Enabled = AppState.DriveIsConnected && AppState.IsExecutingQProgram;
         }
 
+        private void EnableButtons(bool enable) => this.UpdateUIEnableOnDriveState(enable);
+        private void hN1kPXTIHD(bool enable) => this.UpdateUIEnableOnDriveState(enable);
+
         /// <summary>
         /// [Jog]jog状态变化后更新界面上其它控件使能状态
         /// </summary>

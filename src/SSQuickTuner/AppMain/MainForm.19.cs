@@ -2,15 +2,12 @@ using System;
 using System.IO.Ports;
 using System.Reflection;
 using System.Windows.Forms;
-using Globalization;
 using ELLATRO.Comm;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.WinControl;
-using ELLATRO.Utility.CRC;
 using Microsoft.Win32;
-using ELLATRO.WinControl.FlashSettingsEditor;
 
 namespace ELLATRO.SSQuickTuner.AppMain
 {

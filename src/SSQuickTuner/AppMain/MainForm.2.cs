@@ -19,6 +19,10 @@ namespace ELLATRO.SSQuickTuner.AppMain
     /// </summary>
     public partial class MainForm : BaseForm
     {
+        private Enum onxq1RsSPI { get => m_AnalogRangeValue; set => m_AnalogRangeValue = value; }
+        private Type IyfqV0wJTJ => m_AnalogEnumRange;
+        private Type vqOqbR0GtE { get => m_WorkModeEnumType; set => m_WorkModeEnumType = value; }
+
         /// <summary>        
         ///  Analog Range 
         /// </summary>

@@ -2,14 +2,10 @@ using System;
 using System.Collections.Concurrent;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
-using Globalization = ELLATRO.Globalization.Globalization;
 using ELLATRO.ControlHelper;
-using ELLATRO.QProgramPlatform.QProgram;
-using ELLATRO.SSQuickTuner.AppExtension;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
 using ELLATRO.SSQuickTuner.Model;
-using ELLATRO.Utility.Image;
 using ELLATRO.WinControl;	
 
 namespace ELLATRO.SSQuickTuner.AppMain
@@ -17,6 +13,8 @@ namespace ELLATRO.SSQuickTuner.AppMain
     public partial class MainForm : BaseForm // 主界面，
     {
         #region Private method
+
+        private void DisplayTachOutWhenLoadOption(object sender, EventArgs e) => this.ucc_IOSettings1X1Y1_OutputOption1SelectedChanged(sender, e);
 
         /// <summary>
         /// Display I/O option with 3X2Y setting.

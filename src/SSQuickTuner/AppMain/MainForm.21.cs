@@ -20,11 +20,9 @@ using ELLATRO.Globalization4;
 using ELLATRO.SSQuickTuner.Common;
 using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.BLL;
-using ELLATRO.SSQuickTuner.BLL.Business;
 using ELLATRO.SSQuickTuner.Model;
 
 using ELLATRO.QProgramPlatform;
-using WinUSBNet;
 using System.Drawing.Drawing2D;
 
 using System.Net.Sockets;
@@ -32,12 +30,13 @@ using System.Diagnostics.Eventing;
 using System.Runtime.Remoting.Metadata.W3cXsd2001;
 
 using System.Drawing.Imaging;
-using ELLATRO.Comm.Common;
 
 namespace ELLATRO.SSQuickTuner.AppMain
 {
     public partial class MainForm : BaseForm
     {
+        private void helpWndIos3x1y3_SetIOEnumInputOption12(object sender, EventArgs e) => this.BindInputOption3X1Y_12();
+
         // CONTROL_MODE == CONTROL_MODE.Value 时ConfigForm和ConfigWndCtrlBase及相关控件传过来的各种参数的显示处理; Input 参数
         protected void DisplayInputOption3X1Y(OtherConfigDataInfo otherConfigDataInfo)
         {

@@ -1,26 +1,48 @@
+using System;
 using System.Windows.Forms;
 using System.Drawing;
 using ELLATRO.Comm;
 using ELLATRO.Utility;
 using ELLATRO.SSQuickTuner.Common;
 using ELLATRO.SSQuickTuner.AppMain.CommonUI;
-using ELLATRO.SSQuickTuner.AppMain.DriveUpgrade;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Model;
-using MathNet.Iridium.Core;
-using ELLATRO.SSQuickTuner.AppMain.Dialogs;
-using ELLATRO.SSQuickTuner.AppMain.AutoTestTool;
-using ELLATRO.SSQuickTuner.AppMain.WorkModeControls;
 using ELLATRO.WinControl;
 using ELLATRO.Globalization;
 using ELLATRO.QProgramPlatform;
-using IPAddressControlLib;
-using ELLATRO.ControlHelper.PhaseSequence;
 
 namespace ELLATRO.SSQuickTuner.AppMain
 {
     public partial class MainForm : BaseForm
     {
+        /// <summary>
+        /// Called after outputs 1 and 2 of the 4X2Y panel are shown; the panel has no third output.
+        /// </summary>
+        private void display_4x2y_io_OutputOption3(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Called after outputs 1 and 2 of the 4X2Y panel are shown; the panel has no fourth output.
+        /// </summary>
+        private void display_4x2y_io_OutputOption4(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Called after outputs 1 and 2 of the 4X2Y CSM panel are shown; the panel has no third output.
+        /// </summary>
+        private void display_4x2y_io_CSM_OutputOption3(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Called after outputs 1 and 2 of the 4X2Y CSM panel are shown; the panel has no fourth output.
+        /// </summary>
+        private void display_4x2y_io_CSM_OutputOption4(object sender, EventArgs e)
+        {
+        }
+
         /// <summary>
         /// Inputs 3 and 4 are filled in the same way for torque, position, CANopen and SCL (when no
         /// Q program runs automatically). Input 4 uses the velocity enum when the control currently

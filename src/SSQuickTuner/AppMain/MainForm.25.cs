@@ -1,14 +1,11 @@
 using System;
 using System.Windows.Forms;
-using ELLATRO.SSQuickTuner.AppController;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
 using ELLATRO.SSQuickTuner.Model;
-using ELLATRO.SSQuickTuner.AppView;
 using ELLATRO.WinControl;
 using System.Reflection;
 using ELLATRO.SSQuickTuner.DAL;
-using WinUSBNet;
 using System.Xml.Serialization;
 using ZedGraph;
 using log4net;

@@ -8,6 +8,10 @@ namespace ELLATRO.SSQuickTuner.AppMain
     /// </summary>
     public partial class MainForm : BaseForm
     {
+        private void comboBoxOutputOption3_SelectedIndexChanged(object sender, EventArgs e) => this.OutputOption3_NewTXM34_Changed(sender, e);
+        private void comboBoxInputOption5_SelectedIndexChanged(object sender, EventArgs e) => this.InputOption7_NewTXM34_Changed(sender, e);
+        private void comboBoxInputSetting6_SelectedIndexChanged(object sender, EventArgs e) => this.InputOption8_NewTXM34_Changed(sender, e);
+
         #region (1, 2, 3, 4, 5, 6, 7, 8) (16, 21) (98) (64, 98) (95) (101, 101A) (101, 101A) (103A) (102X) (103A, 105) 各模式通用输入选项 (8X4Y, 5X3Y)
         /// <summary>
         /// 各模式输入选项显示 (1, 2, 3, 4, 5, 6)

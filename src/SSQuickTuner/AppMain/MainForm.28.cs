@@ -9,7 +9,6 @@ using ELLATRO.SSQuickTuner.Model;
 using log4net;
 using ZedGraph;
 using ELLATRO.CRC;
-using WinUSBNet;
 using C1.Win.C1FlexGrid;
 
 namespace ELLATRO.SSQuickTuner.AppMain
@@ -23,6 +22,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
         private IOSettings6X2Y ioSettings6X2YSS2;
         //IOSettings8X4Y simpo2使用的自定义控件
         private IOSettings8X4Y ioSettings8X4YSS2;
+
+        private void picFault_Click(object sender, EventArgs e) => this.OUTPUT_1_SelectedIndexChanged(sender, e);
+        private void picInPosition_Click(object sender, EventArgs e) => this.OutputOption6X2YChanged(sender, e);
 
 
 

@@ -10,12 +10,6 @@ using ELLATRO.SSQuickTuner.Common;
 using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.Utility;
-using ELLATRO.ZedGraph;
-using ELLATRO.ZedGraph.LogData;
-using ELLATRO.ZedGraph.WLCurveChartControl;
-using ELLATRO.ipAddress;
-using ELLATRO.IPAddress;
-using ELLATRO.ZedGraph.MSCurveChartControl;
 using Application = System.Windows.Forms.Application;
 using ELLATRO.WinControl;
 #endregion

@@ -14,6 +14,10 @@ namespace ELLATRO.SSQuickTuner.AppMain
 {
     public partial class MainForm : BaseForm
     {
+        // The tach output handler of the 4X3Y_SSDC panel, which colours all three tach outputs.
+        private void cmbTachOut1_SelectedIndexChanged(object sender, EventArgs e) => IOSettings4X3Y_ITachOut1_Changed(sender, e);
+        private void cmbTachOut3_SelectedIndexChanged(object sender, EventArgs e) => IOSettings4X3Y_ITachOut1_Changed(sender, e);
+
         #region DisplayInputOption4X3Y_SSDC_1234
         /// <summary>
         /// 显示4.3 选项

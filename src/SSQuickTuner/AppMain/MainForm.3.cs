@@ -14,6 +14,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
 	public partial class MainForm : BaseForm
 	{
 		/// <summary>
+		/// The digital signal type handler of the position control mode panel.
+		/// </summary>
+		private void PositionSignalTypeChanged(object sender, EventArgs e) => cmbDigitalInput_SelectedIndexChanged(sender, e);
+
+		/// <summary>
 		/// Fills every selector on the main window with its enum item list and a default value.
 		/// Each control gets its enum type assigned before its value, so the value is chosen from a
 		/// list that already holds it. Later steps read state set by earlier ones, so keep the

@@ -13,6 +13,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
     /// </summary>
     public partial class MainForm : BaseForm
     {
+        // The output handlers of the 6X3Y panel under the names its display method calls.
+        private void bf1ho2bMgy_OperationSettingsChangedEvent(object sender, EventArgs e) => IOSettings_OutputOption1Changed(sender, e);
+        private void bf1ho2bMgy_ConnectionIndicator1SettingsChangedEvent(object sender, EventArgs e) => IOSettings_OutputOption2Changed(sender, e);
+        private void bf1ho2bMgy_ConnectionIndicator2SettingsChangedEvent(object sender, EventArgs e) => IOSettings_OutputOption3Changed(sender, e);
+
         protected void DisplayInputOption6X3Y_3478(OtherConfigDataInfo otherConfigDataInfo)
         {
 

@@ -23,6 +23,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
     public partial class MainForm : BaseForm
     {
         /// <summary>
+        /// The SCL control mode panel, whose Q program option changes the input choices.
+        /// </summary>
+        private ControlModeSCL cmbControlModeSCL => qVUWfjF3s4;
+
+        /// <summary>
         /// Shows the stored limit, servo-enable and emergency-stop settings on the
         /// ioSettings8X4Y_SS_1 panel. Which option set each input offers depends on the panel's
         /// current enum types, the work mode and whether the selected drive model has USB.

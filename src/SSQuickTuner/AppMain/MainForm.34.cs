@@ -29,6 +29,23 @@ namespace ELLATRO.SSQuickTuner.AppMain
 	/// </summary>
 	public partial class MainForm : BaseForm
 	{
+        // The SCL control mode panel, whose Q program option changes the input choices.
+        private ControlModeSCL gpControlMode => qVUWfjF3s4;
+
+        // The output handlers of the 5X3Y_SSDC4Axis and 5X2Y_SSDCJ panels under the names their
+        // display methods call.
+        private void gpControlO5X3Y_OutputOption1Changed(object sender, EventArgs e) => _IOutputOption1_Changed(sender, e);
+        private void gpControlO5X3Y_OutputOption2Changed(object sender, EventArgs e) => _IOutputOption2_Changed(sender, e);
+        private void gpControlO5X3Y_OutputOption3Changed(object sender, EventArgs e) => _IOutputOption3_Changed(sender, e);
+        private void gpvOption_OutputOption1Changed(object sender, EventArgs e) => OutputOption1Changed(sender, e);
+        private void gpvOption_OutputOption2Changed(object sender, EventArgs e) => OutputOption2Changed(sender, e);
+
+        // Called after the 2X1Y outputs are shown; nothing in these sources says what it switches,
+        // so it changes nothing.
+        private void btnExternalToolSwitching_STF2X1Y_Click(object sender, EventArgs e)
+        {
+        }
+
         #region 设置8X4Y控件默认值
 
         /// <summary>

@@ -340,5 +340,28 @@ namespace ELLATRO.SSQuickTuner.AppMain
             QBYnRN3SqF(null, null);
         }
 
+        /// <summary>
+        /// Colours output 4 of the 8X4Y_STF panel by whether its choice matches the stored
+        /// MOTION_OUTPUT4.
+        /// </summary>
+        private void Sqtny3VTTE(object sender, System.EventArgs e)
+        {
+            if (WKthfm41Xm.OutputOption4 == null || WuGq2UbMPE)
+            {
+                return;
+            }
+
+            if (WKthfm41Xm.EnumOutputOption4 == typeof(AppEnum.OutputOption8X4Y_STF_4))
+            {
+                // The stored value maps as in DisplayOutputOption8X4Y_STF: 1 and 2 are the motion
+                // choices, anything else is NotUsed.
+                int stored = AppSettings.CurrentAxisUIData.MOTION_OUTPUT4.Value;
+                AppEnum.OutputOption8X4Y_STF_4 expected = stored == 1 ? AppEnum.OutputOption8X4Y_STF_4.ClosedWhenMoving
+                    : stored == 2 ? AppEnum.OutputOption8X4Y_STF_4.OpenWhenMoving
+                    : AppEnum.OutputOption8X4Y_STF_4.NotUsed;
+                WinControl.DataSyncHelper.SetControlDataSyncColor(WKthfm41Xm.IOutputOption4BackColor, (int)(AppEnum.OutputOption8X4Y_STF_4)WKthfm41Xm.OutputOption4, (int)expected, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
+            }
+        }
+
     }
 }

@@ -16,11 +16,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
     {
         private bool _displayUIDataChanged;
         private bool _moveTimeMonitored;
-        private int _printedLines;
-        private List<String> _printDataSource_NotIRUNXX_ADV_SQT;
-        private SampleGraph _sampleGraph;
-        private ControlLoopStepServo _sampleSettings;
-        private SampleSettingsMSeries _sampleSettingsMSeries;
+        private SampleGraph _sampleGraph => nnsqYR7ZRQ;
+        private ControlLoopStepServo _sampleSettings => twvqzgNMWj;
+        private SampleSettingsMSeries _sampleSettingsMSeries => mXYW2gR97i;
 
         /// <summary>
         /// Display Tuner Data
@@ -331,6 +329,64 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
         }
 
+        #region Tuning page refresh handlers
+
+        // DisplayTunerData refreshes the tuning and sampling fields after loading them by calling
+        // the change handlers of their controls under these names, with a null sender.
+        private void _sampleSettings_VelocityGainChanged(object sender, EventArgs e) => OnVelocityGainChanged(sender, e);
+        private void _sampleSettings_PositionProportionalGainChanged(object sender, EventArgs e) => OnPositionGainChanged(sender, e);
+        private void _sampleSettings_VelocityInertiaFFGainChanged(object sender, EventArgs e) => OnInertiaFFGainChanged(sender, e);
+        private void _sampleSettings_VelocityIntegGainChanged(object sender, EventArgs e) => OnVelocityIntegGainChanged(sender, e);
+        private void _sampleSettings_PositionDerivativeGainChanged(object sender, EventArgs e) => OnDampingGainChanged(sender, e);
+        private void _sampleSettings_VelocityPIDOutputFilterChanged(object sender, EventArgs e) => OnPidOutputFilterChanged(sender, e);
+        private void _sampleSettings_PositionDerivativeFilterChanged(object sender, EventArgs e) => OnDampingFilterChanged(sender, e);
+        private void _sampleSettings_FCVelocityGainChanged(object sender, EventArgs e) => controlUCloopStepServo_FC_VelocityGainChanged(sender, e);
+        private void _sampleSettings_FCVelocityIntegGainChanged(object sender, EventArgs e) => uc_ControlLoopStepServo_FC_VelocityIntegGainChanged(sender, e);
+        private void _sampleSettings_FCVelocityInertiaFFGainChanged(object sender, EventArgs e) => controlUCloopStepServo_FC_VelocityInertiaFFGainChanged(sender, e);
+        private void _sampleSettings_FCVelocityPIDOutputFilterChanged(object sender, EventArgs e) => uc_ControlLoopStepServo_FC_PIDOutputFilterChanged(sender, e);
+        private void _sampleSettings_FCPositionProportionalGainChanged(object sender, EventArgs e) => controlUCloopStepServo_FC_PositionProportionalGainChanged(sender, e);
+        private void _sampleSettings_FCPositionDerivativeGainChanged(object sender, EventArgs e) => controlUCloopStepServo_FC_PositionDerivativeGainChanged(sender, e);
+        private void _sampleSettings_FCPositionDerivativeFilterChanged(object sender, EventArgs e) => controlUCloopStepServo_FC_PositionDerivativeFilterChanged(sender, e);
+        private void _sampleSettingsMSeries_SampleParameters1Changed(object sender, EventArgs e) => OnSampleParameter1Changed(sender, e);
+        private void _sampleSettingsMSeries_SampleParameters2Changed(object sender, EventArgs e) => OnSampleParameter2Changed(sender, e);
+        private void _sampleSettingsMSeries_StartFromChanged(object sender, EventArgs e) => SampleSettings_SampleEdgeOValueChanged(sender, e);
+        private void _sampleSettingsMSeries_SpeedThresholdChanged(object sender, EventArgs e) => SampleSettings_ThresholdSpeedValueChanged(sender, e);
+        private void _sampleSettingsMSeries_ThresholdChanged(object sender, EventArgs e) => SampleSettings_SampleThresholdValueChanged(sender, e);
+        private void SampleParameters1_SelectedIndexChanged(object sender, EventArgs e) => OnSampleParameter1Changed(sender, e);
+        private void SampleParameters2_SelectedIndexChanged(object sender, EventArgs e) => OnSampleParameter2Changed(sender, e);
+        private void MServo_SampleParameters1_SelectedIndexChanged(object sender, EventArgs e) => SampleSettings_CurrentCaptureTimeValueChanged(sender, e);
+        private void MServo_SampleParameters2_SelectedIndexChanged(object sender, EventArgs e) => SampleSettings_CaptureDelayValueChanged(sender, e);
+        private void MServo_SampleParametersEdge_SelectedIndexChanged(object sender, EventArgs e) => SampleSettings_SampleEdgeOValueChanged(sender, e);
+        private void MServo_SampleParametersEdge_SelectedIndexChanged_MaximumSpeed(object sender, EventArgs e) => OnMaxSpeedChanged(sender, e);
+        private void MServo_SampleParametersEdge_SelectedIndexChanged_MovementColor(object sender, EventArgs e) => OnMoveAccelDecelChanged(sender, e);
+        private void MServo_SampleParametersEdge_SelectedIndexChanged_ReverseColor(object sender, EventArgs e) => OnJogAccelDecelChanged(sender, e);
+        private void MServo_SampleParametersEdge_SelectedIndexChanged_Ayis(object sender, EventArgs e) => OnJogSpeedChanged(sender, e);
+        private void MServo_SampleParameters2_SelectedIndexChangedTime(object sender, EventArgs e) => OnMoveTimeChanged(sender, e);
+        private void MServo_SampleParameters2_SelectedIndexChangedMovement(object sender, EventArgs e) => OnDistanceChanged(sender, e);
+
+        // Handlers DisplayTunerData calls whose bodies are not among these sources; with no field
+        // known to them they have nothing to refresh.
+        private void MServo_SampleParameters2_SelectedIndexChangedReverse(object sender, EventArgs e)
+        {
+        }
+
+        private void sampleSettings_FCCheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void ckbUseGravity_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        // The status text follows the control loop the same way as the tuning page's redraw:
+        // the position loop draws the command trajectory, the velocity loop the velocity command
+        // and every other loop the notch filter response.
+        private void SetStatusLabelPText() => CommandTrajectoryPlot();
+        private void SetStatusLabelVText() => PositionCommandPlot();
+        private void SetStatusLabelIText() => FilterBodePlot();
+
+        #endregion Tuning page refresh handlers
+
    
 
         /// <summary>
@@ -367,9 +423,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
         private void doc_PrintPage(object sender, PrintPageEventArgs e)
         {
-            // The shared _printedLines field keeps the position across PrintPage calls for the
-            // same document.
-            PrintData(_printDataSource_NotIRUNXX_ADV_SQT, ref _printedLines, e);
+            // The shared line counter keeps the position across PrintPage calls for the same
+            // document; btnPrint_Click resets it and loads the lines before printing.
+            PrintData(GKyq0mUq7M, ref q85qRIxD23, e);
         }
     }
 }

@@ -12,6 +12,22 @@ namespace ELLATRO.SSQuickTuner.AppMain
   public partial class MainForm : BaseForm
   {
     /// <summary>
+    /// Feed-forward gain and constant printed on the gains line of the report.
+    /// </summary>
+    private double Kff;
+    private double C;
+
+    /// <summary>
+    /// The I/O layout flags, read by the report's input/output section.
+    /// </summary>
+    private InputOutputControlHelper disabledTabPageConfigurationIO1 => leWq45YGb8;
+
+    // The tuning, sampling and SCL control mode panels the report reads.
+    private ControlLoopStepServo positionProportionalGainControl1 => twvqzgNMWj;
+    private SampleSettingsMSeries sampleSettingsMSeries1 => mXYW2gR97i;
+    private ControlModeSCL sCLSettings1 => qVUWfjF3s4;
+
+    /// <summary>
     /// Builds the report as a list of text lines from the current control values on the form,
     /// without talking to the drive. A new list is returned on every call and is never null. Line
     /// order follows the code order, so moving a block moves it in the report.

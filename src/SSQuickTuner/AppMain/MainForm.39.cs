@@ -714,6 +714,75 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             return ok;
         }
+
+        /// <summary>
+        /// Input, output and limit input numbers of the selected model, kept in the lists the
+        /// status display reads.
+        /// </summary>
+        private System.Collections.Generic.List<int> inputIndexList => O5NqpEahfV;
+        private System.Collections.Generic.List<int> outputIndexList => mNyqPRaslG;
+        private System.Collections.Generic.List<int> limitInputList => WC1q8449Ts;
+
+        /// <summary>
+        /// False once a model lookup has failed.
+        /// </summary>
+        private bool isDriveModelValid;
+
+        /// <summary>
+        /// Protocol value reported by the TERM_PROTOCOL_VALUE terminal query.
+        /// </summary>
+        private int currentProtocolValue;
+
+        /// <summary>
+        /// Set while the stored data is being shown, so handlers can tell a load from an edit.
+        /// </summary>
+        private bool DataChanged { get => _displayUIDataChanged; set => _displayUIDataChanged = value; }
+
+        /// <summary>
+        /// The control loop panel of the tuning page.
+        /// </summary>
+        private ControlLoopStepServo DriveControlMode => twvqzgNMWj;
+
+        /// <summary>
+        /// Rebuilds the hardware settings shown for the selected model.
+        /// </summary>
+        private void RefreshDriveModel() => RefreshHardwareSettings();
+
+        /// <summary>
+        /// Shows the status lamps and option lists the selected model supports.
+        /// </summary>
+        private void UpdateDriveModelFeatures()
+        {
+            SetInputOutputUserControlShowNumber();
+            SetInputOutputComboBoxItems();
+        }
+
+        /// <summary>
+        /// Shows the program of the given axis of a Q drive.
+        /// </summary>
+        private void RefreshQDriveAxis(int axis) => LoadQProgram(axis);
+
+        // Called from the paths above; nothing in these sources says what they switch, so they
+        // change nothing.
+        private void SetSubModelFan()
+        {
+        }
+
+        private void DisableVelocityLoopMonitor()
+        {
+        }
+
+        private void DisablePositionLoopMonitor()
+        {
+        }
+
+        private void DisableTorqueLoopMonitor()
+        {
+        }
+
+        private void btnResetMechResonanceFilter1_Click(object sender, EventArgs e)
+        {
+        }
         #endregion
     }
 }

@@ -474,6 +474,46 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
         }
 
+        /// <summary>
+        /// Cleared while default gains are written, so the gain handlers do not count the writes
+        /// as user edits.
+        /// </summary>
+        private bool _loaded;
+
+        /// <summary>
+        /// Set when the motor check finds only the motor model reset.
+        /// </summary>
+        private bool resetOnlyMotorModel;
+
+        /// <summary>
+        /// The control loop panel of the tuning page.
+        /// </summary>
+        private WinControlForMServo.ControlLoopStepServo control_ClosedLoopStepServoV1 => twvqzgNMWj;
+
+        private void RefreshMotorModelInfo() => __RefreshMotorModel();
+
+        // The gain handlers, run with a null sender after default gains are written: they
+        // recolour their fields.
+        private void pictureBox_VelocityGain_Scroll(object sender, EventArgs e) => OnVelocityGainChanged(sender, e);
+        private void pictureBox_VelocityIntegGain_Scroll(object sender, EventArgs e) => OnVelocityIntegGainChanged(sender, e);
+        private void pictureBox_VelocityPIDOutputFilter_Scroll(object sender, EventArgs e) => OnPidOutputFilterChanged(sender, e);
+        private void pictureBox_VelocityInertiaFFGain_Scroll(object sender, EventArgs e) => OnInertiaFFGainChanged(sender, e);
+        private void pictureBox_PositionProportionalGain_Scroll(object sender, EventArgs e) => OnPositionGainChanged(sender, e);
+        private void pictureBox_PositionDerivativeGain_Scroll(object sender, EventArgs e) => OnDampingGainChanged(sender, e);
+        private void pictureBox_PositionDerivativeFilter_Scroll(object sender, EventArgs e) => OnDampingFilterChanged(sender, e);
+        private void pictureBox_FC_VelocityGain_Scroll(object sender, EventArgs e) => controlUCloopStepServo_FC_VelocityGainChanged(sender, e);
+        private void pictureBox_FC_VelocityIntegGain_Scroll(object sender, EventArgs e) => uc_ControlLoopStepServo_FC_VelocityIntegGainChanged(sender, e);
+        private void pictureBox_FC_VelocityPIDOutputFilter_Scroll(object sender, EventArgs e) => uc_ControlLoopStepServo_FC_PIDOutputFilterChanged(sender, e);
+        private void pictureBox_FC_VelocityInertiaFFGain_Scroll(object sender, EventArgs e) => controlUCloopStepServo_FC_VelocityInertiaFFGainChanged(sender, e);
+        private void pictureBox_FC_PosionProportionalGain_Scroll(object sender, EventArgs e) => controlUCloopStepServo_FC_PositionProportionalGainChanged(sender, e);
+        private void pictureBox_FC_PositionDerivativeGain_Scroll(object sender, EventArgs e) => controlUCloopStepServo_FC_PositionDerivativeGainChanged(sender, e);
+        private void pictureBox_FC_PositionDerivativeFilter_Scroll(object sender, EventArgs e) => controlUCloopStepServo_FC_PositionDerivativeFilterChanged(sender, e);
+
+        // Called first in the list above; nothing in these sources says which field it redraws.
+        private void Track_Scroll(object sender, EventArgs e)
+        {
+        }
+
         #endregion
     }
 }

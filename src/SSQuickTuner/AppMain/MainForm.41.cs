@@ -19,6 +19,7 @@ using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.QProgramPlatform.BLL;
 using ELLATRO.SSQuickTuner.AppMain.UserControls;
 using ELLATRO.WinControl;
+using CommunicationSettingsLite = ELLATRO.SSQuickTuner.AppMain.UserControls.CommunicationSettingsLite;
 using ELLATRO.SSQuickTuner.AppMain.Singleton;
 using ELLATRO.WinControlForMServo;
 using ELLATRO.SSQuickTuner.Common;
@@ -29,6 +30,20 @@ namespace ELLATRO.SSQuickTuner.AppMain
 {
     public partial class MainForm : BaseForm
     {
+        // The heartbeat and reconnect threads under the names the thread code uses.
+        private Thread NA0qhvHi4Z { get => m_HeartBeatThread; set => m_HeartBeatThread = value; }
+        private Thread viiq9UMNPV { get => m_ReconnectThread; set => m_ReconnectThread = value; }
+
+        /// <summary>
+        /// Body of the reconnect thread: one round of polling for the drive.
+        /// </summary>
+        private void ReconnectThread() => m_ReconnectThread_thSubmitEmail();
+
+        /// <summary>
+        /// Shows the disconnected state when the drive could not be identified.
+        /// </summary>
+        private void NullConfigForm() => SetDisconnectedDisplay(false);
+
         public void StartHeartBeatThread()
         {
             NA0qhvHi4Z = new System.Threading.Thread(_HeartBeatThread);
@@ -105,11 +120,13 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
 
         }
+        private void m6grYcB486(int finishTime) => WaitForReconnectThreadToStop(finishTime);
+
         private void WaitForReconnectThreadToStop(int finishTime)
         {
             if (this.viiq9UMNPV != null)
             {
-                System.Diagnostics.Stopwatch stopwatch = new System.Diagnostics.Stopwatch();
+                System.Diagnostics.Stopwatch stopwatch = System.Diagnostics.Stopwatch.StartNew();
                 // The flag is raised only while waiting and lowered afterwards, even when the wait
                 // times out.
                 m_ReconnectThreadStopped = true;

@@ -16,6 +16,7 @@ using ELLATRO.Comm;
 using ELLATRO.Comm.SCL;
 using ELLATRO.Utility;
 using ELLATRO.WinControl;
+using CommunicationSettingsLite = ELLATRO.SSQuickTuner.AppMain.UserControls.CommunicationSettingsLite;
 using ELLATRO.WinControlForMServo;
 
 namespace ELLATRO.SSQuickTuner.AppMain
@@ -539,12 +540,12 @@ namespace ELLATRO.SSQuickTuner.AppMain
             tmr_Main.Start();
         }
 
-        /// <summary>
-        /// 定时查询通讯
-        /// </summary>
-        private void tmr_Main_Tick()
-        {
-            TmBrz5Z6Xr();
-        }
+        // The reconnect code reaches these methods by the names below.
+        private void cfGrgQA23o() => SetSpeedMax();
+        private void NkfebcDpJS() => BindDigitalIOOfPicture();
+        private void yPXe2lmANY() => RefreshOtherConfigDisplay();
+        private void Iyfke27Ghm(int axis) => SetSelectedAxisStatus(axis);
+        private void zqZkTMtNJu(int axis) => LoadQProgram(axis);
+        private void K82k5Wn5Gc(bool isConnected) => SetToolbarStripImage(isConnected);
     }
 }

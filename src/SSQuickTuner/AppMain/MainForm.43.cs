@@ -13,6 +13,15 @@ namespace ELLATRO.SSQuickTuner.AppMain
 {
    public partial class MainForm : BaseForm
     {
+        // The filter below under the names the upload and download code call it by, and the
+        // helper and I/O flag lists under the names it uses.
+        private bool FJ2ersnCvY(string method, bool isBasicFunction) => FiltrateActionByName(method, isBasicFunction);
+        private bool IsExecuteSCLCommand(string method, bool isBasicFunction) => FiltrateActionByName(method, isBasicFunction);
+        private bool CheckIfSCLCommandCanExecuted(string method, bool isBasicFunction) => FiltrateActionByName(method, isBasicFunction);
+        private InputOutputControlHelper m_IOSettings => leWq45YGb8;
+        private System.Collections.Generic.List<int> TargetDevie_DInNumberFlags => O5NqpEahfV;
+        private System.Collections.Generic.List<int> TargetDevie_DOutNumberFlags => mNyqPRaslG;
+
         /// <summary>
         /// Decides whether the parameter or function named by method is shown for the connected
         /// drive: false hides it, true shows it. Rules run top to bottom, and the first rule that

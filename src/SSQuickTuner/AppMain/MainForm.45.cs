@@ -19,6 +19,15 @@ namespace ELLATRO.SSQuickTuner.AppMain
     /// </summary>
     public partial class MainForm : BaseForm
     {
+        // The sampling graph and the sampling settings panel of the tuning page.
+        private WinControl.SampleGraph sampleGraph1 => nnsqYR7ZRQ;
+        private SampleSettingsMSeries uc_SampleParameters_M => mXYW2gR97i;
+
+        /// <summary>
+        /// Starts the next run of a repeated sampling; the null EventArgs marks it as a repeat.
+        /// </summary>
+        private void uc_SampleParameters_M_AfterSampling(object sender, EventArgs e) => btnSample_Click(sender, e);
+
         #region M-Series 范围示波器数据点击取值
         /// <summary>
         /// M-Series 范围示波器数据点击取值.

@@ -16,12 +16,23 @@ using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.WinControl;
+using CommunicationSettingsLite = ELLATRO.SSQuickTuner.AppMain.UserControls.CommunicationSettingsLite;
 using ELLATRO.WinControl.Controls;
 
 namespace ELLATRO.SSQuickTuner.AppMain
 {
 	public partial class MainForm : BaseForm
 	{
+		/// <summary>
+		/// Set while the address box is filled from code, so its change is not sent back.
+		/// </summary>
+		private bool _isChangingActionModeCommandfromType;
+
+		/// <summary>
+		/// The SCL control mode panel, which shows the rotary switch address.
+		/// </summary>
+		private ControlModeSCL ctrlMode => qVUWfjF3s4;
+
 		private bool DownloadToDrive(ref string strMsg)
 		{
 			bool result;

@@ -12,6 +12,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
 {
     public partial class MainForm : BaseForm
     {
+        /// <summary>
+        /// The I/O layout flags, read to pick the panel that holds the limit inputs.
+        /// </summary>
+        private InputOutputControlHelper IOBaseUC => leWq45YGb8;
+
         #region 构建控制器控制器 
         /// <summary>
         /// 构建控制器其它参数

@@ -29,6 +29,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
     /// </summary>
     public partial class MainForm : BaseForm
     {
+        // The control mode panels under the names the input binding code uses.
+        private ControlModeTorque torqueControlType => lrtWspfZAC;
+        private ControlModePosition positionControlType => DGKWE7ik8r;
+        private ControlModeSCL qProgramControlMode => qVUWfjF3s4;
+
         #region 界面
 
         #region 绑定输入选项

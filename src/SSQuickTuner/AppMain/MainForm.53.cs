@@ -18,6 +18,13 @@ namespace ELLATRO.SSQuickTuner.AppMain
 {
 	public partial class MainForm : BaseForm
 	{
+		// The control mode panels under the names this build code uses.
+		private ControlModeTorque torqueModePanel => lrtWspfZAC;
+		private ControlModeVelocity analogModePanel => UkNWmIEbAa;
+		private ControlModePosition digitalConfigPanelForPositionMode => DGKWE7ik8r;
+		private ControlModeSCL qProgramPanelForSCLMode => qVUWfjF3s4;
+		private RadioButtonList vc_velocitypart => ctBWLs2TFq;
+
 		/// <summary>
 		/// 生成四轴二出输入输出配置信息到其它参数数据列表
 		/// </summary>

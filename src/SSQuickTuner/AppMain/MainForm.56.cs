@@ -23,6 +23,13 @@ namespace ELLATRO.SSQuickTuner.AppMain
 {
     public partial class MainForm : BaseForm
     {
+        // The control mode panels under the names this build code uses.
+        private ControlModeTorque ucTorqueCommandSource => lrtWspfZAC;
+        private ControlModeVelocity VelocityCommandSource => UkNWmIEbAa;
+        private ControlModePosition ucPositionCommandSource => DGKWE7ik8r;
+        private ControlModeSCL ucQProgram => qVUWfjF3s4;
+        private RadioButtonList cbVelocityControlType => ctBWLs2TFq;
+
         #region Private Function
 
 

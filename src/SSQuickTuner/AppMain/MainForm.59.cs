@@ -9,6 +9,13 @@ namespace ELLATRO.SSQuickTuner.AppMain
 {
 	public partial class MainForm : BaseForm
 	{
+		// The control mode panels under the names this build code uses.
+		private ELLATRO.WinControl.ControlModeTorque ucTorqueMode => lrtWspfZAC;
+		private ELLATRO.WinControl.ControlModeVelocity ucVelocityMode => UkNWmIEbAa;
+		private ELLATRO.WinControl.ControlModePosition ucPositionMode => DGKWE7ik8r;
+		private ELLATRO.WinControl.ControlModeSCL ucSCLMode => qVUWfjF3s4;
+		private ELLATRO.WinControl.RadioButtonList cb_VelocityControlType => ctBWLs2TFq;
+
 		/// <summary>
 		/// Fills the drive configuration for the 8X4Y_SS I/O layout from the current work mode and
 		/// terminal selections. It returns false only on a null argument or an unset option, and

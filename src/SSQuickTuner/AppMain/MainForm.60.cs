@@ -15,8 +15,6 @@ using ELLATRO.WinControlForMServo;
 using MSCommunication;
 using WinUSBNet;
 using static ELLATRO.SSQuickTuner.Common.AppEnum.AppUpdateClientEnum;
-using CommProtocol = ELLATRO.SSQuickTuner.Common.AppEnum.CommProtocol;
-using Config = ELLATRO.SSQuickTuner.Common.Config;
 
 namespace ELLATRO.SSQuickTuner.AppMain
 {
@@ -391,39 +389,39 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 {
                     if (outputoption1 == OutputOption8X4Y_SSDC_1.ClosedOnFault)
                     {
-                        otherConfigDataInfo.ALARM_OUTPUT.Value = (uint)EnableDisableOption.Enable;
+                        otherConfigDataInfo.ALARM_OUTPUT.Value = (int)EnableDisableOption.Enable;
                     }
                     else if (outputoption1 == OutputOption8X4Y_SSDC_1.OpenOnFault)
                     {
                         // Open-on-fault is stored as 2, paired with Enable for closed-on-fault.
                         otherConfigDataInfo.ALARM_OUTPUT.Value = 2;
                     }
-                    otherConfigDataInfo.MOTION_OUTPUT1.Value = (uint)RecordOptionT.Unused & unsigned5bit;
+                    otherConfigDataInfo.MOTION_OUTPUT1.Value = (int)RecordOptionT.Unused & unsigned5bit;
                 }
                 else if (outputoption1 == OutputOption8X4Y_SSDC_1.ClosedWhenInStaticPositionError)
                 {
-                    otherConfigDataInfo.MOTION_OUTPUT1.Value = (uint)RecordOptionT.Enable & unsigned5bit;
-                    otherConfigDataInfo.ALARM_OUTPUT.Value = (uint)RecordOptionT.Unused;
+                    otherConfigDataInfo.MOTION_OUTPUT1.Value = (int)RecordOptionT.Enable & unsigned5bit;
+                    otherConfigDataInfo.ALARM_OUTPUT.Value = (int)RecordOptionT.Unused;
                 }
                 else if (outputoption1 == OutputOption8X4Y_SSDC_1.OpenWhenInStaticPositionError)
                 {
-                    otherConfigDataInfo.MOTION_OUTPUT1.Value = (uint)RecordOptionT.Disable & unsigned5bit;
-                    otherConfigDataInfo.ALARM_OUTPUT.Value = (uint)RecordOptionT.Unused;
+                    otherConfigDataInfo.MOTION_OUTPUT1.Value = (int)RecordOptionT.Disable & unsigned5bit;
+                    otherConfigDataInfo.ALARM_OUTPUT.Value = (int)RecordOptionT.Unused;
                 }
                 else if (outputoption1 == OutputOption8X4Y_SSDC_1.ClosedWhenInDynamicPositionError)
                 {
-                    otherConfigDataInfo.MOTION_OUTPUT1.Value = (uint)EnableDisableOption.EnableInDynamicError & unsigned5bit;
-                    otherConfigDataInfo.ALARM_OUTPUT.Value = (uint)RecordOptionT.Unused;
+                    otherConfigDataInfo.MOTION_OUTPUT1.Value = (int)EnableDisableOption.EnableInDynamicError & unsigned5bit;
+                    otherConfigDataInfo.ALARM_OUTPUT.Value = (int)RecordOptionT.Unused;
                 }
                 else if (outputoption1 == OutputOption8X4Y_SSDC_1.OpenWhenInDynamicPositionError)
                 {
-                    otherConfigDataInfo.MOTION_OUTPUT1.Value = (uint)EnableDisableOption.DisableInDynamicError & unsigned5bit;
-                    otherConfigDataInfo.ALARM_OUTPUT.Value = (uint)RecordOptionT.Unused;
+                    otherConfigDataInfo.MOTION_OUTPUT1.Value = (int)EnableDisableOption.DisableInDynamicError & unsigned5bit;
+                    otherConfigDataInfo.ALARM_OUTPUT.Value = (int)RecordOptionT.Unused;
                 }
                 else
                 {
-                    otherConfigDataInfo.MOTION_OUTPUT1.Value = (uint)RecordOptionT.Unused & unsigned5bit;
-                    otherConfigDataInfo.ALARM_OUTPUT.Value = (uint)RecordOptionT.Unused;
+                    otherConfigDataInfo.MOTION_OUTPUT1.Value = (int)RecordOptionT.Unused & unsigned5bit;
+                    otherConfigDataInfo.ALARM_OUTPUT.Value = (int)RecordOptionT.Unused;
                 }
             }
 
@@ -436,37 +434,37 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 if (outputoption2 == OutputOption8X4Y_SSDC_2.ClosedToReleaseBrake)
                 {
                     otherConfigDataInfo.BRAKE_OUTPUT.Value = (Int32)EnableDisableOption.Enable;
-                    otherConfigDataInfo.MOTION_OUTPUT2.Value = (uint)RecordOptionT.Unused & unsigned5bit;
+                    otherConfigDataInfo.MOTION_OUTPUT2.Value = (int)RecordOptionT.Unused & unsigned5bit;
                 }
                 else if (outputoption2 == OutputOption8X4Y_SSDC_2.OpenToReleaseBrake)
                 {
                     otherConfigDataInfo.BRAKE_OUTPUT.Value = 2;
-                    otherConfigDataInfo.MOTION_OUTPUT2.Value = (uint)RecordOptionT.Unused & unsigned5bit;
+                    otherConfigDataInfo.MOTION_OUTPUT2.Value = (int)RecordOptionT.Unused & unsigned5bit;
                 }
                 else if (outputoption2 == OutputOption8X4Y_SSDC_2.ClosedWhenInStaticPositionError)
                 {
-                    otherConfigDataInfo.MOTION_OUTPUT2.Value = (uint)RecordOptionT.Enable & unsigned5bit;
-                    otherConfigDataInfo.BRAKE_OUTPUT.Value = (uint)RecordOptionT.Unused;
+                    otherConfigDataInfo.MOTION_OUTPUT2.Value = (int)RecordOptionT.Enable & unsigned5bit;
+                    otherConfigDataInfo.BRAKE_OUTPUT.Value = (int)RecordOptionT.Unused;
                 }
                 else if (outputoption2 == OutputOption8X4Y_SSDC_2.OpenWhenInStaticPositionError)
                 {
-                    otherConfigDataInfo.MOTION_OUTPUT2.Value = (uint)RecordOptionT.Disable & unsigned5bit;
-                    otherConfigDataInfo.BRAKE_OUTPUT.Value = (uint)RecordOptionT.Unused;
+                    otherConfigDataInfo.MOTION_OUTPUT2.Value = (int)RecordOptionT.Disable & unsigned5bit;
+                    otherConfigDataInfo.BRAKE_OUTPUT.Value = (int)RecordOptionT.Unused;
                 }
                 else if (outputoption2 == OutputOption8X4Y_SSDC_2.ClosedWhenInDynamicPositionError)
                 {
-                    otherConfigDataInfo.MOTION_OUTPUT2.Value = (uint)EnableDisableOption.EnableInDynamicError & unsigned5bit;
-                    otherConfigDataInfo.BRAKE_OUTPUT.Value = (uint)RecordOptionT.Unused;
+                    otherConfigDataInfo.MOTION_OUTPUT2.Value = (int)EnableDisableOption.EnableInDynamicError & unsigned5bit;
+                    otherConfigDataInfo.BRAKE_OUTPUT.Value = (int)RecordOptionT.Unused;
                 }
                 else if (outputoption2 == OutputOption8X4Y_SSDC_2.OpenWhenInDynamicPositionError)
                 {
-                    otherConfigDataInfo.MOTION_OUTPUT2.Value = (uint)EnableDisableOption.DisableInDynamicError & unsigned5bit;
-                    otherConfigDataInfo.BRAKE_OUTPUT.Value = (uint)RecordOptionT.Unused;
+                    otherConfigDataInfo.MOTION_OUTPUT2.Value = (int)EnableDisableOption.DisableInDynamicError & unsigned5bit;
+                    otherConfigDataInfo.BRAKE_OUTPUT.Value = (int)RecordOptionT.Unused;
                 }
                 else
                 {
-                    otherConfigDataInfo.MOTION_OUTPUT2.Value = (uint)RecordOptionT.Unused & unsigned5bit;
-                    otherConfigDataInfo.BRAKE_OUTPUT.Value = (uint)RecordOptionT.Unused;
+                    otherConfigDataInfo.MOTION_OUTPUT2.Value = (int)RecordOptionT.Unused & unsigned5bit;
+                    otherConfigDataInfo.BRAKE_OUTPUT.Value = (int)RecordOptionT.Unused;
                 }
             }
 
@@ -475,19 +473,19 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 OutputOption8X4Y_SSDC_3 outputoption3 = (OutputOption8X4Y_SSDC_3)vnT9nHMEOt.OutputOption3;
                 if (outputoption3 == OutputOption8X4Y_SSDC_3.ClosedWhenInDynamicPositionError)
                 {
-                    otherConfigDataInfo.MOTION_OUTPUT3.Value = (uint)EnableDisableOption.EnableInDynamicError & unsigned5bit;
+                    otherConfigDataInfo.MOTION_OUTPUT3.Value = (int)EnableDisableOption.EnableInDynamicError & unsigned5bit;
                 }
                 else if (outputoption3 == OutputOption8X4Y_SSDC_3.OpenWhenInDynamicPositionError)
                 {
-                    otherConfigDataInfo.MOTION_OUTPUT3.Value = (uint)EnableDisableOption.DisableInDynamicError & unsigned5bit;
+                    otherConfigDataInfo.MOTION_OUTPUT3.Value = (int)EnableDisableOption.DisableInDynamicError & unsigned5bit;
                 }
                 else if (outputoption3 == OutputOption8X4Y_SSDC_3.ClosedWhenInStaticPositionError)
                 {
-                    otherConfigDataInfo.MOTION_OUTPUT3.Value = (uint)RecordOptionT.Enable & unsigned5bit;
+                    otherConfigDataInfo.MOTION_OUTPUT3.Value = (int)RecordOptionT.Enable & unsigned5bit;
                 }
                 else if (outputoption3 == OutputOption8X4Y_SSDC_3.OpenWhenInStaticPositionError)
                 {
-                    otherConfigDataInfo.MOTION_OUTPUT3.Value = (uint)RecordOptionT.Disable & unsigned5bit;
+                    otherConfigDataInfo.MOTION_OUTPUT3.Value = (int)RecordOptionT.Disable & unsigned5bit;
                 }
                 else if (outputoption3 == OutputOption8X4Y_SSDC_3.TachOut)
                 {
@@ -497,11 +495,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 }
                 else if (outputoption3 == OutputOption8X4Y_SSDC_3.TimingOut)
                 {
-                    otherConfigDataInfo.MOTION_OUTPUT3.Value = (uint)TachOutOption.Timing_Output & unsigned5bit;
+                    otherConfigDataInfo.MOTION_OUTPUT3.Value = (int)TachOutOption.Timing_Output & unsigned5bit;
                 }
                 else
                 {
-                    otherConfigDataInfo.MOTION_OUTPUT3.Value = (uint)RecordOptionT.Unused & unsigned5bit;
+                    otherConfigDataInfo.MOTION_OUTPUT3.Value = (int)RecordOptionT.Unused & unsigned5bit;
                 }
             }
             
@@ -511,23 +509,23 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 OutputOption8X4Y_SSDC_4 outputoption4 = (OutputOption8X4Y_SSDC_4)vnT9nHMEOt.OutputOption4;
                 if (outputoption4 == OutputOption8X4Y_SSDC_4.ClosedWhenInDynamicPositionError)
                 {
-                    otherConfigDataInfo.MOTION_OUTPUT4.Value = (uint)EnableDisableOption.EnableInDynamicError & unsigned5bit;
+                    otherConfigDataInfo.MOTION_OUTPUT4.Value = (int)EnableDisableOption.EnableInDynamicError & unsigned5bit;
                 }
                 else if (outputoption4 == OutputOption8X4Y_SSDC_4.OpenWhenInDynamicPositionError)
                 {
-                    otherConfigDataInfo.MOTION_OUTPUT4.Value = (uint)EnableDisableOption.DisableInDynamicError & unsigned5bit;
+                    otherConfigDataInfo.MOTION_OUTPUT4.Value = (int)EnableDisableOption.DisableInDynamicError & unsigned5bit;
                 }
                 else if (outputoption4 == OutputOption8X4Y_SSDC_4.ClosedWhenInStaticPositionError)
                 {
-                    otherConfigDataInfo.MOTION_OUTPUT4.Value = (uint)RecordOptionT.Enable & unsigned5bit;
+                    otherConfigDataInfo.MOTION_OUTPUT4.Value = (int)RecordOptionT.Enable & unsigned5bit;
                 }
                 else if (outputoption4 == OutputOption8X4Y_SSDC_4.OpenWhenInStaticPositionError)
                 {
-                    otherConfigDataInfo.MOTION_OUTPUT4.Value = (uint)RecordOptionT.Disable & unsigned5bit;
+                    otherConfigDataInfo.MOTION_OUTPUT4.Value = (int)RecordOptionT.Disable & unsigned5bit;
                 }
                 else
                 {
-                    otherConfigDataInfo.MOTION_OUTPUT4.Value = (uint)RecordOptionT.Unused & unsigned5bit;
+                    otherConfigDataInfo.MOTION_OUTPUT4.Value = (int)RecordOptionT.Unused & unsigned5bit;
                 }
             }
             #endregion

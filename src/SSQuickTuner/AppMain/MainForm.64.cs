@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using ELLATRO.WinControl;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.Utility;
-using IPAddressEditorUI;
 
 namespace ELLATRO.SSQuickTuner.AppMain
 {

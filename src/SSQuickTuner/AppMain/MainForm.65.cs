@@ -4,7 +4,6 @@ using ELLATRO.WinControl;
 using ELLATRO.SSQuickTuner.Common;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Model;
-using ELLATRO.SSQuickTuner.Common.Resource;
 using ELLATRO.Globalization;
 
 namespace ELLATRO.SSQuickTuner.AppMain

@@ -5,15 +5,11 @@ using System.Windows.Forms;
 using System.Security.Permissions;
 using System.Resources;
 
-using ELLATRO.SSQuickTuner.AppMain.WF;
 using ELLATRO.SSQuickTuner.Common;
-using ELLATRO.SSQuickTuner.Common.AppConfig;
 using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.WinControl;
 using ELLATRO.SSQuickTuner.BLL;
-using ELLATRO.WinControl.Dialog;
-using ELLATRO.WinControl.Chart;
 
 #endregion
 

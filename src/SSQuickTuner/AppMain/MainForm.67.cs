@@ -9,6 +9,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
     using System.Reflection;
     using ELLATRO.SSQuickTuner.BLL;
     using ELLATRO.SSQuickTuner.Common;
+    using static ELLATRO.SSQuickTuner.Common.AppEnum;
     using ELLATRO.SSQuickTuner.Model;
     using ELLATRO.Comm;
     using ELLATRO.WinControl;
@@ -16,7 +17,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
     using ELLATRO.Utility;
     using ELLATRO.Globalization;
     using ZedGraph;
-    using MathNet.Iridium;
 
     #endregion
 

@@ -293,6 +293,25 @@ namespace ELLATRO.SSQuickTuner.AppMain
             tunerDataInfo.NOTCH_TYPE.IsChanged = true;
         }
 
+        /// <summary>
+        /// Gets the sample byte (continuous, CCW and alternating bits) from the sample settings.
+        /// </summary>
+        private byte GetSampByte(int sampByte) => ConvertAutoTuningMotionCode((byte)sampByte);
+
+        /// <summary>
+        /// Estimates the number of samples the capture needs.
+        /// </summary>
+        private int EstimateSamplePeriod(bool firstTuning, byte sampByte) => CalcSampleTime(firstTuning, sampByte);
+
+        /// <summary>
+        /// Gets the sampling mode: parameter 1 in the high byte, parameter 2 in the low byte.
+        /// </summary>
+        private int GetSamplingMode() => GetSampleParameters();
+
+        /// <summary>
+        /// Gets the capture threshold in drive units.
+        /// </summary>
+        private double captureThresholdEstimate() => getSampleThreshold();
 
         /// <summary>
         /// 把软件上设置的参数按照Xml格式写入文件中。

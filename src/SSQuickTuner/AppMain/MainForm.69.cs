@@ -9,6 +9,7 @@ using System.Xml;
 
 using ELLATRO.QProgramPlatform;
 using ELLATRO.WinControl;
+using CommunicationSettingsLite = ELLATRO.SSQuickTuner.AppMain.UserControls.CommunicationSettingsLite;
 using ELLATRO.WinControlForMServo;
 using ELLATRO.SSQuickTuner.Common;
 using ELLATRO.SSQuickTuner.BLL;
@@ -728,6 +729,16 @@ namespace ELLATRO.SSQuickTuner.AppMain
             // result.
             rtnSampleParameters = BitConverter.ToInt16(data, 0);
             return rtnSampleParameters;
+        }
+
+        /// <summary>
+        /// Puts the values a configuration file sets, other than the drive model, back to their defaults.
+        /// </summary>
+        private void ResetExceptDriveModelNo116()
+        {
+            this.mXYW2gR97i.SampleParameters1 = AppEnum.SamplingParameters.ActualSpeed;
+            this.mXYW2gR97i.SampleParameters2 = AppEnum.SamplingParameters.TargetSpeed;
+            this.SSGqTm3orW = string.Empty;
         }
     }
 }

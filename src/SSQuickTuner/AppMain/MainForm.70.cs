@@ -795,6 +795,16 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
         }
 
+        /// <summary>
+        /// Shows the form as not connected before the port is opened again.
+        /// </summary>
+        private void nn0ejh7fx1() => InitControl();
+
+        /// <summary>
+        /// Starts looking for the drive on the port just opened.
+        /// </summary>
+        private void pDfeI7yINI() => StartReconnectThread();
+
         #endregion
     }
 }

@@ -9,12 +9,9 @@ using ELLATRO.WinControl;
 using ELLATRO.WinControlForMServo;
 using ELLATRO.QProgramPlatform;
 using ELLATRO.SSQuickTuner.Common;
-using ELLATRO.Comm.WCFServices;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.ControlHelper;
-using ELLATRO.SSQuickTuner.BLL.Xml;
 using ELLATRO.Globalization;
-using ELLATRO.SSQuickTuner.AppMain.ChildForms;
 using System.Drawing.Drawing2D;
 using System.Text.RegularExpressions;
 using ELLATRO.Comm;
@@ -251,6 +248,25 @@ namespace ELLATRO.SSQuickTuner.AppMain
             //2012年10月2日：未处于测试模式时，指令响应为空，造成系统监控异常：卡死
             tmr_Main.Start();   //继续连接
         }
+
+        /// <summary>
+        /// Drops buffered replies and clears the test mode flag before the test mode is checked.
+        /// </summary>
+        private void q0meCwEMt7()
+        {
+            AppSettings.CurrentCommunicationWrapper.DiscardInBuffer();
+            AppSettings.IsTM1234Mode = false;
+        }
+
+        /// <summary>
+        /// Enables the controls to match the drive state.
+        /// </summary>
+        private void PC6rDFv1JT() => OtherControlUIenable();
+
+        /// <summary>
+        /// Shows the form as not connected.
+        /// </summary>
+        private void Ob5rdmqpDv(bool clearOtherDisplay) => SetDisconnectedDisplay(clearOtherDisplay);
 
         #endregion
 

@@ -8,12 +8,9 @@ using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.SSQuickTuner.Common;
 
 using ELLATRO.Comm;
-using ELLATRO.SSQuickTuner.BLL.FileManage;
-using ELLATRO.SSQuickTuner.BLL.UsbCommManager;
 using ELLATRO.WinControl;
 
 using ELLATRO.QProgramPlatform;
-using MFirmwareDownloader;
 using ELLATRO.ControlHelper;
 #endregion
 

@@ -1,6 +1,5 @@
 using C1.Win.C1FlexGrid;
 using C1.Win.C1FlexGrid.Classic;
-using ELLATRO.SSQuickTuner.AppMain.Forms;
 using ELLATRO.SSQuickTuner.AppMain.UserControls;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
@@ -528,6 +527,52 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 {
                     UploadClick();
                 }
+            }
+        }
+
+        /// <summary>
+        /// Reads the data registers listed in the grid from the drive.
+        /// </summary>
+        private void SearchRegisterData() => Device_Register_set();
+
+        /// <summary>
+        /// Reads the PVT position from the drive and shows it.
+        /// </summary>
+        private void CheckPVTPosition() => GetPVTpos(null, null);
+
+        /// <summary>
+        /// Gets the report lines of the drive settings to print before the Q program.
+        /// </summary>
+        private List<string> GetEmptyFunctionDriverLines() => BuildReportLines();
+
+        /// <summary>
+        /// Refreshes the connection state shown on the tool bar after the drive was checked again.
+        /// </summary>
+        private void CommunicationToggle(bool toggle) => UpdateConnectButton();
+
+        /// <summary>
+        /// Enables the parameter controls again to match the drive state.
+        /// </summary>
+        private void UnlockParameterSelection() => OtherControlUIenable();
+
+        /// <summary>
+        /// Clears the axis data parsed from the last configuration file.
+        /// </summary>
+        private void ClearConfigurationData()
+        {
+            this.XuiqFWcIBR.Clear();
+        }
+
+        /// <summary>
+        /// Shows the configuration data of the selected axis on the form.
+        /// </summary>
+        /// <param name="alwaysFresh">true to refresh every control, changed or not</param>
+        private void RefreshConfigurationView(bool alwaysFresh)
+        {
+            DisplayOtherData(AppSettings.CurrentAxisUIData, alwaysFresh);
+            if (!AppSettings.CurrentSelectedDriveModelInfo.StepDrive_YN)
+            {
+                DisplayTunerData(AppSettings.CurrentAxisTunerDataInfo);
             }
         }
 

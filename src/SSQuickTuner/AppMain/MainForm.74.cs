@@ -12,17 +12,12 @@ using ZedGraph;
 
 using C1.Win.C1FlexGrid;
 using C1.Win.C1FlexGrid.Classic;
-using C1.Win.C1FlexGrid.Util;
 
 using ELLATRO.Comm;
-using ELLATRO.FirmwareDownloader;
 using ELLATRO.SSQuickTuner.AppMain.CommonUI;
-using ELLATRO.SSQuickTuner.AppMain.MainScreen;
 using ELLATRO.SSQuickTuner.BLL;
-using ELLATRO.SSQuickTuner.BLL.BLLInterface;
 using ELLATRO.SSQuickTuner.Common;
 using static ELLATRO.SSQuickTuner.Common.AppEnum;
-using ELLATRO.SSQuickTuner.Common.ZedGraph;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.Utility;
 using ELLATRO.WinControl;
@@ -733,6 +728,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
 		#endregion Help菜单项事件
 
 		#region 连接提示栏
+
+		/// <summary>
+		/// Whether a drive check is running on the port.
+		/// </summary>
+		private bool IsCommandRunning => C4RqjnuOxx;
 
 		/// <summary>
 		/// 开启串口对话框。

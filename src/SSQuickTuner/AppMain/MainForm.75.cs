@@ -3,23 +3,15 @@ using System.Net;
 using System.Windows.Forms;
 using System.Threading;
 using ELLATRO.Comm.Core;
-using ELLATRO.Comm.Models;
-using ELLATRO.Comm.Modbus;
 using ELLATRO.Comm.SCL;
 using ELLATRO.QProgramPlatform;
-using ELLATRO.QProgramPlatform.QServo;
 using ELLATRO.SSQuickTuner.Common;
-using ELLATRO.SSQuickTuner.DAO;
-using ELLATRO.SSQuickTuner.DataAccess.DriveInfoData;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Model;
-using ELLATRO.SSQuickTuner.Model.DAOEntity;
 using ELLATRO.WinControl;
-using ELLATRO.SSQuickTuner.AppScript;
+using CommunicationSettingsLite = ELLATRO.SSQuickTuner.AppMain.UserControls.CommunicationSettingsLite;
 using ELLATRO.ControlHelper;
 using ELLATRO.SSQuickTuner.AppMain.UserControls;
-using ELLATRO.SSQuickTuner.AppMain.TuningChart;
-using ELLATRO.Comm.TWINCAT;
 
 namespace ELLATRO.SSQuickTuner.AppMain
 {
@@ -441,6 +433,73 @@ namespace ELLATRO.SSQuickTuner.AppMain
             string limitStatus = String.Format(AppSettings.EnglishCultureInfo, "OutputStatus = {0}", outputStatus);
             this.chk_UINVSwitch_Changed(limitStatus);
         }
+
+        /// <summary>
+        /// Shows an "OutputStatus = n" text on the output lamps; a set bit shows green.
+        /// </summary>
+        private void chk_UINVSwitch_Changed(string outputStatus)
+        {
+            int value;
+            if (!Int32.TryParse(outputStatus.Substring(outputStatus.IndexOf('=') + 1).Trim(), out value))
+                return;
+            for (int i = 0; i < this.uc_OutputStatus.Count; i++)
+            {
+                this.uc_OutputStatus.SetStatus(i, (value & (1 << i)) != 0 ? StatusList.StatusColor.Green : StatusList.StatusColor.Silver);
+            }
+        }
+        #endregion
+
+        #region Connection helpers
+
+        /// <summary>
+        /// Handles data the communication wrapper received.
+        /// </summary>
+        private void AppSettings_OnDataReceived(object sender, System.Collections.Generic.List<byte> response) => AppSettings_CurrentCommunicationWrapper_OnDataReceived(sender, response);
+
+        /// <summary>
+        /// Shows the form as not connected before the link is opened again.
+        /// </summary>
+        private void InitControl() => DisconnectTheCommunication();
+
+        /// <summary>
+        /// Enables the controls to match the connection state.
+        /// </summary>
+        private void CheckEnable() => OtherControlUIenable();
+
+        /// <summary>
+        /// Enables or disables the drive buttons.
+        /// </summary>
+        private void EnableDriveButtons(bool enable) => UpdateUIEnableOnDriveState(enable);
+
+        /// <summary>
+        /// Applies the current language to the form again.
+        /// </summary>
+        private void SwitchLanguage()
+        {
+            AppSettings.GlobalLanguageHelper.SetLanguage(this);
+        }
+
+        /// <summary>
+        /// Sets up a drive that has just been connected again as after a power cycle: test mode and
+        /// drive state are read anew.
+        /// </summary>
+        private void PerformPowerCycle()
+        {
+            this.SwitchToQuickTunerMode();
+            this.GetDriveStatusRelatedSettings();
+        }
+
+        /// <summary>
+        /// Reads the drive settings, so that the form and the drive hold the same data.
+        /// </summary>
+        private void HandleDataSync(bool upload)
+        {
+            if (upload)
+            {
+                this.UploadFromDrive_Click(null, null);
+            }
+        }
+
         #endregion
     }
 }

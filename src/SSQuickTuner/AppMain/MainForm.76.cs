@@ -639,5 +639,42 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 WuGq2UbMPE = tempFlag;
             }
         }
+
+        #region Refresh after a motor change
+
+        // The gain handlers, run with a null sender after default gains are loaded: they only
+        // recolour their fields.
+        private void goHnCBQXiB(object sender, EventArgs e) => OnVelocityGainChanged(sender, e);
+        private void tK1nVK4HiU(object sender, EventArgs e) => OnVelocityIntegGainChanged(sender, e);
+        private void Vhkn1tEf6V(object sender, EventArgs e) => OnPidOutputFilterChanged(sender, e);
+        private void jTGnbUokKU(object sender, EventArgs e) => OnInertiaFFGainChanged(sender, e);
+        private void R4Dnx5iwa2(object sender, EventArgs e) => OnPositionGainChanged(sender, e);
+        private void E6YnAoZUsA(object sender, EventArgs e) => OnDampingGainChanged(sender, e);
+        private void Ss1nF3s398(object sender, EventArgs e) => OnDampingFilterChanged(sender, e);
+        private void JFIcxkrikU(object sender, EventArgs e) => controlUCloopStepServo_FC_VelocityGainChanged(sender, e);
+        private void qwMcFlg50v(object sender, EventArgs e) => uc_ControlLoopStepServo_FC_VelocityIntegGainChanged(sender, e);
+        private void JA9cAbPvua(object sender, EventArgs e) => uc_ControlLoopStepServo_FC_PIDOutputFilterChanged(sender, e);
+        private void YZTcKBohM1(object sender, EventArgs e) => controlUCloopStepServo_FC_VelocityInertiaFFGainChanged(sender, e);
+        private void Wolcbgpmqf(object sender, EventArgs e) => controlUCloopStepServo_FC_PositionProportionalGainChanged(sender, e);
+        private void HWLc1v57s0(object sender, EventArgs e) => controlUCloopStepServo_FC_PositionDerivativeGainChanged(sender, e);
+        private void ftrcV7bRck(object sender, EventArgs e) => controlUCloopStepServo_FC_PositionDerivativeFilterChanged(sender, e);
+
+        // The value handlers of the speed, acceleration, idle current and position fault fields.
+        private void ChangeControlState(object sender, EventArgs e) => nud_MaxSpeed_ValueChanged(sender, e);
+        private void nlM4cM7Vwf(object sender, EventArgs e) => nud_MaxAccel_ValueChanged(sender, e);
+        private void IdleCurrentChangeList(object sender, EventArgs e) => nud_IdleCurrent_ValueChanged(sender, e);
+        private void S8f47iwV7E(object sender, EventArgs e) => rb_FaultLimit_CheckedChanged(sender, e);
+
+        /// <summary>
+        /// Sets the current limits for the drive and the selected motor.
+        /// </summary>
+        private void ULProcE5tt() => SetMaxCurrentAndMaxPeakCurrent();
+
+        /// <summary>
+        /// Sets the speed limits for the drive.
+        /// </summary>
+        private void l274lO0nSE() => SetSpeedMax();
+
+        #endregion
     }
 }

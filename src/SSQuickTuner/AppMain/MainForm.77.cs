@@ -186,6 +186,18 @@ namespace ELLATRO.SSQuickTuner.AppMain
         #endregion
 
         #region 3.5 _Velocity界面 六个
+
+        /// <summary>
+        /// Set while a velocity handler copies its value to the sample settings, so the handlers
+        /// do not run again on that change.
+        /// </summary>
+        private bool veloctyDataUndealWith;
+
+        /// <summary>
+        /// The work mode the velocity page is shown for.
+        /// </summary>
+        private AppEnum.WorkModeForAll initWorkMode => m_WorkMode;
+
         /// <summary>
         /// Enables the velocity command panel only when the velocity mode uses the PositionOverTime
         /// control type. In any other work mode the panel state is left as it is, but the field

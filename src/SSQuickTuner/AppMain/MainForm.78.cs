@@ -7,10 +7,6 @@ using System.Windows.Forms;
 
 using ELLATRO.WinControl;
 using ELLATRO.WinControlForMServo;
-using ELLATRO.QPortal.UC;
-using ELLATRO.Comm.ProtocolHandler;
-using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader.Settings;
-using ELLATRO.CRC32;
 using ELLATRO.ControlHelper;
 
 using ELLATRO.SSQuickTuner.Common;
@@ -18,21 +14,13 @@ using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.SSQuickTuner.BLL;
 
-using ELLATRO.SSQuickTuner.Comm;
 using ELLATRO.SSQuickTuner.AppMain.CommonUI;
-using ELLATRO.SSQuickTuner.AppMain.View;
-using ELLATRO.SSQuickTuner.AppMain.Dialog;
-using ELLATRO.SSQuickTuner.AppMain.TuningCommon;
 
 using C1.Win.C1FlexGrid;
-using ELLATRO.QPP;
-using ELLATRO.SSQuickTuner.AppMain.WorkFlow;
-using DCSMotion;
 using C1.Win.C1FlexGrid.Classic;
 using System.Xml.Serialization;
 using Microsoft.Win32;
 using System.Diagnostics.Eventing.Reader;
-using ELLATRO.SSQuickTuner.CANopen;
 
 namespace ELLATRO.SSQuickTuner.AppMain
 {
@@ -237,6 +225,16 @@ namespace ELLATRO.SSQuickTuner.AppMain
                                      );
             }
         }
+
+        /// <summary>
+        /// Tells which I/O layout the selected drive uses.
+        /// </summary>
+        private InputOutputControlHelper IoHelper => leWq45YGb8;
+
+        /// <summary>
+        /// The values edited through the output buttons of the I/O settings, output N at [N-1].
+        /// </summary>
+        private int[] ioSettingsValueSTO = new int[8];
 
         private void ioSettings_ButtonClick(object sender, IndexEventArgs e)
         {

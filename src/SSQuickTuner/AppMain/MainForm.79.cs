@@ -7,11 +7,9 @@ using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
 using static ELLATRO.SSQuickTuner.Common.AppConst;
 using static ELLATRO.SSQuickTuner.Common.AppEnum;
-using ELLATRO.SSQuickTuner.Resource.Globalization;
+using ELLATRO.SSQuickTuner.AppMain.Properties;
 using ELLATRO.WinControl;
-using ELLATRO.WinControl.Components;
 using System.Drawing;
-using ELLATRO.SSQuickTuner.Common.Utility;
 
 namespace ELLATRO.SSQuickTuner.AppMain
 {
@@ -339,6 +337,27 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
         }
         #endregion
+
+        /// <summary>
+        /// Set while the code itself writes an input option, so the change handlers skip the
+        /// out-of-limit handling meant for user edits.
+        /// </summary>
+        private bool _isIOSettingOutLimit;
+
+        /// <summary>
+        /// Shows the limit text of input <paramref name="limitInput1"/> for limit setting <paramref name="intDL"/>.
+        /// </summary>
+        private void SetLimit1Description(int intDL, int limitInput1) => LimitDescriptionHelper.SetLimit1Description(this, intDL, limitInput1);
+
+        /// <summary>
+        /// Shows the limit text of input <paramref name="limitInput2"/> for limit setting <paramref name="intDL"/>.
+        /// </summary>
+        private void SetLimit2Description(int intDL, int limitInput2) => LimitDescriptionHelper.SetLimit2Description(this, intDL, limitInput2);
+
+        /// <summary>
+        /// Shows the limit texts of both limit inputs for limit setting <paramref name="intDL"/>.
+        /// </summary>
+        private void SetLimitDescription(int intDL, int limitInput1, int limitInput2) => LimitDescriptionHelper.SetLimitDescription(this, intDL, limitInput1, limitInput2);
     }
     #endregion
 }

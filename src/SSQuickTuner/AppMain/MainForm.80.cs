@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
 using static ELLATRO.SSQuickTuner.Common.AppConst;
-using ELLATRO.SSQuickTuner.Common.AppMessage;
-using ELLATRO.SSQuickTuner.Common.AppMessageArg;
 using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.Globalization;
@@ -327,5 +325,15 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 #endregion
             }
         }
+
+        /// <summary>
+        /// Set while this handler writes an input option itself.
+        /// </summary>
+        private bool IgnoreEventOneTime;
+
+        /// <summary>
+        /// Tells which I/O layout the selected drive uses.
+        /// </summary>
+        private InputOutputControlHelper ioSettingHelper => leWq45YGb8;
     }
 }

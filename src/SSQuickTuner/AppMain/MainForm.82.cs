@@ -340,5 +340,10 @@ namespace ELLATRO.SSQuickTuner.AppMain
         }
         #endregion
         #endregion
+
+        /// <summary>
+        /// Set while the code itself writes an input option, so the write is not handled as a user edit.
+        /// </summary>
+        private bool m_BlnFlagSyn;
     }
 }

@@ -6,18 +6,12 @@ using ELLATRO.Globalization4;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
 using ELLATRO.SSQuickTuner.Model;
-using ELLATRO.SSQuickTuner.AppInstrumentPanel;
 using ELLATRO.SSQuickTuner.AppMain.CommonUI;
-using ELLATRO.SSQuickTuner.AppMain.FigureExplorer;
-using ELLATRO.SSQuickTuner.AppServoTuning;
 using ELLATRO.WinControl;
 using System.Windows.Forms;
-using ELLATRO.SSQuickTuner.VelocityModeServoTuning;
-using ELLATRO.SSQuickTuner.AutoTest;
 using ELLATRO.WinControlForMServo;
 using log4net;
 using IPAddressEditor;
-using ELLATRO.SSQuickTuner.AppMain.CommonUI.P2PMotionTest;
 
 namespace ELLATRO.SSQuickTuner.AppMain
 {
@@ -562,5 +556,10 @@ namespace ELLATRO.SSQuickTuner.AppMain
                AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
         }
         #endregion
+
+        /// <summary>
+        /// Set while the digital input options are written by the code; the handlers then stop early.
+        /// </summary>
+        private bool m_blStopDigitalSettings;
     }
 }

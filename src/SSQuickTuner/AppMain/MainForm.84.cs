@@ -4,19 +4,12 @@ using System.Drawing;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
 using ELLATRO.SSQuickTuner.Model;
-using ELLATRO.SSQuickTuner.AppMain.FormForHelper;
-using ELLATRO.SSQuickTuner.AppMain.FormDebug;
 using ELLATRO.Utility;
 using ELLATRO.SSQuickTuner.AppMain.CommonUI;
 using C1.Win.C1FlexGrid;
-using ZedGraphHelper = ELLATRO.SSQuickTuner.Common.ZedGraphHelper;
-using AxisData = ELLATRO.SSQuickTuner.Model.AxisData;
-using ELLATRO.SSQuickTuner.AppMain.FormForHelp;
 using ELLATRO.WinControl;
 using log4net;
-using ELLATRO.WinControl.StatusListView;
 using ELLATRO.WinControlForMServo;
-using ELLATRO.Comm.MotionCmdV2;
 
 namespace ELLATRO.SSQuickTuner.AppMain
 {
@@ -545,5 +538,10 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
         }
         #endregion
+
+        /// <summary>
+        /// Set while the code changes a selection; the SelectedIndexChanged handlers then return at once.
+        /// </summary>
+        private bool shouldIgnoreSelectedIndexChanged;
     }
 }

@@ -1,6 +1,5 @@
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
-using ELLATRO.SSQuickTuner.SignalSetup;
 using ELLATRO.WinControl;
 using System;
 using System.Drawing;
@@ -37,7 +36,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             // Does nothing until both options exist and the 4X3Y settings panel is shown, since
             // every branch below casts these options.
             if (IOSettings4X3YDelegate.InputOption1 == null || IOSettings4X3YDelegate.InputOption2 == null ||
-                  !InputOutputControlHelper.IOSettings4X3YVisible)
+                  !leWq45YGb8.IOSettings4X3YVisible)
             {
                 return;
             }
@@ -395,5 +394,10 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
         }
         #endregion
+
+        /// <summary>
+        /// Set while the code writes an input option to keep the pair of limit inputs equal.
+        /// </summary>
+        private bool isModbusChangeSet;
     }
 }

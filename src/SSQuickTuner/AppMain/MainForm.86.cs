@@ -8,24 +8,13 @@ using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
 using static ELLATRO.SSQuickTuner.Common.AppConst;
 using static ELLATRO.SSQuickTuner.Common.AppEnum;
-using ELLATRO.SSQuickTuner.Model.Program;
-using ELLATRO.SSQuickTuner.Model.UI;
-using ELLATRO.SSQuickTuner.Model.VariableMonitor;
 using ELLATRO.WinControl;
 using ELLATRO.WinControlForMServo;
-using ELLATRO.WinControlForMServo.MultipleDynamicConfig;
-using ELLATRO.WinControlForMServo.StastusLightAndBuzzer;
-using ELLATRO.WinUSBNet;
-using Ellatro.Communication;
 using ELLATRO.Globalization;
 using ELLATRO.QProgramPlatform;
-using ELLATRO.QProgramPlatform.Command;
-using Ellatro.Utility;
-using Ellatro.Utility.License;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using WinUSBNet;
 using ZedGraph;
 
 namespace ELLATRO.SSQuickTuner.AppMain

@@ -312,5 +312,10 @@ namespace ELLATRO.SSQuickTuner.AppMain
         }
 
         #endregion IO Settings
+
+        /// <summary>
+        /// Set while the I/O is checked automatically; the option handlers then skip their refresh.
+        /// </summary>
+        private bool _isAutoCheckIO;
     }
 }

@@ -7,17 +7,11 @@ using ELLATRO.ControlHelper;
 using ELLATRO.QProgramPlatform;
 using ELLATRO.SSQuickTuner.AppMain.CommonUI;
 using ELLATRO.SSQuickTuner.BLL;
-using ELLATRO.SSQuickTuner.BLL.BAL;
-using ELLATRO.SSQuickTuner.BLL.CommonUI;
 using ELLATRO.SSQuickTuner.Common;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.UnifiedFirmwareDownloader;
-using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader.FirmwareUpdateV2;
-using ELLATRO.UnifiedFirmwareDownloader.Model.ReleaseNoteModel;
-using ELLATRO.UnifiedFirmwareDownloader.Model.ReleaseNoteModel.StepperFirmwareReleaseNoteModel.Item.Parameter;
 using ELLATRO.Utility;
 using ELLATRO.WinControl;
-using ELLATRO.WinControl.CommonUI;
 using ZedGraph;
 using C1.Win.C1FlexGrid;
 
@@ -31,7 +25,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
         private Boolean isDisplayModbusParameters;
 
-        private InputOutputControlHelper inputOutputControlHelper;
+        private InputOutputControlHelper inputOutputControlHelper => leWq45YGb8;
         #endregion
 
         private IOSettings4X3Y uc_IOSettings;

@@ -438,5 +438,10 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
         }
         #endregion
+
+        /// <summary>
+        /// Set while default values are loaded or the code copies an option; the handlers then return at once.
+        /// </summary>
+        private bool isLoadDefault;
     }
 }

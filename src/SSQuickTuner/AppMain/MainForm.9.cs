@@ -1,14 +1,8 @@
-using ControlHelper;
-using MathNet.Iridium.Core;
 using ELLATRO.Comm;
-using ELLATRO.SSQuickTuner.AppMain.Database;
 using ELLATRO.SSQuickTuner.AppMain.Properties;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
 using ELLATRO.SSQuickTuner.Model;
-using ELLATRO.SSQuickTuner.Model.Common;
-using ELLATRO.SSQuickTuner.UI;
-using ELLATRO.SSQuickTuner.UserControls;
 using ELLATRO.Utility;
 using ELLATRO.WinControl;
 using ELLATRO.WinControlForMServo;

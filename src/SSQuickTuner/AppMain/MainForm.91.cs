@@ -12,13 +12,10 @@ using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
 using static ELLATRO.SSQuickTuner.Common.AppConst;
 using static ELLATRO.SSQuickTuner.Common.AppEnum;
-using ELLATRO.SSQuickTuner.Common.Convertor;
-using ELLATRO.SSQuickTuner.Common.Language;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.Utility;
 using ELLATRO.WinControl;
 using ELLATRO.WinControlForMServo;
-using WinUSBNet;
 
 namespace ELLATRO.SSQuickTuner.AppMain
 {

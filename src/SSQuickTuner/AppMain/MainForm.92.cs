@@ -7,10 +7,7 @@ using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.WinControl;
 using ELLATRO.SSQuickTuner.Common;
 using ELLATRO.SSQuickTuner.DAL;
-using Comm;
 using ELLATRO.SSQuickTuner.AppMain.CommonUI;
-using WinUSBNet;
-using ControlHelper;
 using ELLATRO.SSQuickTuner.AppMain;
 using log4net;
 

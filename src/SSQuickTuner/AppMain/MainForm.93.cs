@@ -344,5 +344,10 @@ namespace ELLATRO.SSQuickTuner.AppMain
         }
         #endregion
         #endregion
+
+        /// <summary>
+        /// Re-entry guard: set while a handler copies the motion counts between the outputs.
+        /// </summary>
+        private bool control8X4Y_TXM42;
     }
 }

@@ -10,15 +10,11 @@ using log4net;
 using ELLATRO.Globalization;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
-using ELLATRO.SSQuickTuner.Common.ActionResult;
 using static ELLATRO.SSQuickTuner.Common.AppConst;
 using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.ControlHelper;
-using ELLATRO.ControlHelper.PlottingTool;
-using ELLATRO.ControlHelper.Update;
 using ELLATRO.WinControl;
-using ELLATRO.FirmwareDownloader;
 using ELLATRO.QProgramPlatform;
 
 #endregion
@@ -465,5 +461,15 @@ namespace ELLATRO.SSQuickTuner.AppMain
             #endregion
         }
         #endregion
+
+        /// <summary>
+        /// Set while an option is changed by the code as data is set; the sync colour is then not changed.
+        /// </summary>
+        private bool AutoChangeOptionWhenSetData;
+
+        /// <summary>
+        /// Tells which I/O layout the selected drive uses.
+        /// </summary>
+        private InputOutputControlHelper inputControlHelper => leWq45YGb8;
     }
 }

@@ -1,8 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using ELLATRO.Communication;
-using ELLATRO.Communication.Ethernet;
 using ELLATRO.Comm;
 using ELLATRO.WinControl;
 using ELLATRO.SSQuickTuner.Common;
@@ -10,7 +8,6 @@ using static ELLATRO.SSQuickTuner.Common.AppConst;
 using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.AppMain.CommonUI;
-using ELLATRO.SSQuickTuner.AppMain.FormParameters;
 
 namespace ELLATRO.SSQuickTuner.AppMain
 {

@@ -6,7 +6,6 @@ using System.Xml.Serialization;
 using System.Windows.Forms;
 using ELLATRO.SSQuickTuner.Common;
 using ELLATRO.SSQuickTuner.BLL;
-using ELLATRO.SSQuickTuner.BS;
 using ELLATRO.Comm;
 using ELLATRO.Globalization;
 using static ELLATRO.SSQuickTuner.Common.AppEnum;

@@ -2,15 +2,10 @@ namespace ELLATRO.SSQuickTuner.AppMain
 {
     using ELLATRO.SSQuickTuner.AppMain.CommonUI;
     using ELLATRO.SSQuickTuner.BLL;
-    using ELLATRO.SSQuickTuner.BLL.CommonUI;
-    using ELLATRO.SSQuickTuner.BLL.Firmware;
-    using ELLATRO.SSQuickTuner.BLL.ServoState;
     using ELLATRO.SSQuickTuner.Common;
     using static ELLATRO.SSQuickTuner.Common.AppEnum;
     using ELLATRO.SSQuickTuner.Model;
-    using ELLATRO.SSQuickTuner.Model.UIModel;
     using ELLATRO.WinControl;
-    using ELLATRO.WinControl.Command;
     using System;
     using System.Drawing;
     using System.Windows.Forms;

@@ -11,9 +11,7 @@ using ELLATRO.WinControl;
 using ELLATRO;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.ControlHelper;
-using ELLATRO.Utility.Encryption;
 
-using WinUSBNet;
 
 using Exception = System.Exception;
 namespace ELLATRO.SSQuickTuner.AppMain {
@@ -309,5 +307,30 @@ namespace ELLATRO.SSQuickTuner.AppMain {
 		#endregion
 
 		#endregion
+
+        /// <summary>
+        /// When set, the I/O handlers of this layout only relabel and leave the sync colour as it is.
+        /// </summary>
+        private bool _isDebugMode;
+
+        /// <summary>
+        /// Tells which I/O layout the selected drive uses.
+        /// </summary>
+        private InputOutputControlHelper _myInputOutputControlHelper => leWq45YGb8;
+
+        /// <summary>
+        /// The status text of input 5; {0} is the input's function.
+        /// </summary>
+        private string strInput5 => Properties.Resources.string_input05;
+
+        /// <summary>
+        /// The status text of input 6; {0} is the input's function.
+        /// </summary>
+        private string strInput6 => Properties.Resources.string_input06;
+
+        /// <summary>
+        /// The status text of output 2; {0} is the output's function.
+        /// </summary>
+        private string strOutput2 = "Output 2 ({0})";
     }
 }

@@ -4,43 +4,22 @@ using System.IO.Ports;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using log4net;
-using MathNet.Iridium.Core.OdeSolvers;
-using EllatroCommon.Tool;
 using ELLATRO.CRC;
-using ELLATRO.ComApi;
-using ELLATRO.ComApi.EllatroService.CanFd;
-using ELLATRO.ComApi.EllatroService.RS232;
 using ELLATRO.ControlHelper;
-using ELLATRO.Global;
-using ELLATRO.Motor;
 using ELLATRO.QProgramPlatform;
-using ELLATRO.SSQuickTuner.AppUpdater;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
 using static ELLATRO.SSQuickTuner.Common.AppConst;
 using static ELLATRO.SSQuickTuner.Common.AppEnum;
-using ELLATRO.SSQuickTuner.Common.Configuration;
 using ELLATRO.SSQuickTuner.Common.Helper;
-using ELLATRO.SSQuickTuner.Common.Model;
 using ELLATRO.SSQuickTuner.DAL;
 using ELLATRO.SSQuickTuner.Model;
-using ELLATRO.UFD;
 using ELLATRO.WinControl;
-using ELLATRO.WinControl.MDialog;
-using RitmoDemo;
 using Control = System.Windows.Forms.Control;
-using Diamond.Communication;
-using Diamond.Devices;
-using Diamond.Launch;
 using Microsoft.Win32;
-using Motor;
 using System.Drawing;
 using ZedGraph;
-using WinUSBNet;
 using File = System.IO.File;
-using PortNames = ELLATRO.SSQuickTuner.Common.AppEnum.PortNames;
-using DataSyncHelper = ELLATRO.WinControl.DataSyncHelper;
-using CheckBox = ELLATRO.WinControl.CheckBox;
 
 namespace ELLATRO.SSQuickTuner.AppMain
 {
@@ -275,63 +254,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
                                                      ELLATRO.SSQuickTuner.BLL.AppSettings.DataChanged, Color.White);
             }
             #endregion TachOut
-        }
-
-        /// <summary>
-        /// Returns until the static in-position count has been read from the drive, because its
-        /// Value is needed for the comparison.
-        /// </summary>
-        private void InPositionCountsChanged(object e, System.EventArgs i)
-        {
-            if (ELLATRO.SSQuickTuner.BLL.AppSettings.CurrentAxisUIData.STATIC_INPOSITION_COUNT == null) return;
-            OutputOptions sybOutputOptions = (OutputOptions)e;
-            if (sybOutputOptions != null)
-            {
-                // The count from the sender is mirrored into both count fields, and both are
-                // coloured against the same drive value.
-                int inPositionCounts = sybOutputOptions.InPositionCounts;
-                lIO9rNDayY.InPositionCounts1 = inPositionCounts;
-                lIO9rNDayY.InPositionCounts2 = inPositionCounts;
-                ELLATRO.WinControl.DataSyncHelper.SetControlDataSyncColor(lIO9rNDayY.IInPositionCounts1BackColor, lIO9rNDayY.InPositionCounts1,
-                                                     ELLATRO.SSQuickTuner.BLL.AppSettings.CurrentAxisUIData.STATIC_INPOSITION_COUNT.Value,
-                                                     ELLATRO.SSQuickTuner.BLL.AppSettings.DataSyn, ELLATRO.SSQuickTuner.BLL.AppSettings.DataSynOK,
-                                                     ELLATRO.SSQuickTuner.BLL.AppSettings.DataChanged, Color.White);
-                ELLATRO.WinControl.DataSyncHelper.SetControlDataSyncColor(lIO9rNDayY.IInPositionCounts2BackColor, lIO9rNDayY.InPositionCounts2,
-                                                     ELLATRO.SSQuickTuner.BLL.AppSettings.CurrentAxisUIData.STATIC_INPOSITION_COUNT.Value,
-                                                     ELLATRO.SSQuickTuner.BLL.AppSettings.DataSyn, ELLATRO.SSQuickTuner.BLL.AppSettings.DataSynOK,
-                                                     ELLATRO.SSQuickTuner.BLL.AppSettings.DataChanged, Color.White);
-            }
-        }
-        /// <summary>
-        /// WuGq2UbMPE works as a re-entrancy guard. Setting MotionCounts1 or MotionCounts2 may
-        /// raise this handler again, and the nested call returns at once.
-        /// </summary>
-        private void MotionCountsChanged(object e, System.EventArgs i)
-        {
-            if (WuGq2UbMPE) return;
-            if (ELLATRO.SSQuickTuner.BLL.AppSettings.CurrentAxisUIData.DYNAMIC_INPOSITION_COUNT == null) return;
-            OutputOptions sybOutputOptions = (OutputOptions)e;
-            if (sybOutputOptions != null)
-            {
-                int motionCounts = sybOutputOptions.MotionCounts;
-                // The previous flag is saved and restored rather than cleared, so an outer caller
-                // that had set it keeps its guard. If an assignment throws, the flag stays true.
-                bool previousFlag = WuGq2UbMPE;
-                WuGq2UbMPE = true;
-                lIO9rNDayY.MotionCounts1 = motionCounts;
-                lIO9rNDayY.MotionCounts2 = motionCounts;
-                WuGq2UbMPE = previousFlag;
-            }
-            // Colouring runs even when the sender is null, using whatever counts the fields
-            // already hold.
-            ELLATRO.WinControl.DataSyncHelper.SetControlDataSyncColor(lIO9rNDayY.IMotionCounts1BackColor, lIO9rNDayY.MotionCounts1,
-                                                 ELLATRO.SSQuickTuner.BLL.AppSettings.CurrentAxisUIData.DYNAMIC_INPOSITION_COUNT.Value,
-                                                 ELLATRO.SSQuickTuner.BLL.AppSettings.DataSyn, ELLATRO.SSQuickTuner.BLL.AppSettings.DataSynOK,
-                                                 ELLATRO.SSQuickTuner.BLL.AppSettings.DataChanged, Color.White);
-            ELLATRO.WinControl.DataSyncHelper.SetControlDataSyncColor(lIO9rNDayY.IMotionCounts2BackColor, lIO9rNDayY.MotionCounts2,
-                                                 ELLATRO.SSQuickTuner.BLL.AppSettings.CurrentAxisUIData.DYNAMIC_INPOSITION_COUNT.Value,
-                                                 ELLATRO.SSQuickTuner.BLL.AppSettings.DataSyn, ELLATRO.SSQuickTuner.BLL.AppSettings.DataSynOK,
-                                                 ELLATRO.SSQuickTuner.BLL.AppSettings.DataChanged, Color.White);
         }
 
         /// <summary>

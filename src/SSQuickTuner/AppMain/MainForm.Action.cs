@@ -575,6 +575,37 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
         }
 
+        /// <summary>
+        /// Reads the settings of the current axis from the drive; null on failure, with the
+        /// failing command in err.
+        /// </summary>
+        private OtherDataInfo uploadDataFromDriveHandler(ref string err) => GetOtherDataFromDrive(ref err);
+
+        /// <summary>
+        /// Reads the tuning values of the current axis from the drive; null on failure, with the
+        /// failing command in err.
+        /// </summary>
+        private TunerDataInfo uploadTunerDataFromDriveHandler(ref string err) => GetPerformanceDataFromDrive(ref err);
+
+        /// <summary>
+        /// Shows the given axis of a multi-axis drive: its axis button and its Q programs.
+        /// </summary>
+        private void FourAxisChange(int axis)
+        {
+            SetSelectedAxisStatus(axis);
+            LoadQProgram(axis);
+        }
+
+        /// <summary>
+        /// Names the selected axis on the Q program execute button, which is enabled only while a
+        /// drive is connected.
+        /// </summary>
+        private void updateExecuteButtonText(bool isConnected)
+        {
+            btn_QProgram_Execute.Text = string.Format("Execute Axis{0}", AppSettings.CurrentSelectAxis);
+            btn_QProgram_Execute.Enabled = isConnected;
+        }
+
         #endregion Private Methods
     }
 }

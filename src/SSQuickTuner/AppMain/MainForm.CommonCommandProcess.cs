@@ -2,9 +2,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
 {
     using ELLATRO.SSQuickTuner.BLL;
     using ELLATRO.SSQuickTuner.Common;
-    using ELLATRO.SSQuickTuner.Common.AppUtils;
-    using ELLATRO.SSQuickTuner.Common.OneAxis;
-    using ELLATRO.SSQuickTuner.UI.Common;
     using System.Collections.Generic;
     using System.Windows.Forms;
 

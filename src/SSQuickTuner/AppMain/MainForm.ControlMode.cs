@@ -11,7 +11,6 @@ using ELLATRO.SSQuickTuner.Common;
 using ELLATRO.SSQuickTuner.Common.Helper;
 using ELLATRO.SSQuickTuner.Model;
 
-using ELLATRO.SSQuickTuner.UILogic;
 
 using log4net;
 
@@ -1009,6 +1008,25 @@ namespace ELLATRO.SSQuickTuner.AppMain
             #endregion
         }
         
+        #endregion
+
+        #region Fields
+
+        /// <summary>
+        /// Set while the control mode page is filled from code, so its change handler returns.
+        /// </summary>
+        private bool bIsInControlMode;
+
+        /// <summary>
+        /// Set while the auto-execute option is being coloured.
+        /// </summary>
+        private bool bIsControlChanging;
+
+        /// <summary>
+        /// Tells which input and output panels the drive model uses.
+        /// </summary>
+        private InputOutputControlHelper globalUcVisibleSetting => leWq45YGb8;
+
         #endregion
     }
 }

@@ -577,5 +577,48 @@ namespace ELLATRO.SSQuickTuner.AppMain
         }
 
         #endregion
+
+        #region Fields and helpers
+
+        /// <summary>
+        /// Set while a value is written from code, so the change handlers return.
+        /// </summary>
+        private bool blnSettingValue;
+
+        /// <summary>
+        /// The work mode the page is laid out for.
+        /// </summary>
+        private AppEnum.WorkModeForAll iWorkMode => m_WorkMode;
+
+        /// <summary>
+        /// Offers the analog position control type only on models with an analog input. The list
+        /// is swapped, and its value set to digital, only when it differs.
+        /// </summary>
+        private void RefreshPositionControlTypeList()
+        {
+            if (AppSettings.CurrentSelectedDriveModelInfo == null)
+            {
+                return;
+            }
+
+            if (AppSettings.CurrentSelectedDriveModelInfo.AnalogInputCount_NR == 0)
+            {
+                if (controlModePosition1.EnumPositionControlType != typeof(AppEnum.PositionControlTypeForSS_P))
+                {
+                    controlModePosition1.EnumPositionControlType = typeof(AppEnum.PositionControlTypeForSS_P);
+                    controlModePosition1.PositionControlType = AppEnum.PositionControlTypeForSS_P.Digital;
+                }
+            }
+            else
+            {
+                if (controlModePosition1.EnumPositionControlType != typeof(AppEnum.PositionControlType))
+                {
+                    controlModePosition1.EnumPositionControlType = typeof(AppEnum.PositionControlType);
+                    controlModePosition1.PositionControlType = AppEnum.PositionControlType.Digital;
+                }
+            }
+        }
+
+        #endregion
     }
 }

@@ -6,7 +6,6 @@ using ELLATRO.SSQuickTuner.BLL;
 using Common = ELLATRO.SSQuickTuner.Common;
 using Model = ELLATRO.SSQuickTuner.Model;
 using static ELLATRO.SSQuickTuner.Common.AppEnum;
-using ELLATRO.SSQuickTuner.Model.AppData;
 
 namespace ELLATRO.SSQuickTuner.AppMain
 {
@@ -233,5 +232,79 @@ namespace ELLATRO.SSQuickTuner.AppMain
             // Called with null sender and args to refresh whatever depends on output 1's option.
             ioSimpleControl_Output_Nano_OutputOption1ChangedEvent(null, null);
         }
+
+        #region Simple I/O output handlers
+
+        /// <summary>
+        /// Shows the panels output 1 of the simple I/O control needs: the count panel for the
+        /// dynamic position error options and the static position error panel.
+        /// </summary>
+        private void ioSimpleControl_Output_OutputOption1ChangedEvent(object sender, System.EventArgs e)
+        {
+            if (this.ioSimpleControl_Output.EnumOutputOption1 != typeof(OutputOption8X4Y_SSDC_1) || this.ioSimpleControl_Output.OutputOption1 == null)
+            {
+                return;
+            }
+            OutputOption8X4Y_SSDC_1 option = (OutputOption8X4Y_SSDC_1)this.ioSimpleControl_Output.OutputOption1;
+            this.ioSimpleControl_Output.MotionOut1Visible = option == OutputOption8X4Y_SSDC_1.ClosedWhenInDynamicPositionError || option == OutputOption8X4Y_SSDC_1.OpenWhenInDynamicPositionError;
+            this.NXs9GD4mvi.Visible = option == OutputOption8X4Y_SSDC_1.ClosedWhenInStaticPositionError || option == OutputOption8X4Y_SSDC_1.OpenWhenInStaticPositionError;
+        }
+
+        /// <summary>
+        /// Shows the count panel of output 2 only for its dynamic position error options.
+        /// </summary>
+        private void ioSimpleControl_Output_OutputOption2ChangedEvent(object sender, System.EventArgs e)
+        {
+            if (this.ioSimpleControl_Output.EnumOutputOption2 != typeof(OutputOption8X4Y_SSDC_2) || this.ioSimpleControl_Output.OutputOption2 == null)
+            {
+                return;
+            }
+            OutputOption8X4Y_SSDC_2 option = (OutputOption8X4Y_SSDC_2)this.ioSimpleControl_Output.OutputOption2;
+            this.ioSimpleControl_Output.MotionOut2Visible = option == OutputOption8X4Y_SSDC_2.ClosedWhenInDynamicPositionError || option == OutputOption8X4Y_SSDC_2.OpenWhenInDynamicPositionError;
+        }
+
+        /// <summary>
+        /// Shows the count panel of output 3 for its dynamic position error options and its tach
+        /// panel for the tach output.
+        /// </summary>
+        private void ioSimpleControl_Output_OutputOption3ChangedEvent(object sender, System.EventArgs e)
+        {
+            if (this.ioSimpleControl_Output.EnumOutputOption3 != typeof(OutputOption8X4Y_SSDC_3) || this.ioSimpleControl_Output.OutputOption3 == null)
+            {
+                return;
+            }
+            OutputOption8X4Y_SSDC_3 option = (OutputOption8X4Y_SSDC_3)this.ioSimpleControl_Output.OutputOption3;
+            this.ioSimpleControl_Output.MotionOut3Visible = option == OutputOption8X4Y_SSDC_3.ClosedWhenInDynamicPositionError || option == OutputOption8X4Y_SSDC_3.OpenWhenInDynamicPositionError;
+            this.ioSimpleControl_Output.TachOut3Visible = option == OutputOption8X4Y_SSDC_3.TachOut;
+        }
+
+        /// <summary>
+        /// Colours the tach option of output 3 against the drive's MOTION_OUTPUT3.
+        /// </summary>
+        private void ioSimpleControl_Output_TachOutOption3ChangedEvent(object sender, System.EventArgs e)
+        {
+            if (AppSettings.AxisInfoList.Count == 0 || this.ioSimpleControl_Output.TachOutOption3 == null)
+            {
+                return;
+            }
+            int value = (int)(TachOutOption)this.ioSimpleControl_Output.TachOutOption3;
+            DataSyncHelper.SetControlDataSyncColor(this.ioSimpleControl_Output.ITachOut3BackColor, value, AppSettings.CurrentAxisUIData.MOTION_OUTPUT3.Value, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
+        }
+
+        /// <summary>
+        /// Shows the panels output 1 of the Nano I/O control needs.
+        /// </summary>
+        private void ioSimpleControl_Output_Nano_OutputOption1ChangedEvent(object sender, System.EventArgs e)
+        {
+            if (this.ioSimpleControl_Output_Nano.EnumOutputOption1 != typeof(OutputOption8X4Y_SSDC_1) || this.ioSimpleControl_Output_Nano.OutputOption1 == null)
+            {
+                return;
+            }
+            OutputOption8X4Y_SSDC_1 option = (OutputOption8X4Y_SSDC_1)this.ioSimpleControl_Output_Nano.OutputOption1;
+            this.ioSimpleControl_Output_Nano.MotionOut1Visible = option == OutputOption8X4Y_SSDC_1.ClosedWhenInDynamicPositionError || option == OutputOption8X4Y_SSDC_1.OpenWhenInDynamicPositionError;
+            this.NXs9GD4mvi.Visible = option == OutputOption8X4Y_SSDC_1.ClosedWhenInStaticPositionError || option == OutputOption8X4Y_SSDC_1.OpenWhenInStaticPositionError;
+        }
+
+        #endregion
     }
 }

@@ -6,7 +6,6 @@ using ELLATRO.Comm;
 using ELLATRO.WinControl;
 using AppEnum = ELLATRO.SSQuickTuner.Common.AppEnum;
 
-using Util = ELLATRO.Common.Util;
 using ELLATRO.Common;
 using static ELLATRO.SSQuickTuner.Common.AppEnum;
 

@@ -494,5 +494,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
             DataSyncHelper.SetControlDataSyncColor(this.ioSettingsControl.IChangeSpeed5BackColor, rightValue, leftValue, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, System.Drawing.Color.White);
         }
 
+
+        /// <summary>
+        /// Set while one input is set to follow another, so the raised handler leaves the colours
+        /// alone.
+        /// </summary>
+        private bool isLinkWork;
     }
 }

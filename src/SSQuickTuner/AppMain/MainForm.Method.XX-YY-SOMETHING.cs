@@ -452,5 +452,23 @@ namespace ELLATRO.SSQuickTuner.AppMain
       DisplayInputOption8X4Y_STF_Normal12(otherConfigDataInfo);
     }
 
+
+    /// <summary>
+    /// Colours the tach option of output 3 against the drive's MOTION_OUTPUT3 while output 3 is a
+    /// tach output.
+    /// </summary>
+    void cbIn4X1YWithSTF6NorSX_SelectedIndexChanged(object sender, EventArgs e)
+    {
+      if (HMdPqftgKf.OutputOption3 == null || HMdPqftgKf.TachOutOption3 == null)
+        return;
+
+      if (HMdPqftgKf.EnumOutputOption3 == typeof(OutputOption8X4Y_STF_3)
+        && (OutputOption8X4Y_STF_3)HMdPqftgKf.OutputOption3 == OutputOption8X4Y_STF_3.TachOut)
+      {
+        int value = (int)(TachOutOption)HMdPqftgKf.TachOutOption3;
+        DataSyncHelper.SetControlDataSyncColor(HMdPqftgKf.ITachOut3BackColor, value,
+            AppSettings.CurrentAxisUIData.MOTION_OUTPUT3.Value, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
+      }
+    }
   }
 }

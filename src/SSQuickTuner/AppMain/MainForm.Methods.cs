@@ -7,16 +7,11 @@ using System.Windows.Forms;
 using ELLATRO.Comm.SCL;
 using ELLATRO.SSQuickTuner.AppMain.UserControls;
 using ELLATRO.SSQuickTuner.BLL;
-using ELLATRO.SSQuickTuner.BLL.AppSettings;
-using ELLATRO.SSQuickTuner.BLL.Constants;
 using ELLATRO.SSQuickTuner.Common;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.WinControl;
-using ELLATRO.WinControl.ZedGraphHelper;
-using Ini;
 using System.Text.RegularExpressions;
 using System.Reflection;
-using ELLATRO.SSQuickTuner.AppMain.Forms;
 
 namespace ELLATRO.SSQuickTuner.AppMain
 {
@@ -232,8 +227,8 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
                 errMsg = string.Empty;
 
-                // The failure message texts are swapped: a failure here uses TunerDownloadFailed,
-                // and a tuner failure below uses OtherDownloadFailed.
+                // The tuner data is sent first and the other data second; each failure names its
+                // own part.
                 if (!SetOtherDataForDownload(false, ref errMsg))
                 {
                     errMsg = AppEnum.DefinedMessage.DownloadDataFailed.ToString() + "1:" + errMsg;
@@ -569,7 +564,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 // clears the change flags, turns the heartbeat back on and restarts the timer.
                 ProgressBarHelper.End(this);
 
-                IsUploading = false;
+                AppState.IsUploading = false;
                 AppSettings.TunerDataChanged = false;
                 AppSettings.OtherDataChanged = false;
                 AppSettings.HeartBeatOff = false;
@@ -596,6 +591,65 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 RefreshProgressBarForUpgrade();
                 tmr_Main.Start();
             }
+        }
+
+        /// <summary>
+        /// Set while the settings on screen may differ from the drive's; cleared after an upload
+        /// or a download.
+        /// </summary>
+        private bool isAsynchronous { get => b4kkYQ9ylV; set => b4kkYQ9ylV = value; }
+
+        /// <summary>
+        /// The move time kept while the tuner data is shown again.
+        /// </summary>
+        private int oldMoveTime { get => AT7q6yrv19; set => AT7q6yrv19 = value; }
+
+        /// <summary>
+        /// Tells which input and output panels the drive model uses.
+        /// </summary>
+        private InputOutputControlHelper uc_PT => leWq45YGb8;
+
+        /// <summary>
+        /// Sends the tuner data of every axis; false with errorMessage set on failure.
+        /// </summary>
+        private bool SetOtherDataForDownload(bool changedOnly, ref string errorMessage) => DownloadTunerData(changedOnly, ref errorMessage);
+
+        /// <summary>
+        /// Sends the other settings of every axis; false with errorMessage set on failure.
+        /// </summary>
+        private bool SetTunerDataForDownload(ref string errorMessage) => DownloadToDrive(ref errorMessage);
+
+        /// <summary>
+        /// Repaints the progress bar around a download.
+        /// </summary>
+        private void RefreshProgressBarForUpgrade() => RefreshProgressBar(this, 1);
+
+        /// <summary>
+        /// Enables the download buttons again while a drive is connected, and the terminal.
+        /// </summary>
+        private void ButtonsForOpenSave(bool isConnected)
+        {
+            btn_Upgrade.Enabled = isConnected;
+            btnDrive_FirmwareUpgrade.Enabled = isConnected;
+            uc_SCLTerminal.Enabled = true;
+        }
+
+        /// <summary>
+        /// Clears the software limits of the current axis, which a changed gear ratio or motor
+        /// direction makes invalid.
+        /// </summary>
+        private void ClearUnitTransferAndForwardAndReverseSoftwareLimit()
+        {
+            AppSettings.CurrentAxisUIData.POSITIVE_SOFTLIMIT.Value = 0;
+            AppSettings.CurrentAxisUIData.NEGATIVE_SOFTLIMIT.Value = 0;
+            AppState.PlusLimit = 0;
+            AppState.MinusLimit = 0;
+            AppState.MotionPlusLimit = 0;
+            AppState.MotionMinusLimit = 0;
+            uc_LimitSetting.PlusLimit = 0d;
+            uc_LimitSetting.MinusLimit = 0d;
+            uc_LimitSetting.PlusLimitString = "--";
+            uc_LimitSetting.MinusLimitString = "--";
         }
     }
 }

@@ -36,7 +36,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
         private bool C4RqjnuOxx;
         private bool UhJqITL5GD;
         private bool pOTqrbCdvK;
-        private CommunicationSettingsLite.EnumCommunicationTypeEx Vk6qeurx8l;
+        private UserControls.CommunicationSettingsLite.EnumCommunicationTypeEx Vk6qeurx8l;
         private InputOutputControlHelper leWq45YGb8;
         private string SSGqTm3orW;
         /// <summary>

@@ -361,5 +361,42 @@ namespace ELLATRO.SSQuickTuner.AppMain
             uctrlIOSettings4X3Y_OutputOption2SelectedIndexChanged(null, null);
             uctrlIOSettings4X3Y_OutputOption3SelectedIndexChanged(null, null);
         }
+
+        #region Output option handlers (4X3Y)
+
+        /// <summary>
+        /// Colours output 1 against the drive's fault output setting.
+        /// </summary>
+        private void uctrlIOSettings4X3Y_OutputOption1SelectedIndexChanged(object sender, System.EventArgs e)
+        {
+            if (AppSettings.AxisInfoList.Count == 0 || uctrlIOSettings4X3Y.OutputOption1 == null
+                || uctrlIOSettings4X3Y.EnumOutputOption1 != typeof(AppEnum.OutputOption4X3Y_1))
+            {
+                return;
+            }
+            int alarmOutput = AppSettings.CurrentAxisUIData.ALARM_OUTPUT.Value;
+            int expected = (alarmOutput == 1 || alarmOutput == 2) ? alarmOutput : (int)AppEnum.OutputOption4X3Y_1.NotUsed;
+            int value = (int)(AppEnum.OutputOption4X3Y_1)uctrlIOSettings4X3Y.OutputOption1;
+            DataSyncHelper.SetControlDataSyncColor(uctrlIOSettings4X3Y.IOutputOption1BackColor, value, expected, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, System.Drawing.Color.White);
+        }
+
+        /// <summary>
+        /// Refreshes the panels, labels and colour of output 2.
+        /// </summary>
+        private void uctrlIOSettings4X3Y_OutputOption2SelectedIndexChanged(object sender, System.EventArgs e) => OutputOption2SelectedIndexChanged(sender, e);
+
+        /// <summary>
+        /// Shows the tach settings of output 3 only while output 3 is a tach output.
+        /// </summary>
+        private void uctrlIOSettings4X3Y_OutputOption3SelectedIndexChanged(object sender, System.EventArgs e)
+        {
+            if (uctrlIOSettings4X3Y.OutputOption3 == null)
+            {
+                return;
+            }
+            uctrlIOSettings4X3Y.TachOut3Visible = uctrlIOSettings4X3Y.OutputOption3.ToString() == "TachOut";
+        }
+
+        #endregion
     }
 }

@@ -404,5 +404,72 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.tbxOutput3OffyDelayTime_TSMX_Leave(null, null);
 
         }
+
+        #region Output delay times
+
+        /// <summary>
+        /// The outputs the drive has, one entry an output; zero where it lacks one.
+        /// </summary>
+        private System.Collections.Generic.List<int> mskiOs => mNyqPRaslG;
+
+        /// <summary>
+        /// Colours the brake delay of output 2 against the drive value.
+        /// </summary>
+        private void tbxOutput2OnyDelayTime_Leave(object sender, System.EventArgs e)
+        {
+            DataSyncHelper.SetControlDataSyncColor(this.ioSettings8X4Y.IBrakeDelay2BackColor, this.ioSettings8X4Y.BrakeDelay2, AppSettings.CurrentAxisUIData.BRAKE_DELAY.Value, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
+        }
+
+        /// <summary>
+        /// Colours the brake engage delay of output 2 against the drive value.
+        /// </summary>
+        private void tbxOutput2OffyDelayTime_Leave(object sender, System.EventArgs e)
+        {
+            DataSyncHelper.SetControlDataSyncColor(this.ioSettings8X4Y.IBrakeEngage2BackColor, this.ioSettings8X4Y.BrakeEngage2, AppSettings.CurrentAxisUIData.BRAKE_ENGAGE.Value, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
+        }
+
+        /// <summary>
+        /// Colours the brake delay of output 3 against the drive value.
+        /// </summary>
+        private void tbxOutput3OnyDelayTime_Leave(object sender, System.EventArgs e) => SetBrakeDelay(sender, e);
+
+        /// <summary>
+        /// Colours the brake engage delay of output 3 against the drive value.
+        /// </summary>
+        private void tbxOutput3OffyDelayTime_Leave(object sender, System.EventArgs e) => SetBrakeEngate(sender, e);
+
+        /// <summary>
+        /// Colours the brake delay of output 2 of the TSMX panel against the drive value.
+        /// </summary>
+        private void tbxOutput2OnyDelayTime_TSMX_Leave(object sender, System.EventArgs e)
+        {
+            DataSyncHelper.SetControlDataSyncColor(this.ioSettings8X4Y_TSMX.IBrakeDelay2BackColor, this.ioSettings8X4Y_TSMX.BrakeDelay2, AppSettings.CurrentAxisUIData.BRAKE_DELAY.Value, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
+        }
+
+        /// <summary>
+        /// Colours the brake engage delay of output 2 of the TSMX panel against the drive value.
+        /// </summary>
+        private void tbxOutput2OffyDelayTime_TSMX_Leave(object sender, System.EventArgs e)
+        {
+            DataSyncHelper.SetControlDataSyncColor(this.ioSettings8X4Y_TSMX.IBrakeEngage2BackColor, this.ioSettings8X4Y_TSMX.BrakeEngage2, AppSettings.CurrentAxisUIData.BRAKE_ENGAGE.Value, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
+        }
+
+        /// <summary>
+        /// Colours the brake delay of output 3 of the TSMX panel against the drive value.
+        /// </summary>
+        private void tbxOutput3OnyDelayTime_TSMX_Leave(object sender, System.EventArgs e)
+        {
+            DataSyncHelper.SetControlDataSyncColor(this.ioSettings8X4Y_TSMX.IBrakeDelay3BackColor, this.ioSettings8X4Y_TSMX.BrakeDelay3, AppSettings.CurrentAxisUIData.BRAKE_DELAY.Value, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
+        }
+
+        /// <summary>
+        /// Colours the brake engage delay of output 3 of the TSMX panel against the drive value.
+        /// </summary>
+        private void tbxOutput3OffyDelayTime_TSMX_Leave(object sender, System.EventArgs e)
+        {
+            DataSyncHelper.SetControlDataSyncColor(this.ioSettings8X4Y_TSMX.IBrakeEngage3BackColor, this.ioSettings8X4Y_TSMX.BrakeEngage3, AppSettings.CurrentAxisUIData.BRAKE_ENGAGE.Value, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
+        }
+
+        #endregion
     }
 }

@@ -26,23 +26,14 @@ using ELLATRO.SSQuickTuner.AppMain.CommonUI;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
 using ELLATRO.SSQuickTuner.Model;
-using ELLATRO.SSQuickTuner.Common.UnifiedInterface;
-using ELLATRO.QProgramPlatform.BLL;
-using ELLATRO.QProgramPlatform.Model;
 using ELLATRO.WinControl;
 using ELLATRO.ControlHelper;
 
 using DialogResult = System.Windows.Forms.DialogResult;
-using NewFile = ELLATRO.SSQuickTuner.Common.FileOperationUI.NewFile;
-using SaveFile = ELLATRO.SSQuickTuner.Common.FileOperationUI.SaveFile;
-using OpenFile = ELLATRO.SSQuickTuner.Common.FileOperationUI.OpenFile;
-using MathNet.Iridium.Core;
-using MathNet.Iridium.Core.LinearAlgebra;
 using System.Data.OleDb;
 
 
 #if USE_MSERVO_INTERFACE
-using ELLATRO.SSQuickTuner.BLL.MServoDefinition;
 #endif
 
 namespace ELLATRO.SSQuickTuner.AppMain
@@ -938,5 +929,47 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             #endregion
         }
+
+        #region Fields and helpers
+
+        /// <summary>
+        /// Set while the drive's basic configuration is being shown.
+        /// </summary>
+        private bool isDisplayingDriveBaiscConfig;
+
+        /// <summary>
+        /// The current loop integral gain of the shown configuration.
+        /// </summary>
+        private int currentIntegGain;
+
+        /// <summary>
+        /// The eight input filter values of the current axis.
+        /// </summary>
+        private int[] inputFilters => gQpqiq49mu;
+
+        /// <summary>
+        /// Lays out the position panel for the position control type shown.
+        /// </summary>
+        private void cmb_PositionControlType_SelectedIndexChanged(object sender, EventArgs e) => cbxPositionControlType_SelectedIndexChanged(sender, e);
+
+        /// <summary>
+        /// Lays out the position panel for the digital signal type shown.
+        /// </summary>
+        private void cmb_DigitalSignalType_SelectedIndexChanged(object sender, EventArgs e) => cmbDigitalInput_SelectedIndexChanged(sender, e);
+
+        /// <summary>
+        /// Lays the form out again for the control mode now shown.
+        /// </summary>
+        private void ResetFormLayoutByCurrentConfig() => cmb_MainControlMode_SelectedIndexChanged(null, null);
+
+        /// <summary>
+        /// Keeps the work mode just chosen in the current UI data.
+        /// </summary>
+        private void SaveToCurrentUIConfigData(object sender, EventArgs e)
+        {
+            AppSettings.CurrentAxisUIData.WorkMode = Convert.ToInt32(WorkMode);
+        }
+
+        #endregion
     }
 }

@@ -471,6 +471,12 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
         }
 
+
+        /// <summary>
+        /// Set while an output option is written by code; the handler then leaves the colours
+        /// alone.
+        /// </summary>
+        private bool _canOutIOEvent;
     }
 
 

@@ -6,17 +6,11 @@ using ELLATRO.Comm;
 using ELLATRO.QProgramPlatform;
 using ELLATRO.SSQuickTuner.AppMain;
 using ELLATRO.SSQuickTuner.BLL;
-using ELLATRO.SSQuickTuner.BLL.DataList;
 using ELLATRO.SSQuickTuner.Common;
 using static ELLATRO.SSQuickTuner.Common.AppEnum;
-using ELLATRO.SSQuickTuner.Common.Language;
 using ELLATRO.SSQuickTuner.Model;
-using IPAddressControlLib;
 
 using ELLATRO.WinControl;
-using CommMessageParser = ELLATRO.SSQuickTuner.Common.CommMessageParser;
-using ELLATRO.WinControl.UScopeSign;
-using ELLATRO.WinControl.UUpDown;
 
 namespace ELLATRO.SSQuickTuner.AppMain
 {
@@ -434,6 +428,60 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// <param name="otherConfigDataInfo"></param>
         protected void DisplayOutputOption8X4Y_SS_PT(OtherConfigDataInfo otherConfigDataInfo)
         {
+        }
+
+        /// <summary>
+        /// Refreshes the labels, panels and sync colour of output 1.
+        /// </summary>
+        private void iOSettings8X4Y1_OnIOSettingsChanged(object sender, System.EventArgs e) => OnOutputOption1Changed(sender, e);
+
+        /// <summary>
+        /// Refreshes the labels, panels and sync colour of output 2.
+        /// </summary>
+        private void iOSettings8X4Y2_OnIOSettingsChanged(object sender, System.EventArgs e) => OnOutputOption2Changed(sender, e);
+
+        /// <summary>
+        /// Shows the count panel of output 3 only for its in-position options.
+        /// </summary>
+        private void iOSettings8X4Y3_OnIOSettingsChanged(object sender, System.EventArgs e)
+        {
+            if (_iOSettings8X4Y.OutputOption3 == null)
+            {
+                return;
+            }
+
+            if (_iOSettings8X4Y.EnumOutputOption3 == typeof(OutputOption8X4Y_SS_3))
+            {
+                OutputOption8X4Y_SS_3 option = (OutputOption8X4Y_SS_3)_iOSettings8X4Y.OutputOption3;
+                _iOSettings8X4Y.MotionOut3Visible = option == OutputOption8X4Y_SS_3.ClosedWhenInPosition || option == OutputOption8X4Y_SS_3.OpenWhenInPosition;
+            }
+            else if (_iOSettings8X4Y.EnumOutputOption3 == typeof(OutputOption8X4Y_SS_3_103AForSSMOr102XForSS))
+            {
+                OutputOption8X4Y_SS_3_103AForSSMOr102XForSS option = (OutputOption8X4Y_SS_3_103AForSSMOr102XForSS)_iOSettings8X4Y.OutputOption3;
+                _iOSettings8X4Y.MotionOut3Visible = option == OutputOption8X4Y_SS_3_103AForSSMOr102XForSS.ClosedWhenInDynamicPositionError || option == OutputOption8X4Y_SS_3_103AForSSMOr102XForSS.OpenWhenInDynamicPositionError;
+            }
+        }
+
+        /// <summary>
+        /// Shows the count panel of output 4 only for its in-position options.
+        /// </summary>
+        private void iOSettings8X4Y4_OnIOSettingsChanged(object sender, System.EventArgs e)
+        {
+            if (_iOSettings8X4Y.OutputOption4 == null)
+            {
+                return;
+            }
+
+            if (_iOSettings8X4Y.EnumOutputOption4 == typeof(OutputOption8X4Y_SS_4))
+            {
+                OutputOption8X4Y_SS_4 option = (OutputOption8X4Y_SS_4)_iOSettings8X4Y.OutputOption4;
+                _iOSettings8X4Y.MotionOut4Visible = option == OutputOption8X4Y_SS_4.ClosedWhenInPosition || option == OutputOption8X4Y_SS_4.OpenWhenInPosition;
+            }
+            else if (_iOSettings8X4Y.EnumOutputOption4 == typeof(OutputOption8X4Y_SS_4_103AForSSMOr102XForSS))
+            {
+                OutputOption8X4Y_SS_4_103AForSSMOr102XForSS option = (OutputOption8X4Y_SS_4_103AForSSMOr102XForSS)_iOSettings8X4Y.OutputOption4;
+                _iOSettings8X4Y.MotionOut4Visible = option == OutputOption8X4Y_SS_4_103AForSSMOr102XForSS.ClosedWhenInDynamicPositionError || option == OutputOption8X4Y_SS_4_103AForSSMOr102XForSS.OpenWhenInDynamicPositionError;
+            }
         }
     }
 }

@@ -11,7 +11,6 @@ using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.WinControl;
 using ELLATRO.Utility;
 using ELLATRO.SSQuickTuner.BLL;
-using ELLATRO.SSQuickTuner.Common.Properties;
 using System.Drawing;
 using System.Data.OleDb;
 using System.Data.SqlClient;
@@ -519,6 +518,29 @@ namespace ELLATRO.SSQuickTuner.AppMain
 				int value = (int)(TachOutOption)IOSettings3X1Y.TachOutOption1;
 
 				DataSyncHelper.SetControlDataSyncColor(IOSettings3X1Y.ITachOut1BackColor, value, aioValue, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
+			}
+		}
+
+		#endregion
+
+		#region Fields
+
+		/// <summary>
+		/// Set while the drive is run remotely; the option fields are then not coloured.
+		/// </summary>
+		private bool _RemoteControlPan;
+
+		/// <summary>
+		/// Gives the text shown for an English text in the current language.
+		/// </summary>
+		private static class lang
+		{
+			/// <summary>
+			/// The text in the current language, or the text itself when it has no translation.
+			/// </summary>
+			public static string Tx(string text)
+			{
+				return AppSettings.GlobalLanguageHelper.GetMessage(text);
 			}
 		}
 

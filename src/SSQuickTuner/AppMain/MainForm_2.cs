@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using VerticalDisplay;
 using System.Drawing;
 using System.Security.Cryptography;
 using C1.Win.C1FlexGrid;
@@ -10,23 +9,14 @@ using ELLATRO.Common;
 using ELLATRO.SSQuickTuner.Common;
 using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.BLL;
-using ELLATRO.SSQuickTuner.BLL.Common;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.SSQuickTuner.AppMain.CommonUI;
-using ELLATRO.WinControl.HzControler;
-using ELLATRO.WinControlForMServo.CommonUI;
-using ELLATRO.WinControl.HexValueTreeView;
 using ELLATRO.WinControl;
 using ELLATRO.Utility;
-using ELLATRO.Common.Serial;
-using ELLATRO.Common.Serial.CsharpModbusClass;
 using ELLATRO.ControlHelper;
 using ELLATRO.QProgramPlatform;
 using ELLATRO.UnifiedFirmwareDownloader;
 using IPAddressEditor;
-using ELLATRO.Common.Firmwarer;
-using ELLATRO.Features.Drive;
-using ELLATRO.WinControl.DualEncoderConfiguration;
 
 
 namespace ELLATRO.SSQuickTuner.AppMain

@@ -2,12 +2,10 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using ELLATRO.SSQuickTuner.Common;
-using ELLATRO.SSQuickTuner.Common.ModelConst;
 using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.AppMain.CommonUI;
 using ELLATRO.Utility;
-using ELLATRO.SSQuickTuner.Common.Resources;
 using ELLATRO.ControlHelper;
 using ELLATRO.WinControl;
 
@@ -18,113 +16,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
     /// </summary>
     public partial class MainForm
     {
-        private void InputOption2_ValueChanged(object sender, EventArgs e)
-        {
-            // The selection can be null while the option list is being rebuilt. Casting it to an
-            // enum below would fail on null, so the handler returns first.
-            if (IOSettings8X4Y.InputOption2 == null) return;
-            
-            AppEnum.WorkModeForAll curWorkMode = this.WorkMode;
-            AppEnum.TorqueControlType curTorqueType = (AppEnum.TorqueControlType)controlModeTorque.TorqueControlType;
-
-            // Labels in the input status list are only rewritten while the 8X4Y settings panel is
-            // showing. Item 1 of the list is input 2.
-            if (inputOutputControlHelper.IOSettings8X4YVisible)
-            {
-                // The analog torque options apply only when the model has at least one analog
-                // input. A model with zero analog inputs falls through to the later branches, and
-                // in torque mode that means the general-purpose label.
-                if (curWorkMode == AppEnum.WorkModeForAll.Torque
-                    && AppSettings.CurrentSelectedDriveModelInfo.AnalogInputCount_NR >0
-                    && curTorqueType == AppEnum.TorqueControlType.Analog)
-                {
-                    // Only the two direction choices label input 2 as a direction input. Any other
-                    // choice for this input shows it as general purpose.
-                    if (((AppEnum.InputOption8X4Y_2ForAnalogTorqueMode)IOSettings8X4Y.InputOption2) == AppEnum.InputOption8X4Y_2ForAnalogTorqueMode.DirectionCWWhenClosed
-                        || ((AppEnum.InputOption8X4Y_2ForAnalogTorqueMode)IOSettings8X4Y.InputOption2) == AppEnum.InputOption8X4Y_2ForAnalogTorqueMode.DirectionCWWhenOpen)
-                    {
-                        uc_InputStatus.SetItemText(1, string.Format(Properties.Resources.string_input03, AppConst.InputOutputDescription.Dir));
-                    }
-                    else
-                    {
-                        uc_InputStatus.SetItemText(1, string.Format(Properties.Resources.string_input03, AppConst.InputOutputDescription.GeneralPurpose));
-                    }
-                }
-                else if (curWorkMode == AppEnum.WorkModeForAll.Velocity)
-                {
-                    uc_InputStatus.SetItemText(1, string.Format(Properties.Resources.string_input03, AppConst.InputOutputDescription.Dir));
-                }
-                else if (curWorkMode == AppEnum.WorkModeForAll.Position)
-                {
-                    // In digital position mode the label follows the pulse signal type, not the
-                    // selected option. A signal type outside the three listed leaves the label as
-                    // it was, and so does a position control type outside the two listed.
-                    if (((AppEnum.PositionControlType)controlModePosition.PositionControlType) == AppEnum.PositionControlType.Digital)
-                    {
-                        if (((AppEnum.DigitalSignalType)controlModePosition.DigitalSignalType) == AppEnum.DigitalSignalType.PulseAndDirection)
-                        {
-                            uc_InputStatus.SetItemText(1, string.Format(Properties.Resources.string_input03, AppConst.InputOutputDescription.Dir));
-                        }
-                        else if (((AppEnum.DigitalSignalType)controlModePosition.DigitalSignalType) == AppEnum.DigitalSignalType.CWAndCCW)
-                        {
-                            uc_InputStatus.SetItemText(1, string.Format(Properties.Resources.string_input03, AppConst.InputOutputDescription.CCWPulse));
-                        }
-                        else if (((AppEnum.DigitalSignalType)controlModePosition.DigitalSignalType) == AppEnum.DigitalSignalType.AorBQuadrature)
-                        {
-                            uc_InputStatus.SetItemText(1, string.Format(Properties.Resources.string_input03, AppConst.InputOutputDescription.BQuad));
-                        }
-                    }
-                    else if (((AppEnum.PositionControlType)controlModePosition.PositionControlType) == AppEnum.PositionControlType.Analog)
-                    {
-                        uc_InputStatus.SetItemText(1, string.Format(Properties.Resources.string_input03, AppConst.InputOutputDescription.GeneralPurpose));
-                    }
-                }
-                else
-                {
-                    uc_InputStatus.SetItemText(1, string.Format(Properties.Resources.string_input03, AppConst.InputOutputDescription.GeneralPurpose));
-                }
-            }
-
-            // From here on, the background colour is compared against the value held for the
-            // drive. While CurrentValueSyncFlag is set, values are being written by code rather
-            // than by the user, so only the label above is updated and recolouring is skipped.
-            if (CurrentValueSyncFlag) return;
-
-            if (curWorkMode == AppEnum.WorkModeForAll.Torque
-                && AppSettings.CurrentSelectedDriveModelInfo.AnalogInputCount_NR > 0
-                && curTorqueType == AppEnum.TorqueControlType.Analog)
-            {
-                // In analog torque mode this input's selection is checked against CONTROL_MODE.
-                // The choice is mapped onto the codes SetControlDataSyncColor compares with that
-                // value: CW when closed gives 3, CW when open gives 4, and anything else gives 2.
-                int syncau8_6 = AppSettings.CurrentAxisUIData.CONTROL_MODE.Value;
-                AppEnum.InputOption8X4Y_2ForAnalogTorqueMode currentSelItem
-                    = (AppEnum.InputOption8X4Y_2ForAnalogTorqueMode)IOSettings8X4Y.InputOption2;
-
-                int dataSync = 0;
-                if (currentSelItem == AppEnum.InputOption8X4Y_2ForAnalogTorqueMode.DirectionCWWhenClosed)
-                {
-                    dataSync = 3;
-                }
-                else if (currentSelItem == AppEnum.InputOption8X4Y_2ForAnalogTorqueMode.DirectionCWWhenOpen)
-                {
-                    dataSync = 4;
-                }
-                else
-                {
-                    dataSync = 2;
-                }
-                
-                DataSyncHelper.SetControlDataSyncColor(IOSettings8X4Y.IInputOption2BackColor, dataSync, syncau8_6, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
-            }
-            else
-            {
-                // In every other mode the setting has no drive value to differ from. Passing 1 and
-                // 1 makes the two sides equal.
-                DataSyncHelper.SetControlDataSyncColor(IOSettings8X4Y.IInputOption2BackColor, 1, 1, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
-            }
-        }
-
         /// <summary>
         /// Item 2 of the status list is input 3. Its label shows either servo-on or general
         /// purpose, depending on mode and selection.
@@ -457,5 +348,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 DataSyncHelper.SetControlDataSyncColor(IOSettings8X4Y.IInputOption8BackColor, (int)currentSelItem_InputOption8, AppSettings.CurrentAxisUIData.DEFINE_LIMITS.Value, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
             }
         }
+
+        /// <summary>
+        /// Set while option values are written by code, so only the labels follow and the sync
+        /// colours are left alone.
+        /// </summary>
+        private bool CurrentValueSyncFlag;
     }
 }

@@ -309,5 +309,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
         }
         #endregion
+
+        /// <summary>
+        /// Set while one input is set to follow another, so the raised handler leaves the colours
+        /// alone.
+        /// </summary>
+        private bool isChanging;
     }
 }

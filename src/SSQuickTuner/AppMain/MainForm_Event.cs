@@ -1,12 +1,8 @@
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
 using static ELLATRO.SSQuickTuner.Common.AppEnum;
-using ELLATRO.SSQuickTuner.Common.AppLog;
-using ELLATRO.SSQuickTuner.Common.AppMessage;
 using ELLATRO.SSQuickTuner.Common.Helper;
 using ELLATRO.WinControl;
-using ELLATRO.WinControl.Helper;
-using ELLATRO.WinControl.Language;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -618,6 +614,20 @@ namespace ELLATRO.SSQuickTuner.AppMain
         private void OnEncoder_MultiplicationValueChanged(object sender, EventArgs e)
         {
         }
+
+        #endregion
+
+        #region Fields
+
+        /// <summary>
+        /// Tells which input and output panels the drive model uses.
+        /// </summary>
+        private InputOutputControlHelper _inputOutputHelper => leWq45YGb8;
+
+        /// <summary>
+        /// Set while the form is filled from code; the handlers then update labels only.
+        /// </summary>
+        private bool _isInitializing => WuGq2UbMPE;
 
         #endregion
     }

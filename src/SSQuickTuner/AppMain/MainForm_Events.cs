@@ -5,11 +5,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
     using ELLATRO.Comm.SCL;
     using ELLATRO.ControlHelper;
     using ELLATRO.Globalization;
-    using ELLATRO.SSQuickTuner.AppMain.UserControls.CommunicationSettingsLite;
     using ELLATRO.SSQuickTuner.BLL;
     using ELLATRO.SSQuickTuner.Common;
     using ELLATRO.SSQuickTuner.Model;
-    using ELLATRO.WinControl.Helper;
     using System;
     using System.ComponentModel;
     using System.Data;
@@ -515,6 +513,60 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 AppSettings.CurrentCommunicationWrapper.DiscardInBuffer();
             }
 
+        }
+
+        /// <summary>
+        /// Handles the bytes arriving from the drive.
+        /// </summary>
+        private void CurrentCommunicationWrapper_OnDataReceived(object sender, System.Collections.Generic.List<byte> response) => AppSettings_CurrentCommunicationWrapper_OnDataReceived(sender, response);
+
+        /// <summary>
+        /// Fills the selectors of the main window for the drive model chosen at start.
+        /// </summary>
+        private void InitializeDriveModelUI() => InitializeUI();
+
+        /// <summary>
+        /// Sets up the data register grid.
+        /// </summary>
+        private void LoadRegisterDefinitions() => UpdateDataRegister();
+
+        /// <summary>
+        /// Starts with the first axis selected and no drive model shown.
+        /// </summary>
+        private void InitializeSelectDriveModel()
+        {
+            AppSettings.CurrentSelectAxis = 1;
+            txt_DriveModel.Text = string.Empty;
+        }
+
+        /// <summary>
+        /// Shows velocities and accelerations in the unit mode read from the registry.
+        /// </summary>
+        private void InitializeUnitMode()
+        {
+            CommonUI.UnitHelper.SetVelocityAccelDecelUnitMode(this, AppSettings.RPSUnitMode);
+        }
+
+        /// <summary>
+        /// Starts with no firmware version known: every firmware feature flag is cleared until a
+        /// drive is checked.
+        /// </summary>
+        private void InitializeVersionSelection()
+        {
+            AppSettings.IsLaterThan102O = false;
+            AppSettings.IsLaterThan102R = false;
+            AppSettings.IsLaterThan102U = false;
+            AppSettings.IsLaterThan103AForSSMOr102XForSS = false;
+            AppSettings.IsLaterThan105A = false;
+            AppSettings.IsLaterThan106A = false;
+        }
+
+        /// <summary>
+        /// Enables the tuning settings only for servo drives, which have tuner data.
+        /// </summary>
+        private void SetTunerTextBtnEnable()
+        {
+            mXYW2gR97i.Enabled = AppSettings.CurrentSelectedDriveModelInfo != null && !AppSettings.CurrentSelectedDriveModelInfo.StepDrive_YN;
         }
     }
 }

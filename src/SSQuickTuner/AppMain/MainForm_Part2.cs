@@ -474,5 +474,10 @@ namespace ELLATRO.SSQuickTuner.AppMain
 			otherConfigDataInfo.BRAKE_ENGAGE.Value = AppSettings.BrakeEngage;
 			otherConfigDataInfo.INRANGE_COUNT.Value = AppSettings.InPositionCount;
 		}
+
+		/// <summary>
+		/// The index of the home sensor chosen on screen, as the drive expects it.
+		/// </summary>
+		private int GetSelectedHomeSwitch() => GetHomeSwitchIndex();
 	}
 }

@@ -201,7 +201,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
         return;
 
       AppEnum.InputOption3X0Y_TSMX24_MY_7 _generalPurposeInput = (AppEnum.InputOption3X0Y_TSMX24_MY_7)lgsPcESkQh.InputOption3;
-      uc_InputStatus.SetItemText(6, System.String.Format(STF_Configurator.Properties.Settings.Default.GeneralPurposeInputTitle, AppConst.InputOutputDescription.GeneralPurpose));
+      uc_InputStatus.SetItemText(6, System.String.Format("X7:{0}", AppConst.InputOutputDescription.GeneralPurpose));
 
       if (WuGq2UbMPE)
       {

@@ -306,5 +306,10 @@ namespace ELLATRO.SSQuickTuner.AppMain
         }
 
         #endregion    
+
+        /// <summary>
+        /// The steps per motor revolution, used to turn a move in pulses into revolutions.
+        /// </summary>
+        private MyNumericUpDown pulseRev => nud_EG;
     }
 }

@@ -561,5 +561,20 @@ namespace ELLATRO.SSQuickTuner.AppMain
         }
 
         #endregion
+
+        #region Fields and helpers
+
+        /// <summary>
+        /// Set once a motion has been started; cleared when the drive stops moving.
+        /// </summary>
+        private bool tprogOpenState { get => vAlqMpHLrg; set => vAlqMpHLrg = value; }
+
+        /// <summary>
+        /// Sends one command through the terminal, which shows it and the reply; false when the
+        /// drive does not accept it.
+        /// </summary>
+        private bool SendSCLCommand(string command) => ExecuteTerminalCommand(command);
+
+        #endregion
     }
 }

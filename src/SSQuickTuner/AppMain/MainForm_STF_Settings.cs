@@ -11,18 +11,12 @@ using ELLATRO.SSQuickTuner.AppMain.CommonUI;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
 using static ELLATRO.SSQuickTuner.Common.AppEnum;
-using ELLATRO.SSQuickTuner.Common.Driver;
 using ELLATRO.SSQuickTuner.DAL;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.WinControl;
 using ELLATRO.QProgramPlatform;
 using ELLATRO.WinControlForMServo;
-using FlexSelectionModeEnum = ELLATRO.SSQuickTuner.Common.AppEnum.FlexSelectionModeEnum;
-using PollingModeType = ELLATRO.SSQuickTuner.Common.AppEnum.PollingModeType;
-using TriggerModeType = ELLATRO.SSQuickTuner.Common.AppEnum.TriggerModeType;
-using C1.Win.C1FlexGrid.Util;
 using C1.Win.C1FlexGrid.Classic;
-using ELLATRO.SSQuickTuner.ArdMonitor;
 
 #endregion
 
@@ -556,5 +550,15 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
 
         }
+
+        /// <summary>
+        /// Keeps the work mode just chosen in the current UI data.
+        /// </summary>
+        private void DmfyoDU8sM(object sender, EventArgs e) => SaveToCurrentUIConfigData(sender, e);
+
+        /// <summary>
+        /// Sets the direction choices of the position panel for its digital signal type.
+        /// </summary>
+        private void aKV4inR2f9(object sender, EventArgs e) => cmbDigitalInput_SelectedIndexChanged(sender, e);
     }
 }

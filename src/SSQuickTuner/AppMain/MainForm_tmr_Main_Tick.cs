@@ -1247,5 +1247,183 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
             #endregion
         }
+
+        #region Monitoring state and helpers
+
+        /// <summary>
+        /// Lets the main timer poll the drive; every tick returns at once while it is clear.
+        /// </summary>
+        private bool m_bStartMonitoring = true;
+
+        /// <summary>
+        /// Set when a reconnect was asked for; the next tick reconnects and clears it.
+        /// </summary>
+        private bool m_bClickReconnectButton;
+
+        /// <summary>
+        /// Set to upload the drive settings after a reconnect without asking.
+        /// </summary>
+        private bool m_bMenuFlag;
+
+        /// <summary>
+        /// The blink state of the alarm code label.
+        /// </summary>
+        private bool m_bAlarmOn;
+
+        /// <summary>
+        /// The thread that checks the drive, stopped before a reconnect.
+        /// </summary>
+        private Thread m_tCheckDriveTimer;
+
+        /// <summary>
+        /// Set by the reconnect thread once it has found the drive.
+        /// </summary>
+        private bool m_isAutoReconnect { get => XHEkda2j9v; set => XHEkda2j9v = value; }
+
+        /// <summary>
+        /// Cleared whenever a reconnect is handled.
+        /// </summary>
+        private bool m_reconnectPassSafetyCheck { get => wvdk3tgBu5; set => wvdk3tgBu5 = value; }
+
+        /// <summary>
+        /// Set when a move, jog or homing starts; cleared once the drive stops moving.
+        /// </summary>
+        private bool m_bJoggingOrFindingHome { get => vAlqMpHLrg; set => vAlqMpHLrg = value; }
+
+        /// <summary>
+        /// Waits the given time while the window keeps handling its messages.
+        /// </summary>
+        private void Delay(int milliseconds)
+        {
+            System.Diagnostics.Stopwatch watch = System.Diagnostics.Stopwatch.StartNew();
+            while (watch.ElapsedMilliseconds < milliseconds)
+            {
+                Application.DoEvents();
+                Thread.Sleep(1);
+            }
+        }
+
+        /// <summary>
+        /// Asks the drive for its firmware version; true when the reply is a version.
+        /// </summary>
+        private bool CheckSCLVersion()
+        {
+            string version = CommunicationHelper.ExecuteSCLCommandWithResponse("IFD", 50);
+            return Regex.IsMatch(version, AppConst.RegexForFirmwareVersionNumber);
+        }
+
+        /// <summary>
+        /// Shows the firmware version the drive reports.
+        /// </summary>
+        private void DisplayFirmwareRev()
+        {
+            string version = CommunicationHelper.ExecuteSCLCommandWithResponse("IFD", 50).Trim();
+            if (Regex.IsMatch(version, AppConst.RegexForFirmwareVersionNumber))
+            {
+                txt_FirmwareRev.Text = version;
+            }
+        }
+
+        /// <summary>
+        /// On a single-axis drive the address the drive answers on becomes the drive address and
+        /// the address of its axis.
+        /// </summary>
+        private void GetDriveGroupAddress()
+        {
+            if (AppSettings.CurrentSelectedDriveModelInfo.AxisNumber_NR == 1 && AppSettings.AxisInfoList.Count > 0)
+            {
+                AppSettings.DriveRS485Address = AppSettings.CurrentCommunicationWrapper.RS485Address;
+                AppSettings.AxisInfoList[0].AxisAddress = AppSettings.DriveRS485Address;
+            }
+        }
+
+        /// <summary>
+        /// Reads the drive status word and keeps the moving, Q program, EtherCAT and servo states.
+        /// </summary>
+        private void GetDriveStatusRelatedSettings()
+        {
+            AppSettings.CurrentCommunicationWrapper.DiscardInBuffer();
+            string status = CommunicationHelper.ExecuteSCLCommandWithData(SCLCommand.AS, SCLHex.Axis, 50);
+            int statusCode;
+            if (Regex.IsMatch(status, AppConst.ASRegex) && int.TryParse(status, out statusCode))
+            {
+                AppState.IsMoving = (statusCode & 16) == 16;
+                AppState.IsExecutingQProgram = (statusCode & 16384) == 16384;
+                AppState.EtherCat_Connected = (statusCode & 0x20000) == 0x20000;
+                AppState.ServoIsOn = (statusCode & 1) == 1;
+            }
+        }
+
+        /// <summary>
+        /// Enables the connect button and the drive controls as the connection state requires.
+        /// </summary>
+        private void UpdateConnectButton() => OtherControlUIenable();
+
+        /// <summary>
+        /// Marks the drive as lost and shows the form as disconnected.
+        /// </summary>
+        private void DisconnectTheCommunication()
+        {
+            AppState.DriveIsConnected = false;
+            AppSettings.CurrentConnectedDriveModelInfo = null;
+            SetDisconnectedDisplay(false);
+            UpdateConnectButton();
+        }
+
+        /// <summary>
+        /// Copies the soft limits of the limit panel into its limit pulse boxes.
+        /// </summary>
+        private void UpdateToLimitPulseTextBox(object sender, EventArgs e)
+        {
+            uc_LimitSetting.TempPlusLimit = Convert.ToInt32(uc_LimitSetting.PlusLimit);
+            uc_LimitSetting.TempMinusLimit = Convert.ToInt32(uc_LimitSetting.MinusLimit);
+        }
+
+        /// <summary>
+        /// Uploads the drive settings without asking.
+        /// </summary>
+        private void AutoUploadDrivesetting(object sender, EventArgs e)
+        {
+            btn_Upload_Click(sender, e);
+        }
+
+        /// <summary>
+        /// Uploads all parameters from the drive.
+        /// </summary>
+        private void btn_Upload_Click(object sender, EventArgs e) => UploadFromDrive_Click(sender, e);
+
+        /// <summary>
+        /// Uploads the stored Q program from the drive.
+        /// </summary>
+        private void QProgramToolStripMenuItem_Click(object sender, EventArgs e) => UploadQProgram_Click(sender, e);
+
+        /// <summary>
+        /// Reads the input and output states.
+        /// </summary>
+        private void GetIOStatusFromDrive() => RefreshIOStatus();
+
+        /// <summary>
+        /// Reads the analog input voltages.
+        /// </summary>
+        private void GetAnalogValueFromDrive() => RefreshAnalogInputVoltage();
+
+        /// <summary>
+        /// Fetches and plots the data of the finished scope capture.
+        /// </summary>
+        private void StopToGetScopeData() => RMS_SampleDataProcess();
+
+        /// <summary>
+        /// While the scope page is shown, fetches the capture once the drive has stopped moving.
+        /// </summary>
+        private void GetStatusOfScopeModeFromDrive()
+        {
+            if (m_isSamplingStart && !AppState.IsMoving)
+            {
+                m_isSamplingStart = false;
+                StopToGetScopeData();
+            }
+        }
+
+        #endregion
     }
 }
