@@ -345,7 +345,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
         }
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AlarmHistoryForm));
             this.btn_TransientVoltageSuppressor = new System.Windows.Forms.Button();
             this.btnRefresh = new System.Windows.Forms.Button();
             this.picBoxRed = new System.Windows.Forms.PictureBox();
@@ -470,7 +469,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.Controls.Add(this.btn_TransientVoltageSuppressor);
             this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.Icon = Properties.Resources.Icon;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "AlarmHistoryForm";

@@ -316,7 +316,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// the contents of this method with the code editor.
         /// </summary>
         private void InitializeComponent() {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(AlarmHistoryFormSSDC));
             btnExit = new Button();
             btnClear = new Button();
             pcbLowGrade = new PictureBox();
@@ -421,7 +420,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             Controls.Add(btnExit);
             Font = new Font(OVUGnGXQXq3WcGBlXX.F4OAoMIr7D9dUX9b8B.lltbWHgpfI(28), 9F, ((FontStyle)((FontStyle.Regular))), GraphicsUnit.Point, ((byte)(0)));
             FormBorderStyle = FormBorderStyle.FixedSingle;
-            Icon = ((Icon)(resources.GetObject(OVUGnGXQXq3WcGBlXX.F4OAoMIr7D9dUX9b8B.lltbWHgpfI(566))));
+            Icon = Properties.Resources.Icon;
             MaximizeBox = false;
             MinimizeBox = false;
             Name = OVUGnGXQXq3WcGBlXX.F4OAoMIr7D9dUX9b8B.lltbWHgpfI(95902);

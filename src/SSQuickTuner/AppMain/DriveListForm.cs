@@ -127,7 +127,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DriveListForm));
             this.lblConfirmation = new System.Windows.Forms.Label();
             this.listBoxDriveList = new System.Windows.Forms.ListBox();
             this.btnCANCEL = new System.Windows.Forms.Button();
@@ -189,7 +188,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.Controls.Add(this.lblConfirmation);
             this.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.Icon = Properties.Resources.Icon;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "DriveListForm";

@@ -7,7 +7,7 @@ using System.Drawing;
 using ELLATRO.ControlHelper;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
-using ELLATRO.SSQuickTuner.AppMain.UserControls.CommunicationSettingsLite;
+using static ELLATRO.SSQuickTuner.AppMain.UserControls.CommunicationSettingsLite;
 
 namespace ELLATRO.SSQuickTuner.AppMain
 {

@@ -28,7 +28,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(IPTableForNoSwitchesForm));
             this.grp_NAApplyTo = new System.Windows.Forms.GroupBox();
             this.ip_Netdrive = new IPAddressEditor.IPAddressControl();
             this.grp_serverIP = new System.Windows.Forms.GroupBox();
@@ -206,7 +205,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.lbl_Title.Name = "lbl_Title";
             this.lbl_Title.Size = new System.Drawing.Size(510, 62);
             this.lbl_Title.TabIndex = 37;
-            this.lbl_Title.Text = resources.GetString("lbl_Title.Text");
+            this.lbl_Title.Text = "Download reads the IP table from the drive. Change the server address, then Upload writes the table to the drive.";
             // 
             // btn_Ok
             // 
@@ -236,7 +235,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.Controls.Add(this.btn_Ok);
             this.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.Icon = Properties.Resources.Icon;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "IPTableForNoSwitchesForm";

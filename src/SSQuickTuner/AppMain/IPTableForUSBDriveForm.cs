@@ -613,7 +613,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(IPTableForUSBDriveForm));
             this.IPTableForUSBDriveForm_SDO_Write = new System.Windows.Forms.Button();
             this.btnIPAddressFileExport = new System.Windows.Forms.Button();
             this.IPTableForUSBDriveForm_SDO_Read = new System.Windows.Forms.Button();
@@ -817,7 +816,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.Controls.Add(this.tableLayoutPanel3);
             this.Font = new System.Drawing.Font("Times New Roman", 9F);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.Icon = Properties.Resources.Icon;
             this.MaximizeBox = false;
             this.Name = "IPTableForUSBDriveForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;

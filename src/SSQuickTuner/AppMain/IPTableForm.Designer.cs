@@ -17,7 +17,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(IPTableForm));
             this.btnClose = new System.Windows.Forms.Button();
             this.lblNote = new System.Windows.Forms.Label();
             this.lblID = new System.Windows.Forms.Label();
@@ -215,7 +214,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.Controls.Add(this.btnClose);
             this.Font = new System.Drawing.Font(formFontName, 9F);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.Icon = Properties.Resources.Icon;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "IPTableForm";

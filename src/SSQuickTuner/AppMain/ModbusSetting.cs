@@ -214,7 +214,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
         private void InitializeComponent()
         {
-            ComponentResourceManager resources = new ComponentResourceManager(typeof(ModbusSetting));
             this.btn_OK = new Button();
             this.btn_Cancel = new Button();
             this.myGroupBoxModbusSetting = new ELLATRO.WinControl.MyGroupBox();
@@ -275,7 +274,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             base.Controls.Add(this.myGroupBoxModbusSetting);
             this.Font = new Font(OVUGnGXQXq3WcGBlXX.F4OAoMIr7D9dUX9b8B.lltbWHgpfI(0x1c), 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
             base.FormBorderStyle = FormBorderStyle.FixedDialog;
-            base.Icon = (Icon) resources.GetObject("$this.Icon");
+            base.Icon = Properties.Resources.Icon;
             base.MaximizeBox = false;
             base.MaximumSize = new System.Drawing.Size(0x297, 0x10d);
             base.MinimizeBox = false;

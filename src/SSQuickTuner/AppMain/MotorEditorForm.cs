@@ -6,11 +6,9 @@ using System.Linq;
 using System.Windows.Forms;
 
 using ELLATRO.ControlHelper;
-using ELLATRO.ControlHelper.Model;
 using ELLATRO.SSQuickTuner.AppMain.CommonUI;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
-using ELLATRO.SSQuickTuner.Interface;
 using ELLATRO.Globalization;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.Utility;

@@ -7,7 +7,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
     using System.Windows.Forms;
     using ELLATRO.ControlHelper;
     using ELLATRO.SSQuickTuner.BLL;
-    using ELLATRO.SSQuickTuner.BLL.Communication;
     using static ELLATRO.SSQuickTuner.Common.AppEnum;
     using ELLATRO.WinControl;
 
@@ -811,7 +810,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 			strValue = "RS";
 			// Bit 4 of the value read back is set before it is written again, and other bits are
 			// kept. A reply that does not parse counts as 0, so the value written is then 4.
-			string data = ELLATRO.SSQuickTuner.BLL.Communication.CommunicationHelper.ExecuteSCLCommandWithData(
+			string data = ELLATRO.SSQuickTuner.AppMain.CommunicationHelper.ExecuteSCLCommandWithData(
 				strValue, "RL.3", 50u );
 			System.Threading.Thread.Sleep( 10 );
 			int currentValue;
@@ -822,39 +821,39 @@ namespace ELLATRO.SSQuickTuner.AppMain
 				newValue += 4;
 			}
 			strValue = string.Format( "LDRL={0}", newValue );
-			string response = ELLATRO.SSQuickTuner.BLL.Communication.CommunicationHelper
+			string response = ELLATRO.SSQuickTuner.AppMain.CommunicationHelper
 				.ExecuteSCLCommandWithResponse( strValue, 50u );
 			System.Threading.Thread.Sleep( 50 );
 			strValue = "RSFAULT";
-			response = ELLATRO.SSQuickTuner.BLL.Communication.CommunicationHelper.ExecuteSCLCommandWithResponse(
+			response = ELLATRO.SSQuickTuner.AppMain.CommunicationHelper.ExecuteSCLCommandWithResponse(
 				strValue, 50u );
 			System.Threading.Thread.Sleep( 10 );
 			strValue = "LDMNPWM=130";
-			response = ELLATRO.SSQuickTuner.BLL.Communication.CommunicationHelper.ExecuteSCLCommandWithResponse(
+			response = ELLATRO.SSQuickTuner.AppMain.CommunicationHelper.ExecuteSCLCommandWithResponse(
 				strValue, 50u );
 			System.Threading.Thread.Sleep( 10 );
 			strValue = "LDCAL=2";
-			response = ELLATRO.SSQuickTuner.BLL.Communication.CommunicationHelper.ExecuteSCLCommandWithResponse(
+			response = ELLATRO.SSQuickTuner.AppMain.CommunicationHelper.ExecuteSCLCommandWithResponse(
 				strValue, 50u );
 			System.Threading.Thread.Sleep( 50 );
 			strValue = "VCAL_FLAG";
-			response = ELLATRO.SSQuickTuner.BLL.Communication.CommunicationHelper.ExecuteSCLCommandWithResponse(
+			response = ELLATRO.SSQuickTuner.AppMain.CommunicationHelper.ExecuteSCLCommandWithResponse(
 				strValue, 50u );
 			System.Threading.Thread.Sleep( 50 );
 			strValue = "ADC_BUCV";
-			response = ELLATRO.SSQuickTuner.BLL.Communication.CommunicationHelper.ExecuteSCLCommandWithResponse(
+			response = ELLATRO.SSQuickTuner.AppMain.CommunicationHelper.ExecuteSCLCommandWithResponse(
 				strValue, 50u );
 			System.Threading.Thread.Sleep( 50 );
 			strValue = "ADC_BVCV";
-			response = ELLATRO.SSQuickTuner.BLL.Communication.CommunicationHelper.ExecuteSCLCommandWithResponse(
+			response = ELLATRO.SSQuickTuner.AppMain.CommunicationHelper.ExecuteSCLCommandWithResponse(
 				strValue, 50u );
 			System.Threading.Thread.Sleep( 50 );
 			strValue = "LL_DRIVE";
-			response = ELLATRO.SSQuickTuner.BLL.Communication.CommunicationHelper.ExecuteSCLCommandWithResponse(
+			response = ELLATRO.SSQuickTuner.AppMain.CommunicationHelper.ExecuteSCLCommandWithResponse(
 				strValue, 50u );
 			System.Threading.Thread.Sleep( 50 );
 			strValue = "SLEEP";
-			response = ELLATRO.SSQuickTuner.BLL.Communication.CommunicationHelper.ExecuteSCLCommandWithResponse(
+			response = ELLATRO.SSQuickTuner.AppMain.CommunicationHelper.ExecuteSCLCommandWithResponse(
 				strValue, 50u );
 			this.lblCalibrationMsg.Text = ELLATRO.SSQuickTuner.BLL.AppSettings.GlobalLanguageHelper.GetMessage(
 				ELLATRO.SSQuickTuner.Common.AppEnum.DefinedMessage.InCalibration.ToString() );
@@ -871,7 +870,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 			while( true )
 			{
 				strValue = "VPM_IDC";
-				response = ELLATRO.SSQuickTuner.BLL.Communication.CommunicationHelper.ExecuteSCLCommandWithResponse(
+				response = ELLATRO.SSQuickTuner.AppMain.CommunicationHelper.ExecuteSCLCommandWithResponse(
 					strValue, 50u );
 				System.Threading.Thread.Sleep( 50 );
 				if( !ELLATRO.SSQuickTuner.BLL.AppState.DriveIsConnected )
@@ -895,15 +894,15 @@ namespace ELLATRO.SSQuickTuner.AppMain
 			// These run only after the poll above has had a reply, and the save command comes
 			// last.
 			strValue = "ECODE";
-			response = ELLATRO.SSQuickTuner.BLL.Communication.CommunicationHelper.ExecuteSCLCommandWithResponse(
+			response = ELLATRO.SSQuickTuner.AppMain.CommunicationHelper.ExecuteSCLCommandWithResponse(
 				strValue, 50u );
 			System.Threading.Thread.Sleep( 50 );
 			strValue = "LOBX_FLAG";
-			response = ELLATRO.SSQuickTuner.BLL.Communication.CommunicationHelper.ExecuteSCLCommandWithResponse(
+			response = ELLATRO.SSQuickTuner.AppMain.CommunicationHelper.ExecuteSCLCommandWithResponse(
 				strValue, 50u );
 			System.Threading.Thread.Sleep( 50 );
 			strValue = "eesav";
-			response = ELLATRO.SSQuickTuner.BLL.Communication.CommunicationHelper.ExecuteSCLCommandWithResponse(
+			response = ELLATRO.SSQuickTuner.AppMain.CommunicationHelper.ExecuteSCLCommandWithResponse(
 				strValue, 50u );
 			System.Threading.Thread.Sleep( 100 );
 			this.lblCalibrationMsg.Text = ELLATRO.SSQuickTuner.BLL.AppSettings.GlobalLanguageHelper.GetMessage(
@@ -924,7 +923,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
 		private void InitializeComponent()
 		{
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager( typeof( MotorSelectForm ) );
 			this.cboMotorModel = new ELLATRO.WinControl.MyComboBox();
 			this.grpCurrentLimit = new System.Windows.Forms.GroupBox();
 			this.pnlContinuous = new System.Windows.Forms.Panel();
@@ -1443,7 +1441,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 			this.Controls.Add( this.grpAbsEncoder );
 			this.Font = new System.Drawing.Font( "Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point,((byte)( 0 )));
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
-			this.Icon = ( (System.Drawing.Icon)( resources.GetObject( "$this.Icon" ) ) );
+			this.Icon = Properties.Resources.Icon;
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
 			this.Name = "MotorSelectForm";

@@ -587,7 +587,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(WaveformSmoothingWizardForm));
             this.pnlTip = new System.Windows.Forms.Panel();
             this.lblTip = new System.Windows.Forms.Label();
             this.grpControl = new System.Windows.Forms.GroupBox();
@@ -729,7 +728,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.Controls.Add(this.pnlTip);
             this.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.Icon = Properties.Resources.Icon;
             this.Name = "WaveformSmoothingWizardForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Waveform Smoothing Wizard";
