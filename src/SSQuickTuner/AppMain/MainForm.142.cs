@@ -304,8 +304,8 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
                     // Both inputs are coloured against the single DEFINE_LIMITS value because the
                     // two are kept equal.
-                    ELLATRO.WinControl.DataSyncHelper.SetControlDataSyncColor(PCUP71Lj73.IInputOption3BackColor, (int)option3, AppSettings.CurrentAxisUIData.DEFINE_LIMITS.Value, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, System.Drawing.Color.White);
-                    ELLATRO.WinControl.DataSyncHelper.SetControlDataSyncColor(PCUP71Lj73.IInputOption4BackColor, (int)option4, AppSettings.CurrentAxisUIData.DEFINE_LIMITS.Value, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, System.Drawing.Color.White);
+                    DataSyncHelper.SetControlDataSyncColor(PCUP71Lj73.IInputOption3BackColor, (int)option3, AppSettings.CurrentAxisUIData.DEFINE_LIMITS.Value, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, System.Drawing.Color.White);
+                    DataSyncHelper.SetControlDataSyncColor(PCUP71Lj73.IInputOption4BackColor, (int)option4, AppSettings.CurrentAxisUIData.DEFINE_LIMITS.Value, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, System.Drawing.Color.White);
 
                 }
             }
@@ -411,7 +411,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 // Options that match it are drawn as in sync, and any other option is drawn as
                 // changed.
                 int value = (int)((OutputOption8X4Y_SSDC_1)PCUP71Lj73.OutputOption1);
-                ELLATRO.WinControl.DataSyncHelper.SetControlDataSyncColor(PCUP71Lj73.IOutputOption1BackColor, value, defineLimit, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, System.Drawing.Color.White);
+                DataSyncHelper.SetControlDataSyncColor(PCUP71Lj73.IOutputOption1BackColor, value, defineLimit, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, System.Drawing.Color.White);
             }
         }
 
@@ -494,8 +494,8 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     var option3 = (InputOption8X4Y_SSDC_3_WithDL40)PCUP71Lj73.InputOption3;
                     var option4 = (InputOption8X4Y_SSDC_4_WithDL40)PCUP71Lj73.InputOption4;
 
-                    ELLATRO.WinControl.DataSyncHelper.SetControlDataSyncColor(PCUP71Lj73.IInputOption3BackColor, (int)option3, AppSettings.CurrentAxisUIData.DEFINE_LIMITS.Value, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, System.Drawing.Color.White);
-                    ELLATRO.WinControl.DataSyncHelper.SetControlDataSyncColor(PCUP71Lj73.IInputOption4BackColor, (int)option4, AppSettings.CurrentAxisUIData.DEFINE_LIMITS.Value, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, System.Drawing.Color.White);
+                    DataSyncHelper.SetControlDataSyncColor(PCUP71Lj73.IInputOption3BackColor, (int)option3, AppSettings.CurrentAxisUIData.DEFINE_LIMITS.Value, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, System.Drawing.Color.White);
+                    DataSyncHelper.SetControlDataSyncColor(PCUP71Lj73.IInputOption4BackColor, (int)option4, AppSettings.CurrentAxisUIData.DEFINE_LIMITS.Value, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, System.Drawing.Color.White);
                 }
             }
         }
@@ -532,7 +532,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             // A value and reference of 1 and 1 always match, so input 7 is coloured as in sync
             // whatever option is chosen.
-            ELLATRO.WinControl.DataSyncHelper.SetControlDataSyncColor(PCUP71Lj73.IInputOption7BackColor, 1, 1, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, System.Drawing.Color.White);
+            DataSyncHelper.SetControlDataSyncColor(PCUP71Lj73.IInputOption7BackColor, 1, 1, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, System.Drawing.Color.White);
         }
         #endregion
     }

@@ -355,9 +355,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
                     // Each output's tach background colour compares the shared tach code with that
                     // axis's stored MOTION_OUTPUT value, showing synced, changed or plain white.
-                    ELLATRO.WinControl.DataSyncHelper.SetControlDataSyncColor(this.S6LpheLc8s.ITachOut1BackColor, tachOut, AppSettings.CurrentAxisUIData.MOTION_OUTPUT1.Value, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
-                    ELLATRO.WinControl.DataSyncHelper.SetControlDataSyncColor(this.S6LpheLc8s.ITachOut2BackColor, tachOut, AppSettings.CurrentAxisUIData.MOTION_OUTPUT2.Value, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
-                    ELLATRO.WinControl.DataSyncHelper.SetControlDataSyncColor(this.S6LpheLc8s.ITachOut3BackColor, tachOut, AppSettings.CurrentAxisUIData.MOTION_OUTPUT3.Value, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
+                    DataSyncHelper.SetControlDataSyncColor(this.S6LpheLc8s.ITachOut1BackColor, tachOut, AppSettings.CurrentAxisUIData.MOTION_OUTPUT1.Value, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
+                    DataSyncHelper.SetControlDataSyncColor(this.S6LpheLc8s.ITachOut2BackColor, tachOut, AppSettings.CurrentAxisUIData.MOTION_OUTPUT2.Value, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
+                    DataSyncHelper.SetControlDataSyncColor(this.S6LpheLc8s.ITachOut3BackColor, tachOut, AppSettings.CurrentAxisUIData.MOTION_OUTPUT3.Value, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
 
                 }
                 else if (otherConfigDataInfo.MOTION_OUTPUT3.Value == 11)

@@ -314,7 +314,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 // The colour of each tach output is set from the selected tach option and the
                 // value read into MOTION_OUTPUT1/MOTION_OUTPUT2, together with the sync state
                 // colours and white. Both outputs use the same helper with the same colour set.
-                ELLATRO.WinControl.DataSyncHelper.SetControlDataSyncColor(
+                DataSyncHelper.SetControlDataSyncColor(
                           sX5PTOhBs8.ITachOut1BackColor,
                           (int)(TachOutOption)sX5PTOhBs8.TachOutOption1,
                           AppSettings.CurrentAxisUIData.MOTION_OUTPUT1.Value,
@@ -323,7 +323,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                           AppSettings.DataChanged,
                           Color.White);
 
-                ELLATRO.WinControl.DataSyncHelper.SetControlDataSyncColor(
+                DataSyncHelper.SetControlDataSyncColor(
                           sX5PTOhBs8.ITachOut2BackColor,
                           (int)(TachOutOption)sX5PTOhBs8.TachOutOption2,
                           AppSettings.CurrentAxisUIData.MOTION_OUTPUT2.Value,

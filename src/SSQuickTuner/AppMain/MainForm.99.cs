@@ -166,7 +166,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 int sybMotionOut2_2 = (int)(OutputOption6X2Y_SS_2)lIO9rNDayY.OutputOption2;
                 // The field gets DataSynOK when the values match and DataChanged when they differ,
                 // depending on the DataSyn state. White is passed as the fallback colour.
-                ELLATRO.WinControl.DataSyncHelper.SetControlDataSyncColor(lIO9rNDayY.IOutputOption2BackColor, sybMotionOut2_2, sybMotionOut2_1,
+                DataSyncHelper.SetControlDataSyncColor(lIO9rNDayY.IOutputOption2BackColor, sybMotionOut2_2, sybMotionOut2_1,
                                                      ELLATRO.SSQuickTuner.BLL.AppSettings.DataSyn, ELLATRO.SSQuickTuner.BLL.AppSettings.DataSynOK, ELLATRO.SSQuickTuner.BLL.AppSettings.DataChanged, Color.White);
             }
             else
@@ -191,7 +191,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 else
                     sybMotionOut2_1 = 3;
                 int sybMotionOut2_2 = (int)(OutputOption6X2Y_SS_2_103AForSSMOr102XForSS)lIO9rNDayY.OutputOption2;
-                ELLATRO.WinControl.DataSyncHelper.SetControlDataSyncColor(lIO9rNDayY.IOutputOption2BackColor, sybMotionOut2_2, sybMotionOut2_1,
+                DataSyncHelper.SetControlDataSyncColor(lIO9rNDayY.IOutputOption2BackColor, sybMotionOut2_2, sybMotionOut2_1,
                                                      ELLATRO.SSQuickTuner.BLL.AppSettings.DataSyn, ELLATRO.SSQuickTuner.BLL.AppSettings.DataSynOK, ELLATRO.SSQuickTuner.BLL.AppSettings.DataChanged, Color.White);
             }
             #endregion IO Settings
@@ -203,7 +203,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// </summary>
         private void BrakeDelay2Changed(object e, System.EventArgs i)
         {
-            ELLATRO.WinControl.DataSyncHelper.SetControlDataSyncColor(lIO9rNDayY.IBrakeDelay2BackColor,
+            DataSyncHelper.SetControlDataSyncColor(lIO9rNDayY.IBrakeDelay2BackColor,
                                    lIO9rNDayY.BrakeDelay2,
                                    ELLATRO.SSQuickTuner.BLL.AppSettings.CurrentAxisUIData.BRAKE_DELAY.Value,
                                    ELLATRO.SSQuickTuner.BLL.AppSettings.DataSyn, ELLATRO.SSQuickTuner.BLL.AppSettings.DataSynOK,
@@ -214,7 +214,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// </summary>
         private void BrakeEngage2Changed(object e, System.EventArgs i)
         {
-            ELLATRO.WinControl.DataSyncHelper.SetControlDataSyncColor(lIO9rNDayY.IBrakeEngage2BackColor,
+            DataSyncHelper.SetControlDataSyncColor(lIO9rNDayY.IBrakeEngage2BackColor,
                                    lIO9rNDayY.BrakeEngage2,
                                    ELLATRO.SSQuickTuner.BLL.AppSettings.CurrentAxisUIData.BRAKE_ENGAGE.Value,
                                    ELLATRO.SSQuickTuner.BLL.AppSettings.DataSyn, ELLATRO.SSQuickTuner.BLL.AppSettings.DataSynOK,
@@ -242,12 +242,12 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 // The single choice is checked separately against MOTION_OUTPUT1 and
                 // MOTION_OUTPUT2. One field can therefore show in sync while the other shows
                 // changed.
-                ELLATRO.WinControl.DataSyncHelper.SetControlDataSyncColor(lIO9rNDayY.ITachOut1BackColor, TachOutOption1_3,
+                DataSyncHelper.SetControlDataSyncColor(lIO9rNDayY.ITachOut1BackColor, TachOutOption1_3,
                                                      ELLATRO.SSQuickTuner.BLL.AppSettings.CurrentAxisUIData.MOTION_OUTPUT1.Value,
                                                      ELLATRO.SSQuickTuner.BLL.AppSettings.DataSyn,
                                                      ELLATRO.SSQuickTuner.BLL.AppSettings.DataSynOK,
                                                      ELLATRO.SSQuickTuner.BLL.AppSettings.DataChanged, Color.White);
-                ELLATRO.WinControl.DataSyncHelper.SetControlDataSyncColor(lIO9rNDayY.ITachOut2BackColor, TachOutOption1_3,
+                DataSyncHelper.SetControlDataSyncColor(lIO9rNDayY.ITachOut2BackColor, TachOutOption1_3,
                                                      ELLATRO.SSQuickTuner.BLL.AppSettings.CurrentAxisUIData.MOTION_OUTPUT2.Value,
                                                      ELLATRO.SSQuickTuner.BLL.AppSettings.DataSyn,
                                                      ELLATRO.SSQuickTuner.BLL.AppSettings.DataSynOK,
@@ -379,7 +379,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     (ELLATRO.SSQuickTuner.Common.AppEnum.InputOption8X4Y_SS_1ForVelocityMode)eY796WgfJk.InputOption1;
                 // Velocity mode compares a flag, whether RunStop is selected, with RunStop_YN from
                 // the drive. It does not compare the option's integer value.
-                ELLATRO.WinControl.DataSyncHelper.SetControlDataSyncColor(eY796WgfJk.IInputOption1BackColor,
+                DataSyncHelper.SetControlDataSyncColor(eY796WgfJk.IInputOption1BackColor,
                                                      inputOption8X4Ys == ELLATRO.SSQuickTuner.Common.AppEnum.InputOption8X4Y_SS_1ForVelocityMode.RunStop,
                                                      ELLATRO.SSQuickTuner.BLL.AppSettings.CurrentAxisUIData.RunStop_YN,
                                                      ELLATRO.SSQuickTuner.BLL.AppSettings.DataSyn, ELLATRO.SSQuickTuner.BLL.AppSettings.DataSynOK,
@@ -389,13 +389,13 @@ namespace ELLATRO.SSQuickTuner.AppMain
             {
                 // Position mode and the other modes pass equal values, so input 1 always gets the
                 // matching colour for the current DataSyn state.
-                ELLATRO.WinControl.DataSyncHelper.SetControlDataSyncColor(eY796WgfJk.IInputOption1BackColor, 1, 1,
+                DataSyncHelper.SetControlDataSyncColor(eY796WgfJk.IInputOption1BackColor, 1, 1,
                                                      ELLATRO.SSQuickTuner.BLL.AppSettings.DataSyn, ELLATRO.SSQuickTuner.BLL.AppSettings.DataSynOK,
                                                      ELLATRO.SSQuickTuner.BLL.AppSettings.DataChanged, Color.White);
             }
             else
             {
-                ELLATRO.WinControl.DataSyncHelper.SetControlDataSyncColor(eY796WgfJk.IInputOption1BackColor, 1, 1,
+                DataSyncHelper.SetControlDataSyncColor(eY796WgfJk.IInputOption1BackColor, 1, 1,
                                                      ELLATRO.SSQuickTuner.BLL.AppSettings.DataSyn, ELLATRO.SSQuickTuner.BLL.AppSettings.DataSynOK,
                                                      ELLATRO.SSQuickTuner.BLL.AppSettings.DataChanged, Color.White);
             }

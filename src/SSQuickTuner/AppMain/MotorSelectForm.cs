@@ -253,19 +253,19 @@ namespace ELLATRO.SSQuickTuner.AppMain
 			}
 			if( this.rb_PEFaultUsed.Checked )
 			{
-				ELLATRO.WinControl.DataSyncHelper.SetControlDataSyncColor( this.nudPositionFault, currentFault == savedFault,
+				DataSyncHelper.SetControlDataSyncColor( this.nudPositionFault, currentFault == savedFault,
 					true, ELLATRO.SSQuickTuner.BLL.AppSettings.DataSyn,
 					ELLATRO.SSQuickTuner.BLL.AppSettings.DataSynOK,
 					ELLATRO.SSQuickTuner.BLL.AppSettings.DataChanged, System.Drawing.Color.White );
-				ELLATRO.WinControl.DataSyncHelper.SetControlDataSyncColor( this.rb_PEFaultNotUsed, true,
+				DataSyncHelper.SetControlDataSyncColor( this.rb_PEFaultNotUsed, true,
 					true, ELLATRO.SSQuickTuner.BLL.AppSettings.DataSyn, System.Drawing.Color.Transparent,
 					System.Drawing.Color.Transparent, System.Drawing.Color.Transparent );
 				return;
 			}
-			ELLATRO.WinControl.DataSyncHelper.SetControlDataSyncColor( this.nudPositionFault, true, true,
+			DataSyncHelper.SetControlDataSyncColor( this.nudPositionFault, true, true,
 				ELLATRO.SSQuickTuner.BLL.AppSettings.DataSyn, System.Drawing.Color.White, System.Drawing.Color.White,
 				System.Drawing.Color.White );
-			ELLATRO.WinControl.DataSyncHelper.SetControlDataSyncColor( this.rb_PEFaultNotUsed, currentFault, savedFault,
+			DataSyncHelper.SetControlDataSyncColor( this.rb_PEFaultNotUsed, currentFault, savedFault,
 				ELLATRO.SSQuickTuner.BLL.AppSettings.DataSyn, ELLATRO.SSQuickTuner.BLL.AppSettings.DataSynOK,
 				ELLATRO.SSQuickTuner.BLL.AppSettings.DataChanged, System.Drawing.Color.Transparent );
 		}
@@ -534,7 +534,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 				}
 				int originalFlag = ELLATRO.SSQuickTuner.BLL.AppSettings.AxisInfoListOriginal[
 					ELLATRO.SSQuickTuner.BLL.AppSettings.CurrentSelectAxis - 1].OneAxisUIData.MOTOR_FLAG.Value;
-				ELLATRO.WinControl.DataSyncHelper.SetControlDataSyncColor( this.cboMotorModel, selectedFlag, originalFlag,
+				DataSyncHelper.SetControlDataSyncColor( this.cboMotorModel, selectedFlag, originalFlag,
 					ELLATRO.SSQuickTuner.BLL.AppSettings.DataSyn,
 					ELLATRO.SSQuickTuner.BLL.AppSettings.DataSynOK,
 					ELLATRO.SSQuickTuner.BLL.AppSettings.DataChanged, System.Drawing.Color.White );
@@ -642,7 +642,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 			this.nudPeakCurrent.Minimum = this.nudContinuousCurrent.Value;
 			this.nudAccelCurrent.Minimum = this.nudContinuousCurrent.Value;
 			this.nudIdleCurrent.Value = this.nudContinuousCurrent.Value / 2.0;
-			ELLATRO.WinControl.DataSyncHelper.SetControlDataSyncColor( this.nudContinuousCurrent, this.nudContinuousCurrent.Value,
+			DataSyncHelper.SetControlDataSyncColor( this.nudContinuousCurrent, this.nudContinuousCurrent.Value,
 				ELLATRO.SSQuickTuner.BLL.AppSettings.AxisInfoList[
 				ELLATRO.SSQuickTuner.BLL.AppSettings.CurrentSelectAxis - 1].OneAxisUIData.MAX_CURRENT.Value,
 				ELLATRO.SSQuickTuner.BLL.AppSettings.DataSyn,
@@ -656,7 +656,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 			// value or the per-motor ceiling held in maxContinuousCurrent. With peak at 4.0 and a
 			// ceiling of 10, continuous tops out at 4.0.
 			this.nudContinuousCurrent.Maximum = System.Math.Min( this.nudPeakCurrent.Value, this.maxContinuousCurrent );
-			ELLATRO.WinControl.DataSyncHelper.SetControlDataSyncColor( this.nudPeakCurrent,
+			DataSyncHelper.SetControlDataSyncColor( this.nudPeakCurrent,
 				this.nudPeakCurrent.Value,
 				ELLATRO.SSQuickTuner.BLL.AppSettings.AxisInfoList[
 				ELLATRO.SSQuickTuner.BLL.AppSettings.CurrentSelectAxis - 1].OneAxisUIData.PEAK_CURRENT.Value,
@@ -671,7 +671,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 			// ValueChanged again, which ends once the adjusted value no longer changes.
 			this.velocityEditor.Value =
 				ELLATRO.SSQuickTuner.BLL.AccelerationEditorHelper.AjustValue( this.velocityEditor.Value );
-			ELLATRO.WinControl.DataSyncHelper.SetControlDataSyncColor( this.velocityEditor, this.velocityEditor.Value,
+			DataSyncHelper.SetControlDataSyncColor( this.velocityEditor, this.velocityEditor.Value,
 				ELLATRO.SSQuickTuner.BLL.AppSettings.AxisInfoList[
 				ELLATRO.SSQuickTuner.BLL.AppSettings.CurrentSelectAxis - 1].OneAxisUIData.MAX_VELOCITY.Value,
 				ELLATRO.SSQuickTuner.BLL.AppSettings.DataSyn,
@@ -683,7 +683,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 		{
 			this.accelerationEditor.Value =
 				ELLATRO.SSQuickTuner.BLL.AccelerationEditorHelper.AjustValue( this.accelerationEditor.Value );
-			ELLATRO.WinControl.DataSyncHelper.SetControlDataSyncColor( this.accelerationEditor, this.accelerationEditor.Value,
+			DataSyncHelper.SetControlDataSyncColor( this.accelerationEditor, this.accelerationEditor.Value,
 				ELLATRO.SSQuickTuner.BLL.AppSettings.AxisInfoList[
 				ELLATRO.SSQuickTuner.BLL.AppSettings.CurrentSelectAxis - 1].OneAxisUIData.MAX_ACCEL.Value,
 				ELLATRO.SSQuickTuner.BLL.AppSettings.DataSyn,
@@ -699,7 +699,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 				ELLATRO.SSQuickTuner.BLL.AppSettings.CurrentSelectAxis - 1].OneAxisUIData.MOTOR_DETAIL.Value
 					& 32768 ) == 32768;
 			bool newValue = this.chk_MotorTurnBack.Checked;
-			ELLATRO.WinControl.DataSyncHelper.SetControlDataSyncColor( this.chk_MotorTurnBack, newValue, savedValue,
+			DataSyncHelper.SetControlDataSyncColor( this.chk_MotorTurnBack, newValue, savedValue,
 				ELLATRO.SSQuickTuner.BLL.AppSettings.DataSyn,
 				ELLATRO.SSQuickTuner.BLL.AppSettings.DataSynOK,
 				ELLATRO.SSQuickTuner.BLL.AppSettings.DataChanged, System.Drawing.Color.Transparent );
@@ -709,7 +709,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 		{
 			// The idle maximum always follows the continuous maximum whenever idle changes.
 			this.nudIdleCurrent.Maximum = this.nudContinuousCurrent.Maximum;
-			ELLATRO.WinControl.DataSyncHelper.SetControlDataSyncColor( this.nudIdleCurrent, this.nudIdleCurrent.Value,
+			DataSyncHelper.SetControlDataSyncColor( this.nudIdleCurrent, this.nudIdleCurrent.Value,
 				ELLATRO.SSQuickTuner.BLL.AppSettings.AxisInfoList[
 				ELLATRO.SSQuickTuner.BLL.AppSettings.CurrentSelectAxis - 1].OneAxisUIData.IDLE_CURRENT.Value,
 				ELLATRO.SSQuickTuner.BLL.AppSettings.DataSyn,
@@ -719,7 +719,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
 		private void nudStallTime_ValueChanged( object sender, System.EventArgs e )
 		{
-			ELLATRO.WinControl.DataSyncHelper.SetControlDataSyncColor( this.nudStallTime, this.nudStallTime.Value,
+			DataSyncHelper.SetControlDataSyncColor( this.nudStallTime, this.nudStallTime.Value,
 				ELLATRO.SSQuickTuner.BLL.AppSettings.AxisInfoList[
 				ELLATRO.SSQuickTuner.BLL.AppSettings.CurrentSelectAxis - 1].OneAxisUIData.STALL_TIME.Value,
 				ELLATRO.SSQuickTuner.BLL.AppSettings.DataSyn,
@@ -729,7 +729,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
 		private void nudAccelCurrent_ValueChanged( object sender, System.EventArgs e )
 		{
-			ELLATRO.WinControl.DataSyncHelper.SetControlDataSyncColor( this.nudAccelCurrent, this.nudAccelCurrent.Value,
+			DataSyncHelper.SetControlDataSyncColor( this.nudAccelCurrent, this.nudAccelCurrent.Value,
 				ELLATRO.SSQuickTuner.BLL.AppSettings.AxisInfoList[
 				ELLATRO.SSQuickTuner.BLL.AppSettings.CurrentSelectAxis - 1].OneAxisUIData.ACCEL_CURRENT.Value,
 				ELLATRO.SSQuickTuner.BLL.AppSettings.DataSyn,
@@ -744,7 +744,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 				ELLATRO.SSQuickTuner.BLL.AppSettings.CurrentSelectAxis - 1].OneAxisUIData.MOTOR_DETAIL.Value
 					& 16 ) == 16;
 			bool newValue = this.chk_WithoutProbing.Checked;
-			ELLATRO.WinControl.DataSyncHelper.SetControlDataSyncColor( this.chk_WithoutProbing, newValue, savedValue,
+			DataSyncHelper.SetControlDataSyncColor( this.chk_WithoutProbing, newValue, savedValue,
 				ELLATRO.SSQuickTuner.BLL.AppSettings.DataSyn,
 				ELLATRO.SSQuickTuner.BLL.AppSettings.DataSynOK,
 				ELLATRO.SSQuickTuner.BLL.AppSettings.DataChanged, System.Drawing.Color.Transparent );
@@ -767,7 +767,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 						ELLATRO.SSQuickTuner.BLL.AppSettings.CurrentSelectAxis - 1].OneAxisUIData.MOTOR_DETAIL.Value
 							& 64 ) == 64;
 					bool newValue = System.Convert.ToInt32( this.rblAbsEncoderUsage.SelectedValue ) == 64;
-					ELLATRO.WinControl.DataSyncHelper.SetControlDataSyncColor( this.rblAbsEncoderUsage, newValue, savedValue,
+					DataSyncHelper.SetControlDataSyncColor( this.rblAbsEncoderUsage, newValue, savedValue,
 						ELLATRO.SSQuickTuner.BLL.AppSettings.DataSyn,
 						ELLATRO.SSQuickTuner.BLL.AppSettings.DataSynOK,
 						ELLATRO.SSQuickTuner.BLL.AppSettings.DataChanged, System.Drawing.Color.Transparent );
@@ -777,7 +777,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 					ELLATRO.SSQuickTuner.BLL.AppSettings.CurrentSelectAxis - 1].OneAxisUIData.ABS_ENCODER_FUNCTION
 						.Value;
 				int selectedIndex = this.rblAbsEncoderUsage.SelectedIndex;
-				ELLATRO.WinControl.DataSyncHelper.SetControlDataSyncColor( this.rblAbsEncoderUsage, selectedIndex, savedFunction,
+				DataSyncHelper.SetControlDataSyncColor( this.rblAbsEncoderUsage, selectedIndex, savedFunction,
 					ELLATRO.SSQuickTuner.BLL.AppSettings.DataSyn,
 					ELLATRO.SSQuickTuner.BLL.AppSettings.DataSynOK,
 					ELLATRO.SSQuickTuner.BLL.AppSettings.DataChanged, System.Drawing.Color.White );

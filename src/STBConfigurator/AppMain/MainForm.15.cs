@@ -13,21 +13,14 @@ using System.Threading;
 using System.Xml;
 using System.IO.Ports;
 using ELLATRO.Utility;
-using ELLATRO.Utility.Configuration;
 using ELLATRO.Comm;
 using ELLATRO.Comm.Core;
 using ELLATRO.Comm.SCL;
-using ELLATRO.Comm.Modbus;
-using ELLATRO.Comm.Exception;
 using ELLATRO.Globalization;
 using ELLATRO.WinControl;
-using ELLATRO.WinControl.Core;
 using ELLATRO.WinControlForMServo;
-using ELLATRO.WinControl.Forms;
-using ELLATRO.UnifiedFirmwareDownloader.BLL;
 using ELLATRO.STBConfigurator.Common;
 using ELLATRO.STBConfigurator.BLL;
-using ELLATRO.STBConfigurator.BLL.Core;
 using ELLATRO.STBConfigurator.Model;
 
 namespace ELLATRO.STBConfigurator.AppMain

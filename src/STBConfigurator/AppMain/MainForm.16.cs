@@ -13,7 +13,6 @@ using ELLATRO.QProgramPlatform;
 using ELLATRO.STBConfigurator.BLL;
 using ELLATRO.STBConfigurator.Common;
 using static ELLATRO.STBConfigurator.Common.AppEnum;
-using ELLATRO.STBConfigurator.Common.OtherSettings;
 using ELLATRO.STBConfigurator.Model;
 using ELLATRO.WinControl;
 

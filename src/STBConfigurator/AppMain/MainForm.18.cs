@@ -6,20 +6,15 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 
 using ELLATRO.Comm;
-using ELLATRO.Comm.Connection;
-using ELLATRO.Comm.Protocol;
 using ELLATRO.ControlHelper;
 using ELLATRO.Globalization;
 using ELLATRO.STBConfigurator.AppMain.CommonUI;
 using ELLATRO.STBConfigurator.BLL;
-using ELLATRO.STBConfigurator.BLL.SettingSupport;
 using ELLATRO.STBConfigurator.Common;
+using ELLATRO.STBConfigurator.Globalization;
 using static ELLATRO.STBConfigurator.Common.AppConst;
 using static ELLATRO.STBConfigurator.Common.AppEnum;
-using ELLATRO.STBConfigurator.Common.AppTools.ParamFile;
-using ELLATRO.STBConfigurator.Model.DataModel;
 using ELLATRO.WinControl;
-using ELLATRO.WinControl.i18n;
 
 #endregion using
 

@@ -12,7 +12,6 @@ using ELLATRO.STBConfigurator.Model;
 using ELLATRO.Comm;
 using ELLATRO.QProgramPlatform;
 using ELLATRO.WinControl;
-using ELLATRO.Utility.Windows;
 using ELLATRO.ControlHelper;
 using WorkModeForAll = ELLATRO.STBConfigurator.Common.AppEnum.WorkModeForAll;
 using InputOption8X4Y_SS_3 = ELLATRO.STBConfigurator.Common.AppEnum.InputOption8X4Y_SS_3;

@@ -8,7 +8,6 @@ using ELLATRO.QProgramPlatform;
 using ELLATRO.Comm;
 using ELLATRO.STBConfigurator.BLL;
 using ELLATRO.STBConfigurator.Common;
-using ELLATRO.STBConfigurator.Common.Utility;
 using static ELLATRO.STBConfigurator.Common.AppEnum;
 using ELLATRO.WinControl;
 

@@ -12,8 +12,6 @@ namespace ELLATRO.STBConfigurator.AppMain
     using ELLATRO.STBConfigurator.BLL;
     using ELLATRO.STBConfigurator.Model;
     using ELLATRO.STBConfigurator.Common;
-    using ELLATRO.WinControl.MotorBrowser;
-    using ELLATRO.STBConfigurator.BLL.Communications;
     using System.Xml.Serialization;
     using System.Linq;
     public partial class MainForm : System.Windows.Forms.Form

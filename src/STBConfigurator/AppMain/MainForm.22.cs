@@ -12,7 +12,6 @@ using ELLATRO.CRC;
 using System.Globalization;
 using ELLATRO.Globalization;
 using ELLATRO.QProgramPlatform;
-using ELLATRO.QProgramPlatform.Control;
 
 
 namespace ELLATRO.STBConfigurator.AppMain

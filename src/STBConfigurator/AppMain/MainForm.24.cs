@@ -15,7 +15,6 @@ using IPAddressEditor;
 using ELLATRO.Comm.SCL;
 using ELLATRO.ControlHelper;
 using ELLATRO.Globalization;
-using ELLATRO.Globalization.Controls;
 using ELLATRO.STBConfigurator.BLL;
 using FirmwareDownloaderForm = ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader.FirmwareDownloaderForm;
 using ELLATRO.Utility;

@@ -18,8 +18,6 @@ using ELLATRO.ControlHelper;
 using ELLATRO.STBConfigurator.Common;
 using ELLATRO.STBConfigurator.BLL;
 using ELLATRO.WinControl;
-using ELLATRO.Globalization.WinControl;
-using ELLATRO.UnifiedFirmwareDownloader.Controller;
 using ELLATRO.Comm;
 
 using C1.Win.C1FlexGrid;

@@ -7,16 +7,12 @@ using System.Windows.Forms;
 using ELLATRO.STBConfigurator.BLL;
 using ELLATRO.STBConfigurator.Common;
 using static ELLATRO.STBConfigurator.Common.AppEnum;
-using ELLATRO.STBConfigurator.Utility;
 using ELLATRO.Globalization;
 using ELLATRO.Comm.Core;
-using ELLATRO.STBConfigurator.Common.Config;
 using System.Diagnostics;
 using ELLATRO.WinControl;
 using ELLATRO.Utility;
-using ELLATRO.QPlatform.Utility;
 using System.Linq;
-using ELLATRO.STBConfigurator.Utility.Helper;
 using ELLATRO.ControlHelper;
 
 namespace ELLATRO.STBConfigurator.AppMain

@@ -75,7 +75,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             // parsing fails, TryParse sets the value to 0.
             int.TryParse(readModelInfo.Substring(4, 3), out c9bhL0RlT1);
 
-            char c = readModelInfo[7];
+            char c = readModelInfo[8];
             // Letters map to a 1-based number: 'A' gives 1 and 'C' gives 3. Any character below
             // 'A' would go negative, so it is clamped to 0.
             LENhds0JWm = c - 'A' + 1;

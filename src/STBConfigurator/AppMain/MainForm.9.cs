@@ -1,13 +1,10 @@
 namespace ELLATRO.STBConfigurator.AppMain
 {
     using log4net;
-    using MathNet.Iridium.Core;
     using ELLATRO.Globalization;
     using ELLATRO.STBConfigurator.BLL;
     using ELLATRO.STBConfigurator.Common;
     using ELLATRO.STBConfigurator.Model;
-    using ELLATRO.Utility.CommunicationFramework;
-    using ELLATRO.Utility.QProgramPlatform;
     using ELLATRO.WinControl;
     using System;
     using System.Data;

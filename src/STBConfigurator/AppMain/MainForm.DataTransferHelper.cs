@@ -10,11 +10,8 @@ using ELLATRO.Globalization;
 using ELLATRO.QProgramPlatform.Enums;
 using ELLATRO.Comm;
 using ELLATRO.Comm.Core;
-using ELLATRO.Comm.Core.Protocol;
-using ELLATRO.Comm.IF;
 using ELLATRO.ControlHelper;
 using ELLATRO.Utility;
-using ELLATRO.UnifiedFirmwareDownloader.UI;
 
 namespace ELLATRO.STBConfigurator.AppMain
 {

@@ -540,7 +540,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                             {
                                 if (System.Enum.IsDefined(typeof(AppEnum.Faults), ifFault))
                                 {
-                                    int v = Fn.IntPow2(ifFault);
+                                    int v = Euclid.PowerOfTwo(ifFault);
                                     if ((iFaultCode & v) == v)
                                     {
                                         uc_Faults.SetStatusByValue(ifFault, StatusList.StatusColor.Red);
@@ -559,7 +559,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                             {
                                 if (System.Enum.IsDefined(typeof(AppEnum.FaultsForSS), ifFaultForSS))
                                 {
-                                    int v = Fn.IntPow2(ifFaultForSS);
+                                    int v = Euclid.PowerOfTwo(ifFaultForSS);
                                     if ((iFaultCode & v) == v)
                                     {
                                         uc_Faults.SetStatusByValue(ifFaultForSS, StatusList.StatusColor.Red);
@@ -578,7 +578,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                             {
                                 if (System.Enum.IsDefined(typeof(AppEnum.FaultsForSSEtherCAT), ifFaultForSSEtherCAT))
                                 {
-                                    int v = Fn.IntPow2(ifFaultForSSEtherCAT);
+                                    int v = Euclid.PowerOfTwo(ifFaultForSSEtherCAT);
                                     if ((iFaultCode & v) == v)
                                     {
                                         uc_Faults.SetStatusByValue(ifFaultForSSEtherCAT, StatusList.StatusColor.Red);
@@ -597,7 +597,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                         {
                             if (System.Enum.IsDefined(typeof(AppEnum.Warnings), iwFault))
                             {
-                                int v = Fn.IntPow2(iwFault);
+                                int v = Euclid.PowerOfTwo(iwFault);
                                 if ((iFaultCode & v) == v)
                                 {
                                     uc_Warnings.SetStatusByValue(iwFault, StatusList.StatusColor.Yellow);
@@ -685,7 +685,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                         {
                             if (System.Enum.IsDefined(typeof(AppEnum.DriveStatus), iBit))
                             {
-                                int v = Fn.IntPow2(iBit);
+                                int v = Euclid.PowerOfTwo(iBit);
                                 if ((binValue & v) == v)
                                 {
                                     uc_DriveStatusList.SetStatusByValue(iBit, StatusList.StatusColor.Green);

@@ -120,6 +120,10 @@ namespace ELLATRO.STBConfigurator.Common
             public const string AQuad = "A Quad";
             /// <summary>Quadrature B input.</summary>
             public const string BQuad = "B Quad";
+            /// <summary>CW limit input.</summary>
+            public const string CWLimit = "CW Limit";
+            /// <summary>CCW limit input.</summary>
+            public const string CCWLimit = "CCW Limit";
             /// <summary>Touch probe input.</summary>
             public const string TouchProb = "Touch Probe";
             /// <summary>Fault output.</summary>
