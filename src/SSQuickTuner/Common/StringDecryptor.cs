@@ -1,0 +1,16 @@
+namespace ELLATRO.SSQuickTuner.Common
+{
+    /// <summary>
+    /// Texts fetched by number from the program's hidden texts.
+    /// </summary>
+    public static class StringDecryptor
+    {
+        /// <summary>
+        /// The hidden text number <paramref name="id"/>.
+        /// </summary>
+        public static string Decrypt(int id)
+        {
+            return OVUGnGXQXq3WcGBlXX.F4OAoMIr7D9dUX9b8B.lltbWHgpfI(id);
+        }
+    }
+}
