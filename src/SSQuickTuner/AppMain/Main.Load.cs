@@ -1,27 +1,16 @@
 using System;
 using System.Windows.Forms;
 using ELLATRO.Comm;
-using ELLATRO.SSQuickTuner.BLL.Driver;
 using ELLATRO.SSQuickTuner.Common;
 using ELLATRO.WinControl;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.WinControlForMServo;
-using WinUSBNet;
-using ELLATRO.UnifiedFirmwareDownloader.Common;
 using C1.Win.C1FlexGrid;
 using ELLATRO.Globalization;
 using log4net;
-using ELLATRO.SSQuickTuner.Common.Class;
-using ELLATRO.UnifiedFirmwareDownloader.Class;
-using ELLATRO.SSQuickTuner.BLL.UserControlData;
 using ELLATRO.Utility;
-using ELLATRO.SSQuickTuner.BLL._3rdPartyApplication;
-using ELLATRO.SSQuickTuner.Common.Global;
-using ELLATRO.SSQuickTuner.BLL.DataManageAccess;
 using ELLATRO.ControlHelper;
-using ELLATRO.SSQuickTuner.AppMain.UserControlForAdvanceUser;
-using ELLATRO.SSQuickTuner.Common.Class.Filter;
 
 namespace ELLATRO.SSQuickTuner.AppMain
 {

@@ -7,17 +7,11 @@ using log4net;
 using ELLATRO.Comm;
 using ELLATRO.WinControl;
 using ELLATRO.Utility;
-using ELLATRO.SSQuickTuner.AppMain.UARTComm;
-using ELLATRO.SSQuickTuner.AppMain.WinUSBComm;
-using ELLATRO.SSQuickTuner.AppMain.MachineLearning;
 
 
 using DriveInfo = ELLATRO.SSQuickTuner.Common.DriveInfo;
-using DriveModelInfo = ELLATRO.SSQuickTuner.Common.DriveModelInfo;
 using PageCode = ELLATRO.SSQuickTuner.Common.AppEnum.PageCode;
 using AppEnum = ELLATRO.SSQuickTuner.Common.AppEnum;
-using CommonInfo = ELLATRO.SSQuickTuner.Common.ProgramInfo;
-using GraphCommonInfo = ELLATRO.SSQuickTuner.Common.GraphInfo;
 using WorkModeForAll = ELLATRO.SSQuickTuner.Common.AppEnum.WorkModeForAll;
 
 namespace ELLATRO.SSQuickTuner.AppMain

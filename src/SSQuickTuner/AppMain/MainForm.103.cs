@@ -13,22 +13,13 @@ using System.Drawing;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.Globalization;
 using log4net;
-using MQP.AppCommon;
-using MQP.Protocol;
 using ELLATRO.QProgramPlatform;
-using ELLATRO.SilentFirmwareDownloader;
 using System.Security.Cryptography;
-using ELLATRO.MPlanKernel;
-using ELLATRO.MPlanKernel.Bootloader;
-using ELLATRO.SSQuickTuner.BLL.IO_Control;
 using System.Collections.Concurrent;
-using ELLATRO.CanLib;
 using System.Net.Sockets;
 using ELLATRO.ControlHelper;
-using ELLATRO.SilentFirmwareDownloader.UFD;
 using System.Drawing.Drawing2D;
 using System.Security;
-using ELLATRO.SilentFirmwareDownloader.FirmwareDownloader;
 
 namespace ELLATRO.SSQuickTuner.AppMain
 {

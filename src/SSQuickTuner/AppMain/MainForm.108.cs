@@ -11,12 +11,7 @@ using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.SSQuickTuner.AppMain.CommonUI;
 
-using ELLATRO.SSQuickTuner.AppMain.Dialog;
-using ELLATRO.SSQuickTuner.AppMain.TabPage;
-using ELLATRO.QProgramPlatform.MSDN.VBToCS;
 using ELLATRO.SSQuickTuner.Common;
-using ELLATRO.QProgramPlatform.MSDN;
-using ELLATRO.SSQuickTuner.Common.Lang;
 
 namespace ELLATRO.SSQuickTuner.AppMain
 {

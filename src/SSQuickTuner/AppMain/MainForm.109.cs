@@ -1,17 +1,9 @@
 using ELLATRO.ControlHelper;
-using ELLATRO.SSQuickTuner.AppMain.Common;
 using ELLATRO.SSQuickTuner.AppMain.CommonUI;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
 using static ELLATRO.SSQuickTuner.Common.AppConst;
 using static ELLATRO.SSQuickTuner.Common.AppEnum;
-using ELLATRO.SSQuickTuner.Common.Common;
-using ELLATRO.SSQuickTuner.Common.Download;
-using ELLATRO.SSQuickTuner.Common.FirmwareDownload;
-using ELLATRO.SSQuickTuner.Common.Resources;
-using ELLATRO.SSQuickTuner.Common.Resources.Lang;
-using ELLATRO.SSQuickTuner.Common.Resources.Lang.Keys;
-using ELLATRO.SSQuickTuner.Common.Resources.Icon.Properties;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.WinControl;
 using MathNet.Numerics.LinearAlgebra.Double;
@@ -19,29 +11,11 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using ZedGraph;
-using ELLATRO.SSQuickTuner.BLL.MessengerUtility;
-using ELLATRO.SSQuickTuner.HmiObserver;
-using ELLATRO.SSQuickTuner.Common.EventArgs;
-using ELLATRO.SSQuickTuner.BLL.FileCreator;
-using ELLATRO.SSQuickTuner.BLL.FileCreator.WorkbenchParameter;
-using ELLATRO.Logger;
-using ELLATRO.SSQuickTuner.BLL.DomainClasses;
-using ELLATRO.SSQuickTuner.BLL.FileCreator.ParameterClass;
-using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader.Range;
-using ELLATRO.SSQuickTuner.BLL.FileCreator.ConfigFileClass;
-using ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader.Protocol;
-using ELLATRO.SSQuickTuner.AppMain.ConfigurationTools.UnifiedUpgradeTool;
 using System.Diagnostics.Eventing.Reader;
-using ELLATRO.SSQuickTuner.AppMain.ConfigurationTools.UnifiedUpgradeTool.NameCheckForm;
-using ELLATRO.SSQuickTuner.AppMain.ConfigurationTools.UnifiedUpgradeTool.UnreadOnlyMessageBox;
 using System.Xml.Serialization;
 using System.Xml.Schema;
-using ELLATRO.SSQuickTuner.Common.Resources.Icon;
-using ELLATRO.SSQuickTuner.Common.Resources.Photo;
 using ELLATRO.Comm;
 using ELLATRO.WinControlForMServo;
-using ELLATRO.SSQuickTuner.Common.Statistic;
-using ELLATRO.SSQuickTuner.Common.SonOfMainForm;
 
 namespace ELLATRO.SSQuickTuner.AppMain
 {

@@ -12,7 +12,6 @@ using log4net;
 using log4net.Repository.Hierarchy;
 using C1.Win.C1FlexGrid;
 using ELLATRO.CRC;
-using ServerServiceReference;
 using ZedGraph;
 using ELLATRO.ControlHelper;
 

@@ -8,26 +8,13 @@ using System.Xml.Serialization;
 using ZedGraph;
 
 using ELLATRO.Globalization;
-using ELLATRO.SSQuickTuner.BLL.Maths;
-using ELLATRO.SSQuickTuner.BLL.Plugin;
 using ELLATRO.SSQuickTuner.Common;
 using static ELLATRO.SSQuickTuner.Common.AppConst;
 using static ELLATRO.SSQuickTuner.Common.AppEnum;
-using ELLATRO.SSQuickTuner.Common.ClassType;
-using ELLATRO.SSQuickTuner.Common.ComponentAdjust;
-using ELLATRO.SSQuickTuner.Common.ControlExtend;
-using ELLATRO.SSQuickTuner.Common.CustomComponent;
-using ELLATRO.SSQuickTuner.Common.CustomDataView;
-using ELLATRO.SSQuickTuner.Common.CustomForm;
-using ELLATRO.SSQuickTuner.Common.DAL;
-using ELLATRO.SSQuickTuner.Common.FlexGridHelper;
-using ELLATRO.SSQuickTuner.Common.Resources;
-using ELLATRO.SSQuickTuner.Common.RuleObject;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.AppMain;
 using ELLATRO.Comm;
-using IOHelper = ELLATRO.SSQuickTuner.Common.DAL.IOHelper;
 
 using C1.Win.C1FlexGrid;
 using ELLATRO.ControlHelper;
@@ -39,7 +26,6 @@ using log4net;
 
 using ELLATRO.Utility;
 
-using MsgBox = ELLATRO.WinControl.CustomMessageBox;
 
 using TextBox = System.Windows.Forms.TextBox;
 using ELLATRO.WinControlForMServo;

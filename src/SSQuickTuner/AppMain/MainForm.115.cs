@@ -2,22 +2,16 @@
 
 using System;
 using ELLATRO.SSQuickTuner.Common;
-using ELLATRO.QProgram;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.WinControl;
 using System.Drawing;
 using System.Windows.Forms;
 using ELLATRO.Common;
 using ELLATRO.ControlHelper;
-using ELLATRO.FirmwareDownloader;
 using ELLATRO.SSQuickTuner.AppMain.CommonUI;
-using ELLATRO.SSQuickTuner.BLL.BLLForm;
-using ELLATRO.SSQuickTuner.BLL.HelperClass;
 using ELLATRO.SSQuickTuner.BLL.Util.EllatroFile;
-using ELLATRO.SSQuickTuner.BLL.Wireless;
 using static ELLATRO.SSQuickTuner.Common.AppConst;
 using static ELLATRO.SSQuickTuner.Common.AppEnum;
-using ELLATRO.SSQuickTuner.Common.AppStruct;
 using ELLATRO.Globalization4;
 
 #endregion

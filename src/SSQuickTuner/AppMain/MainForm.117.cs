@@ -4,7 +4,6 @@ namespace ELLATRO.SSQuickTuner.AppMain {
     using ELLATRO.SSQuickTuner.Common;
     using AppConst = ELLATRO.SSQuickTuner.Common.AppConst;
     using static ELLATRO.SSQuickTuner.Common.AppEnum;
-    using ELLATRO.SSQuickTuner.Common.AppJSONStructure;
     using ELLATRO.SSQuickTuner.Model;
     using ELLATRO.Utility;
     using ELLATRO.WinControl;

@@ -10,23 +10,12 @@ using ELLATRO.QProgramPlatform;
 
 using ELLATRO.CRC;
 using ELLATRO.SSQuickTuner.Common;
-using ELLATRO.Communication;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Model;
 using static ELLATRO.SSQuickTuner.Common.AppConst;
 using static ELLATRO.SSQuickTuner.Common.AppEnum;
-using ELLATRO.SSQuickTuner.AppFlow;
-using ELLATRO.PLC_LL;
 using ELLATRO.SSQuickTuner.AppMain.UtilityHelper;
-using Modbus.Data;
-using ELLATRO.SSQuickTuner.UserForms;
-using ELLATRO.SSQuickTuner.UserForms.STF;
-using CoreUtility.Handling;
-using Log;
-using ELLATRO.SSQuickTuner.CalcFormula;
 using ELLATRO.SSQuickTuner.AppMain.CommonUI;
-using ELLATRO.DataGridViewControl.ChildForm;
-using ELLATRO.SSQuickTuner.UserForms.STF.AutoTriggerTestConfigForms;
 
 namespace ELLATRO.SSQuickTuner.AppMain
 {

@@ -12,7 +12,6 @@ using ELLATRO.WinControl;
 using ELLATRO.WinControl.Enums;
 using ELLATRO.WinControlForMServo;
 using ELLATRO.Utility;
-using ELLATRO.SSQuickTuner.BLL.ValidationUtil;
 
 namespace ELLATRO.SSQuickTuner.AppMain
 {

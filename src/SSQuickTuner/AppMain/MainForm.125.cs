@@ -10,16 +10,13 @@ using ELLATRO.Globalization;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
 using static ELLATRO.SSQuickTuner.Common.AppEnum;
-using ELLATRO.SSQuickTuner.Common.HardwareEnum;
 using ELLATRO.SSQuickTuner.Model;
-using ELLATRO.SSQuickTuner.UserControls;
 using ELLATRO.WinControl;
 using ELLATRO.WinControlForMServo;
 
 using ZedGraph;
 using ELLATRO.QProgramPlatform;
 using ELLATRO.QProgramPlatform.Enums;
-using ELLATRO.SSQuickTuner.UserControls.SupportForm;
 
 namespace ELLATRO.SSQuickTuner.AppMain
 {

@@ -19,9 +19,6 @@ using C1.Win.C1FlexGrid;
 using System.Collections.Generic;
 using ELLATRO.QProgramPlatform;
 using ELLATRO.QProgramPlatform.Enums;
-using ELLATRO.SSQuickTuner.BLL.Parser;
-using ELLATRO.QProgramPlatform.Model;
-using ELLATRO.QProgramPlatform.Common;
 
 #endregion
 

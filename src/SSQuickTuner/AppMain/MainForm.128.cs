@@ -6,13 +6,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
     using ControlHelper;
     using Microsoft.Win32;
     using ELLATRO.Comm;
-    using ELLATRO.COMSCL;
-    using ELLATRO.FWDownloader;
     using ELLATRO.Globalization;
-    using ELLATRO.IECProcDataMessage;
     using ELLATRO.SSQuickTuner.AppMain.UserControls;
     using ELLATRO.SSQuickTuner.BLL;
-    using ELLATRO.SSQuickTuner.BLL.ALMID;
     using ELLATRO.SSQuickTuner.Common;
     using ELLATRO.SSQuickTuner.Model;
     using ELLATRO.Utility;

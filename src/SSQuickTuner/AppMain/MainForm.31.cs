@@ -2,11 +2,8 @@ using System;
 using System.Windows.Forms;
 using ELLATRO.SSQuickTuner.Common;
 using ELLATRO.SSQuickTuner.Model;
-using com.bjw.Serial;
-using ELLATRO.QProgramPlatform.Controls;
 using ELLATRO.WinControl;
 using ELLATRO.ControlHelper;
-using ELLATRO.SSQuickTuner.AppMain.Classes;
 
 namespace ELLATRO.SSQuickTuner.AppMain
 {

@@ -5,17 +5,13 @@ using ELLATRO.SSQuickTuner.Common;
 using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Model;
-using ELLATRO.SSQuickTuner.Common.AppObject;
 using C1.Win.C1FlexGrid;
 using ELLATRO.Comm;
-using ELLATRO.Comm.Command;
 using ELLATRO.WinControl;
-using ELLATRO.WinControl.ControlEdit.C1DataEditor;
 using ZedGraph;
 using ELLATRO.Globalization;
 using ELLATRO.CRC;
 using log4net;
-using ELLATRO.SSQuickTuner.Common.PrimitiveDataType;
 using ELLATRO.Utility;
 
 namespace ELLATRO.SSQuickTuner.AppMain

@@ -1,15 +1,10 @@
 using ELLATRO.Comm;
-using ELLATRO.Comm.Controller;
-using ELLATRO.Comm.Model;
 using ELLATRO.ControlHelper;
 using ELLATRO.QProgramPlatform;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
 using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.Model;
-using ELLATRO.SSQuickTuner.Model.DataExport;
-using ELLATRO.SSQuickTuner.Model.DataStruct;
-using ELLATRO.SSQuickTuner.Project.Common;
 using ELLATRO.WinControl;
 using System;
 using System.Resources;

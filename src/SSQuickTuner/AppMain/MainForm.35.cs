@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.SSQuickTuner.Common;
-using ELLATRO.SSQuickTuner.CommonBLL;
 
 namespace ELLATRO.SSQuickTuner.AppMain
 {

@@ -6,13 +6,9 @@ using System.Windows.Forms;
 using ZedGraph;
 
 using ELLATRO.Globalization;
-using ELLATRO.Configurations;
 using ELLATRO.SSQuickTuner.Common;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Model;
-using ELLATRO.SSQuickTuner.FineTuneBLL;
-using ELLATRO.SSQuickTuner.ScopeBLL;
-using ELLATRO.SSQuickTuner.Resource;
 
 using ELLATRO.WinControl;
 using ELLATRO.ControlHelper;
@@ -22,13 +18,8 @@ using ELLATRO.Common;
 
 
 using static ELLATRO.SSQuickTuner.Common.AppEnum;
-using ELLATRO.WinControl.Macro;
-using ELLATRO.SSQuickTuner.BLL.ProgramPlatform;
 
-using ELLATRO.MServo.LoadParam.DriverInfo;
 
-using ELLATRO.SSQuickTuner.Common.UserExceptions;
-using ELLATRO.SSQuickTuner.Common.Debounce;
 
 #endregion Using
 

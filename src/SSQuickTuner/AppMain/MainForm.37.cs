@@ -7,7 +7,6 @@ using ELLATRO.SSQuickTuner.Common;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.WinControl;
 using ELLATRO.WinControlForMServo;
-using WinUSBNet;
 using System.Drawing.Printing;
 
 namespace ELLATRO.SSQuickTuner.AppMain

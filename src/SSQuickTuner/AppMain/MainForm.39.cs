@@ -39,7 +39,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             string result = string.Empty;
             int intValue = 0;
 
-            result = ELLATRO.SSQuickTuner.BLL.CommunicationHelper.ExecuteSCLCommandWithData(
+            result = CommunicationHelper.ExecuteSCLCommandWithData(
                 txt_SCLCommand.Text,
                 uc_AnalogInput.SelectedModbusAddress,
                 50u);
@@ -68,7 +68,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
 
             //Analog Input1
-            result = ELLATRO.SSQuickTuner.BLL.CommunicationHelper.ExecuteSCLCommandWithData(
+            result = CommunicationHelper.ExecuteSCLCommandWithData(
                          "MFP_Ain1",
                          uc_AnalogInput.SelectedModbusAddress,
                          50u);
@@ -91,7 +91,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             if (ELLATRO.SSQuickTuner.BLL.AppSettings.CurrentSelectedDriveModelInfo.AnalogInputCount_NR > 1)
             {
-                result = ELLATRO.SSQuickTuner.BLL.CommunicationHelper.ExecuteSCLCommandWithData(
+                result = CommunicationHelper.ExecuteSCLCommandWithData(
                              "MFP_Ain2",
                              uc_AnalogInput.SelectedModbusAddress,
                              50u);
@@ -126,7 +126,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             ELLATRO.SSQuickTuner.BLL.AppSettings.CurrentCommunicationWrapper.DiscardInBuffer();
 
-            string result = ELLATRO.SSQuickTuner.BLL.CommunicationHelper.ExecuteSCLCommandWithData(
+            string result = CommunicationHelper.ExecuteSCLCommandWithData(
                 "SB_InfoIO",
                 uc_AnalogInput.SelectedModbusAddress,
                 50u);
@@ -535,12 +535,12 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     // The caller's checksum setting is restored afterwards. An exception in the
                     // call skips the restore.
                     ELLATRO.SSQuickTuner.BLL.AppSettings.CurrentCommunicationWrapper.UseCheckSum = false;
-                    result = ELLATRO.SSQuickTuner.BLL.CommunicationHelper.ExecuteSCLCommandWithResponse(command, ref sentText, ref receivedText, (uint)ELLATRO.SSQuickTuner.BLL.AppSettings.LongCommandDelay);
+                    result = CommunicationHelper.ExecuteSCLCommandWithResponse(command, ref sentText, ref receivedText, (uint)ELLATRO.SSQuickTuner.BLL.AppSettings.LongCommandDelay);
                     ELLATRO.SSQuickTuner.BLL.AppSettings.CurrentCommunicationWrapper.UseCheckSum = useCheckSum;
                 }
                 else
                 {
-                    result = ELLATRO.SSQuickTuner.BLL.CommunicationHelper.ExecuteSCLCommandWithResponse(command, ref sentText, ref receivedText, (uint)ELLATRO.SSQuickTuner.BLL.AppSettings.CommandDelay);
+                    result = CommunicationHelper.ExecuteSCLCommandWithResponse(command, ref sentText, ref receivedText, (uint)ELLATRO.SSQuickTuner.BLL.AppSettings.CommandDelay);
                 }
 
                 // The raw framed text is shown only when checksum is in use and hiding is off.

@@ -5,7 +5,6 @@ using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
 using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.Model;
-using ELLATRO.SSQuickTuner.SSTuner.SubForm;
 using ELLATRO.WinControl;
 using ELLATRO.WinControlForMServo;
 

@@ -7,23 +7,18 @@ using System.Threading;
 using System.IO.Ports;
 using System.Reflection;
 using ELLATRO.Common;
-using ELLATRO.Common.Win.Info;
 using System.Data;
-using ELLATRO.Common.Info;
 using ZedGraph;
 
 using ELLATRO.Comm;
 using ELLATRO.Comm.Core;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.SSQuickTuner.BLL;
-using ELLATRO.QProgramPlatform.BLL;
 using ELLATRO.SSQuickTuner.AppMain.UserControls;
 using ELLATRO.WinControl;
 using CommunicationSettingsLite = ELLATRO.SSQuickTuner.AppMain.UserControls.CommunicationSettingsLite;
-using ELLATRO.SSQuickTuner.AppMain.Singleton;
 using ELLATRO.WinControlForMServo;
 using ELLATRO.SSQuickTuner.Common;
-using ELLATRO.Model;
 
 
 namespace ELLATRO.SSQuickTuner.AppMain

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using WinUSBNet;
 
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Model;
@@ -8,7 +7,6 @@ using ELLATRO.SSQuickTuner.Common;
 using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.AppMain.UserControls;
 using ELLATRO.SSQuickTuner.AppMain.CommonUI;
-using ELLATRO.SSQuickTuner.AppMain.Dialog;
 namespace ELLATRO.SSQuickTuner.AppMain
 {
    public partial class MainForm : BaseForm

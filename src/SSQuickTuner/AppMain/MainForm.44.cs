@@ -10,10 +10,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 	using log4net;
 	using MathNet.Numerics.LinearAlgebra;
 	using Microsoft.Win32;
-	using ELLATRO.PID;
 	using ELLATRO.SSQuickTuner.AppMain.CommonUI;
-	using ELLATRO.SSQuickTuner.AppMain.CommonUI.Curve;
-	using ELLATRO.SSQuickTuner.AppMain.CommonUI.Dialog;
 	using ELLATRO.SSQuickTuner.BLL;
 	using ELLATRO.SSQuickTuner.Common;
 	using ELLATRO.SSQuickTuner.Model;

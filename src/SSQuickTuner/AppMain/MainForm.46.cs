@@ -9,7 +9,6 @@ using log4net;
 using ELLATRO.Comm.SCL;
 using ELLATRO.ControlHelper;
 using ELLATRO.Globalization;
-using ELLATRO.IPAddress;
 using ELLATRO.QProgramPlatform;
 using ELLATRO.SSQuickTuner.AppMain.UserControls;
 using ELLATRO.SSQuickTuner.BLL;
@@ -17,7 +16,6 @@ using ELLATRO.SSQuickTuner.Common;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.WinControl;
 using CommunicationSettingsLite = ELLATRO.SSQuickTuner.AppMain.UserControls.CommunicationSettingsLite;
-using ELLATRO.WinControl.Controls;
 
 namespace ELLATRO.SSQuickTuner.AppMain
 {

@@ -1,18 +1,12 @@
 namespace ELLATRO.SSQuickTuner.AppMain
 {
-    using ASMIProUpdate;
     using C1.Win.C1FlexGrid;
     using IPAddressEditor;
     using log4net;
     using ELLATRO.CRC;
     using ELLATRO.Globalization;
     using ELLATRO.QProgramPlatform;
-    using ELLATRO.QProgramPlatform.Common;
-    using ELLATRO.QProgramPlatform.Commons;
     using ELLATRO.QProgramPlatform.Enums;
-    using ELLATRO.QProgramPlatform.Events;
-    using ELLATRO.QProgramPlatform.UCMiddle;
-    using ELLATRO.SSQuickTuner.AppMain.Language;
     using ELLATRO.SSQuickTuner.BLL;
     using ELLATRO.SSQuickTuner.Common;
     using static ELLATRO.SSQuickTuner.Common.AppEnum;

@@ -1,25 +1,18 @@
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using ELLATRO.Globalization;
-using ELLATRO.Model;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
 using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.WinControl;
-using ELLATRO.QProgramPlatform.Liteplace;
 using System.Data.SqlTypes;
 using ELLATRO.Comm;
-using ELLATRO.Serial;
 using ELLATRO.Utility;
 using System.Data.SqlClient;
-using ELLATRO.SSQuickTuner.Common.CommFunction;
-using ELLATRO.Serial.Command;
 using ELLATRO.ControlHelper;
 using ELLATRO.Common;
 using ZedGraph;
-using MathNet.Iridium.Core;
-using ELLATRO.Common.CommFunction;
 
 
 namespace ELLATRO.SSQuickTuner.AppMain

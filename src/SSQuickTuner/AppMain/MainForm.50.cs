@@ -2,23 +2,13 @@
 
 using System;
 using System.Windows.Forms;
-using ELLATRO.Comm.BLL;
-using ELLATRO.Comm.Common;
 using ELLATRO.Globalization4;
 using ELLATRO.QProgramPlatform;
-using ELLATRO.QProgramPlatform.BLL;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
-using ELLATRO.SSQuickTuner.Common.Languages;
-using ELLATRO.SSQuickTuner.Common.XmlModelParser;
-using ELLATRO.SSQuickTuner.Controller;
-using ELLATRO.SSQuickTuner.Controller.HardwareInterface;
-using ELLATRO.SSQuickTuner.HelpSystemExtension;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.WinControl;
-using ELLATRO.WinControl.Common;
 using ELLATRO.WinControlForMServo;
-using Data_SS = ELLATRO.SSQuickTuner.Common.Data_SS;
 
 #endregion
 

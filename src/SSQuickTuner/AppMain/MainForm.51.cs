@@ -8,7 +8,6 @@ using ELLATRO.SSQuickTuner.Common;
 using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.Utility;
-using ELLATRO.Utility.Log4J;
 using ELLATRO.WinControl;
 using ELLATRO.QProgramPlatform;
 

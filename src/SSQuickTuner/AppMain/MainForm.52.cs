@@ -4,34 +4,14 @@ using System.Windows.Forms;
 
 using ELLATRO.Globalization;
 using ELLATRO.Comm;
-using ELLATRO.Comm.WinUSB;
-using ELLATRO.QProgramPlatform.QProgramModels;
 using ELLATRO.Utility;
-using ELLATRO.Utility.WinForm;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
 using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.Model;
-using ELLATRO.WinControl.TabPageBody;
 using log4net;
-using ELLATRO.Globalization.CustomerData;
-using ELLATRO.SSQuickTuner.Register;
-using ELLATRO.SSQuickTuner.QProgram;
-using ELLATRO.SSQuickTuner.AppMain.ForCreateNewConfigFile;
-using ELLATRO.SSQuickTuner.Register.Internal;
-using ELLATRO.SSQuickTuner.Register.VProperty;
-using ELLATRO.SSQuickTuner.Register.CProperty;
-using ELLATRO.SSQuickTuner.Register.BProperty;
-using ELLATRO.SSQuickTuner.Common.TextData;
-using ELLATRO.HomePageUnifiedFirmwareDownloader;
-using ELLATRO.HomePageUnifiedFirmwareDownloader.ClassModel;
-using ELLATRO.WinControl.ExMessageBox;
-using ELLATRO.ControlHelper.HelperManager;
-using ELLATRO.WinControl.EvmeNexTabWizard;
-using ELLATRO.SSQuickTuner.AppMain.UserScope;
 using ELLATRO.SSQuickTuner.AppMain.UserControls;
 
-using ELLATRO.SSQuickTuner.Res;
 
 namespace ELLATRO.SSQuickTuner.AppMain
 {

@@ -2,7 +2,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
 {
     using ELLATRO.SSQuickTuner.BLL;
     using static ELLATRO.SSQuickTuner.Common.AppEnum;
-    using ELLATRO.SSQuickTuner.Common.LanguageManagement;
     using ELLATRO.WinControl;
     using ELLATRO.WinControlForMServo;
     using System.Runtime.CompilerServices;

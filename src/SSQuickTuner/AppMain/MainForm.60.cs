@@ -1,19 +1,13 @@
 using System;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using MathNet.Iridium.Core;
 using ELLATRO.Comm;
-using ELLATRO.Comm.Enums;
-using ELLATRO.SSQuickTuner.AppUpdateClient;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
 using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.Model;
-using ELLATRO.Universal.GerberD;
 using ELLATRO.WinControl;
 using ELLATRO.WinControlForMServo;
-using MSCommunication;
-using WinUSBNet;
 using static ELLATRO.SSQuickTuner.Common.AppEnum.AppUpdateClientEnum;
 
 namespace ELLATRO.SSQuickTuner.AppMain

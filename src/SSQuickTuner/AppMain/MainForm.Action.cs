@@ -8,7 +8,6 @@ using C1.Win.C1FlexGrid;
 using ELLATRO.QProgramPlatform;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
-using ELLATRO.SSQuickTuner.Controller;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.WinControl;
 using Util = ELLATRO.SSQuickTuner.BLL.Util;

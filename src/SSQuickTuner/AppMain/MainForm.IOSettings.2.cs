@@ -2,21 +2,13 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using ELLATRO.SSQuickTuner.Common;
-using ELLATRO.SSQuickTuner.AppMain.ConfigForm;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.QProgramPlatform;
 using ELLATRO.WinControl;
 using ELLATRO.SSQuickTuner.AppMain.CommonUI;
 using ELLATRO.ControlHelper;
-using ELLATRO.SSQuickTuner.Common.Basic;
-using ELLATRO.Comm.IstepUSBComm;
-using ELLATRO.Comm.IstepRS485PLCComm;
-using ELLATRO.Comm.Interface;
 using System.Drawing.Imaging;
-using ELLATRO.SSQuickTuner.AppMain.ConfigForm.UCControl;
-using ELLATRO.SSQuickTuner.AppMain.ConfigForm.DigitalScopeForm;
-using ELLATRO.SSQuickTuner.Common.Basic.LogRecord;
 
 namespace ELLATRO.SSQuickTuner.AppMain
 {

@@ -7,11 +7,7 @@ using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.WinControl;
 using ELLATRO.Globalization;
 using ELLATRO.WinControlForMServo;
-using ELLATRO.SSQuickTuner.Common.CommonHelper;
-using ELLATRO.ControlHelper.ModbusRTU;
-using Globalization;
 using ELLATRO.SSQuickTuner.AppMain.CommonUI;
-using ELLATRO.SSQuickTuner.AppMain.Localization;
 
 namespace ELLATRO.SSQuickTuner.AppMain
 {

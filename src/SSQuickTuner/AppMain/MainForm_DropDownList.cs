@@ -9,7 +9,6 @@ using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.WinControl;
 using ELLATRO.ControlHelper;
-using ELLATRO.SSQuickTuner.Model.DAC;
 
 namespace ELLATRO.SSQuickTuner.AppMain
 {

@@ -2,19 +2,13 @@ using System;
 using System.Windows.Forms;
 
 using ELLATRO.WinControl;
-using ELLATRO.SCL;
 using ELLATRO.SSQuickTuner.Common;
 using ELLATRO.ControlHelper;
 using ELLATRO.QProgramPlatform;
-using ELLATRO.QProgram;
-using ELLATRO.Model;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Model;
-using ELLATRO.SSQuickTuner.AppUAMF;
-using ELLATRO.SSQuickTuner.AppQProgram;
 using ELLATRO.WinControlForMServo;
 using System.IO.Ports;
-using ELLATRO.SSQuickTuner.Common.UserAccessLevel;
 using ELLATRO.Globalization;
 
 namespace ELLATRO.SSQuickTuner.AppMain
