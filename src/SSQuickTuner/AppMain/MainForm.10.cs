@@ -10,7 +10,6 @@ using ELLATRO.Utility;
 
 
 using DriveInfo = ELLATRO.SSQuickTuner.Common.DriveInfo;
-using PageCode = ELLATRO.SSQuickTuner.Common.AppEnum.PageCode;
 using AppEnum = ELLATRO.SSQuickTuner.Common.AppEnum;
 using WorkModeForAll = ELLATRO.SSQuickTuner.Common.AppEnum.WorkModeForAll;
 

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using ELLATRO.Common;
 using ELLATRO.ControlHelper;
 using ELLATRO.SSQuickTuner.AppMain.CommonUI;
-using ELLATRO.SSQuickTuner.BLL.Util.EllatroFile;
 using static ELLATRO.SSQuickTuner.Common.AppConst;
 using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using ELLATRO.Globalization4;

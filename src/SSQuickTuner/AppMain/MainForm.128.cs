@@ -74,7 +74,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             {
                 for (int i = 0; i < AppSettings.CurrentSelectedDriveModelInfo.AxisNumber_NR; i++)
                 {
-                    AppSettings.AxisInfoList[i].OneAxisUIData.DATA_FORMAT.Value = dataSyncColor;
+                    AppSettings.AxisInfoList[i].OneAxisUIData.DATA_FORMAT.Value = Convert.ToInt32(dataSyncColor, 16);
                 }
 
             }

@@ -20,6 +20,7 @@ using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.WinControl;
+using ELLATRO.WinControlForMServo;
 using ELLATRO.ControlHelper;
 
 namespace ELLATRO.SSQuickTuner.AppMain

@@ -21,6 +21,17 @@ namespace ELLATRO.SSQuickTuner.AppMain
 {
     public partial class MainForm : BaseForm
     {
+        /// <summary>
+        /// The captions of the language in use, looked up by name (e.g. "strInput3").
+        /// </summary>
+        private static class res_wg
+        {
+            public static string GetString(string name, string defaultText)
+            {
+                return AppSettings.GlobalLanguageHelper.GetCaption(name);
+            }
+        }
+
         private void MainForm_InputOption3_Changed(object sender, EventArgs e)
         {
             // Input 3 options are not loaded yet, and every branch below casts InputOption3, so

@@ -9,6 +9,7 @@ using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.SSQuickTuner.Common;
 using ELLATRO.SSQuickTuner.Model;
 using ELLATRO.WinControl;
+using ELLATRO.WinControlForMServo;
 using CommunicationSettingsLite = ELLATRO.SSQuickTuner.AppMain.UserControls.CommunicationSettingsLite;
 using static ELLATRO.SSQuickTuner.Common.AppEnum;
 

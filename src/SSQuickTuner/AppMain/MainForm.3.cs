@@ -10,6 +10,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 	using System.Data;
 	using System.Text;
 	using System.Windows.Forms;
+	using ELLATRO.SSQuickTuner.AppMain.Properties;
 
 	public partial class MainForm : BaseForm
 	{

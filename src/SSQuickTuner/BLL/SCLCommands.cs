@@ -20,6 +20,9 @@ namespace ELLATRO.SSQuickTuner.BLL
         /// <summary>Unlocks the drive with the password {0}.</summary>
         public const string Unlock = "UNLOCK {0}";
 
+        /// <summary>Locks the drive with the password {0}.</summary>
+        public const string Lock = "LOCK {0}";
+
         /// <summary>Reads the baud rate.</summary>
         public const string Baudrate = "BAUDRATE";
 
