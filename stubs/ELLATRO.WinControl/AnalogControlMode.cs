@@ -42,8 +42,38 @@ namespace ELLATRO.WinControl
                 this.table.AddRow("Scale", scale),
                 this.table.AddRow("Deadband (mV)", this.deadband)
             };
+            this.range.SelectedIndexChanged += (sender, e) => Parts.Raise(this.RangeChanged, this);
+            this.analogSignalType.SelectedIndexChanged += (sender, e) => Parts.Raise(this.AnalogSignalTypeChanged, this);
+            this.commandOffset.ValueChanged += (sender, e) => Parts.Raise(this.CommandOffsetChanged, this);
+            this.commandScale.ValueChanged += (sender, e) => Parts.Raise(this.CommandScaleChanged, this);
+            this.deadband.ValueChanged += (sender, e) => Parts.Raise(this.DeadbandChanged, this);
             this.Controls.Add(this.table);
         }
+
+        /// <summary>
+        /// Raised when another analog input range is chosen.
+        /// </summary>
+        public event EventHandler RangeChanged;
+
+        /// <summary>
+        /// Raised when another analog signal type is chosen.
+        /// </summary>
+        public event EventHandler AnalogSignalTypeChanged;
+
+        /// <summary>
+        /// Raised when the offset changes.
+        /// </summary>
+        public event EventHandler CommandOffsetChanged;
+
+        /// <summary>
+        /// Raised when the scale changes.
+        /// </summary>
+        public event EventHandler CommandScaleChanged;
+
+        /// <summary>
+        /// Raised when the deadband changes.
+        /// </summary>
+        public event EventHandler DeadbandChanged;
 
         /// <summary>
         /// The enum listing the analog input ranges.

@@ -45,7 +45,37 @@ namespace ELLATRO.WinControl
             this.table.AddRow("Data format", this.dataFormat);
             this.transmitDelayRow = this.table.AddRow("Transmit delay (ms)", this.transmitDelay);
             this.Controls.Add(this.table);
+            this.assignedByMaster.CheckedChanged += (sender, e) => Parts.Raise(this.NodeIDTypeValueChanged, this);
+            this.nodeID.ValueChanged += (sender, e) => Parts.Raise(this.CANIDChanged, this);
+            this.baudRate.SelectedIndexChanged += (sender, e) => Parts.Raise(this.BaudRateChanged, this);
+            this.dataFormat.SelectedIndexChanged += (sender, e) => Parts.Raise(this.DataFormatChanged, this);
+            this.transmitDelay.ValueChanged += (sender, e) => Parts.Raise(this.TransmitDelayChanged, this);
         }
+
+        /// <summary>
+        /// Raised when the node ID is switched between assigned by the master and fixed.
+        /// </summary>
+        public event EventHandler NodeIDTypeValueChanged;
+
+        /// <summary>
+        /// Raised when the node ID changes.
+        /// </summary>
+        public event EventHandler CANIDChanged;
+
+        /// <summary>
+        /// Raised when another baud rate is chosen.
+        /// </summary>
+        public event EventHandler BaudRateChanged;
+
+        /// <summary>
+        /// Raised when another data format is chosen.
+        /// </summary>
+        public event EventHandler DataFormatChanged;
+
+        /// <summary>
+        /// Raised when the transmit delay changes.
+        /// </summary>
+        public event EventHandler TransmitDelayChanged;
 
         /// <summary>
         /// How the node ID is given.

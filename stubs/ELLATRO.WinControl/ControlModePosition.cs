@@ -16,8 +16,39 @@ namespace ELLATRO.WinControl
         private readonly EnumComboBox direction = Parts.List(null);
         private readonly MyNumericUpDown ttTime = Parts.Number(3, 0, 100);
         private readonly MyNumericUpDown smoothFilter = Parts.Number(0, 0, 100000);
+        private readonly Button commandOffsetSet = new Button();
         private FieldRow digitalSignalTypeRow;
         private FieldRow ttTimeRow;
+
+        /// <summary>
+        /// Raised when another position control type is chosen.
+        /// </summary>
+        public event EventHandler PositionControlTypeChanged;
+
+        /// <summary>
+        /// Raised when another digital signal type is chosen.
+        /// </summary>
+        public event EventHandler DigitalSignalTypeChanged;
+
+        /// <summary>
+        /// Raised when another direction is chosen.
+        /// </summary>
+        public event EventHandler DirectionChanged;
+
+        /// <summary>
+        /// Raised when the pulse input filter time changes.
+        /// </summary>
+        public event EventHandler TTTimeChanged;
+
+        /// <summary>
+        /// Raised when the smoothing filter changes.
+        /// </summary>
+        public event EventHandler SmoothFilterChanged;
+
+        /// <summary>
+        /// Raised when the button taking the present analog input as the offset is pressed.
+        /// </summary>
+        public event EventHandler CommandOffsetSetClick;
 
         /// <summary>
         /// The enum listing the position control types.
@@ -159,6 +190,15 @@ namespace ELLATRO.WinControl
             this.AddRow("Direction", this.direction);
             this.ttTimeRow = this.AddRow("Pulse filter time (µs)", this.ttTime);
             this.AddRow("Smoothing filter", this.smoothFilter);
+            this.commandOffsetSet.Text = "Set offset";
+            this.commandOffsetSet.AutoSize = true;
+            this.AddRow(string.Empty, this.commandOffsetSet);
+            this.positionControlType.SelectedIndexChanged += (sender, e) => Parts.Raise(this.PositionControlTypeChanged, this);
+            this.digitalSignalType.SelectedIndexChanged += (sender, e) => Parts.Raise(this.DigitalSignalTypeChanged, this);
+            this.direction.SelectedIndexChanged += (sender, e) => Parts.Raise(this.DirectionChanged, this);
+            this.ttTime.ValueChanged += (sender, e) => Parts.Raise(this.TTTimeChanged, this);
+            this.smoothFilter.ValueChanged += (sender, e) => Parts.Raise(this.SmoothFilterChanged, this);
+            this.commandOffsetSet.Click += (sender, e) => Parts.Raise(this.CommandOffsetSetClick, this);
         }
     }
 }

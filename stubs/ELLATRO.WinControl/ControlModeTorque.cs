@@ -14,6 +14,11 @@ namespace ELLATRO.WinControl
         private readonly Label sclSample = new Label();
 
         /// <summary>
+        /// Raised when another torque control type is chosen.
+        /// </summary>
+        public event EventHandler TorqueControlTypeChanged;
+
+        /// <summary>
         /// The enum listing the torque control types.
         /// </summary>
         public Type EnumTorqueControlType
@@ -94,6 +99,7 @@ namespace ELLATRO.WinControl
             this.sclSample.Visible = false;
             this.AddRow("Control type", this.torqueControlType);
             this.AddRow(string.Empty, this.sclSample);
+            this.torqueControlType.SelectedIndexChanged += (sender, e) => Parts.Raise(this.TorqueControlTypeChanged, this);
         }
     }
 }

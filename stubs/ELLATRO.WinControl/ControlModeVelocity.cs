@@ -1,5 +1,6 @@
 // Stand-in for the outside ELLATRO.WinControl library: the panel of velocity mode settings:
 // speed, acceleration and deceleration, proportional speed, and the analog command settings.
+using System;
 using System.Windows.Forms;
 
 namespace ELLATRO.WinControl
@@ -13,6 +14,26 @@ namespace ELLATRO.WinControl
         private readonly MyNumericUpDown accel = Parts.Number(3, 0, 100000);
         private readonly MyNumericUpDown decel = Parts.Number(3, 0, 100000);
         private readonly CheckBox speedProportional = new CheckBox();
+
+        /// <summary>
+        /// Raised when the speed changes.
+        /// </summary>
+        public event EventHandler SpeedChanged;
+
+        /// <summary>
+        /// Raised when the acceleration changes.
+        /// </summary>
+        public event EventHandler AccelChanged;
+
+        /// <summary>
+        /// Raised when the deceleration changes.
+        /// </summary>
+        public event EventHandler DecelChanged;
+
+        /// <summary>
+        /// Raised when the proportional speed is ticked or cleared.
+        /// </summary>
+        public event EventHandler SpeedProportionalChanged;
 
         /// <summary>
         /// The speed, in rev/s.
@@ -102,6 +123,10 @@ namespace ELLATRO.WinControl
             this.AddRow("Acceleration (rps/s)", this.accel);
             this.AddRow("Deceleration (rps/s)", this.decel);
             this.AddRow(string.Empty, this.speedProportional);
+            this.speed.ValueChanged += (sender, e) => Parts.Raise(this.SpeedChanged, this);
+            this.accel.ValueChanged += (sender, e) => Parts.Raise(this.AccelChanged, this);
+            this.decel.ValueChanged += (sender, e) => Parts.Raise(this.DecelChanged, this);
+            this.speedProportional.CheckedChanged += (sender, e) => Parts.Raise(this.SpeedProportionalChanged, this);
         }
     }
 }

@@ -1,5 +1,6 @@
 // Stand-in for the outside ELLATRO.WinControl library: the interface through which the programs
 // colour a control (or one part of it) to show whether its value matches the drive's.
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -36,7 +37,15 @@ namespace ELLATRO.WinControl
         /// </summary>
         public void SetBackColor(Color color)
         {
-            this.control.BackColor = color;
+            try
+            {
+                this.control.BackColor = color;
+            }
+            catch (ArgumentException)
+            {
+                // Controls such as a combo box refuse a transparent colour: they show the window colour.
+                this.control.BackColor = SystemColors.Window;
+            }
         }
     }
 }

@@ -18,6 +18,12 @@ namespace ELLATRO.WinControl
         private readonly List<OutputOptions> outputs = new List<OutputOptions>();
         private readonly EventHandler[] inputOptionValueChanged = new EventHandler[8];
         private readonly EventHandler[] outputOptionValueChanged = new EventHandler[4];
+        private readonly EventHandler[] changeSpeedValueChanged = new EventHandler[8];
+        private readonly EventHandler[] brakeDelayValueChanged = new EventHandler[4];
+        private readonly EventHandler[] brakeEngageValueChanged = new EventHandler[4];
+        private readonly EventHandler[] inPositionCountsValueChanged = new EventHandler[4];
+        private readonly EventHandler[] motionCountsValueChanged = new EventHandler[4];
+        private readonly EventHandler[] tachOutOptionValueChanged = new EventHandler[4];
         private Type enumTachOutOption;
         private double changeSpeedMaximum = 100;
 
@@ -32,6 +38,7 @@ namespace ELLATRO.WinControl
                 int number = i;
                 InputRow input = new InputRow(this.table, number);
                 input.Option.SelectedIndexChanged += (sender, e) => Parts.Raise(this.inputOptionValueChanged[number - 1], this);
+                input.ChangeSpeed.ValueChanged += (sender, e) => Parts.Raise(this.changeSpeedValueChanged[number - 1], this);
                 input.SetButton.Click += (sender, e) => this.OnSetBtnClick(number);
                 this.inputs.Add(input);
             }
@@ -42,26 +49,24 @@ namespace ELLATRO.WinControl
                 OutputOptions output = new OutputOptions();
                 output.Row = this.table.AddRow("Y" + number, output);
                 output.OptionList.SelectedIndexChanged += (sender, e) => Parts.Raise(this.outputOptionValueChanged[number - 1], output);
-                output.TachOutList.SelectedIndexChanged += (sender, e) => Parts.Raise(this.TachOutOptionValueChanged, output);
+                output.TachOutList.SelectedIndexChanged += (sender, e) =>
+                {
+                    Parts.Raise(this.tachOutOptionValueChanged[number - 1], output);
+                    Parts.Raise(this.TachOutOptionValueChanged, output);
+                };
+                output.BrakeDelayBox.ValueChanged += (sender, e) => Parts.Raise(this.brakeDelayValueChanged[number - 1], output);
+                output.BrakeEngageBox.ValueChanged += (sender, e) => Parts.Raise(this.brakeEngageValueChanged[number - 1], output);
+                output.InPositionCountsBox.ValueChanged += (sender, e) =>
+                {
+                    Parts.Raise(this.inPositionCountsValueChanged[number - 1], output);
+                    Parts.Raise(this.InPositionCountsValueChanged, output);
+                };
+                output.MotionCountsBox.ValueChanged += (sender, e) =>
+                {
+                    Parts.Raise(this.motionCountsValueChanged[number - 1], output);
+                    Parts.Raise(this.MotionCountsValueChanged, output);
+                };
                 this.outputs.Add(output);
-            }
-
-            if (inputCount >= 4)
-            {
-                this.Input(4).ChangeSpeed.ValueChanged += (sender, e) => Parts.Raise(this.ChangeSpeed4ValueChanged, this);
-            }
-
-            if (inputCount >= 5)
-            {
-                this.Input(5).ChangeSpeed.ValueChanged += (sender, e) => Parts.Raise(this.ChangeSpeed5ValueChanged, this);
-            }
-
-            if (outputCount >= 3)
-            {
-                OutputOptions output3 = this.Output(3);
-                output3.BrakeDelayBox.ValueChanged += (sender, e) => Parts.Raise(this.BrakeDelay3ValueChanged, output3);
-                output3.BrakeEngageBox.ValueChanged += (sender, e) => Parts.Raise(this.BrakeEngage3ValueChanged, output3);
-                output3.TachOutList.SelectedIndexChanged += (sender, e) => Parts.Raise(this.TachOutOption3ValueChanged, output3);
             }
 
             this.Controls.Add(this.table);
@@ -176,29 +181,187 @@ namespace ELLATRO.WinControl
         }
 
         /// <summary>
+        /// Raised when the change speed of input 3 changes.
+        /// </summary>
+        public event EventHandler ChangeSpeed3ValueChanged
+        {
+            add { this.changeSpeedValueChanged[2] += value; }
+            remove { this.changeSpeedValueChanged[2] -= value; }
+        }
+
+        /// <summary>
         /// Raised when the change speed of input 4 changes.
         /// </summary>
-        public event EventHandler ChangeSpeed4ValueChanged;
+        public event EventHandler ChangeSpeed4ValueChanged
+        {
+            add { this.changeSpeedValueChanged[3] += value; }
+            remove { this.changeSpeedValueChanged[3] -= value; }
+        }
 
         /// <summary>
         /// Raised when the change speed of input 5 changes.
         /// </summary>
-        public event EventHandler ChangeSpeed5ValueChanged;
+        public event EventHandler ChangeSpeed5ValueChanged
+        {
+            add { this.changeSpeedValueChanged[4] += value; }
+            remove { this.changeSpeedValueChanged[4] -= value; }
+        }
+
+        /// <summary>
+        /// Raised when the brake delay of output 1 changes; the sender is its OutputOptions.
+        /// </summary>
+        public event EventHandler BrakeDelay1ValueChanged
+        {
+            add { this.brakeDelayValueChanged[0] += value; }
+            remove { this.brakeDelayValueChanged[0] -= value; }
+        }
+
+        /// <summary>
+        /// Raised when the brake delay of output 2 changes; the sender is its OutputOptions.
+        /// </summary>
+        public event EventHandler BrakeDelay2ValueChanged
+        {
+            add { this.brakeDelayValueChanged[1] += value; }
+            remove { this.brakeDelayValueChanged[1] -= value; }
+        }
 
         /// <summary>
         /// Raised when the brake delay of output 3 changes; the sender is its OutputOptions.
         /// </summary>
-        public event EventHandler BrakeDelay3ValueChanged;
+        public event EventHandler BrakeDelay3ValueChanged
+        {
+            add { this.brakeDelayValueChanged[2] += value; }
+            remove { this.brakeDelayValueChanged[2] -= value; }
+        }
+
+        /// <summary>
+        /// Raised when the brake engage time of output 1 changes; the sender is its OutputOptions.
+        /// </summary>
+        public event EventHandler BrakeEngage1ValueChanged
+        {
+            add { this.brakeEngageValueChanged[0] += value; }
+            remove { this.brakeEngageValueChanged[0] -= value; }
+        }
+
+        /// <summary>
+        /// Raised when the brake engage time of output 2 changes; the sender is its OutputOptions.
+        /// </summary>
+        public event EventHandler BrakeEngage2ValueChanged
+        {
+            add { this.brakeEngageValueChanged[1] += value; }
+            remove { this.brakeEngageValueChanged[1] -= value; }
+        }
 
         /// <summary>
         /// Raised when the brake engage time of output 3 changes; the sender is its OutputOptions.
         /// </summary>
-        public event EventHandler BrakeEngage3ValueChanged;
+        public event EventHandler BrakeEngage3ValueChanged
+        {
+            add { this.brakeEngageValueChanged[2] += value; }
+            remove { this.brakeEngageValueChanged[2] -= value; }
+        }
+
+        /// <summary>
+        /// Raised when the in-position counts of output 1 change; the sender is its OutputOptions.
+        /// </summary>
+        public event EventHandler InPositionCounts1ValueChanged
+        {
+            add { this.inPositionCountsValueChanged[0] += value; }
+            remove { this.inPositionCountsValueChanged[0] -= value; }
+        }
+
+        /// <summary>
+        /// Raised when the in-position counts of output 2 change; the sender is its OutputOptions.
+        /// </summary>
+        public event EventHandler InPositionCounts2ValueChanged
+        {
+            add { this.inPositionCountsValueChanged[1] += value; }
+            remove { this.inPositionCountsValueChanged[1] -= value; }
+        }
+
+        /// <summary>
+        /// Raised when the in-position counts of output 3 change; the sender is its OutputOptions.
+        /// </summary>
+        public event EventHandler InPositionCounts3ValueChanged
+        {
+            add { this.inPositionCountsValueChanged[2] += value; }
+            remove { this.inPositionCountsValueChanged[2] -= value; }
+        }
+
+        /// <summary>
+        /// Raised when the motion counts of output 1 change; the sender is its OutputOptions.
+        /// </summary>
+        public event EventHandler MotionCounts1ValueChanged
+        {
+            add { this.motionCountsValueChanged[0] += value; }
+            remove { this.motionCountsValueChanged[0] -= value; }
+        }
+
+        /// <summary>
+        /// Raised when the motion counts of output 2 change; the sender is its OutputOptions.
+        /// </summary>
+        public event EventHandler MotionCounts2ValueChanged
+        {
+            add { this.motionCountsValueChanged[1] += value; }
+            remove { this.motionCountsValueChanged[1] -= value; }
+        }
+
+        /// <summary>
+        /// Raised when the motion counts of output 3 change; the sender is its OutputOptions.
+        /// </summary>
+        public event EventHandler MotionCounts3ValueChanged
+        {
+            add { this.motionCountsValueChanged[2] += value; }
+            remove { this.motionCountsValueChanged[2] -= value; }
+        }
+
+        /// <summary>
+        /// Raised when the tach-out choice of output 1 changes; the sender is its OutputOptions.
+        /// </summary>
+        public event EventHandler TachOutOption1ValueChanged
+        {
+            add { this.tachOutOptionValueChanged[0] += value; }
+            remove { this.tachOutOptionValueChanged[0] -= value; }
+        }
+
+        /// <summary>
+        /// Raised when the tach-out choice of output 2 changes; the sender is its OutputOptions.
+        /// </summary>
+        public event EventHandler TachOutOption2ValueChanged
+        {
+            add { this.tachOutOptionValueChanged[1] += value; }
+            remove { this.tachOutOptionValueChanged[1] -= value; }
+        }
 
         /// <summary>
         /// Raised when the tach-out choice of output 3 changes; the sender is its OutputOptions.
         /// </summary>
-        public event EventHandler TachOutOption3ValueChanged;
+        public event EventHandler TachOutOption3ValueChanged
+        {
+            add { this.tachOutOptionValueChanged[2] += value; }
+            remove { this.tachOutOptionValueChanged[2] -= value; }
+        }
+
+        /// <summary>
+        /// Raised when the tach-out choice of output 4 changes; the sender is its OutputOptions.
+        /// </summary>
+        public event EventHandler TachOutOption4ValueChanged
+        {
+            add { this.tachOutOptionValueChanged[3] += value; }
+            remove { this.tachOutOptionValueChanged[3] -= value; }
+        }
+
+        /// <summary>
+        /// Raised when the in-position counts of any output change; the sender is that output's
+        /// OutputOptions.
+        /// </summary>
+        public event EventHandler InPositionCountsValueChanged;
+
+        /// <summary>
+        /// Raised when the motion counts of any output change; the sender is that output's
+        /// OutputOptions.
+        /// </summary>
+        public event EventHandler MotionCountsValueChanged;
 
         /// <summary>
         /// Raised when the tach-out choice of any output changes; the sender is that output's

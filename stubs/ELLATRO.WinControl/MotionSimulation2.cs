@@ -54,6 +54,8 @@ namespace ELLATRO.WinControl
             this.relativeCWMove.Text = "Move CW";
             this.relativeCWMove.AutoSize = true;
             this.relativeCWMove.Click += (sender, e) => Parts.Raise(this.RelativeCWMoveClick, this);
+            this.relativeCWMove.MouseDown += (sender, e) => Raise(this.RelativeCWMoveMouseDown, this, e);
+            this.relativeCWMove.MouseUp += (sender, e) => Raise(this.RelativeCWMoveMouseUp, this, e);
             this.relativeCCWMove.Text = "Move CCW";
             this.relativeCCWMove.AutoSize = true;
             this.relativeCCWMove.Click += (sender, e) => Parts.Raise(this.RelativeCCWMoveClick, this);
@@ -95,6 +97,10 @@ namespace ELLATRO.WinControl
             this.moveToHomeRow = table.AddRow(string.Empty, Parts.Line(this.startHome, this.stopHome));
             this.movetoSensorRow = table.AddRow("Move to sensor", Parts.Line(this.sensor, this.movetoSensorDirection, this.stopWhen, this.movetoSensor));
             table.AddRow(string.Empty, this.limitInput);
+            this.accel.ValueChanged += (sender, e) => Parts.Raise(this.AccelChanged, this);
+            this.decel.ValueChanged += (sender, e) => Parts.Raise(this.DecelChanged, this);
+            this.jogAccelDecel.ValueChanged += (sender, e) => Parts.Raise(this.JogAccelDecelChanged, this);
+            this.homingAccelDecel.ValueChanged += (sender, e) => Parts.Raise(this.HomingAccelDecelChanged, this);
             this.Controls.Add(table);
         }
 
@@ -132,6 +138,36 @@ namespace ELLATRO.WinControl
         /// Raised when the stop homing button is pressed.
         /// </summary>
         public event EventHandler StopHomeClick;
+
+        /// <summary>
+        /// Raised when a mouse button goes down on the relative CW move button.
+        /// </summary>
+        public event MouseEventHandler RelativeCWMoveMouseDown;
+
+        /// <summary>
+        /// Raised when a mouse button comes up on the relative CW move button.
+        /// </summary>
+        public event MouseEventHandler RelativeCWMoveMouseUp;
+
+        /// <summary>
+        /// Raised when the acceleration changes.
+        /// </summary>
+        public event EventHandler AccelChanged;
+
+        /// <summary>
+        /// Raised when the deceleration changes.
+        /// </summary>
+        public event EventHandler DecelChanged;
+
+        /// <summary>
+        /// Raised when the jog acceleration/deceleration changes.
+        /// </summary>
+        public event EventHandler JogAccelDecelChanged;
+
+        /// <summary>
+        /// Raised when the homing acceleration/deceleration changes.
+        /// </summary>
+        public event EventHandler HomingAccelDecelChanged;
 
         /// <summary>
         /// Raised when a mouse button goes down on the CW jog button.

@@ -1,5 +1,6 @@
 // Stand-in for the outside ELLATRO.WinControl library: a command terminal, a read-only history
 // above a command line; keys typed in the command line are raised as the terminal's KeyPress.
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -28,9 +29,15 @@ namespace ELLATRO.WinControl
             this.command.Dock = DockStyle.Bottom;
             this.command.Font = this.history.Font;
             this.command.KeyPress += (sender, e) => this.OnKeyPress(e);
+            this.history.Click += (sender, e) => this.ReadBoxClick?.Invoke(this, EventArgs.Empty);
             this.Controls.Add(this.history);
             this.Controls.Add(this.command);
         }
+
+        /// <summary>
+        /// Raised when the history (the read box) is clicked.
+        /// </summary>
+        public event EventHandler ReadBoxClick;
 
         /// <summary>
         /// The text of the command line.

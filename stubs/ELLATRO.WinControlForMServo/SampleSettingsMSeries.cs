@@ -152,6 +152,7 @@ namespace ELLATRO.WinControlForMServo
             this.chkTuningBetweenLimits = new CheckBox();
             this.chkTuningBetweenLimits.Text = "Tune between CW/CCW limits";
             this.chkTuningBetweenLimits.AutoSize = true;
+            this.chkTuningBetweenLimits.CheckedChanged += (sender, e) => this.TuningBetweenCWCCWLimitCheckedChanged?.Invoke(this, EventArgs.Empty);
             this.AddRow(string.Empty, this.chkTuningBetweenLimits, null);
 
             this.rbPositionLoop = new RadioButton();
@@ -223,6 +224,9 @@ namespace ELLATRO.WinControlForMServo
 
         /// <summary>Raised when the user changes the move acceleration.</summary>
         public event EventHandler MoveAccelDecelChanged;
+
+        /// <summary>Raised when the user ticks or clears tuning between the CW/CCW limits.</summary>
+        public event EventHandler TuningBetweenCWCCWLimitCheckedChanged;
 
         /// <summary>Raised when the Start button is clicked.</summary>
         public event EventHandler StartClick;

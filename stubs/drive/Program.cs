@@ -8,6 +8,8 @@
 // character (echoed) and end with ':' and a checksum (checked, and put on the answer the same way).
 //   NAME              query: "NAME=value" ("value" alone for IFD, DRV_IDENTITY, MODEL), "?" if not held
 //   NAMEvalue, NAME=value, NAME value    set: stored, answer "%"
+//   WR_NAME=value / RD_NAME  program 2's parameters: stored, "OK" / "RD_NAME=value" (0 if never written)
+//   ADDR                 the RS-485 address as "!n"
 //   LOCK<password> / UNLOCK<password>    lock / unlock the Q program segments (locked: "?")
 //   SV=0 ... QDEF=n,0    program buffer: SV starts it, every line after is stored and answered "*",
 //                        QDEF stores it as segment n (1-12); PASSWORD=... leaves it unsaved
@@ -49,7 +51,9 @@ namespace Drive
         {
             this.values["IFD"] = "1.10A";
             this.values["DRV_IDENTITY"] = "0110104A";
-            this.values["MODEL"] = "PM01179-A";
+            this.values["MODEL"] = "PM01179-P";
+            this.values["ADDR"] = "1";
+            this.values["MAX_CURRENT"] = "5";
             this.values["AL"] = "0000";
             this.values["AX"] = "0000";
             this.values["SC"] = "0000";
@@ -248,6 +252,20 @@ namespace Drive
                 this.lockPassword = null;
                 return new List<string> { "%" };
             }
+            if (name.StartsWith("WR_") && value != null)
+            {
+                this.values[name.Substring(3)] = value;
+                return new List<string> { "OK" };
+            }
+            if (name.StartsWith("RD_"))
+            {
+                string held;
+                return new List<string> { name + "=" + (this.values.TryGetValue(name.Substring(3), out held) ? held : "0") };
+            }
+            if (name == "ADDR" && value == null)
+            {
+                return new List<string> { "!" + this.values[name] };
+            }
             if (value != null)
             {
                 this.values[name] = value;
@@ -266,6 +284,13 @@ namespace Drive
         /// </summary>
         private static void Parse(string command, out string name, out string value)
         {
+            int equals = command.IndexOf('=');
+            if (command.StartsWith("RD_") || (command.StartsWith("WR_") && equals > 0))
+            {
+                name = equals > 0 ? command.Substring(0, equals) : command;
+                value = equals > 0 ? command.Substring(equals + 1).Trim() : null;
+                return;
+            }
             int i = 0;
             if (command.StartsWith("#"))
             {

@@ -604,7 +604,6 @@ namespace ELLATRO.STBConfigurator.AppMain
 
         private void InitializeComponent()
         {
-            ComponentResourceManager resources = new ComponentResourceManager(typeof(IPTableForm));
             this.buttonCancel = new Button();
             this.labelNote = new Label();
             this.labelIndex = new Label();
@@ -818,7 +817,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             this.Controls.Add(this.buttonCancel);
             this.Font = new Font(FontFamily.GenericSansSerif, 9F);
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
-            this.Icon = ((Icon)(resources.GetObject("$this.Icon")));
+            this.Icon = Properties.Resources.Icon;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "IPTableForm";

@@ -348,7 +348,7 @@ namespace ELLATRO.STBConfigurator.AppMain
         private void Wrapper_OnDataReceived(object sender, List<byte> data)
         {
             // 窗体已释放、驱动器已连接或者不是串口通讯时直接返回
-            if (this.IsDisposed || AppState.DriveIsConnected || AppSettings.CurrentCommunicationWrapper.CommunicationType != CommunicationSettingsLite.EnumCommunicationTypeEx.SerialPort)
+            if (this.IsDisposed || AppState.DriveIsConnected || AppSettings.CurrentCommunicationWrapper.CommunicationType != Comm.Core.EnumCommunicationType.SerialPort)
             {
                 return;
             }
@@ -370,7 +370,7 @@ namespace ELLATRO.STBConfigurator.AppMain
         private void CheckAndSwitchTo115200()
         {
             // Nothing happens over the network, or when the serial port is already at 115200.
-            if (AppSettings.CurrentCommunicationWrapper.CommunicationType == CommunicationSettingsLite.EnumCommunicationTypeEx.SerialPort && AppSettings.CurrentCommunicationWrapper.BaudRate != 115200)
+            if (AppSettings.CurrentCommunicationWrapper.CommunicationType == Comm.Core.EnumCommunicationType.SerialPort && AppSettings.CurrentCommunicationWrapper.BaudRate != 115200)
             {
                 string response = string.Empty;
                 // The order matters. Clear the input, send the switch command at the old rate,

@@ -8,6 +8,7 @@ using ELLATRO.STBConfigurator.Common;
 using ELLATRO.Comm;
 using ELLATRO.Comm.Core;
 using ELLATRO.Utility;
+using ELLATRO.WinControl;
 using ELLATRO.CRC;
 using System.Globalization;
 using ELLATRO.Globalization;

@@ -639,7 +639,7 @@ namespace ELLATRO.STBConfigurator.AppMain
 
             // "HEX" or "DEC" is compared with the stored DATA_FORMAT value to pick the sync
             // background colour. The fallback colour is Transparent.
-            DataSyncHelper.SetControlDataSyncColor(c3AqnlmUy0.IDataFormatBackColor, originValueStr, AppSettings.CurrentOtherConfigDataInfo.DATA_FORMAT.Value, AppSettings.DataSyn, AppSettings.DataSynOK,
+            DataSyncHelper.SetControlDataSyncColor(c3AqnlmUy0.IDataFormatBackColor, originValueStr, AppSettings.CurrentOtherConfigDataInfo.DATA_FORMAT.Value.ToString(), AppSettings.DataSyn, AppSettings.DataSynOK,
                                                    AppSettings.DataChanged, Color.Transparent);
         }
         private void dataSyncHandler31(object sender, EventArgs e) { DataFormatSCL_Changed(sender, e); }

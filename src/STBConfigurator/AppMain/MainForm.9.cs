@@ -145,16 +145,13 @@ namespace ELLATRO.STBConfigurator.AppMain
 
                 if (response.Length >= 4 && Regex.IsMatch(response, string.Format(@"^{0}(.+)", sclCommand)))
                 {
-                    // IndexOf searches for the literal pattern text, not a regex match, so it
-                    // returns -1 here and the cut starts at sclCommand.Length, dropping the echoed
-                    // command plus the one character after it.
-                    response = response.Substring(response.IndexOf(string.Format(@"^{0}(.+)", sclCommand)) + sclCommand.Length + 1);
+                    // The echoed command and the one separator after it are dropped.
+                    response = response.Substring(sclCommand.Length + 1);
                 }
                 else if (response.Length >= 4 && Regex.IsMatch(response, string.Format(@"^{0}(.+)", sclCommand.Substring(0, 2))))
                 {
-                    // With the same -1 from IndexOf, this keeps everything after the first three
-                    // characters, i.e. a two-character prefix echo plus one separator.
-                    response = response.Substring(response.IndexOf(string.Format(@"^{0}(.+)", sclCommand.Substring(0, 2))) + 3);
+                    // This keeps everything after a two-character prefix echo plus one separator.
+                    response = response.Substring(3);
                 }
 
                 if (needReceiveAscii)
@@ -168,11 +165,11 @@ namespace ELLATRO.STBConfigurator.AppMain
 
                     if (response.Length >= 4 && Regex.IsMatch(response, string.Format(@"^{0}(.+)", sclCommand)))
                     {
-                        response = response.Substring(response.IndexOf(string.Format(@"^{0}(.+)", sclCommand)) + sclCommand.Length + 1);
+                        response = response.Substring(sclCommand.Length + 1);
                     }
                     else if (response.Length >= 4 && Regex.IsMatch(response, string.Format(@"^{0}(.+)", sclCommand.Substring(0, 2))))
                     {
-                        response = response.Substring(response.IndexOf(string.Format(@"^{0}(.+)", sclCommand.Substring(0, 2))) + 3);
+                        response = response.Substring(3);
                     }
                 }
 

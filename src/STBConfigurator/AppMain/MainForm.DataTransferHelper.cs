@@ -12,6 +12,7 @@ using ELLATRO.Comm;
 using ELLATRO.Comm.Core;
 using ELLATRO.ControlHelper;
 using ELLATRO.Utility;
+using ELLATRO.WinControl;
 
 namespace ELLATRO.STBConfigurator.AppMain
 {

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.Globalization;
 using ELLATRO.Comm.Core;
 using ELLATRO.Comm.SCL;
@@ -151,7 +152,7 @@ namespace ELLATRO.STBConfigurator.BLL
         /// <summary>
         /// Reads the drive's model ("PMnnnnn-X": model number and sub model letter).
         /// </summary>
-        public const string ReadModelCommand = "PM";
+        public const string ReadModelCommand = "MODEL";
 
         /// <summary>
         /// Checks the link; the reply is four hex digits after <see cref="CommunicationQuery"/>.
@@ -297,14 +298,14 @@ namespace ELLATRO.STBConfigurator.BLL
         public static bool DataSyn;
 
         /// <summary>
-        /// True when the last upload or download succeeded.
+        /// Colour of a setting that matches the drive's.
         /// </summary>
-        public static bool DataSynOK;
+        public static Color DataSynOK = Color.PaleGreen;
 
         /// <summary>
-        /// True when the user changed a value since the last upload or download.
+        /// Colour of a setting that differs from the drive's.
         /// </summary>
-        public static bool DataChanged;
+        public static Color DataChanged = Color.Yellow;
 
         /// <summary>
         /// True when tuning values changed since the last download.

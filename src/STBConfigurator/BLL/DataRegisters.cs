@@ -4,7 +4,8 @@ using ELLATRO.STBConfigurator.DAL;
 namespace ELLATRO.STBConfigurator.BLL
 {
     /// <summary>
-    /// The drive's data registers (table DataRegisters: DataRegisterCode, Description).
+    /// The drive's data registers (table DataRegisters: DataRegisterCode, Description, and the
+    /// same two columns again under the names the register grid of the main window reads).
     /// </summary>
     public class DataRegisters
     {

@@ -8,6 +8,14 @@ namespace ELLATRO.STBConfigurator.AppMain.Properties
     internal static class Resources
     {
         /// <summary>
+        /// The window icon of the dialogs (a blank placeholder).
+        /// </summary>
+        public static Icon Icon
+        {
+            get { return Icon.FromHandle(new Bitmap(16, 16).GetHicon()); }
+        }
+
+        /// <summary>
         /// Picture AMASplashImage (a blank placeholder).
         /// </summary>
         public static Bitmap AMASplashImage
