@@ -470,5 +470,18 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// Enables the buttons for the current connection and transfer state.
         /// </summary>
         private void eCLrJ8p2wu() => OtherControlUIenable();
+
+        // The menu items call their handlers by these names.
+        private void GoZeKTNgE8(object sender, EventArgs e) => loadConfigToolStripMenuItem_Click(sender, e);
+        private void esYegw7jNP(object sender, EventArgs e) => saveConfigToolStripMenuItem_Click(sender, e);
+        private void bqQeoGFw8g(object sender, EventArgs e) => printConfigPreviewToolStripMenuItem_Click(sender, e);
+        private void DBGeDUZsJo(object sender, EventArgs e) => btn_CheckDrive_Click(sender, e);
+
+        /// <summary>
+        /// The handler MenuItem5 calls; no readable method stands at its place.
+        /// </summary>
+        private void Keae3mhRgK(object sender, EventArgs e)
+        {
+        }
     }
 }
