@@ -294,6 +294,12 @@ namespace ELLATRO.STBConfigurator.AppMain
         /// <param name="e"></param>
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Application.Exit below raises FormClosing again, and Mono has no guard against that
+            // re-entry: the repeated call finds the heartbeat already stopping and returns.
+            if (m_bStoppingHeartBeatThread)
+            {
+                return;
+            }
             // The timer is stopped first so no tick uses the port while it is being shut down.
             tmr_Main.Stop();
             try
