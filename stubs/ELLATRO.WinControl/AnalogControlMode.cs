@@ -85,11 +85,11 @@ namespace ELLATRO.WinControl
         }
 
         /// <summary>
-        /// The analog input range chosen (a member of EnumRange), or null.
+        /// The analog input range chosen (a member of EnumRange), or 0 while none is chosen.
         /// </summary>
         public object Range
         {
-            get { return this.range.Value; }
+            get { return this.range.Value ?? 0; }
             set { this.range.Value = value; }
         }
 
@@ -111,11 +111,11 @@ namespace ELLATRO.WinControl
         }
 
         /// <summary>
-        /// The analog signal type chosen (a member of EnumAnalogSignalType), or null.
+        /// The analog signal type chosen (a member of EnumAnalogSignalType), or 0 while none is chosen.
         /// </summary>
         public object AnalogSignalType
         {
-            get { return this.analogSignalType.Value; }
+            get { return this.analogSignalType.Value ?? 0; }
             set { this.analogSignalType.Value = value; }
         }
 
@@ -233,6 +233,15 @@ namespace ELLATRO.WinControl
         internal FieldRow AddRow(string caption, Control editor)
         {
             return this.table.AddRow(caption, editor);
+        }
+
+        /// <summary>
+        /// The largest command scale.
+        /// </summary>
+        public double CommandScaleMaximum
+        {
+            get { return this.commandScale.Maximum; }
+            set { this.commandScale.Maximum = value; }
         }
     }
 }

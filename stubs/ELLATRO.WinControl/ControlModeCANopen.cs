@@ -15,6 +15,8 @@ namespace ELLATRO.WinControl
         private readonly EnumComboBox nodeIDRange;
         private readonly EnumComboBox bitRate;
         private readonly FieldRow nodeIDRangeRow;
+        private readonly FieldRow nodeIDRow;
+        private readonly FieldRow bitRateRow;
 
         /// <summary>
         /// Creates the panel.
@@ -24,9 +26,9 @@ namespace ELLATRO.WinControl
             this.nodeIDRange = Parts.List((sender, e) => Parts.Raise(this.NodeIDRangeSelectedIndexChanged, this));
             this.bitRate = Parts.List((sender, e) => Parts.Raise(this.BitRateSelectedIndexChanged, this));
             this.nodeID.ValueChanged += (sender, e) => Parts.Raise(this.NodeIDValueChanged, this);
-            this.table.AddRow("Node ID", this.nodeID);
+            this.nodeIDRow = this.table.AddRow("Node ID", this.nodeID);
             this.nodeIDRangeRow = this.table.AddRow("Node ID range", this.nodeIDRange);
-            this.table.AddRow("Bit rate", this.bitRate);
+            this.bitRateRow = this.table.AddRow("Bit rate", this.bitRate);
             this.Controls.Add(this.table);
         }
 
@@ -72,11 +74,11 @@ namespace ELLATRO.WinControl
         }
 
         /// <summary>
-        /// The node ID range chosen (a member of EnumNodeIDRange), or null.
+        /// The node ID range chosen (a member of EnumNodeIDRange), or 0 while none is chosen.
         /// </summary>
         public object NodeIDRange
         {
-            get { return this.nodeIDRange.Value; }
+            get { return this.nodeIDRange.Value ?? 0; }
             set { this.nodeIDRange.Value = value; }
         }
 
@@ -107,11 +109,11 @@ namespace ELLATRO.WinControl
         }
 
         /// <summary>
-        /// The bit rate chosen (a member of EnumBitRate), or null.
+        /// The bit rate chosen (a member of EnumBitRate), or 0 while none is chosen.
         /// </summary>
         public object BitRate
         {
-            get { return this.bitRate.Value; }
+            get { return this.bitRate.Value ?? 0; }
             set { this.bitRate.Value = value; }
         }
 
@@ -121,6 +123,33 @@ namespace ELLATRO.WinControl
         public IBackColor IBitRateBackColor
         {
             get { return new BackColorTarget(this.bitRate); }
+        }
+
+        /// <summary>
+        /// Whether the node ID shows.
+        /// </summary>
+        public bool NodeIDVisible
+        {
+            get { return this.nodeIDRow.Visible; }
+            set { this.nodeIDRow.Visible = value; }
+        }
+
+        /// <summary>
+        /// Whether the bit rate shows.
+        /// </summary>
+        public bool BitRateVisible
+        {
+            get { return this.bitRateRow.Visible; }
+            set { this.bitRateRow.Visible = value; }
+        }
+
+        /// <summary>
+        /// Whether the node ID range (the rotary switch) shows.
+        /// </summary>
+        public bool RotorySwtichVisible
+        {
+            get { return this.nodeIDRangeRow.Visible; }
+            set { this.nodeIDRangeRow.Visible = value; }
         }
     }
 }

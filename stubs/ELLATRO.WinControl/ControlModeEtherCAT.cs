@@ -170,11 +170,11 @@ namespace ELLATRO.WinControl
         }
 
         /// <summary>
-        /// The baud rate chosen (a member of EnumBaudRate), or null.
+        /// The baud rate chosen (a member of EnumBaudRate), or 0 while none is chosen.
         /// </summary>
         public object BaudRate
         {
-            get { return this.baudRate.Value; }
+            get { return this.baudRate.Value ?? 0; }
             set { this.baudRate.Value = value; }
         }
 

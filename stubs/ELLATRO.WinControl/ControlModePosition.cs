@@ -60,11 +60,11 @@ namespace ELLATRO.WinControl
         }
 
         /// <summary>
-        /// The position control type chosen (a member of EnumPositionControlType), or null.
+        /// The position control type chosen (a member of EnumPositionControlType), or 0 while none is chosen.
         /// </summary>
         public object PositionControlType
         {
-            get { return this.positionControlType.Value; }
+            get { return this.positionControlType.Value ?? 0; }
             set { this.positionControlType.Value = value; }
         }
 
@@ -77,11 +77,11 @@ namespace ELLATRO.WinControl
         }
 
         /// <summary>
-        /// The digital signal type chosen (a member of the enum of the first value set), or null.
+        /// The digital signal type chosen (a member of the enum of the first value set), or 0 while none is chosen.
         /// </summary>
         public object DigitalSignalType
         {
-            get { return this.digitalSignalType.Value; }
+            get { return this.digitalSignalType.Value ?? 0; }
             set { this.digitalSignalType.Value = value; }
         }
 
@@ -112,11 +112,11 @@ namespace ELLATRO.WinControl
         }
 
         /// <summary>
-        /// The direction chosen (a member of EnumDirection), or null.
+        /// The direction chosen (a member of EnumDirection), or 0 while none is chosen.
         /// </summary>
         public object Direction
         {
-            get { return this.direction.Value; }
+            get { return this.direction.Value ?? 0; }
             set { this.direction.Value = value; }
         }
 
@@ -199,6 +199,15 @@ namespace ELLATRO.WinControl
             this.ttTime.ValueChanged += (sender, e) => Parts.Raise(this.TTTimeChanged, this);
             this.smoothFilter.ValueChanged += (sender, e) => Parts.Raise(this.SmoothFilterChanged, this);
             this.commandOffsetSet.Click += (sender, e) => Parts.Raise(this.CommandOffsetSetClick, this);
+        }
+
+        /// <summary>
+        /// The enum listing the digital signal types.
+        /// </summary>
+        public Type EnumDigitalSignalType
+        {
+            get { return this.digitalSignalType.EnumType; }
+            set { this.digitalSignalType.EnumType = value; }
         }
     }
 }

@@ -132,11 +132,11 @@ namespace ELLATRO.WinControl
         }
 
         /// <summary>
-        /// The baud rate chosen (a member of EnumBaudRate), or null.
+        /// The baud rate chosen (a member of EnumBaudRate), or 0 while none is chosen.
         /// </summary>
         public object BaudRate
         {
-            get { return this.baudRate.Value; }
+            get { return this.baudRate.Value ?? 0; }
             set { this.baudRate.Value = value; }
         }
 
@@ -167,11 +167,11 @@ namespace ELLATRO.WinControl
         }
 
         /// <summary>
-        /// The command mode chosen (a member of EnumCommandMode), or null.
+        /// The command mode chosen (a member of EnumCommandMode), or 0 while none is chosen.
         /// </summary>
         public object CommandMode
         {
-            get { return this.commandMode.Value; }
+            get { return this.commandMode.Value ?? 0; }
             set { this.commandMode.Value = value; }
         }
 
@@ -322,11 +322,11 @@ namespace ELLATRO.WinControl
         }
 
         /// <summary>
-        /// Axis high/low chosen (a member of EnumAxisHighLow), or null.
+        /// Axis high/low chosen (a member of EnumAxisHighLow), or 0 while none is chosen.
         /// </summary>
         public object AxisHighLow
         {
-            get { return this.axisHighLow.Value; }
+            get { return this.axisHighLow.Value ?? 0; }
             set { this.axisHighLow.Value = value; }
         }
 

@@ -28,11 +28,11 @@ namespace ELLATRO.WinControl
         }
 
         /// <summary>
-        /// The torque control type chosen (a member of EnumTorqueControlType), or null.
+        /// The torque control type chosen (a member of EnumTorqueControlType), or 0 while none is chosen.
         /// </summary>
         public object TorqueControlType
         {
-            get { return this.torqueControlType.Value; }
+            get { return this.torqueControlType.Value ?? 0; }
             set { this.torqueControlType.Value = value; }
         }
 

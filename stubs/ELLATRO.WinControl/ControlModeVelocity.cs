@@ -128,5 +128,14 @@ namespace ELLATRO.WinControl
             this.decel.ValueChanged += (sender, e) => Parts.Raise(this.DecelChanged, this);
             this.speedProportional.CheckedChanged += (sender, e) => Parts.Raise(this.SpeedProportionalChanged, this);
         }
+
+        /// <summary>
+        /// The largest speed.
+        /// </summary>
+        public double SpeedMaximum
+        {
+            get { return this.speed.Maximum; }
+            set { this.speed.Maximum = value; }
+        }
     }
 }

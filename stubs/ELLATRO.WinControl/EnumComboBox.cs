@@ -10,7 +10,7 @@ namespace ELLATRO.WinControl
     /// <summary>
     /// A drop-down list of the members of an enum, in declaration order.
     /// </summary>
-    internal class EnumComboBox : ComboBox
+    public class EnumComboBox : ComboBox
     {
         private Type enumType;
 
@@ -23,7 +23,7 @@ namespace ELLATRO.WinControl
         }
 
         /// <summary>
-        /// The enum listed; setting it refills the list and selects nothing.
+        /// The enum listed; setting it refills the list and selects its first member.
         /// </summary>
         public Type EnumType
         {
@@ -41,6 +41,11 @@ namespace ELLATRO.WinControl
                     {
                         this.Items.Add(new EnumItem(member.GetValue(null)));
                     }
+                }
+
+                if (this.Items.Count > 0)
+                {
+                    this.SelectedIndex = 0;
                 }
             }
         }
@@ -79,6 +84,22 @@ namespace ELLATRO.WinControl
 
                 this.SelectedIndex = index;
             }
+        }
+
+        /// <summary>
+        /// A list holding just the given member, so that a list-typed property can be set from a member.
+        /// </summary>
+        public static implicit operator EnumComboBox(Enum value)
+        {
+            return new EnumComboBox { Value = value };
+        }
+
+        /// <summary>
+        /// The name of the selected member, else the selected text.
+        /// </summary>
+        public override string ToString()
+        {
+            return this.Value != null ? this.Value.ToString() : Convert.ToString(this.SelectedItem);
         }
 
         /// <summary>

@@ -1028,38 +1028,38 @@ namespace ELLATRO.WinControl
         }
 
         /// <summary>
-        /// The tach-out choice of output 1 (a member of EnumTachOutOption), or null.
+        /// The tach-out choice of output 1 (a member of EnumTachOutOption), or 0 while none is chosen.
         /// </summary>
         public object TachOutOption1
         {
-            get { return this.Output(1).TachOutList.Value; }
+            get { return this.Output(1).TachOutList.Value ?? 0; }
             set { this.Output(1).TachOutList.Value = value; }
         }
 
         /// <summary>
-        /// The tach-out choice of output 2 (a member of EnumTachOutOption), or null.
+        /// The tach-out choice of output 2 (a member of EnumTachOutOption), or 0 while none is chosen.
         /// </summary>
         public object TachOutOption2
         {
-            get { return this.Output(2).TachOutList.Value; }
+            get { return this.Output(2).TachOutList.Value ?? 0; }
             set { this.Output(2).TachOutList.Value = value; }
         }
 
         /// <summary>
-        /// The tach-out choice of output 3 (a member of EnumTachOutOption), or null.
+        /// The tach-out choice of output 3 (a member of EnumTachOutOption), or 0 while none is chosen.
         /// </summary>
         public object TachOutOption3
         {
-            get { return this.Output(3).TachOutList.Value; }
+            get { return this.Output(3).TachOutList.Value ?? 0; }
             set { this.Output(3).TachOutList.Value = value; }
         }
 
         /// <summary>
-        /// The tach-out choice of output 4 (a member of EnumTachOutOption), or null.
+        /// The tach-out choice of output 4 (a member of EnumTachOutOption), or 0 while none is chosen.
         /// </summary>
         public object TachOutOption4
         {
-            get { return this.Output(4).TachOutList.Value; }
+            get { return this.Output(4).TachOutList.Value ?? 0; }
             set { this.Output(4).TachOutList.Value = value; }
         }
 
@@ -1437,6 +1437,76 @@ namespace ELLATRO.WinControl
             {
                 this.SetBtnClick(this, new IndexEventArgs(number));
             }
+        }
+
+        /// <summary>
+        /// Enables or disables the option list of input X<paramref name="number"/>.
+        /// </summary>
+        public void SetInputEnabled(int number, bool enabled)
+        {
+            this.Input(number).Option.Enabled = enabled;
+        }
+
+        /// <summary>
+        /// Enables or disables the option list of output Y<paramref name="number"/>.
+        /// </summary>
+        public void SetOutputEnabled(int number, bool enabled)
+        {
+            this.Output(number).OptionList.Enabled = enabled;
+        }
+
+        /// <summary>
+        /// Whether the option of input 7 can be changed.
+        /// </summary>
+        public bool InputOption7Enabled
+        {
+            get { return this.Input(7).Option.Enabled; }
+            set { this.SetInputEnabled(7, value); }
+        }
+
+        /// <summary>
+        /// Whether the option of input 8 can be changed.
+        /// </summary>
+        public bool InputOption8Enabled
+        {
+            get { return this.Input(8).Option.Enabled; }
+            set { this.SetInputEnabled(8, value); }
+        }
+
+        /// <summary>
+        /// Whether the option of output 4 can be changed.
+        /// </summary>
+        public bool OutputOption4Enabled
+        {
+            get { return this.Output(4).OptionList.Enabled; }
+            set { this.SetOutputEnabled(4, value); }
+        }
+
+        /// <summary>
+        /// The text shown for input 1 (its caption).
+        /// </summary>
+        public string InputOption1DisplayTest
+        {
+            get { return this.InputOption1Name; }
+            set { this.InputOption1Name = value; }
+        }
+
+        /// <summary>
+        /// The text shown for input 2 (its caption).
+        /// </summary>
+        public string InputOption2DisplayTest
+        {
+            get { return this.InputOption2Name; }
+            set { this.InputOption2Name = value; }
+        }
+
+        /// <summary>
+        /// The text shown for input 3 (its caption).
+        /// </summary>
+        public string InputOption3DisplayTest
+        {
+            get { return this.InputOption3Name; }
+            set { this.InputOption3Name = value; }
         }
 
         private InputRow Input(int number)

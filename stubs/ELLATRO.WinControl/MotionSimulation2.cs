@@ -23,6 +23,7 @@ namespace ELLATRO.WinControl
         private readonly EnumComboBox movetoSensorDirection = Parts.List(null);
         private readonly EnumComboBox stopWhen = Parts.List(null);
         private readonly EnumComboBox sensor = Parts.List(null);
+        private readonly EnumComboBox homeSensor = Parts.List(null);
         private readonly Button absoluteMove = new Button();
         private readonly Button absoluteStop = new Button();
         private readonly Button relativeCWMove = new Button();
@@ -91,7 +92,7 @@ namespace ELLATRO.WinControl
             table.AddRow("Jog speed (rps)", this.jogSpeed);
             table.AddRow("Jog accel/decel (rps/s)", this.jogAccelDecel);
             table.AddRow(string.Empty, Parts.Line(this.cwJog, this.ccwJog));
-            this.homingRow = table.AddRow("Homing", Parts.Line(this.homingDirection, this.highActive, this.lowActive, this.homingHint));
+            this.homingRow = table.AddRow("Homing", Parts.Line(this.homingDirection, this.homeSensor, this.highActive, this.lowActive, this.homingHint));
             table.AddRow("Homing speed (rps)", this.homingSpeed);
             table.AddRow("Homing accel/decel (rps/s)", this.homingAccelDecel);
             this.moveToHomeRow = table.AddRow(string.Empty, Parts.Line(this.startHome, this.stopHome));
@@ -532,12 +533,21 @@ namespace ELLATRO.WinControl
         }
 
         /// <summary>
-        /// The sensor chosen, or null.
+        /// The list of the sensor to move to (listed from EnumSensor or filled with texts); setting a
+        /// member selects it.
         /// </summary>
-        public object Sensor
+        public EnumComboBox Sensor
         {
-            get { return this.sensor.Value; }
-            set { this.sensor.Value = value; }
+            get { return this.sensor; }
+            set { this.sensor.Value = value.Value; }
+        }
+
+        /// <summary>
+        /// The list of the home sensor.
+        /// </summary>
+        public EnumComboBox HomeSensor
+        {
+            get { return this.homeSensor; }
         }
 
         /// <summary>

@@ -105,14 +105,14 @@ namespace ELLATRO.WinControl
         }
 
         /// <summary>
-        /// The value of the selected button, empty for none; setting it selects the button with
+        /// The value of the selected button, null for none; setting it selects the button with
         /// that value, or none.
         /// </summary>
         public string SelectedValue
         {
             get
             {
-                return this.selectedIndex < 0 ? string.Empty : (string)this.panel.Controls[this.selectedIndex].Tag;
+                return this.selectedIndex < 0 ? null : (string)this.panel.Controls[this.selectedIndex].Tag;
             }
             set
             {
@@ -212,6 +212,14 @@ namespace ELLATRO.WinControl
             {
                 this.panel.Controls[i].BackColor = i == this.selectedIndex ? this.selectedItemColor : Color.Transparent;
             }
+        }
+
+        /// <summary>
+        /// Enables or disables the item at <paramref name="index"/>.
+        /// </summary>
+        public void SetItemEnable(int index, bool enabled)
+        {
+            this.panel.Controls[index].Enabled = enabled;
         }
     }
 }

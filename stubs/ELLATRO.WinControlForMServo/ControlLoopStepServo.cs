@@ -122,6 +122,8 @@ namespace ELLATRO.WinControlForMServo
             this.notchFilterType = this.Number(page, "Notch filter type", 0, () => this.NotchFilterTypeChanged, false);
             this.notchFilterType.Maximum = 1;
             this.notchFilterFrequency = this.Number(page, "Notch frequency (Hz)", 0, () => this.NotchFilterFrequencyChanged, false);
+            this.notchFilterFrequency.Minimum = 1;
+            this.notchFilterFrequency.Maximum = 10000;
             this.notchFilterBandWidth = this.Number(page, "Notch bandwidth (Hz)", 0, () => this.NotchFilterBandWidthChanged, false);
 
             page = EnumControlLoopStepServo.Limit;
@@ -628,10 +630,10 @@ namespace ELLATRO.WinControlForMServo
         }
 
         /// <summary>The plus limit in force, in counts.</summary>
-        public int PlusLimit { get; set; }
+        public double PlusLimit { get; set; }
 
         /// <summary>The minus limit in force, in counts.</summary>
-        public int MinusLimit { get; set; }
+        public double MinusLimit { get; set; }
 
         /// <summary>The plus limit as shown beside its box.</summary>
         public string PlusLimitString

@@ -87,5 +87,10 @@ namespace ELLATRO.WinControlForMServo
                 this.txtValue.Text = value;
             }
         }
+
+        /// <summary>
+        /// The address prefix of the drive watched (empty for the drive connected).
+        /// </summary>
+        public string SelectedModbusAddress { get; set; } = string.Empty;
     }
 }

@@ -1074,7 +1074,7 @@ namespace ELLATRO.WinControlForMServo
         private static object GetListValue(ComboBox list, Type enumType)
         {
             ComboBoxItem item = list.SelectedItem as ComboBoxItem;
-            return (item == null || enumType == null) ? null : Enum.ToObject(enumType, item.Value);
+            return (item == null || enumType == null) ? (object)0 : Enum.ToObject(enumType, item.Value);
         }
 
         private void SetListValue(ComboBox list, object value)

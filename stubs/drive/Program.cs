@@ -6,15 +6,19 @@
 //
 // Text: a datagram is 0x00 0x07 and CR-terminated lines; each line may start with an RS-485 address
 // character (echoed) and end with ':' and a checksum (checked, and put on the answer the same way).
-//   NAME              query: "NAME=value" ("value" alone for IFD, DRV_IDENTITY, MODEL), "?" if not held
+//   NAME              query: "NAME=value" ("value" alone for IFD, MV (the identity), MODEL), "?" if not held
 //   NAMEvalue, NAME=value, NAME value    set: stored, answer "%"
 //   WR_NAME=value / RD_NAME  program 2's parameters: stored, "OK" / "RD_NAME=value" (0 if never written)
 //   ADDR                 the RS-485 address as "!n"
+//   NAME:                the answer to NAME followed by the prompt '>'
 //   LOCK<password> / UNLOCK<password>    lock / unlock the Q program segments (locked: "?")
 //   SV=0 ... QDEF=n,0    program buffer: SV starts it, every line after is stored and answered "*",
 //                        QDEF stores it as segment n (1-12); PASSWORD=... leaves it unsaved
 //   QUPLOAD=n            the lines of segment n, one answer each, then "%"
 //   QSTOP                "%"
+//   XY (two capitals, no value held)     an immediate command (FL, SK, ME, ...): "%"
+//   alarmreset           clears the alarm code AL: "%"
+//   x, xN (one small letter, an optional argument)   "XN,0\"AZ" (0: done); nN also clears segment N
 // Binary (datagram 0x00 op ...; the answer starts with 0x00 op): 0x63 identity (build id, MAC),
 // 0x17 read / 0x18 write the 16-address IP table, 0x53 read / 0x52 write the recovery time;
 // 0x06 acknowledges, 0x15 refuses.
@@ -34,7 +38,7 @@ namespace Drive
     {
         private const string AddressChars = "123456789:;<=>?@!\"#$%&'()*+,-./0";
         private static readonly Encoding Latin1 = Encoding.GetEncoding(28591);
-        private static readonly string[] BareAnswers = { "IFD", "DRV_IDENTITY", "MODEL" };
+        private static readonly string[] BareAnswers = { "IFD", "MV", "MODEL" };
 
         private readonly Dictionary<string, string> values = new Dictionary<string, string>();
         private readonly Dictionary<int, List<string>> segments = new Dictionary<int, List<string>>();
@@ -50,7 +54,8 @@ namespace Drive
         public Program()
         {
             this.values["IFD"] = "1.10A";
-            this.values["DRV_IDENTITY"] = "0110104A";
+            this.values["BV"] = "110";
+            this.values["MV"] = "0110104A";
             this.values["MODEL"] = "PM01179-P";
             this.values["ADDR"] = "1";
             this.values["MAX_CURRENT"] = "5";
@@ -234,9 +239,29 @@ namespace Drive
                 this.programBuffer.Add(command);
                 return new List<string> { "*" };
             }
+            if (command.Length > 1 && command.EndsWith(":"))
+            {
+                List<string> answers = this.Execute(command.Substring(0, command.Length - 1));
+                answers[answers.Count - 1] += ">";
+                return answers;
+            }
             if (name == "QSTOP" && value == null)
             {
                 return new List<string> { "%" };
+            }
+            if (name == "alarmreset" && value == null)
+            {
+                this.values["AL"] = "0000";
+                return new List<string> { "%" };
+            }
+            if (name.Length == 1 && char.IsLower(name[0]))
+            {
+                int segment;
+                if (name == "n" && int.TryParse(value, NumberStyles.Integer, CultureInfo.InvariantCulture, out segment))
+                {
+                    this.segments.Remove(segment);
+                }
+                return new List<string> { name.ToUpperInvariant() + value + ",0\"AZ" };
             }
             if (name == "LOCK" && value != null)
             {
@@ -274,6 +299,10 @@ namespace Drive
             if (name.Length > 0 && this.values.ContainsKey(name))
             {
                 return new List<string> { Array.IndexOf(BareAnswers, name) >= 0 ? this.values[name] : name + "=" + this.values[name] };
+            }
+            if (name.Length == 2 && char.IsUpper(name[0]) && char.IsUpper(name[1]))
+            {
+                return new List<string> { "%" };
             }
             return new List<string> { "?" };
         }

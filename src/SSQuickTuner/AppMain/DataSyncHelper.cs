@@ -136,6 +136,41 @@ namespace ELLATRO.SSQuickTuner.AppMain
         {
             SetControlDataSyncColor(iBackColor, currentValue ? 1 : 0, objectValue ? 1 : 0, dataSync, syncPassColor, syncFailColor, notSyncColor);
         }
+        /// <summary>
+        /// As the seven-argument form, with white as the colour when syncing is off.
+        /// </summary>
+        public static void SetControlDataSyncColor(IBackColor iBackColor, int currentValue, int objectValue, bool dataSync,
+            Color syncPassColor, Color syncFailColor)
+        {
+            SetControlDataSyncColor(iBackColor, currentValue, objectValue, dataSync, syncPassColor, syncFailColor, Color.White);
+        }
+
+        /// <summary>
+        /// As the seven-argument form, with white as the colour when syncing is off.
+        /// </summary>
+        public static void SetControlDataSyncColor(IBackColor iBackColor, double currentValue, double objectValue, bool dataSync,
+            Color syncPassColor, Color syncFailColor)
+        {
+            SetControlDataSyncColor(iBackColor, currentValue, objectValue, dataSync, syncPassColor, syncFailColor, Color.White);
+        }
+
+        /// <summary>
+        /// As the seven-argument form, with white as the colour when syncing is off.
+        /// </summary>
+        public static void SetControlDataSyncColor(IBackColor iBackColor, string currentValue, string objectValue, bool dataSync,
+            Color syncPassColor, Color syncFailColor)
+        {
+            SetControlDataSyncColor(iBackColor, currentValue, objectValue, dataSync, syncPassColor, syncFailColor, Color.White);
+        }
+
+        /// <summary>
+        /// As the seven-argument form, with white as the colour when syncing is off.
+        /// </summary>
+        public static void SetControlDataSyncColor(IBackColor iBackColor, bool currentValue, bool objectValue, bool dataSync,
+            Color syncPassColor, Color syncFailColor)
+        {
+            SetControlDataSyncColor(iBackColor, currentValue, objectValue, dataSync, syncPassColor, syncFailColor, Color.White);
+        }
         #endregion
 
         #region 各种控件

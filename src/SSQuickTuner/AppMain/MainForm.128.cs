@@ -61,7 +61,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             else
                 dataSyncColor = "FFF2DF";
             DataSyncHelper.SetControlDataSyncColor(bgGh7i5XpV.IDataFormatBackColor,
-            dataSyncColor,
+            Convert.ToInt32(dataSyncColor, 16),
             AppSettings.AxisInfoListOriginal[AppSettings.CurrentSelectAxis - 1].OneAxisUIData.DATA_FORMAT.Value,
             AppSettings.DataSyn,
             AppSettings.DataSynOK,
@@ -94,7 +94,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             else
                 dataSyncColor = "FFF2DF";
             DataSyncHelper.SetControlDataSyncColor(qVUWfjF3s4.IDataFormatBackColor,
-            dataSyncColor,
+            Convert.ToInt32(dataSyncColor, 16),
             AppSettings.CurrentAxisUIData.DATA_FORMAT.Value,
             AppSettings.DataSyn,
             AppSettings.DataSynOK,

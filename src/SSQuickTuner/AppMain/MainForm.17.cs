@@ -488,6 +488,10 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 AppSettings.AxisInfoList[AppSettings.CurrentSelectAxis - 1].OneAxisDownloadData;
             AppSettings.CurrentAxisUIData =
                 AppSettings.AxisInfoList[AppSettings.CurrentSelectAxis - 1].OneAxisUIData;
+            AppSettings.CurrentAxisTunerDataInfo =
+                AppSettings.AxisInfoList[AppSettings.CurrentSelectAxis - 1].OneAxisTunerData;
+            AppSettings.CurrentAxisOtherDownloadDataTemp =
+                AppSettings.AxisInfoList[AppSettings.CurrentSelectAxis - 1].OneAxisDownloadData_NV0;
 
             // The position-over-time group is disabled only in Velocity mode with a type other
             // than PositionOverTime. All other modes leave it enabled.

@@ -49,10 +49,10 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 (Double)rZMhQ1203v.ChangeSpeed5;
 
             otherConfigDataInfo.STATIC_INPOSITION_COUNT.Value =
-                (Double)rZMhQ1203v.InPositionCounts1;
+                (int)rZMhQ1203v.InPositionCounts1;
 
             otherConfigDataInfo.DYNAMIC_INPOSITION_COUNT.Value =
-                (Double)rZMhQ1203v.MotionCounts1;
+                (int)rZMhQ1203v.MotionCounts1;
 
 
             // This writes the limit parameters into the same object. The work-mode block that
@@ -191,10 +191,10 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 (Double)PCUP71Lj73.ChangeSpeed5;
 
             otherConfigDataInfo.STATIC_INPOSITION_COUNT.Value =
-                (Double)PCUP71Lj73.InPositionCounts1;
+                (int)PCUP71Lj73.InPositionCounts1;
 
             otherConfigDataInfo.DYNAMIC_INPOSITION_COUNT.Value =
-                (Double)PCUP71Lj73.MotionCounts1;
+                (int)PCUP71Lj73.MotionCounts1;
 
 
             this.BuildDefineLimitToOtherConfigDataInfo(ref otherConfigDataInfo);
@@ -318,10 +318,10 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 (Double)PuiplWf7qj.ChangeSpeed5;
 
             otherConfigDataInfo.STATIC_INPOSITION_COUNT.Value =
-                (Double)PuiplWf7qj.InPositionCounts1;
+                (int)PuiplWf7qj.InPositionCounts1;
 
             otherConfigDataInfo.DYNAMIC_INPOSITION_COUNT.Value =
-                (Double)PuiplWf7qj.MotionCounts1;
+                (int)PuiplWf7qj.MotionCounts1;
 
             this.BuildDefineLimitToOtherConfigDataInfo(ref otherConfigDataInfo);
 

@@ -344,7 +344,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
         private void MaxCurrentChangeList(object sender, EventArgs e)
         {
             // Changes made by code while the flag is set do not recolor the control.
-            if (WuGq2UbMPE)
+            if (WuGq2UbMPE || AppSettings.CurrentAxisUIData == null)
             {
                 return;
             }
@@ -361,7 +361,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
         }
         private void PeakCurrentChangeList(object sender, EventArgs e)
         {
-            if (WuGq2UbMPE)
+            if (WuGq2UbMPE || AppSettings.CurrentAxisUIData == null)
             {
                 return;
             }

@@ -2931,6 +2931,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
             // OX4hjVMtZw
             //
             this.OX4hjVMtZw.Name = "OX4hjVMtZw";
+            this.OX4hjVMtZw.DecimalPlaces = 2;
+            this.OX4hjVMtZw.Minimum = 1D;
+            this.OX4hjVMtZw.Maximum = 3333D;
             this.OX4hjVMtZw.ValueChanged += new System.EventHandler(this.RAWFilterChange);
             this.OX4hjVMtZw.UpButtonClick += new System.EventHandler(this.nud_RAWFilter_UpArrowPressed);
             //

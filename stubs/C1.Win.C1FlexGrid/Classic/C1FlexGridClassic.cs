@@ -163,7 +163,7 @@ namespace C1.Win.C1FlexGrid.Classic
         {
             get
             {
-                return this.grid.CurrentCell == null ? -1 : this.grid.CurrentCell.RowIndex;
+                return this.grid == null || this.grid.CurrentCell == null ? -1 : this.grid.CurrentCell.RowIndex;
             }
             set
             {
