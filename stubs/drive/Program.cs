@@ -18,7 +18,7 @@
 //   QSTOP                "%"
 //   XY (two capitals, no value held)     an immediate command (FL, SK, ME, ...): "%"
 //   alarmreset           clears the alarm code AL: "%"
-//   x, xN (one small letter, an optional argument)   "XN,0\"AZ" (0: done); nN also clears segment N
+//   x, xN (one small letter, an optional argument)   XN,0"AZ (0: done); nN also clears segment N
 // Binary (datagram 0x00 op ...; the answer starts with 0x00 op): 0x63 identity (build id, MAC),
 // 0x17 read / 0x18 write the 16-address IP table, 0x53 read / 0x52 write the recovery time;
 // 0x06 acknowledges, 0x15 refuses.

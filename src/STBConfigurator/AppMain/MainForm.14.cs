@@ -277,6 +277,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                 // opened. Any early return or exception leaves them stopped.
                 tmr_Main.Start();
                 StartHeartBeatThread();
+                _bLoadForm = true;
             }
             catch (Exception ex)
             {

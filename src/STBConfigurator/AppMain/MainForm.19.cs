@@ -27,9 +27,10 @@ namespace ELLATRO.STBConfigurator.AppMain
 {
     public partial class MainForm : Form
     {
-        // The input option handlers rewrite their labels while these are set, and skip the sync colouring
-        // while a change made by code itself is being passed on.
-        private bool _bLoadForm = true;
+        // The input and output option handlers rewrite their labels only once MainForm_Load has run
+        // (_bLoadForm), and skip the sync colouring while a change made by code itself is being
+        // passed on.
+        private bool _bLoadForm;
         private bool _canChangedData = true;
         private bool _IndicateNoDataChanged;
 

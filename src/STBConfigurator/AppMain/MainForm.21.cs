@@ -248,7 +248,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             {
                 uc_SCLTerminal.AppendHistory("> \r\n");
                 uc_SCLTerminal.AppendHistory("XX\r\n");
-                // An empty command is sent first, and the move is abandoned if it fails.
+                // The move is abandoned unless a drive is connected.
                 if (!AppStateCheck(string.Empty))
                 {
 
@@ -315,7 +315,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             }
         }
         /// <summary>
-        /// Sends an empty command whatever its result and re-enables the move controls.
+        /// Checks for a connected drive, whatever the result, and re-enables the move controls.
         /// StopHomeButtonEnable and AbsoluteStopButtonEnable are not changed here.
         /// </summary>
         private void btnAbsoluteStop_Click(System.Object e, System.EventArgs i)
@@ -406,7 +406,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             try
             {
                 // Math.Abs forces a positive distance no matter what sign was entered. Note that
-                // this handler does not send the leading empty command.
+                // this handler does not make the leading connection check.
                 string msg = string.Format(CultureInfo.GetCultureInfo("en-US"), "DI{0}", Math.Abs(Convert.ToInt32(ucMotionSimulation1.CommandDistance)));
                 if (!AppStateCheck(msg))
                 {

@@ -192,7 +192,9 @@ namespace ELLATRO.STBConfigurator.AppMain
             }
 
             // The timer stays stopped and all segment buttons stay disabled until the download and
-            // the closing "i0" have been sent.
+            // the closing "i0" have been sent; the heartbeat is off until then, so its query does
+            // not land in the program buffer between the lines.
+            AppSettings.HeartBeatOff = true;
             tmr_Main.Stop();
             //禁用所有Q程序下载按钮
             for (var sg = 1; sg <= 12; sg++)

@@ -344,7 +344,7 @@ namespace ELLATRO.STBConfigurator.AppMain {
                 return false;
             }
         }
-        private bool AppStateCheck(string sclCommand) { return SendScl(sclCommand); }
+        private bool AppStateCheck(string sclCommand) { return sclCommand.Length == 0 ? AppState.DriveIsConnected : SendScl(sclCommand); }
         private void fSbOenEu8x(string sclCommand) { SendScl(sclCommand); }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -207,7 +207,7 @@ namespace ELLATRO.STBConfigurator.BLL
         /// <summary>
         /// End of a reply that accepted a Q program line.
         /// </summary>
-        public const string ResponseSymbol = "%";
+        public const string ResponseSymbol = "*";
 
         /// <summary>
         /// End of a reply that refused a Q program line.
