@@ -5,7 +5,8 @@
 //   mono stubs/drive/bin/Debug/Drive.exe [--port N] [--set NAME=VALUE]...
 //
 // Text: a datagram is 0x00 0x07 and CR-terminated lines; each line may start with an RS-485 address
-// character (echoed) and end with ':' and a checksum (checked, and put on the answer the same way).
+// character (echoed; a line for another address than the drive's own, ADDR, gets no answer) and end
+// with ':' and a checksum (checked, and put on the answer the same way).
 //   NAME              query: "NAME=value" ("value" alone for IFD, MV (the identity), MODEL), "?" if not held
 //   NAMEvalue, NAME=value, NAME value    set: stored, answer "%"
 //   WR_NAME=value / RD_NAME  program 2's parameters: stored, "OK" / "RD_NAME=value" (0 if never written)
@@ -171,6 +172,10 @@ namespace Drive
             {
                 address = line.Substring(0, 1);
                 line = line.Substring(1);
+                if (address != this.values["ADDR"])
+                {
+                    return string.Empty;
+                }
             }
             StringBuilder answer = new StringBuilder();
             foreach (string reply in this.Execute(line))

@@ -4,12 +4,13 @@ using ELLATRO.SSQuickTuner.AppMain;
 using ELLATRO.SSQuickTuner.BLL;
 using Xunit;
 
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests
 {
     /// <summary>
     /// Program 1's CommunicationHelper over Ethernet (UDP) against the drive stand-in.
     /// </summary>
-    [Collection("Drive")]
     public class CommunicationHelperTests
     {
         private static SCLWrapper OpenWrapper(string address)
