@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 using ELLATRO.SSQuickTuner.BLL;
 using Xunit;
 
@@ -14,17 +15,19 @@ namespace Tests
         public MainFormJobTests(MainWindow window)
         {
             this.window = window;
+            this.window.ResetAnswers();
         }
 
         [Fact]
-        public void StartShowsTheMainWindowWithItsPages()
+        public void Job1_StartShowsTheMainWindowAfterTheSplash()
         {
             Assert.Empty(this.window.StartDialogs);
             Assert.True(this.window.Ui(() => this.window.Form.Visible && this.window.Form.Controls.Count > 0));
+            Assert.True(this.window.Field<Form>("trYqvl4EZ6").IsDisposed);
         }
 
         [Fact]
-        public void ConnectsOverEthernetAndChecksTheDrive()
+        public void Job2_ConnectsOverEthernetAndChecksTheDrive()
         {
             Assert.True(this.window.Connect());
             Assert.True(AppSettings.CurrentCommunicationWrapper.IsOpen);

@@ -18,8 +18,6 @@ namespace Tests
     [Collection("Drive")]
     public class MainFormJobTests
     {
-        private const BindingFlags Members = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
-
         private readonly MainWindow main;
 
         public MainFormJobTests(MainWindow main)
@@ -33,22 +31,12 @@ namespace Tests
             get { return this.main.Field<MyNumericUpDown>("B03qq9oqdG"); }
         }
 
-        private static T Get<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, Members).GetValue(owner);
-        }
-
-        private static void Call(object owner, string name)
-        {
-            owner.GetType().GetMethod(name, Members).Invoke(owner, new object[] { null, EventArgs.Empty });
-        }
-
         private void ChooseTheFirstMotor()
         {
             this.main.OnDialog<MotorEditorForm>(dialog =>
             {
-                Get<ComboBox>(dialog, "cmbMotor").SelectedIndex = 0;
-                Get<Button>(dialog, "btnOK").PerformClick();
+                MainWindow.Get<ComboBox>(dialog, "cmbMotor").SelectedIndex = 0;
+                MainWindow.Get<Button>(dialog, "btnOK").PerformClick();
                 return DialogResult.OK;
             });
             Assert.Equal(new List<string> { "MotorEditorForm" }, this.main.Click("OnBtnMotorSelectClick"));
@@ -74,15 +62,15 @@ namespace Tests
             string readBack = null;
             this.main.OnDialog<IPTableForm>(dialog =>
             {
-                List<IPAddressEditor.IPAddressControl> rows = Get<List<IPAddressEditor.IPAddressControl>>(dialog, "m_IPAddressList");
-                Call(dialog, "buttonReadIPTable_Click");
+                List<IPAddressEditor.IPAddressControl> rows = MainWindow.Get<List<IPAddressEditor.IPAddressControl>>(dialog, "m_IPAddressList");
+                MainWindow.Call(dialog, "buttonReadIPTable_Click");
                 rows[1].Text = "10.0.0.7";
-                Call(dialog, "buttonDownloadIPTable_Click");
+                MainWindow.Call(dialog, "buttonDownloadIPTable_Click");
                 rows[1].Text = "1.1.1.1";
-                Call(dialog, "buttonReadIPTable_Click");
+                MainWindow.Call(dialog, "buttonReadIPTable_Click");
                 readBack = rows[1].Text;
                 rows[1].Text = "0.0.0.0";
-                Call(dialog, "buttonDownloadIPTable_Click");
+                MainWindow.Call(dialog, "buttonDownloadIPTable_Click");
                 return DialogResult.Cancel;
             });
             this.main.Click("iPTableToolStripMenuItem_Click");

@@ -104,6 +104,18 @@ namespace Tests
             return this.Ui(() => (T)typeof(MainForm).GetField(name, Members).GetValue(this.Form));
         }
 
+        /// <summary>A private field of <paramref name="owner"/> (a dialog, a control).</summary>
+        public static T Get<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, Members).GetValue(owner);
+        }
+
+        /// <summary>Calls the event handler <paramref name="name"/> of <paramref name="owner"/> as a click does.</summary>
+        public static void Call(object owner, string name)
+        {
+            owner.GetType().GetMethod(name, Members).Invoke(owner, new object[] { null, EventArgs.Empty });
+        }
+
         /// <summary>
         /// Calls the handler a click calls (on the UI thread) and returns the texts of the dialogs
         /// it opened.
