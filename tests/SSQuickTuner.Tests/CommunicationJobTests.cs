@@ -1,0 +1,152 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+using ELLATRO.Comm.Core;
+using ELLATRO.Comm.SCL;
+using ELLATRO.SSQuickTuner.AppMain;
+using FirmwareDownloaderForm = ELLATRO.SSQuickTuner.AppMain.FirmwareDownloaderForm;
+using ELLATRO.SSQuickTuner.BLL;
+using DownloadUtility = ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader.DownloadUtility;
+using FirmwareInfo = ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader.FirmwareInfo;
+using IFirmwareDownloader = ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader.IFirmwareDownloader;
+using ELLATRO.WinControl;
+using IPAddressEditor;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Program 1's communication jobs through the main window against the drive stand-in: Modbus
+    /// settings, drive discovery, the drive's IP table and the firmware upgrade.
+    /// </summary>
+    [Collection("Drive")]
+    public class CommunicationJobTests
+    {
+        private readonly MainWindow window;
+
+        public CommunicationJobTests(MainWindow window)
+        {
+            this.window = window;
+            this.window.ResetAnswers();
+        }
+
+        [Fact]
+        public void Job2_ModbusSettingsOkGoIntoTheMainWindow()
+        {
+            Assert.True(this.window.Connect());
+            this.window.OnDialog<ModbusSetting>(dialog =>
+            {
+                ControlModeModbus modbus = MainWindow.Get<ControlModeModbus>(dialog, "myModbus");
+                modbus.TransmitDelay = 7;
+                modbus.RS485Address = "3";
+                MainWindow.Call(dialog, "btn_OK_Click");
+                return dialog.DialogResult;
+            });
+
+            Assert.Equal(new[] { "ModbusSetting" }, this.window.Click("btnCommunicationSettingsMSeries_Click"));
+            ControlModeSCL settings = this.window.Field<ControlModeSCL>("qVUWfjF3s4");
+            Assert.Equal(7, this.window.Ui(() => settings.TransmitDelay));
+            Assert.Equal("3", this.window.Ui(() => settings.RS485Address));
+        }
+
+        [Fact]
+        public void Job2_ModbusSettingsCancelledChangeNothing()
+        {
+            Assert.True(this.window.Connect());
+            ControlModeSCL settings = this.window.Field<ControlModeSCL>("qVUWfjF3s4");
+            int delay = this.window.Ui(() => settings.TransmitDelay);
+            this.window.OnDialog<ModbusSetting>(dialog =>
+            {
+                MainWindow.Get<ControlModeModbus>(dialog, "myModbus").TransmitDelay = delay + 1;
+                MainWindow.Call(dialog, "btn_Cancel_Click");
+                return dialog.DialogResult;
+            });
+
+            this.window.Click("btnCommunicationSettingsMSeries_Click");
+            Assert.Equal(delay, this.window.Ui(() => settings.TransmitDelay));
+        }
+
+        [Fact]
+        public void Job13_IPTableIsReadFromAndWrittenToTheDrive()
+        {
+            Assert.True(this.window.Connect());
+            string server = string.Empty;
+            this.window.OnDialog<IPTableForNoSwitchesForm>(dialog =>
+            {
+                MainWindow.Call(dialog, "btn_Download_Click");
+                server = MainWindow.Get<IPAddressControl>(dialog, "ip_Server").Text;
+                MainWindow.Get<IPAddressControl>(dialog, "ip_Server").Text = "10.1.2.7";
+                MainWindow.Call(dialog, "btn_Upload_Click");
+                return DialogResult.OK;
+            });
+
+            List<string> dialogs = this.window.Click("toolStripMenuItem1_Click");
+            Assert.Equal(2, dialogs.Count);
+            Assert.Equal("IPTableForNoSwitchesForm", dialogs[0]);
+            Assert.Equal(AppSettings.GlobalLanguageHelper.GetMessage("IPTableDownloadSucceed"), dialogs[1]);
+            byte[] table = this.ReadIPTable();
+            Assert.Equal(new byte[] { 10, 1, 2, 7 }, new[] { table[4], table[5], table[6], table[7] });
+        }
+
+        [Fact]
+        public void Job13_IPTableWithAnEmptyServerAddressIsNotWritten()
+        {
+            Assert.True(this.window.Connect());
+            byte[] before = this.ReadIPTable();
+            this.window.OnDialog<IPTableForNoSwitchesForm>(dialog =>
+            {
+                MainWindow.Call(dialog, "btn_Download_Click");
+                MainWindow.Get<IPAddressControl>(dialog, "ip_Server").Text = string.Empty;
+                MainWindow.Call(dialog, "btn_Upload_Click");
+                return DialogResult.OK;
+            });
+
+            List<string> dialogs = this.window.Click("toolStripMenuItem1_Click");
+            Assert.Equal(AppSettings.GlobalLanguageHelper.GetMessage("InvalidIPAddressAtPosition") + "IP1", dialogs[1]);
+            Assert.Equal(before, this.ReadIPTable());
+        }
+
+        [Fact]
+        public void Job14_FirmwareIsSentToTheDrive()
+        {
+            Assert.True(this.window.Connect());
+            string file = Path.Combine(Path.GetTempPath(), "comm-firmware-V1.20.bin");
+            byte[] image = new byte[150];
+            int sum = 0;
+            for (int i = 0; i < image.Length; i++)
+            {
+                image[i] = (byte)(i * 7);
+                sum += image[i];
+            }
+
+            File.WriteAllBytes(file, image);
+            this.window.MessageAnswer = DialogResult.Yes;
+            this.window.OnDialog<FirmwareDownloaderForm>(dialog =>
+            {
+                List<FirmwareInfo> firmware = new List<FirmwareInfo>();
+                string message = string.Empty;
+                DownloadUtility.LoadFirmwareFile(file, ref firmware, ref message);
+                MainWindow.Get<IFirmwareDownloader>(dialog, "_fRimwareCommn").m_FirmwareInfoList = firmware;
+                MainWindow.Call(dialog, "buttonDownload_Click");
+                return DialogResult.OK;
+            });
+
+            Assert.Equal("FirmwareDownloaderForm", this.window.Click("updateFirmwareToolStripMenuItem_Click")[0]);
+            Assert.Equal("FWEND=" + (sum & 0xFFFF).ToString("X4"), this.window.Drive("FWEND"));
+            Assert.True(AppSettings.CurrentCommunicationWrapper.IsOpen);
+            Assert.False(AppSettings.DownloadingFirmware_YN);
+        }
+
+        /// <summary>The drive's 64-byte IP table, read over a link of the test's own.</summary>
+        private byte[] ReadIPTable()
+        {
+            SCLWrapper link = new SCLWrapper(EnumCommunicationType.UDP) { ExecuteTimeOut = 300 };
+            link.Open(this.window.Address);
+            List<byte> answer = new List<byte>();
+            link.ExecuteCommand(new List<byte> { 0x00, 0x17 }, ReturnActionFunction.EthernetACLAction, 68, ref answer);
+            link.Close();
+            return answer.GetRange(2, 64).ToArray();
+        }
+    }
+}
