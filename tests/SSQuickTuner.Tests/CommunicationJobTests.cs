@@ -1,11 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 using System.Windows.Forms;
 using ELLATRO.Comm.Core;
 using ELLATRO.Comm.SCL;
 using ELLATRO.SSQuickTuner.AppMain;
 using FirmwareDownloaderForm = ELLATRO.SSQuickTuner.AppMain.FirmwareDownloaderForm;
+using CommunicationSettingsLite = ELLATRO.SSQuickTuner.AppMain.UserControls.CommunicationSettingsLite;
 using ELLATRO.SSQuickTuner.BLL;
 using DownloadUtility = ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader.DownloadUtility;
 using FirmwareInfo = ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader.FirmwareInfo;
@@ -23,6 +27,12 @@ namespace Tests
     [Collection("Drive")]
     public class CommunicationJobTests
     {
+        /// <summary>The drive's own UDP port, where discovery and the USB link look for it.</summary>
+        private const int DrivePort = 7775;
+
+        private static readonly object Gate = new object();
+        private static bool drivePortStarted;
+
         private readonly MainWindow window;
 
         public CommunicationJobTests(MainWindow window)
@@ -65,6 +75,84 @@ namespace Tests
 
             this.window.Click("btnCommunicationSettingsMSeries_Click");
             Assert.Equal(delay, this.window.Ui(() => settings.TransmitDelay));
+        }
+
+        [Fact]
+        public void Job2_FindDriveFindsTheDriveOnTheLoopbackNetworkAndConnectsToIt()
+        {
+            Assert.True(this.window.Connect());
+            StartDriveOnItsOwnPort();
+            string found = string.Empty;
+            this.window.OnDialog<NetworkInterfaceDialog>(ChooseLoopback);
+            this.window.OnDialog<DriveDiscoveredForm>(dialog =>
+            {
+                found = dialog.DriveInformation;
+                return DialogResult.Yes;
+            });
+
+            Assert.Equal(new[] { "NetworkInterfaceDialog", "DriveDiscoveredForm" }, this.window.Click("bt_FindDriver_Click"));
+            Assert.StartsWith("IP=127.0.0.1; MAC=02:00:00:00:00:01; ID=256", found);
+            Assert.Equal("127.0.0.1", AppSettings.CurrentCommunicationWrapper.Address);
+            Assert.Equal("127.0.0.1", this.window.Ui(() => this.window.Form.uc_CommunicationSettingsMSeries.IPAddress));
+            Assert.False(AppSettings.HeartBeatOff);
+        }
+
+        [Fact]
+        public void Job2_FindDriveCancelledGoesBackToTheDriveItHad()
+        {
+            Assert.True(this.window.Connect());
+            StartDriveOnItsOwnPort();
+            this.window.OnDialog<NetworkInterfaceDialog>(ChooseLoopback);
+            this.window.OnDialog<DriveDiscoveredForm>(dialog =>
+            {
+                foreach (Form form in Application.OpenForms)
+                {
+                    if (form is DriveDiscoveryForm)
+                    {
+                        MainWindow.Call(form, "OnButtonCancel_Click");
+                    }
+                }
+
+                return DialogResult.Cancel;
+            });
+
+            this.window.Click("bt_FindDriver_Click");
+            Assert.Equal(this.window.Address, AppSettings.CurrentCommunicationWrapper.Address);
+            Assert.False(AppSettings.HeartBeatOff);
+        }
+
+        [Fact]
+        public void Job2_UsbDriveIsFoundByTheReconnectThreadAndTheUploadQuestionIsKept()
+        {
+            StartDriveOnItsOwnPort();
+            bool asked = false;
+            this.window.OnDialog<AskUploadWhenReconnectForm>(dialog =>
+            {
+                asked = true;
+                dialog.ShowDialogNextTime = false;
+                MainWindow.Call(dialog, "btnNo_Click");
+                return DialogResult.No;
+            });
+            try
+            {
+                this.window.Ui(() =>
+                {
+                    CommunicationSettingsLite settings = this.window.Form.uc_CommunicationSettingsMSeries;
+                    for (int index = 0; settings.CommunicationType != CommunicationSettingsLite.EnumCommunicationTypeEx.USB; index++)
+                    {
+                        settings.PortIndex = index;
+                    }
+                });
+                this.window.Click("toolStripButtonComPort_Click");
+
+                Assert.True(this.window.WaitFor(() => asked && !AppSettings.ShowDialogWhenReconnect, 8000));
+                Assert.True(AppState.DriveIsConnected);
+                Assert.False(AppSettings.AutomaticalUploadWhenReconnect);
+            }
+            finally
+            {
+                AppSettings.ShowDialogWhenReconnect = true;
+            }
         }
 
         [Fact]
@@ -136,6 +224,59 @@ namespace Tests
             Assert.Equal("FWEND=" + (sum & 0xFFFF).ToString("X4"), this.window.Drive("FWEND"));
             Assert.True(AppSettings.CurrentCommunicationWrapper.IsOpen);
             Assert.False(AppSettings.DownloadingFirmware_YN);
+        }
+
+        /// <summary>
+        /// Starts a drive stand-in on the drive's own port of 127.0.0.1 unless one answers there.
+        /// </summary>
+        private static void StartDriveOnItsOwnPort()
+        {
+            lock (Gate)
+            {
+                if (drivePortStarted)
+                {
+                    return;
+                }
+
+                drivePortStarted = true;
+                try
+                {
+                    new UdpClient(new IPEndPoint(IPAddress.Loopback, DrivePort)).Close();
+                }
+                catch (SocketException)
+                {
+                    return;
+                }
+
+                Thread drive = new Thread(() =>
+                {
+                    try
+                    {
+                        global::Drive.Program.Main(new[] { "--port", DrivePort.ToString() });
+                    }
+                    catch (SocketException)
+                    {
+                    }
+                });
+                drive.IsBackground = true;
+                drive.Start();
+                Thread.Sleep(300);
+            }
+        }
+
+        /// <summary>Chooses the loopback address (mask 255.0.0.0) in the network interface dialog.</summary>
+        private static DialogResult ChooseLoopback(NetworkInterfaceDialog dialog)
+        {
+            ComboBox interfaces = MainWindow.Get<ComboBox>(dialog, "cboInterface");
+            for (int index = 0; index < interfaces.Items.Count; index++)
+            {
+                if (interfaces.Items[index].ToString().StartsWith("127.0.0.1 "))
+                {
+                    interfaces.SelectedIndex = index;
+                }
+            }
+
+            return DialogResult.OK;
         }
 
         /// <summary>The drive's 64-byte IP table, read over a link of the test's own.</summary>

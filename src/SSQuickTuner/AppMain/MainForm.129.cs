@@ -107,6 +107,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     frmDriveDiscovery.Visible = false;
                     uc_CommunicationSettingsMSeries.IPAddress = curAddressIP;
                     bt_Connect_Click(null, null);
+                    AppSettings.HeartBeatOff = heartFlag;
                     snikGq0xZw = true;
                     return;
                 }
