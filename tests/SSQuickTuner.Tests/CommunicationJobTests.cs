@@ -32,6 +32,7 @@ namespace Tests
 
         private static readonly object Gate = new object();
         private static bool drivePortStarted;
+        private static string switchDrive;
 
         private readonly MainWindow window;
 
@@ -173,15 +174,33 @@ namespace Tests
             Assert.Equal(2, dialogs.Count);
             Assert.Equal("IPTableForNoSwitchesForm", dialogs[0]);
             Assert.Equal(AppSettings.GlobalLanguageHelper.GetMessage("IPTableDownloadSucceed"), dialogs[1]);
-            byte[] table = this.ReadIPTable();
-            Assert.Equal(new byte[] { 10, 1, 2, 7 }, new[] { table[4], table[5], table[6], table[7] });
+            Assert.Equal(new byte[] { 10, 1, 2, 7 }, new ArraySegment<byte>(ReadIPTable(this.window.Address, 0x17, 68), 6, 4));
+        }
+
+        [Fact]
+        public void Job13_IPTableOfADriveWithAddressSwitchesIsWrittenWithItsRecoveryTime()
+        {
+            string address = ConnectToDriveWithAddressSwitches(this.window);
+            this.window.OnDialog<IPTableForm>(dialog =>
+            {
+                MainWindow.Call(dialog, "btnUploadFromDrive_Click");
+                MainWindow.Get<List<IPAddressControl>>(dialog, "ipAddressList")[5].Text = "10.0.0.5";
+                MainWindow.Get<NumericUpDown>(dialog, "numIPRecovery").Value = 20;
+                MainWindow.Call(dialog, "btnDownloadToDrive_Click");
+                return DialogResult.OK;
+            });
+
+            List<string> dialogs = this.window.Click("toolStripMenuItem1_Click");
+            Assert.Equal(new[] { "IPTableForm", AppSettings.GlobalLanguageHelper.GetMessage("IPTableDownloadSucceed") }, dialogs);
+            Assert.Equal(new byte[] { 10, 0, 0, 5 }, new ArraySegment<byte>(ReadIPTable(address, 0x17, 68), 22, 4));
+            Assert.Equal(20, ReadIPTable(address, 0x53, 3)[2]);
         }
 
         [Fact]
         public void Job13_IPTableWithAnEmptyServerAddressIsNotWritten()
         {
             Assert.True(this.window.Connect());
-            byte[] before = this.ReadIPTable();
+            byte[] before = ReadIPTable(this.window.Address, 0x17, 68);
             this.window.OnDialog<IPTableForNoSwitchesForm>(dialog =>
             {
                 MainWindow.Call(dialog, "btn_Download_Click");
@@ -192,7 +211,7 @@ namespace Tests
 
             List<string> dialogs = this.window.Click("toolStripMenuItem1_Click");
             Assert.Equal(AppSettings.GlobalLanguageHelper.GetMessage("InvalidIPAddressAtPosition") + "IP1", dialogs[1]);
-            Assert.Equal(before, this.ReadIPTable());
+            Assert.Equal(before, ReadIPTable(this.window.Address, 0x17, 68));
         }
 
         [Fact]
@@ -210,8 +229,10 @@ namespace Tests
 
             File.WriteAllBytes(file, image);
             this.window.MessageAnswer = DialogResult.Yes;
+            string drive = string.Empty;
             this.window.OnDialog<FirmwareDownloaderForm>(dialog =>
             {
+                drive = MainWindow.Get<TextBox>(dialog, "textBoxModel").Text + " " + MainWindow.Get<TextBox>(dialog, "txt_cur_version").Text;
                 List<FirmwareInfo> firmware = new List<FirmwareInfo>();
                 string message = string.Empty;
                 DownloadUtility.LoadFirmwareFile(file, ref firmware, ref message);
@@ -221,6 +242,7 @@ namespace Tests
             });
 
             Assert.Equal("FirmwareDownloaderForm", this.window.Click("updateFirmwareToolStripMenuItem_Click")[0]);
+            Assert.Equal("SS104-R DSP:1.10A", drive);
             Assert.Equal("FWEND=" + (sum & 0xFFFF).ToString("X4"), this.window.Drive("FWEND"));
             Assert.True(AppSettings.CurrentCommunicationWrapper.IsOpen);
             Assert.False(AppSettings.DownloadingFirmware_YN);
@@ -279,15 +301,50 @@ namespace Tests
             return DialogResult.OK;
         }
 
-        /// <summary>The drive's 64-byte IP table, read over a link of the test's own.</summary>
-        private byte[] ReadIPTable()
+        /// <summary>
+        /// Connects the main window to a second stand-in that is model 104 sub-model 17 (identity
+        /// letter 'Q': Ethernet, IP address switches, configurable recovery time); its address.
+        /// </summary>
+        private static string ConnectToDriveWithAddressSwitches(MainWindow window)
+        {
+            Assert.True(window.Connect());
+            lock (Gate)
+            {
+                if (switchDrive == null)
+                {
+                    int port = DriveStandIn.FreePort();
+                    Thread drive = new Thread(() => global::Drive.Program.Main(new[] { "--port", port.ToString(), "--set", "MV=0110104Q" }));
+                    drive.IsBackground = true;
+                    drive.Start();
+                    Thread.Sleep(300);
+                    switchDrive = "127.0.0.1:" + port;
+                }
+            }
+
+            window.Ui(() => window.Form.uc_CommunicationSettingsMSeries.IPAddress = switchDrive);
+            window.Click("toolStripButtonComPort_Click");
+            for (int attempt = 0; attempt < 3 && !AppState.DriveIsConnected; attempt++)
+            {
+                window.Click("btn_CheckDrive_Click");
+            }
+
+            Assert.True(AppSettings.CurrentSelectedDriveModelInfo.HaveIPAddressSwitches_YN);
+            return switchDrive;
+        }
+
+        /// <summary>
+        /// The answer of the drive at <paramref name="address"/> to the binary read command
+        /// <paramref name="command"/> (0x17 the IP table, 0x53 the recovery time), read over a link
+        /// of the test's own.
+        /// </summary>
+        private static byte[] ReadIPTable(string address, byte command, int length)
         {
             SCLWrapper link = new SCLWrapper(EnumCommunicationType.UDP) { ExecuteTimeOut = 300 };
-            link.Open(this.window.Address);
+            link.Open(address);
             List<byte> answer = new List<byte>();
-            link.ExecuteCommand(new List<byte> { 0x00, 0x17 }, ReturnActionFunction.EthernetACLAction, 68, ref answer);
+            link.ExecuteCommand(new List<byte> { 0x00, command }, ReturnActionFunction.EthernetACLAction, length, ref answer);
             link.Close();
-            return answer.GetRange(2, 64).ToArray();
+            return answer.ToArray();
         }
     }
 }

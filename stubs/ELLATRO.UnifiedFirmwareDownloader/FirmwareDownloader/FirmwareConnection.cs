@@ -1,14 +1,18 @@
-// Stand-in for the outside ELLATRO.UnifiedFirmwareDownloader library: sends firmware through the
-// communication wrapper of ELLATRO.Comm as SCL text commands, each of which the drive must
-// acknowledge (any reply not starting with "?"):
+// Stand-in for the outside ELLATRO.UnifiedFirmwareDownloader library: on opening, reads the drive's
+// identity (model, sub-model letter) and firmware revision and reports the model; sends firmware
+// through the communication wrapper of ELLATRO.Comm as SCL text commands, each of which the drive
+// must acknowledge (any reply not starting with "?"):
 //   FWSTART <byte count>        before an image
 //   FWDATA <hex>                each part of up to 64 bytes, in order
 //   FWEND <sum>                 after the image; <sum> is the byte sum modulo 65536 in 4 hex digits
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.Text.RegularExpressions;
 using System.Threading;
 using ELLATRO.Comm.Core;
 using ELLATRO.Comm.SCL;
+using ELLATRO.Common;
 
 namespace ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader
 {
@@ -20,6 +24,9 @@ namespace ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader
         private const int PartSize = 64;
 
         private SCLWrapper wrapper;
+        private string revision = string.Empty;
+        private int modelNo;
+        private byte subModelNo;
 
         public event EventHandler<ModelNoChangedEventArgs> DriveModelChanged;
 
@@ -41,7 +48,7 @@ namespace ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader
 
         public string m_DriveDSPRevision_TX
         {
-            get { return string.Empty; }
+            get { return this.revision; }
         }
 
         public string m_DriveARMRevision_TX
@@ -56,12 +63,12 @@ namespace ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader
 
         public int m_DriveModelNo_ID
         {
-            get { return 0; }
+            get { return this.modelNo; }
         }
 
         public byte m_DriveSubModelNo_ID
         {
-            get { return 0; }
+            get { return this.subModelNo; }
         }
 
         public bool IsOpen
@@ -83,6 +90,18 @@ namespace ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader
             if (!this.wrapper.Open())
             {
                 throw new InvalidOperationException(this.wrapper.ErrorMessage);
+            }
+            string identity = this.wrapper.ExecuteSCLCommandWithResponse(SCL.DRV_IDENTITY);
+            if (Regex.IsMatch(identity, SCL.DRV_IDENTITY_RETURNINFOFORMAT))
+            {
+                this.modelNo = int.Parse(identity.Substring(4, 3), CultureInfo.InvariantCulture);
+                this.subModelNo = (byte)(identity[7] - 'A' + 1);
+                this.revision = this.wrapper.ExecuteSCLCommandWithResponse("IFD");
+                EventHandler<ModelNoChangedEventArgs> handler = this.DriveModelChanged;
+                if (handler != null)
+                {
+                    handler(this, new ModelNoChangedEventArgs(this.modelNo, this.subModelNo));
+                }
             }
             this.RaiseStage(AppEnum.EnumDownloadStage.Ready);
         }
