@@ -181,6 +181,7 @@ namespace Tests
         public void Job13_IPTableOfADriveWithAddressSwitchesIsWrittenWithItsRecoveryTime()
         {
             string address = ConnectToDriveWithAddressSwitches(this.window);
+            uint timeOut = AppSettings.CurrentCommunicationWrapper.ExecuteTimeOut;
             this.window.OnDialog<IPTableForm>(dialog =>
             {
                 MainWindow.Call(dialog, "btnUploadFromDrive_Click");
@@ -194,6 +195,7 @@ namespace Tests
             Assert.Equal(new[] { "IPTableForm", AppSettings.GlobalLanguageHelper.GetMessage("IPTableDownloadSucceed") }, dialogs);
             Assert.Equal(new byte[] { 10, 0, 0, 5 }, new ArraySegment<byte>(ReadIPTable(address, 0x17, 68), 22, 4));
             Assert.Equal(20, ReadIPTable(address, 0x53, 3)[2]);
+            Assert.Equal(timeOut, AppSettings.CurrentCommunicationWrapper.ExecuteTimeOut);
         }
 
         [Fact]

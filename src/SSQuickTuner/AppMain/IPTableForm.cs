@@ -111,12 +111,12 @@ namespace ELLATRO.SSQuickTuner.AppMain
             List<byte> returnMessageList = new List<byte>();
 
             uint originalTimeout = AppSettings.CurrentCommunicationWrapper.ExecuteTimeOut;
-            // The reply wait is shortened to 200 for this read; the earlier value is put back only
-            // on paths that reach the recovery-time step, so the error returns leave 200 in place.
+            // The reply wait is shortened to 200 for this read and put back once it is done.
             AppSettings.CurrentCommunicationWrapper.ExecuteTimeOut = 200;
 
             // 指令 001117
             bool isSuccessful = AppSettings.CurrentCommunicationWrapper.ExecuteCommand(new List<byte>() { 0x00, 0x17 }, AppSettings.returnActionFunction.EthernetACLAction, 68, ref returnMessageList);
+            AppSettings.CurrentCommunicationWrapper.ExecuteTimeOut = originalTimeout;
             if ((returnMessageList.Count >= 68) && (returnMessageList[0] == 00) && (returnMessageList[1] == 0x17))
             {
                 // After dropping the echo bytes, indexes 0..63 are the addresses, followed by the
@@ -173,8 +173,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
                 return;
             }
-
-            AppSettings.CurrentCommunicationWrapper.ExecuteTimeOut = originalTimeout;
 
             //处理IP恢复时间
             if (this.grpIPRecovery.Enabled && !(AppSettings.ARMBuildID == 7798791))
@@ -270,6 +268,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             //对UDP接收设置超时时间，防止过长时间在Execute only发送
             AppSettings.CurrentCommunicationWrapper.ExecuteTimeOut = 2000;
             bool isSuccessful = AppSettings.CurrentCommunicationWrapper.ExecuteCommand(queryList, AppSettings.returnActionFunction.EthernetACLAction, 3, ref returnMessageList);
+            AppSettings.CurrentCommunicationWrapper.ExecuteTimeOut = originalTimeOut;
             if (returnMessageList.Count >= 3)
             {
                 // 0x06 is taken as acknowledgement and 0x15 as a checksum rejection; any other
@@ -315,10 +314,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
                 return;
             }
-             // Reached only after an acknowledged table write on builds needing the separate
-             // recovery-time command; every failure path returns earlier and keeps the 2000
-             // timeout.
-             AppSettings.CurrentCommunicationWrapper.ExecuteTimeOut = originalTimeOut;
 
             if (this.grpIPRecovery.Enabled && !(AppSettings.ARMBuildID == 7798791))
             {
@@ -335,6 +330,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 originalTimeOut = AppSettings.CurrentCommunicationWrapper.ExecuteTimeOut;
                 AppSettings.CurrentCommunicationWrapper.ExecuteTimeOut = 500;
                 isSuccessful = AppSettings.CurrentCommunicationWrapper.ExecuteCommand(queryList, AppSettings.returnActionFunction.EthernetACLAction, 3, ref returnMessageList);
+                AppSettings.CurrentCommunicationWrapper.ExecuteTimeOut = originalTimeOut;
 
                 if (returnMessageList.Count >= 3)
                 {
