@@ -244,6 +244,7 @@ namespace Tests
             });
 
             Assert.Equal("FirmwareDownloaderForm", this.window.Click("updateFirmwareToolStripMenuItem_Click")[0]);
+            File.Delete(file);
             Assert.Equal("SS104-R DSP:1.10A", drive);
             Assert.Equal("FWEND=" + (sum & 0xFFFF).ToString("X4"), this.window.Drive("FWEND"));
             Assert.True(AppSettings.CurrentCommunicationWrapper.IsOpen);
