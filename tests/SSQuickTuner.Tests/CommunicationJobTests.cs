@@ -8,15 +8,15 @@ using System.Windows.Forms;
 using ELLATRO.Comm.Core;
 using ELLATRO.Comm.SCL;
 using ELLATRO.SSQuickTuner.AppMain;
-using FirmwareDownloaderForm = ELLATRO.SSQuickTuner.AppMain.FirmwareDownloaderForm;
-using CommunicationSettingsLite = ELLATRO.SSQuickTuner.AppMain.UserControls.CommunicationSettingsLite;
 using ELLATRO.SSQuickTuner.BLL;
-using DownloadUtility = ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader.DownloadUtility;
-using FirmwareInfo = ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader.FirmwareInfo;
-using IFirmwareDownloader = ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader.IFirmwareDownloader;
 using ELLATRO.WinControl;
 using IPAddressEditor;
 using Xunit;
+using CommunicationSettingsLite = ELLATRO.SSQuickTuner.AppMain.UserControls.CommunicationSettingsLite;
+using DownloadUtility = ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader.DownloadUtility;
+using FirmwareDownloaderForm = ELLATRO.SSQuickTuner.AppMain.FirmwareDownloaderForm;
+using FirmwareInfo = ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader.FirmwareInfo;
+using IFirmwareDownloader = ELLATRO.UnifiedFirmwareDownloader.FirmwareDownloader.IFirmwareDownloader;
 
 namespace Tests
 {
