@@ -240,10 +240,12 @@ namespace Tests
                 DownloadUtility.LoadFirmwareFile(file, ref firmware, ref message);
                 MainWindow.Get<IFirmwareDownloader>(dialog, "_fRimwareCommn").m_FirmwareInfoList = firmware;
                 MainWindow.Call(dialog, "buttonDownload_Click");
+                MainWindow.Call(dialog, "button1_Click");
                 return DialogResult.OK;
             });
 
-            Assert.Equal("FirmwareDownloaderForm", this.window.Click("updateFirmwareToolStripMenuItem_Click")[0]);
+            List<string> dialogs = this.window.Click("updateFirmwareToolStripMenuItem_Click");
+            Assert.Equal(new[] { "FirmwareDownloaderForm", AppSettings.GlobalLanguageHelper.GetMessage("DownloadFirmwareConfirm") }, dialogs);
             File.Delete(file);
             Assert.Equal("SS104-R DSP:1.10A", drive);
             Assert.Equal("FWEND=" + (sum & 0xFFFF).ToString("X4"), this.window.Drive("FWEND"));
