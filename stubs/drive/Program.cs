@@ -313,7 +313,7 @@ namespace Drive
         }
 
         /// <summary>
-        /// Splits a command into its name (letters, '_' and '?'; or '#' and digits for a hidden text)
+        /// Splits a command into its name (letters, '_', '?' and a '.' before a letter; or '#' and digits for a hidden text)
         /// and its value after '=', ' ' or directly; the value is null for a query.
         /// </summary>
         private static void Parse(string command, out string name, out string value)
@@ -336,7 +336,8 @@ namespace Drive
             }
             else
             {
-                while (i < command.Length && (char.IsLetter(command[i]) || command[i] == '_' || command[i] == '?'))
+                while (i < command.Length && (char.IsLetter(command[i]) || command[i] == '_' || command[i] == '?'
+                    || (command[i] == '.' && i > 0 && i + 1 < command.Length && char.IsLetter(command[i + 1]))))
                 {
                     i++;
                 }

@@ -1,0 +1,357 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using ELLATRO.SSQuickTuner.AppMain;
+using ELLATRO.SSQuickTuner.BLL;
+using ELLATRO.WinControl;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Program 1's monitoring (job 11), SCL script terminal (job 12) and options, language,
+    /// about, revision history and help (job 15), each through the main window's own handler,
+    /// against the drive stand-in.
+    /// </summary>
+    [Collection("Drive")]
+    public class MonitorJobTests
+    {
+        private readonly MainWindow window;
+
+        public MonitorJobTests(MainWindow window)
+        {
+            this.window = window;
+            this.window.ResetAnswers();
+        }
+
+        /// <summary>The colour name of the lamp of enum value <paramref name="value"/> in the main window's list <paramref name="list"/>.</summary>
+        private string Lamp(string list, int value)
+        {
+            StatusList lamps = this.window.Field<StatusList>(list);
+            return this.window.Ui(() =>
+            {
+                int index = MainWindow.Get<List<int>>(lamps, "values").IndexOf(value);
+                object lamp = MainWindow.Get<IList>(lamps, "lamps")[index];
+                return ((Color)lamp.GetType().GetProperty("LampColor").GetValue(lamp)).Name;
+            });
+        }
+
+        /// <summary>The open non-modal form of type <typeparamref name="T"/>, or null.</summary>
+        private T OpenForm<T>() where T : Form
+        {
+            return this.window.Ui(() => Application.OpenForms.OfType<T>().FirstOrDefault());
+        }
+
+        /// <summary>Types <paramref name="command"/> in the script terminal and presses Enter; returns the terminal's output.</summary>
+        private string Type(ScriptForm terminal, string command)
+        {
+            return this.window.Ui(() =>
+            {
+                TextBox input = terminal.txt_Command;
+                input.Text = command;
+                terminal.GetType().GetMethod("txt_Command_KeyDown", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(terminal, new object[] { input, new KeyEventArgs(Keys.Return) });
+                return MainWindow.Get<TextBox>(terminal, "richTextBoxOneTimeCmd").Text;
+            });
+        }
+
+        /// <summary>Opens the script terminal from the menu.</summary>
+        private ScriptForm OpenTerminal()
+        {
+            Assert.True(this.window.Connect());
+            Assert.Empty(this.window.Click("script_function_Click"));
+            return this.OpenForm<ScriptForm>();
+        }
+
+        [Fact]
+        public void Job11_ShowsAFaultTheDriveReportsUntilItClears()
+        {
+            Assert.True(this.window.Connect());
+            try
+            {
+                this.window.Drive("AL0001");
+                Assert.True(this.window.WaitFor(() => this.Lamp("uc_Faults", 0) == "Red", 5000));
+                Assert.False(this.window.Ui(() => this.window.Field<Button>("btnClearFaults").Enabled));
+                Assert.Equal(1, AppSettings.AlarmCode);
+            }
+            finally
+            {
+                this.window.Drive("AL0000");
+            }
+
+            Assert.True(this.window.WaitFor(() => this.Lamp("uc_Faults", 0) == "Silver", 5000));
+            Assert.True(this.window.Ui(() => this.window.Field<Button>("btnClearFaults").Enabled));
+        }
+
+        [Fact]
+        public void Job11_AWarningBitLightsTheWarningListOnly()
+        {
+            Assert.True(this.window.Connect());
+            try
+            {
+                this.window.Drive("AL0004");
+                Assert.True(this.window.WaitFor(() => this.Lamp("uc_Warnings", 2) == "Yellow", 5000));
+                Assert.Equal("Silver", this.Lamp("uc_Faults", 0));
+                Assert.True(this.window.WaitFor(() => this.window.Ui(() => this.window.Field<Label>("lblAlarmCode").BackColor.Name) == "Yellow", 5000));
+            }
+            finally
+            {
+                this.window.Drive("AL0000");
+            }
+
+            Assert.True(this.window.WaitFor(() => this.Lamp("uc_Warnings", 2) == "Silver", 5000));
+        }
+
+        [Fact]
+        public void Job11_ShowsTheInputsAndOutputsTheDriveReports()
+        {
+            Assert.True(this.window.Connect());
+            this.window.Ui(() => this.window.Field<TabControl>("tc_Monitor").SelectedTab = this.window.Field<TabPage>("tp_IOStatus"));
+            this.window.Drive("SB_InfoIO=2");
+            Assert.True(this.window.WaitFor(() => this.Lamp("uc_InputStatus", 1) == "Silver" && this.Lamp("uc_InputStatus", 0) == "Green", 5000));
+            this.window.Drive("SB_InfoIO=1");
+            Assert.True(this.window.WaitFor(() => this.Lamp("uc_InputStatus", 0) == "Silver" && this.Lamp("uc_InputStatus", 1) == "Green", 5000));
+        }
+
+        [Fact]
+        public void Job11_AlarmHistoryShowsTheRecordsTheDriveKeeps()
+        {
+            Assert.True(this.window.Connect());
+            this.window.Drive("??Alarm_Status.H=00040000000100000000000000000000");
+            Assert.Empty(this.window.Click("tlsmi_ViewAlarmHistoryFromSQT_Click"));
+            AlarmHistoryForm history = this.OpenForm<AlarmHistoryForm>();
+            try
+            {
+                Assert.NotNull(history);
+                PictureBox[,] cells = MainWindow.Get<PictureBox[,]>(history, "alarmPictureBoxArray");
+                Assert.Equal("Orange", this.window.Ui(() => cells[2, 0].BackColor.Name));
+                Assert.Equal("Red", this.window.Ui(() => cells[0, 2].BackColor.Name));
+                Assert.Equal("Control", this.window.Ui(() => cells[0, 0].BackColor.Name));
+
+                this.window.Drive("??Alarm_Status.H=00000000000000000000000000000000");
+                this.window.Ui(() => MainWindow.Call(history, "btnRefresh_Click"));
+                Assert.Equal("Control", this.window.Ui(() => cells[2, 0].BackColor.Name));
+
+                Assert.Empty(this.window.Click("tlsmi_ViewAlarmHistoryFromSQT_Click"));
+                Assert.Equal(1, this.window.Ui(() => Application.OpenForms.OfType<AlarmHistoryForm>().Count()));
+
+                this.window.Drive("??Alarm_Status.H=00080000000000000000000000000000");
+                this.window.Drive("AL0001");
+                Assert.True(this.window.WaitFor(() => this.window.Ui(() => cells[3, 0].BackColor.Name) == "Red", 5000));
+            }
+            finally
+            {
+                this.window.Drive("AL0000");
+                this.window.Ui(() => history?.Close());
+            }
+        }
+
+        [Fact]
+        public void Job12_ACommandTypedInTheTerminalReachesTheDriveAndItsAnswerShows()
+        {
+            ScriptForm terminal = this.OpenTerminal();
+            try
+            {
+                Assert.Contains("1.10A", this.Type(terminal, "IFD"));
+            }
+            finally
+            {
+                this.window.Ui(() => terminal.Close());
+            }
+        }
+
+        [Fact]
+        public void Job12_ParameterCommandsNeedSuperMode()
+        {
+            ScriptForm terminal = this.OpenTerminal();
+            bool superMode = AppSettings.SupperMode;
+            try
+            {
+                AppSettings.SupperMode = false;
+                string before = this.window.Drive("STEPS_REV");
+                Assert.EndsWith("STEPS_REV=123\r" + ELLATRO.SSQuickTuner.Common.AppConst.NeedSupperMode + "\r", this.Type(terminal, "STEPS_REV=123"));
+                Assert.Equal(before, this.window.Drive("STEPS_REV"));
+
+                this.Type(terminal, ELLATRO.SSQuickTuner.Common.AppConst.SupperPassword);
+                Assert.True(AppSettings.SupperMode);
+                Assert.Contains(this.window.Drive("STEPS_REV"), this.Type(terminal, "STEPS_REV").Split('\r').Last(line => line.Length > 0));
+            }
+            finally
+            {
+                AppSettings.SupperMode = superMode;
+                this.window.Ui(() => terminal.Close());
+            }
+        }
+
+        [Fact]
+        public void Job12_AScriptRunsItsLinesOnceWithTheirDelays()
+        {
+            ScriptForm terminal = this.OpenTerminal();
+            try
+            {
+                this.window.Ui(() =>
+                {
+                    MainWindow.Get<TextBox>(terminal, "richTextBoxCommand").Text = "IFD\r\n%100\r\nMODEL";
+                    MainWindow.Call(terminal, "buttonRun_Click");
+                });
+                Assert.True(this.window.WaitFor(() => !AppState.IsRunningScript && this.window.Ui(() => MainWindow.Get<Button>(terminal, "buttonRun").Visible), 5000));
+                string output = this.window.Ui(() => MainWindow.Get<TextBox>(terminal, "richTextBoxOneTimeCmd").Text);
+                Assert.True(output.IndexOf("1.10A") >= 0 && output.IndexOf("1.10A") < output.IndexOf("PM01179-P"), output);
+            }
+            finally
+            {
+                this.window.Ui(() => terminal.Close());
+            }
+        }
+
+        [Fact]
+        public void Job15_OptionsAreKeptOnOKOnly()
+        {
+            bool rps = AppSettings.RPSUnitMode;
+            try
+            {
+                this.window.OnDialog<OptionForm>(dialog =>
+                {
+                    MainWindow.Get<RadioButton>(dialog, rps ? "rdoRPM" : "rdoRPS").Checked = true;
+                    MainWindow.Call(dialog, "btnCancel_Click");
+                    return dialog.DialogResult;
+                });
+                Assert.Equal(new List<string> { "OptionForm" }, this.window.Click("tlsmi_options_Click"));
+                Assert.Equal(rps, AppSettings.RPSUnitMode);
+
+                this.window.OnDialog<OptionForm>(dialog =>
+                {
+                    MainWindow.Get<RadioButton>(dialog, rps ? "rdoRPM" : "rdoRPS").Checked = true;
+                    MainWindow.Call(dialog, "btnClose_Click");
+                    return dialog.DialogResult;
+                });
+                Assert.Equal(new List<string> { "OptionForm" }, this.window.Click("tlsmi_options_Click"));
+                Assert.Equal(!rps, AppSettings.RPSUnitMode);
+            }
+            finally
+            {
+                AppSettings.RPSUnitMode = rps;
+            }
+        }
+
+        [Fact]
+        public void Job15_TheCheckedProtocolBitsGoToEveryAxisAndTheTransmitDelay()
+        {
+            int protocol = AppSettings.Protocol;
+            try
+            {
+                foreach (bool check in new[] { true, false })
+                {
+                    int bit = 0;
+                    this.window.OnDialog<OptionForm>(dialog =>
+                    {
+                        CheckedListBox protocols = MainWindow.Get<CheckedListBox>(dialog, "cmbProtocol");
+                        int last = protocols.Items.Count - 1;
+                        bit = Convert.ToInt32(((System.Data.DataRowView)protocols.Items[last])["Value"]);
+                        protocols.SetItemChecked(last, check);
+                        MainWindow.Call(dialog, "cmbProtocol_SelectedIndexChanged");
+                        MainWindow.Call(dialog, "btnClose_Click");
+                        return dialog.DialogResult;
+                    });
+                    this.window.Click("tlsmi_options_Click");
+                    Assert.Equal(check, (AppSettings.Protocol & bit) == bit);
+                    Assert.Equal(1, AppSettings.Protocol & 1);
+                    Assert.Equal((AppSettings.Protocol & 0x100) == 0, this.window.Ui(() => this.window.Field<ControlModeSCL>("controlModeSCL1").TransmitDelayEnabled));
+                    Assert.All(AppSettings.AxisInfoList, axis => Assert.Equal(AppSettings.Protocol, axis.OneAxisUIData.PROTOCOL.Value));
+                }
+            }
+            finally
+            {
+                AppSettings.Protocol = protocol;
+            }
+        }
+
+        [Fact]
+        public void Job15_TheDisconnectionActionIsKeptWithItsOutputFlag()
+        {
+            int option = AppSettings.DriveDisconnectionOption;
+            try
+            {
+                this.window.OnDialog<OptionForm>(dialog =>
+                {
+                    MainWindow.Get<RadioButtonList>(dialog, "DisConnSegment").SelectedValue = "13";
+                    MainWindow.Get<CheckBox>(dialog, "cbEnable_Output_Enb").Checked = true;
+                    MainWindow.Call(dialog, "btnClose_Click");
+                    return dialog.DialogResult;
+                });
+                this.window.Click("tlsmi_options_Click");
+                Assert.Equal(0x100 + 13, AppSettings.DriveDisconnectionOption);
+
+                this.window.OnDialog<OptionForm>(dialog =>
+                {
+                    Assert.Equal("13", MainWindow.Get<RadioButtonList>(dialog, "DisConnSegment").SelectedValue);
+                    Assert.True(MainWindow.Get<CheckBox>(dialog, "cbEnable_Output_Enb").Checked);
+                    MainWindow.Get<RadioButtonList>(dialog, "DisConnSegment").SelectedValue = "1";
+                    MainWindow.Get<NumericUpDown>(dialog, "nud_QSegment").Value = 5;
+                    MainWindow.Get<CheckBox>(dialog, "cbEnable_Output_Enb").Checked = false;
+                    MainWindow.Call(dialog, "btnClose_Click");
+                    return dialog.DialogResult;
+                });
+                this.window.Click("tlsmi_options_Click");
+                Assert.Equal(5, AppSettings.DriveDisconnectionOption);
+
+                decimal segment = 0;
+                this.window.OnDialog<OptionForm>(dialog =>
+                {
+                    segment = MainWindow.Get<NumericUpDown>(dialog, "nud_QSegment").Value;
+                    return DialogResult.Cancel;
+                });
+                Assert.Equal(new List<string> { "OptionForm" }, this.window.Click("tlsmi_options_Click"));
+                Assert.Equal(5, segment);
+            }
+            finally
+            {
+                AppSettings.DriveDisconnectionOption = option;
+            }
+        }
+
+        [Fact]
+        public void Job15_TheLanguageMenuSwitchesTheLanguageInUse()
+        {
+            try
+            {
+                Assert.Empty(this.window.Click("tlsmi_SimplifiedChinese_Click"));
+                Assert.Equal("zh-CN", AppSettings.CurrentLanguage);
+                Assert.Equal("zh-CN", AppSettings.GlobalLanguageHelper.NowString);
+                Assert.True(this.window.Ui(() => this.window.Field<ToolStripMenuItem>("tlsmi_SimplifiedChinese").Checked && !this.window.Field<ToolStripMenuItem>("tlsmi_English").Checked));
+                Assert.Equal(new List<string> { "RevHisForm" }, this.window.Click("btnRevHis_Click"));
+            }
+            finally
+            {
+                this.window.Click("tlsmi_English_Click");
+            }
+
+            Assert.Equal("en-US", AppSettings.GlobalLanguageHelper.NowString);
+            Assert.True(this.window.Ui(() => this.window.Field<ToolStripMenuItem>("tlsmi_English").Checked && !this.window.Field<ToolStripMenuItem>("tlsmi_SimplifiedChinese").Checked));
+        }
+
+        [Fact]
+        public void Job15_AboutShowsTheProgramVersion()
+        {
+            string version = null;
+            this.window.OnDialog<AboutForm>(dialog =>
+            {
+                version = MainWindow.Get<Label>(dialog, "lblVersion").Text;
+                return DialogResult.OK;
+            });
+            Assert.Equal(new List<string> { "AboutForm" }, this.window.Click("tlsmi_About_Click"));
+            Assert.Equal(Application.ProductVersion, version);
+        }
+
+        [Fact]
+        public void Job15_HelpWithoutItsFileSaysSo()
+        {
+            string missing = AppSettings.GlobalLanguageHelper.GetMessage("HelpFileNotExists");
+            Assert.Equal(new List<string> { missing }, this.window.Click("btnHelp_Click"));
+            Assert.Equal(new List<string> { missing }, this.window.Click("menuCommonHelp_Transaction_Click"));
+        }
+    }
+}
