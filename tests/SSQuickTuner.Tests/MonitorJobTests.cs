@@ -112,8 +112,10 @@ namespace Tests
             this.window.Ui(() => this.window.Field<TabControl>("tc_Monitor").SelectedTab = this.window.Field<TabPage>("tp_IOStatus"));
             this.window.Drive("SB_InfoIO=2");
             Assert.True(this.window.WaitFor(() => this.Lamp("uc_InputStatus", 1) == "Silver" && this.Lamp("uc_InputStatus", 0) == "Green", 5000));
-            this.window.Drive("SB_InfoIO=1");
+            this.window.Drive("SB_InfoIO=257");
             Assert.True(this.window.WaitFor(() => this.Lamp("uc_InputStatus", 0) == "Silver" && this.Lamp("uc_InputStatus", 1) == "Green", 5000));
+            Assert.Equal("Green", this.Lamp("uc_OutputStatus", 0));
+            Assert.Equal("Silver", this.Lamp("uc_OutputStatus", 1));
         }
 
         [Fact]
@@ -211,29 +213,30 @@ namespace Tests
         public void Job15_OptionsAreKeptOnOKOnly()
         {
             bool rps = AppSettings.RPSUnitMode;
+            int mask = AppSettings.AlarmMask;
             try
             {
-                this.window.OnDialog<OptionForm>(dialog =>
+                foreach (string button in new[] { "btnCancel_Click", "btnClose_Click" })
                 {
-                    MainWindow.Get<RadioButton>(dialog, rps ? "rdoRPM" : "rdoRPS").Checked = true;
-                    MainWindow.Call(dialog, "btnCancel_Click");
-                    return dialog.DialogResult;
-                });
-                Assert.Equal(new List<string> { "OptionForm" }, this.window.Click("tlsmi_options_Click"));
-                Assert.Equal(rps, AppSettings.RPSUnitMode);
+                    this.window.OnDialog<OptionForm>(dialog =>
+                    {
+                        MainWindow.Get<RadioButton>(dialog, rps ? "rdoRPM" : "rdoRPS").Checked = true;
+                        MainWindow.Get<CheckBox>(dialog, "checkbox2").Checked = (mask & 2) == 0;
+                        MainWindow.Call(dialog, button);
+                        return dialog.DialogResult;
+                    });
+                    Assert.Equal(new List<string> { "OptionForm" }, this.window.Click("tlsmi_options_Click"));
+                    bool kept = button == "btnClose_Click";
+                    Assert.Equal(kept ? !rps : rps, AppSettings.RPSUnitMode);
+                    Assert.Equal(kept ? (mask & 2) ^ 2 : mask & 2, AppSettings.AlarmMask & 2);
+                }
 
-                this.window.OnDialog<OptionForm>(dialog =>
-                {
-                    MainWindow.Get<RadioButton>(dialog, rps ? "rdoRPM" : "rdoRPS").Checked = true;
-                    MainWindow.Call(dialog, "btnClose_Click");
-                    return dialog.DialogResult;
-                });
-                Assert.Equal(new List<string> { "OptionForm" }, this.window.Click("tlsmi_options_Click"));
-                Assert.Equal(!rps, AppSettings.RPSUnitMode);
+                Assert.Equal(0, AppSettings.AlarmMask & 0x8000);
             }
             finally
             {
                 AppSettings.RPSUnitMode = rps;
+                AppSettings.AlarmMask = mask;
             }
         }
 
