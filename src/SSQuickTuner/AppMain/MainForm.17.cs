@@ -75,6 +75,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 return;
             }
 
+            this.LoadStepLoopControl();
             bool backUpChanged = false; // 用于界面更新中屏蔽一些控件的改变响应事件。
 
             // The axis selector and axis buttons appear only for multi-axis models. Axes 3 and 4,

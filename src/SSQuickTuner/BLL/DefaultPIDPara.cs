@@ -8,8 +8,8 @@ namespace ELLATRO.SSQuickTuner.BLL
 {
     /// <summary>
     /// The servo motors and their default tuning, read from the table "DefaultPIDPara" (one row
-    /// a motor and drive kind: FAMILY_ID is the motor identifier the drive stores, MOTOR_SERIES
-    /// its series, DRIVE_KIND the drive kind the tuning is for).
+    /// a motor and drive kind: MOTOR_TYPE__ is the motor identifier the drive stores, FAMILY_ID
+    /// the motor's name, MOTOR_SERIES its series, DRIVE_KIND the drive kind the tuning is for).
     /// </summary>
     public class DefaultPIDPara
     {
@@ -30,7 +30,7 @@ namespace ELLATRO.SSQuickTuner.BLL
                 for (int i = table.Rows.Count - 1; i >= 0; i--)
                 {
                     DataRow row = table.Rows[i];
-                    if (serials.Count > 0 && !serials.Contains((string)row["MOTOR_SERIES"]) && !serials.Contains((string)row["FAMILY_ID"]))
+                    if (serials.Count > 0 && !serials.Contains((string)row["MOTOR_SERIES"]) && !serials.Contains((string)row["MOTOR_TYPE__"]))
                     {
                         table.Rows.RemoveAt(i);
                     }
@@ -39,7 +39,7 @@ namespace ELLATRO.SSQuickTuner.BLL
                 List<string> codes = new List<string>();
                 foreach (DataRow row in table.Rows)
                 {
-                    codes.Add((string)row["FAMILY_ID"]);
+                    codes.Add((string)row["MOTOR_TYPE__"]);
                 }
 
                 motorModelCode = string.Join(",", codes.ToArray());
@@ -53,7 +53,7 @@ namespace ELLATRO.SSQuickTuner.BLL
         }
 
         /// <summary>
-        /// The motor named <paramref name="motorName"/> (its MOTOR_TYPE__ or MOTOR_MODEL) of one
+        /// The motor named <paramref name="motorName"/> (its FAMILY_ID or MOTOR_MODEL) of one
         /// of the series <paramref name="motorSeries"/>, with the tuning for the drive kind
         /// <paramref name="driveKind"/> when the table has it; null, with
         /// <paramref name="errorMessage"/> set, when there is no such motor.
@@ -61,7 +61,7 @@ namespace ELLATRO.SSQuickTuner.BLL
         public DefaultPIDParaInfo GetDefaultPIDParaInfo(string motorName, string[] motorSeries, string driveKind, ref string errorMessage)
         {
             string name = motorName.Trim();
-            return this.Find(row => name == (string)row["MOTOR_TYPE__"] || name == (string)row["MOTOR_MODEL"], motorSeries, driveKind, ref errorMessage);
+            return this.Find(row => name == (string)row["FAMILY_ID"] || name == (string)row["MOTOR_MODEL"], motorSeries, driveKind, ref errorMessage);
         }
 
         /// <summary>
@@ -73,7 +73,7 @@ namespace ELLATRO.SSQuickTuner.BLL
         public DefaultPIDParaInfo GetDefaultPIDParaInfo(int motorFlag, string[] motorSeries, string driveKind, ref string errorMessage)
         {
             string flag = motorFlag.ToString();
-            return this.Find(row => flag == (string)row["FAMILY_ID"], motorSeries, driveKind, ref errorMessage);
+            return this.Find(row => flag == (string)row["MOTOR_TYPE__"], motorSeries, driveKind, ref errorMessage);
         }
 
         private DefaultPIDParaInfo Find(Predicate<DataRow> isMotor, string[] motorSeries, string driveKind, ref string errorMessage)
@@ -97,8 +97,8 @@ namespace ELLATRO.SSQuickTuner.BLL
                 }
 
                 DefaultPIDParaInfo info = new DefaultPIDParaInfo();
-                info.MotorFlag_ID = Convert.ToInt32(found["FAMILY_ID"]);
-                info.MotorName_CD = (string)found["MOTOR_TYPE__"];
+                info.MotorFlag_ID = Convert.ToInt32(found["MOTOR_TYPE__"]);
+                info.MotorName_CD = (string)found["FAMILY_ID"];
                 info.MotorNameAMP_CD = (string)found["MOTOR_MODEL"];
                 info.Series_CD = (string)found["MOTOR_SERIES"];
                 info.DriveCurrent_NR = (double)found["CURRENT_VX"];

@@ -1,0 +1,229 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using ELLATRO.ControlHelper;
+using ELLATRO.SSQuickTuner.AppMain;
+using ELLATRO.SSQuickTuner.BLL;
+using ELLATRO.SSQuickTuner.Common;
+using ELLATRO.WinControl;
+using ELLATRO.WinControlForMServo;
+using Xunit;
+using CommunicationType = ELLATRO.SSQuickTuner.AppMain.UserControls.CommunicationSettingsLite.EnumCommunicationTypeEx;
+
+namespace Tests
+{
+    /// <summary>
+    /// Program 1's jobs 3 (drive model and motor) and 5 (I/O, in-position and brake settings),
+    /// each through the main window's own handler, against the drive stand-in. The stepper path
+    /// of job 3 (MotorEditorForm, WaveformSmoothingWizardForm) has no test: no drive model in the
+    /// model table is a step drive. Job 5's values are sent to the drive only by the download of
+    /// job 6, so these tests stop where the settings are held for it.
+    /// </summary>
+    [Collection("Drive")]
+    public class DriveMotorIOJobTests
+    {
+        private readonly MainWindow window;
+
+        public DriveMotorIOJobTests(MainWindow window)
+        {
+            this.window = window;
+            this.window.ResetAnswers();
+        }
+
+        private string MotorModel
+        {
+            get { return this.window.Ui(() => this.window.Field<MyTextBox>("ypNWTEKtZa").Text); }
+        }
+
+        private string DriveModel
+        {
+            get { return this.window.Ui(() => this.window.Field<MyTextBox>("txt_DriveModel").Text); }
+        }
+
+        /// <summary>The settings of the selected axis, which the dialogs write.</summary>
+        private static ELLATRO.SSQuickTuner.Model.OtherConfigDataInfo Axis
+        {
+            get { return AppSettings.AxisInfoList[AppSettings.CurrentSelectAxis - 1].OneAxisUIData; }
+        }
+
+        private static List<string> Texts(ComboBox comboBox)
+        {
+            return comboBox.Items.Cast<ComboBoxItem>().Select(item => item.Text).ToList();
+        }
+
+        /// <summary>Chooses the Ethernet model SS104-IP in the drive selection dialog.</summary>
+        private void ChooseTheEthernetModel()
+        {
+            this.window.OnDialog<DriveSelectForm>(dialog =>
+            {
+                ComboBoxHelper.ShowDefaultText(MainWindow.Get<ComboBox>(dialog, "ucbDriveFamily"), "SS104");
+                ComboBoxHelper.ShowDefaultText(MainWindow.Get<ComboBox>(dialog, "ucbDriveMode"), "Ethernet");
+                return DialogResult.OK;
+            });
+            Assert.Contains("DriveSelectForm", this.window.Click("btn_DriveModel_Click"));
+        }
+
+        [Fact]
+        public void Job3_ChoosesTheDriveModelAndTheMotor()
+        {
+            Assert.True(this.window.Connect());
+            this.ChooseTheEthernetModel();
+            Assert.Equal("SS104-IP", this.DriveModel);
+            Assert.Equal(17, AppState.DriveSubModelNo);
+            Assert.False(AppState.DriveIsConnected);
+
+            string motor = this.MotorModel == "SM-200" ? "SM-100" : "SM-200";
+            this.window.MessageAnswer = DialogResult.Yes;
+            this.window.OnDialog<MotorSelectForm>(dialog =>
+            {
+                ComboBoxHelper.ShowDefaultText(MainWindow.Get<ComboBox>(dialog, "cboMotorModel"), motor);
+                MainWindow.Call(dialog, "btnOK_Click");
+                return dialog.DialogResult;
+            });
+            List<string> dialogs = this.window.Click("SelectMotor");
+            Assert.Contains("MotorSelectForm", dialogs);
+            Assert.Contains(AppSettings.GlobalLanguageHelper.GetMessage(AppEnum.DefinedMessage.TuningParamRestoredSinceMotorChanged.ToString()), dialogs);
+            Assert.Equal(motor, this.MotorModel);
+            Assert.Equal(motor == "SM-200" ? 42 : 41, AppSettings.CurrentSelectedMotorInfo.MotorFlag_ID);
+            Assert.Equal(motor == "SM-200" ? 2.0 : 1.5, this.window.Ui(() => this.window.Field<MyNumericUpDown>("XbKhPVIsTR").Value));
+            Assert.Equal(motor == "SM-200" ? 6.0 : 4.5, this.window.Ui(() => this.window.Field<MyNumericUpDown>("AvKh1Y3CRm").Value));
+            Assert.Equal(motor == "SM-200" ? 3200 : 3000, this.window.Ui(() => this.window.Field<ControlLoopStepServo>("twvqzgNMWj").VelocityGain));
+        }
+
+        [Fact]
+        public void Job3_DriveSelectionOpensOnTheCurrentModelAndCancelKeepsIt()
+        {
+            Assert.True(this.window.Connect());
+            this.ChooseTheEthernetModel();
+
+            this.window.OnDialog<DriveSelectForm>(dialog => DialogResult.OK);
+            this.window.Click("btn_DriveModel_Click");
+            Assert.Equal("SS104-IP", this.DriveModel);
+
+            this.window.OnDialog<DriveSelectForm>(dialog =>
+            {
+                MainWindow.Get<ComboBox>(dialog, "ucbDriveMode").SelectedIndex = -1;
+                return DialogResult.Cancel;
+            });
+            this.window.Click("btn_DriveModel_Click");
+            Assert.Equal("SS104-IP", this.DriveModel);
+        }
+
+        [Fact]
+        public void Job3_DriveSelectionListsTheModelsOfTheCommunicationType()
+        {
+            Dictionary<CommunicationType, string> lists = this.window.Ui(() =>
+            {
+                Dictionary<CommunicationType, string> shown = new Dictionary<CommunicationType, string>();
+                foreach (CommunicationType type in new[] { CommunicationType.SerialPort, CommunicationType.USB, CommunicationType.Ethernet })
+                {
+                    using (DriveSelectForm dialog = new DriveSelectForm(type))
+                    {
+                        ComboBox family = MainWindow.Get<ComboBox>(dialog, "ucbDriveFamily");
+                        List<string> models = new List<string>();
+                        foreach (string name in Texts(family))
+                        {
+                            dialog.DriveModel = name;
+                            models.Add(name + ":" + string.Join(",", Texts(MainWindow.Get<ComboBox>(dialog, "ucbDriveMode"))));
+                        }
+
+                        shown[type] = string.Join(" ", models);
+                    }
+                }
+
+                return shown;
+            });
+            Assert.Equal("SS104:RS-232/RS-485,Ethernet SS502:USB", lists[CommunicationType.SerialPort]);
+            Assert.Equal("SS502:USB", lists[CommunicationType.USB]);
+            Assert.Equal("SS104:Ethernet", lists[CommunicationType.Ethernet]);
+        }
+
+        [Fact]
+        public void Job3_MotorListHoldsTheMotorsTheDriveCanPowerAndNoToTheWarningKeepsTheMotor()
+        {
+            Assert.True(this.window.Connect());
+            this.ChooseTheEthernetModel();
+            string before = this.MotorModel;
+            List<string> listed = null;
+            DialogResult afterOK = DialogResult.OK;
+            this.window.OnDialog<MotorSelectForm>(dialog =>
+            {
+                ComboBox motors = MainWindow.Get<ComboBox>(dialog, "cboMotorModel");
+                listed = Texts(motors);
+                ComboBoxHelper.ShowDefaultText(motors, before == "SM-100" ? "SM-200" : "SM-100");
+                MainWindow.Call(dialog, "btnOK_Click");
+                afterOK = dialog.DialogResult;
+                return DialogResult.Cancel;
+            });
+            Assert.Equal(2, this.window.Click("SelectMotor").Count);
+            Assert.Equal(new List<string> { string.Empty, "SM-100", "SM-200" }, listed);
+            Assert.Equal(DialogResult.None, afterOK);
+            Assert.Equal(before, this.MotorModel);
+        }
+
+        [Fact]
+        public void Job5_IOPageShowsTheOptionListsOfTheDriveModel()
+        {
+            Assert.True(this.window.Connect());
+            IOSettings io = this.window.Field<IOSettings>("eY796WgfJk");
+            Assert.True(this.window.Ui(() => this.window.Field<InputOutputControlHelper>("leWq45YGb8").IOSettings8X4Y_SSVisible));
+            Assert.Equal(8, AppSettings.CurrentSelectedDriveModelInfo.DigitalInputCount_NR);
+            Assert.Equal(typeof(AppEnum.InputOption8X4Y_SS_6), this.window.Ui(() => io.EnumInputOption6));
+            Assert.Equal(typeof(AppEnum.OutputOption8X4Y_SS_1), this.window.Ui(() => io.EnumOutputOption1));
+            Assert.Equal(typeof(AppEnum.OutputOption8X4Y_SS_3), this.window.Ui(() => io.EnumOutputOption3));
+
+            this.window.Ui(() => io.OutputOption3 = AppEnum.OutputOption8X4Y_SS_3.ClosedToReleaseBrake);
+            Assert.Equal(AppEnum.OutputOption8X4Y_SS_3.ClosedToReleaseBrake, this.window.Ui(() => io.OutputOption3));
+        }
+
+        [Fact]
+        public void Job5_SetsTheBrakeAndInPositionSettings()
+        {
+            Assert.True(this.window.Connect());
+            this.window.OnDialog<BrakeSettingsForm>(dialog =>
+            {
+                dialog.BrakeDelay = 123;
+                dialog.BrakeEngage = 45;
+                return DialogResult.OK;
+            });
+            Assert.Equal(new List<string> { "BrakeSettingsForm" }, this.window.Click("btnBrakeSettings_Click"));
+            Assert.Equal(123, AppSettings.BrakeDelay);
+            Assert.Equal(45, AppSettings.BrakeEngage);
+            Assert.Equal(123, Axis.BRAKE_DELAY.Value);
+
+            this.window.OnDialog<InPositionSettingsForm>(dialog =>
+            {
+                dialog.PosErrorRange_PD = 17;
+                dialog.InPositionCount_PE = 33;
+                return DialogResult.OK;
+            });
+            Assert.Equal(new List<string> { "InPositionSettingsForm" }, this.window.Click("btnInPositionSettings_Click"));
+            Assert.Equal(17, Axis.STATIC_INPOSITION_COUNT.Value);
+            Assert.Equal(33, AppSettings.InPositionCount);
+            Assert.Equal(17, this.window.Ui(() => this.window.Field<IOSettings>("eY796WgfJk").InPositionCounts1));
+        }
+
+        [Fact]
+        public void Job5_CancelKeepsTheBrakeSettings()
+        {
+            this.window.OnDialog<BrakeSettingsForm>(dialog =>
+            {
+                dialog.BrakeDelay = 200;
+                dialog.BrakeEngage = 100;
+                return DialogResult.OK;
+            });
+            this.window.Click("btnBrakeSettings_Click");
+            int shown = 0;
+            this.window.OnDialog<BrakeSettingsForm>(dialog =>
+            {
+                shown = dialog.BrakeDelay;
+                dialog.BrakeDelay = 7;
+                return DialogResult.Cancel;
+            });
+            Assert.Single(this.window.Click("btnBrakeSettings_Click"));
+            Assert.Equal(200, shown);
+            Assert.Equal(200, AppSettings.BrakeDelay);
+            Assert.Equal(100, AppSettings.BrakeEngage);
+        }
+    }
+}
