@@ -8,7 +8,8 @@
 // character (echoed; a line for another address than the drive's own, ADDR, gets no answer) and end
 // with ':' and a checksum (checked, and put on the answer the same way).
 //   NAME              query: "NAME=value" ("value" alone for IFD, MV (the identity), MODEL), "?" if not held
-//   NAMEvalue, NAME=value, NAME value    set: stored, answer "%"
+//   NAMEvalue, NAME=value, NAME value    set: stored, answer "%" (a NAME before '=' or held may hold digits)
+//   program 1's parameters (POSITION_GAIN, MOTION_OUTPUT1, ...) are held from the start at 0
 //   WR_NAME=value / RD_NAME  program 2's parameters: stored, "OK" / "RD_NAME=value" (0 if never written)
 //   ADDR                 the RS-485 address as "!n"
 //   NAME:                the answer to NAME followed by the prompt '>'
@@ -40,6 +41,7 @@ namespace Drive
         private const string AddressChars = "123456789:;<=>?@!\"#$%&'()*+,-./0";
         private static readonly Encoding Latin1 = Encoding.GetEncoding(28591);
         private static readonly string[] BareAnswers = { "IFD", "MV", "MODEL" };
+        private static readonly char[] Word = "ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz0123456789_".ToCharArray();
 
         private readonly Dictionary<string, string> values = new Dictionary<string, string>();
         private readonly Dictionary<int, List<string>> segments = new Dictionary<int, List<string>>();
@@ -63,6 +65,29 @@ namespace Drive
             this.values["AL"] = "0000";
             this.values["AX"] = "0000";
             this.values["SC"] = "0000";
+            // Program 1's parameters, read as NAME and written as NAME=value, at their factory value.
+            foreach (string name in ("POSITION_GAIN DAMPING_GAIN DAMPING_FILTER_GAIN VELOCITY_GAIN VELOCITY_INTEG_GAIN INERTIA_FF_GAIN "
+                + "PID_FILTER_GAIN FC_POSITION_GAIN FC_DAMPING_GAIN FC_DAMPING_FILTER_GAIN FC_VELOCITY_GAIN FC_VELOCITY_INTEG_GAIN "
+                + "FC_INERTIA_FF_GAIN FC_PID_FILTER_GAIN NOTCH_TYPE NOTCH_FREQ NOTCH_BANDWIDTH NOTCH_Filter_B1 NOTCH_Filter_B2 "
+                + "NOTCH_Filter_B3 NOTCH_Filter_A2 NOTCH_Filter_A3 VM_VELOCITY VM_ACCEL VM_DECEL CHANGE_VM_VELOCITY P_TO_P_VELOCITY "
+                + "P_TO_P_ACCEL P_TO_P_DECEL P_TO_P_REL_DISTANCE SAMP_TYPE SAMP_PERIOD SAMP_BYTE CAPTURE_THRESHOLD CAPTURE_DELAY "
+                + "CONTROL_MODE OPERATION_MODE RUNNING_MODE SERVO_ENABLE ALARM_RESET DEFINE_LIMITS EMERGENCY_STOP EMERGENCY_STOP_MI "
+                + "ALARM_OUTPUT BRAKE_OUTPUT MOTION_OUTPUT MOTION_OUTPUT1 MOTION_OUTPUT2 MOTION_OUTPUT3 MOTION_OUTPUT4 TACH_OUTPUT "
+                + "INPUT_FILTER1 INPUT_FILTER2 INPUT_FILTER3 INPUT_FILTER4 INPUT_FILTER5 INPUT_FILTER6 INPUT_FILTER7 INPUT_FILTER8 "
+                + "PULSE_TYPE PULSE_INPUT_DETECT_TIME STEPS_REV SMOOTH_FILTER JERK_TIME JOG_MODE ACCEL DECEL VELOCITY ANALOG_OFFSET "
+                + "ANALOG_DEADBAND ANALOG_FILTER_GAIN ANALOG_POSITION_GAIN ANALOG_VELOCITY_GAIN ANALOG_TORQUE_GAIN PEAK_CURRENT "
+                + "ACCEL_CURRENT IDLE_CURRENT IDLE_CURRENT_DELAY MAX_VELOCITY MAX_ACCEL STALL_TIME POSITION_FAULT INRANGE_COUNT "
+                + "STATIC_INPOSITION_COUNT DYNAMIC_INPOSITION_COUNT POSITIVE_SOFTLIMIT NEGATIVE_SOFTLIMIT BRAKE_DELAY BRAKE_ENGAGE "
+                + "CLOSEDLOOP_MODE CURRENT_INTEG_GAIN EXTERNAL_ENCODER_RESOLUTION FC_CONTROLREVS FC_POSITIONERROR_THRESHOLD "
+                + "FC_TRANSMISSION_CONSTANT ABS_ENCODER_FUNCTION MOTOR_FLAG MOTOR_DETAIL DAMPINGPOWER REGEN_WATTAGE REGEN_RESISTOR_VALUE "
+                + "REGEN_PEAK_TIME ALARMMASK OPENWINDINGVELOCITY_LIMIT OTHER_MAXCURRENT OTHER_TORQUE_UNIT OTHER_INERTIA_UNIT "
+                + "OTHER_PWMMAX_PCT OTHER_LEADANGLE_DEG OTHER_LEADANGLE_RPS OTHER_HARMONIC_GAIN OTHER_HARMONIC_PHASE STD_HARMONIC_GAIN "
+                + "STD_HARMONIC_PHASE STDLOADINERTIA_RATIO PROTOCOL BAUDRATE ACK_DELAY AXISHIGHLOW DATA_FORMAT CANID CAN_BAUDRATE "
+                + "ETHERCAT_AXIS_SYNC ETHERCAT_HOMESWITCH ETHERCAT_NODEID_TYPE DRIVE_DISCONNECTION_ACTION DRIVE_DISCONNECTION_TIME "
+                + "POSITIONTABLE1").Split(' '))
+            {
+                this.values[name] = "0";
+            }
         }
 
         /// <summary>
@@ -199,6 +224,11 @@ namespace Drive
             string name;
             string value;
             Parse(command, out name, out value);
+            if (this.values.ContainsKey(command))
+            {
+                name = command;
+                value = null;
+            }
             if (name == "QUPLOAD" && value != null)
             {
                 if (this.lockPassword != null)
@@ -319,7 +349,7 @@ namespace Drive
         private static void Parse(string command, out string name, out string value)
         {
             int equals = command.IndexOf('=');
-            if (command.StartsWith("RD_") || (command.StartsWith("WR_") && equals > 0))
+            if (command.StartsWith("RD_") || (equals > 0 && char.IsLetter(command[0]) && command.Substring(0, equals).TrimEnd(Word).Length == 0))
             {
                 name = equals > 0 ? command.Substring(0, equals) : command;
                 value = equals > 0 ? command.Substring(equals + 1).Trim() : null;

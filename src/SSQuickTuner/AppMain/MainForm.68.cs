@@ -361,6 +361,8 @@ namespace ELLATRO.SSQuickTuner.AppMain
             obj.InnerText = txt_FirmwareRev.Text;
             firmwareInfoNode.AppendChild(obj);
             root.AppendChild(firmwareInfoNode);
+            // The settings below go into the content element, where the parser reads them.
+            root = (XmlElement)root.AppendChild(configurationDocument.CreateElement("CONFIGURATION_CONTENT"));
             #endregion
 
             #region Other Info

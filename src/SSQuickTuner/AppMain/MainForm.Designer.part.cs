@@ -849,7 +849,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.grp_CurrentGainGeneral = new System.Windows.Forms.GroupBox();
             this.twvqzgNMWj = new ELLATRO.WinControlForMServo.ControlLoopStepServo();
             this.zichWTGsBo = new ELLATRO.WinControl.RadioButtonList();
-            this.rbl_DriveRuningMode = new ELLATRO.WinControl.RadioButtonList();
+            this.rbl_DriveRuningMode = this.zichWTGsBo;
             this.rbSVPostMode = new ELLATRO.WinControl.RadioButtonList();
             this.tp_Terminal = new System.Windows.Forms.TabPage();
             this.flp_tp_Terminal = new System.Windows.Forms.FlowLayoutPanel();
@@ -2570,7 +2570,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.flp_u5eqZcRZJr.Controls.Add(this.grp_CurrentGainGeneral);
             this.flp_u5eqZcRZJr.Controls.Add(this.twvqzgNMWj);
             this.flp_u5eqZcRZJr.Controls.Add(this.zichWTGsBo);
-            this.flp_u5eqZcRZJr.Controls.Add(this.rbl_DriveRuningMode);
             this.flp_u5eqZcRZJr.Controls.Add(this.rbSVPostMode);
             this.flp_u5eqZcRZJr.Name = "flp_u5eqZcRZJr";
             //
@@ -2741,10 +2740,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
             //
             this.zichWTGsBo.Name = "zichWTGsBo";
             this.zichWTGsBo.SelectedIndexChanged += new System.EventHandler(this.zlb_RunningMode_SelectedIndexChanged);
-            //
-            // rbl_DriveRuningMode
-            //
-            this.rbl_DriveRuningMode.Name = "rbl_DriveRuningMode";
             //
             // rbSVPostMode
             //

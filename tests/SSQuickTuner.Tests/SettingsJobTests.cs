@@ -1,0 +1,163 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml;
+using ELLATRO.SSQuickTuner.AppMain;
+using ELLATRO.SSQuickTuner.BLL;
+using ELLATRO.WinControl;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Program 1's settings jobs through the main window's own handlers, against the drive
+    /// stand-in: settings edited on the main pages (job 4), upload, lock and unlock (job 6) and
+    /// the configuration file (job 7).
+    /// </summary>
+    [Collection("Drive")]
+    public class SettingsJobTests
+    {
+        private readonly MainWindow window;
+
+        public SettingsJobTests(MainWindow window)
+        {
+            this.window = window;
+            this.window.ResetAnswers();
+        }
+
+        /// <summary>
+        /// Answers the next file dialog with <paramref name="path"/>, as a user typing the name
+        /// and pressing Open or Save does.
+        /// </summary>
+        private void AnswerFileDialog(string path)
+        {
+            Type form = typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic);
+            Func<Form, DialogResult> answer = dialog =>
+            {
+                FileDialog owner = MainWindow.Get<FileDialog>(dialog, "owner");
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner)).Text = path;
+                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { null, EventArgs.Empty });
+                return DialogResult.OK;
+            };
+            typeof(MainWindow).GetMethod("OnDialog").MakeGenericMethod(form).Invoke(this.window, new object[] { answer });
+        }
+
+        /// <summary>Answers the password dialog with <paramref name="password"/> and OK.</summary>
+        private void AnswerPassword(string password)
+        {
+            this.window.OnDialog<PasswordInputForm>(dialog =>
+            {
+                dialog.Password = password;
+                MainWindow.Call(dialog, "btOk_Click");
+                return dialog.DialogResult;
+            });
+        }
+
+        [Fact]
+        public void Job4_ARunningModeChosenOnThePageIsHeldForTheDownload()
+        {
+            Assert.True(this.window.Connect());
+            RadioButtonList runningMode = this.window.Field<RadioButtonList>("zichWTGsBo");
+            this.window.Ui(() => runningMode.SelectedValue = "3");
+            Assert.Equal(3, this.window.Ui(() => this.window.Form.BuildOtherConfigDataInfo().RUNNING_MODE.Value));
+            this.window.Ui(() => runningMode.SelectedValue = "2");
+            Assert.Equal(2, this.window.Ui(() => this.window.Form.BuildOtherConfigDataInfo().RUNNING_MODE.Value));
+        }
+
+        [Fact]
+        public void Job6_UploadShowsWhatTheDriveHolds()
+        {
+            Assert.True(this.window.Connect());
+            try
+            {
+                this.window.Drive("MAX_CURRENT=2.5");
+                this.window.Drive("MOTION_OUTPUT1=3");
+                Assert.Empty(this.window.Click("UploadFromDrive_Click"));
+                Assert.Equal(2.5, AppSettings.AxisInfoListOriginal[0].OneAxisDownloadData.MAX_CURRENT.Value);
+                Assert.Equal(3, AppSettings.AxisInfoListOriginal[0].OneAxisDownloadData.MOTION_OUTPUT1.Value);
+                Assert.Equal("MOTION_OUTPUT=0", this.window.Drive("MOTION_OUTPUT"));
+                Assert.False(AppState.IsUploading);
+            }
+            finally
+            {
+                this.window.Drive("MAX_CURRENT=5");
+                this.window.Drive("MOTION_OUTPUT1=0");
+            }
+        }
+
+        [Fact]
+        public void Job6_DownloadWithoutAMotorAsksForOneAndSendsNothing()
+        {
+            Assert.True(this.window.Connect());
+            this.window.Ui(() => this.window.Field<Control>("ypNWTEKtZa").Text = string.Empty);
+            this.window.Drive("CONTROL_MODE=0");
+            Assert.Single(this.window.Click("downloadAllToolStripMenuItem_Click"));
+            Assert.Equal("CONTROL_MODE=0", this.window.Drive("CONTROL_MODE"));
+            Assert.False(AppState.IsDownloading);
+        }
+
+        [Fact]
+        public void Job6_LocksAndUnlocksTheDriveWithThePassword()
+        {
+            Assert.True(this.window.Connect());
+            try
+            {
+                this.AnswerPassword("ab12");
+                Assert.Equal(new List<string> { "PasswordInputForm" }, this.window.Click("mnu_LockDriveCmd_Click"));
+                Assert.Equal("?", this.window.Drive("QUPLOAD=1"));
+
+                this.AnswerPassword("zz99");
+                this.window.Click("mnu_UnlockDriveCmd_Click");
+                Assert.Equal("?", this.window.Drive("QUPLOAD=1"));
+
+                this.AnswerPassword("ab12");
+                this.window.Click("mnu_UnlockDriveCmd_Click");
+                Assert.Equal("%", this.window.Drive("QUPLOAD=1"));
+            }
+            finally
+            {
+                this.window.Drive("UNLOCK ab12");
+            }
+        }
+
+        [Fact]
+        public void Job6_APasswordOfOtherThanFourCharactersIsRefused()
+        {
+            Assert.True(this.window.Connect());
+            this.AnswerPassword("abc");
+            List<string> dialogs = this.window.Click("mnu_LockDriveCmd_Click");
+            Assert.Equal(2, dialogs.Count);
+            Assert.Equal("PasswordInputForm", dialogs[0]);
+            Assert.Equal("%", this.window.Drive("QUPLOAD=1"));
+        }
+
+        [Fact]
+        public void Job7_SavesTheSettingsWhereOpeningReadsThemBack()
+        {
+            Assert.True(this.window.Connect());
+            string path = Path.Combine(Path.GetTempPath(), "settings-" + Guid.NewGuid().ToString("N") + ".xml");
+            try
+            {
+                this.window.Ui(() => this.window.Field<RadioButtonList>("zichWTGsBo").SelectedValue = "3");
+                this.AnswerFileDialog(path);
+                Assert.Equal(new List<string> { "DialogForm" }, this.window.Click("tsmi_SaveConfiguration_Click"));
+                XmlDocument saved = new XmlDocument();
+                saved.Load(path);
+                Assert.Equal("3", saved.SelectSingleNode("/DESP/CONFIGURATION_CONTENT/CONFIGURATION_DATA/RUNNING_MODE").InnerText);
+                Assert.Equal("Ethernet", saved.SelectSingleNode("/DESP/CONFIGURATION_HEADER/CONNECTION_ESTABLISH").InnerText);
+
+                this.window.Ui(() => this.window.Field<RadioButtonList>("zichWTGsBo").SelectedValue = "2");
+                this.AnswerFileDialog(path);
+                Assert.Contains("DialogForm", this.window.Click("tsmi_OpenConfiguration_Click"));
+                Assert.Equal(3, AppSettings.CurrentAxisUIData.RUNNING_MODE.Value);
+            }
+            finally
+            {
+                AppState.OpenConfigFromSavedFile = false;
+                File.Delete(path);
+            }
+        }
+    }
+}
