@@ -67,6 +67,17 @@ namespace Tests
         }
 
         [Fact]
+        public void Job4_ElectronicGearingIsKeptEvenAndHeldForTheDownload()
+        {
+            Assert.True(this.window.Connect());
+            MyNumericUpDown gearing = this.window.Field<MyNumericUpDown>("nud_EG");
+            this.window.Ui(() => gearing.Value = 51);
+            Assert.Equal(50, this.window.Ui(() => gearing.Value));
+            Assert.Equal(50, this.window.Ui(() => this.window.Field<MyNumericUpDown>("ptTWHNia3I").Value));
+            Assert.Equal(50, this.window.Ui(() => this.window.Form.BuildOtherConfigDataInfo().STEPS_REV.Value));
+        }
+
+        [Fact]
         public void Job6_UploadShowsWhatTheDriveHolds()
         {
             Assert.True(this.window.Connect());
@@ -134,6 +145,15 @@ namespace Tests
         }
 
         [Fact]
+        public void Job6_DriveResetIsToldInTheTerminal()
+        {
+            Assert.True(this.window.Connect());
+            Assert.Empty(this.window.Click("btnDriveReset_Click"));
+            string rebooting = AppSettings.GlobalLanguageHelper.GetCaption(ELLATRO.SSQuickTuner.Common.AppEnum.DefinedCaption.RebootingDrive.ToString());
+            Assert.Contains(rebooting, this.window.Ui(() => this.window.Form.uc_SCLTerminal.Controls[0].Text));
+        }
+
+        [Fact]
         public void Job7_SavesTheSettingsWhereOpeningReadsThemBack()
         {
             Assert.True(this.window.Connect());
@@ -150,8 +170,10 @@ namespace Tests
 
                 this.window.Ui(() => this.window.Field<RadioButtonList>("zichWTGsBo").SelectedValue = "2");
                 this.AnswerFileDialog(path);
-                Assert.Contains("DialogForm", this.window.Click("tsmi_OpenConfiguration_Click"));
+                Assert.Equal(new List<string> { "DialogForm" }, this.window.Click("tsmi_OpenConfiguration_Click"));
                 Assert.Equal(3, AppSettings.CurrentAxisUIData.RUNNING_MODE.Value);
+                Assert.Equal(AppSettings.CurrentSelectedDriveModelInfo.ModelNo_ID, AppState.DriveModelNoFromSavedFile);
+                Assert.Equal(AppSettings.CurrentSelectedDriveModelInfo.ModelNo_ID, AppState.DriveModelNo);
             }
             finally
             {

@@ -329,15 +329,17 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             #region Firmware Info
             XmlNode firmwareInfoNode = configurationDocument.CreateElement(LanguageResource.DynamicDataInfoLanguage.GetString(DynamicDataInfoKeys.TunerDataDocFirmwareInfoNode));
+            // The model numbers go into the descriptor element, where the parser reads them.
+            XmlNode descriptorNode = firmwareInfoNode.AppendChild(configurationDocument.CreateElement("DESCRIPTOR"));
             XmlNode obj = configurationDocument.CreateNode(XmlNodeType.Element, LanguageResource.DynamicDataInfoLanguage.GetString(DynamicDataInfoKeys.TunerDataDocSoftwareVersionNode), string.Empty);
             obj.InnerText = Application.ProductVersion;
             firmwareInfoNode.AppendChild(obj);
             obj = configurationDocument.CreateNode(XmlNodeType.Element, LanguageResource.DynamicDataInfoLanguage.GetString(DynamicDataInfoKeys.TunerDataDocFirmwareVersionNode), string.Empty);
             obj.InnerText = AppSettings.CurrentSelectedDriveModelInfo.ModelNo_ID.ToString();
-            firmwareInfoNode.AppendChild(obj);
+            descriptorNode.AppendChild(obj);
             obj = configurationDocument.CreateNode(XmlNodeType.Element, LanguageResource.DynamicDataInfoLanguage.GetString(DynamicDataInfoKeys.TunerDataDocFirmwareSubVersionNode), string.Empty);
             obj.InnerText = AppSettings.CurrentSelectedDriveModelInfo.SubModelNo_ID.ToString();
-            firmwareInfoNode.AppendChild(obj);
+            descriptorNode.AppendChild(obj);
             obj = configurationDocument.CreateNode(XmlNodeType.Element, LanguageResource.DynamicDataInfoLanguage.GetString(DynamicDataInfoKeys.TunerDataDocCommunicationTypeNode), string.Empty);
             obj.InnerText = uc_CommunicationSettingsMSeries.CommunicationType.ToString();
             firmwareInfoNode.AppendChild(obj);

@@ -505,11 +505,8 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         // the four lists with different lengths.
                         for (int i = 0; i < 63; i++)
                         {
-                            // The pattern contains a step of "/[", which is not valid XPath.
-                            // SelectSingleNode throws an XPathException on it, and the catch block
-                            // ends the parse, so the common parameters and the Q programs for this
-                            // axis are never applied.
-                            node = root.SelectSingleNode(string.Format("/DESP/CONFIGURATION_CONTENT/POSITION_TABLE/[@number=\"{0}\"]/POSITION_DATA", i + 1));
+                            // Each entry is an element of the table with its number as an attribute.
+                            node = root.SelectSingleNode(string.Format("/DESP/CONFIGURATION_CONTENT/POSITION_TABLE/*[@number=\"{0}\"]/POSITION_DATA", i + 1));
                             if (node == null)
                             {
                                 //Not parsed, do not try to read next position.
@@ -521,7 +518,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                                 AppSettings.PositionTablePositionList.Add(value);
                             }
 
-                            node = root.SelectSingleNode(string.Format("/DESP/CONFIGURATION_CONTENT/POSITION_TABLE/[@number=\"{0}\"]/VEL_SPEED", i + 1));
+                            node = root.SelectSingleNode(string.Format("/DESP/CONFIGURATION_CONTENT/POSITION_TABLE/*[@number=\"{0}\"]/VEL_SPEED", i + 1));
                             if (node == null)
                             {
                                 //Not parsed, do not try to read next position.
@@ -533,7 +530,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                                 AppSettings.PositionTableVelocityList.Add(valueDouble);
                             }
 
-                            node = root.SelectSingleNode(string.Format("/DESP/CONFIGURATION_CONTENT/POSITION_TABLE/[@number=\"{0}\"]/ACCEL_RATE", i + 1));
+                            node = root.SelectSingleNode(string.Format("/DESP/CONFIGURATION_CONTENT/POSITION_TABLE/*[@number=\"{0}\"]/ACCEL_RATE", i + 1));
                             if (node == null)
                             {
                                 //Not parsed, do not try to read next position.
@@ -546,7 +543,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                                 AppSettings.PositionTableAccelList.Add(valueDouble);
                             }
 
-                            node = root.SelectSingleNode(string.Format("/DESP/CONFIGURATION_CONTENT/POSITION_TABLE/[@number=\"{0}\"]/DECEL_RATE", i + 1));
+                            node = root.SelectSingleNode(string.Format("/DESP/CONFIGURATION_CONTENT/POSITION_TABLE/*[@number=\"{0}\"]/DECEL_RATE", i + 1));
                             if (node == null)
                             {
                                 //Not parsed, do not try to read next position.
