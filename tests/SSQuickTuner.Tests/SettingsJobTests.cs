@@ -110,6 +110,26 @@ namespace Tests
         }
 
         [Fact]
+        public void Job6_UploadAndDownloadAreRefusedWhileSampling()
+        {
+            Assert.True(this.window.Connect());
+            AppState.IsSampling = true;
+            try
+            {
+                this.window.Drive("MAX_CURRENT=1.5");
+                Assert.Single(this.window.Click("UploadFromDrive_Click"));
+                Assert.NotEqual(1.5, AppSettings.AxisInfoListOriginal[0].OneAxisDownloadData.MAX_CURRENT.Value);
+                Assert.Single(this.window.Click("downloadAllToolStripMenuItem_Click"));
+                Assert.False(AppState.IsUploading || AppState.IsDownloading);
+            }
+            finally
+            {
+                AppState.IsSampling = false;
+                this.window.Drive("MAX_CURRENT=5");
+            }
+        }
+
+        [Fact]
         public void Job6_LocksAndUnlocksTheDriveWithThePassword()
         {
             Assert.True(this.window.Connect());
