@@ -7,6 +7,7 @@ using System.Xml;
 using ELLATRO.SSQuickTuner.AppMain;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.WinControl;
+using static ELLATRO.SSQuickTuner.Common.AppEnum;
 using Xunit;
 
 namespace Tests
@@ -180,7 +181,9 @@ namespace Tests
             string path = Path.Combine(Path.GetTempPath(), "settings-" + Guid.NewGuid().ToString("N") + ".xml");
             try
             {
+                ELLATRO.WinControlForMServo.SampleSettingsMSeries sampling = this.window.Field<ELLATRO.WinControlForMServo.SampleSettingsMSeries>("mXYW2gR97i");
                 this.window.Ui(() => this.window.Field<RadioButtonList>("zichWTGsBo").SelectedValue = "3");
+                this.window.Ui(() => sampling.SampleParameters1 = SamplingParameters.Current);
                 this.AnswerFileDialog(path);
                 Assert.Equal(new List<string> { "DialogForm" }, this.window.Click("tsmi_SaveConfiguration_Click"));
                 XmlDocument saved = new XmlDocument();
@@ -189,9 +192,11 @@ namespace Tests
                 Assert.Equal("Ethernet", saved.SelectSingleNode("/DESP/CONFIGURATION_HEADER/CONNECTION_ESTABLISH").InnerText);
 
                 this.window.Ui(() => this.window.Field<RadioButtonList>("zichWTGsBo").SelectedValue = "2");
+                this.window.Ui(() => sampling.SampleParameters1 = SamplingParameters.ActualSpeed);
                 this.AnswerFileDialog(path);
                 Assert.Equal(new List<string> { "DialogForm" }, this.window.Click("tsmi_OpenConfiguration_Click"));
                 Assert.Equal(3, AppSettings.CurrentAxisUIData.RUNNING_MODE.Value);
+                Assert.Equal(SamplingParameters.Current, this.window.Ui(() => sampling.SampleParameters1));
                 Assert.Equal(AppSettings.CurrentSelectedDriveModelInfo.ModelNo_ID, AppState.DriveModelNoFromSavedFile);
                 Assert.Equal(AppSettings.CurrentSelectedDriveModelInfo.ModelNo_ID, AppState.DriveModelNo);
             }

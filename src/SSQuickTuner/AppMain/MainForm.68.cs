@@ -329,8 +329,10 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             #region Firmware Info
             XmlNode firmwareInfoNode = configurationDocument.CreateElement(LanguageResource.DynamicDataInfoLanguage.GetString(DynamicDataInfoKeys.TunerDataDocFirmwareInfoNode));
-            // The model numbers go into the descriptor element, where the parser reads them.
+            // The model numbers go into the descriptor element and the sampling settings into the
+            // common data, where the parser reads them.
             XmlNode descriptorNode = firmwareInfoNode.AppendChild(configurationDocument.CreateElement("DESCRIPTOR"));
+            XmlNode commonDataNode = configurationDocument.CreateElement("COMMON_DATA");
             XmlNode obj = configurationDocument.CreateNode(XmlNodeType.Element, LanguageResource.DynamicDataInfoLanguage.GetString(DynamicDataInfoKeys.TunerDataDocSoftwareVersionNode), string.Empty);
             obj.InnerText = Application.ProductVersion;
             firmwareInfoNode.AppendChild(obj);
@@ -355,16 +357,18 @@ namespace ELLATRO.SSQuickTuner.AppMain
             obj = configurationDocument.CreateNode(XmlNodeType.Element, LanguageResource.DynamicDataInfoLanguage.GetString(DynamicDataInfoKeys.TunerDataDocSampleParameters1), string.Empty);
             // Sampling parameters are written as the integer values of the enum.
             obj.InnerText = ((int)(SamplingParameters)samplesetting.SampleParameters1).ToString();
-            firmwareInfoNode.AppendChild(obj);
+            commonDataNode.AppendChild(obj);
             obj = configurationDocument.CreateNode(XmlNodeType.Element, LanguageResource.DynamicDataInfoLanguage.GetString(DynamicDataInfoKeys.TunerDataDocSampleParameters2), string.Empty);
             obj.InnerText = ((int)(SamplingParameters)samplesetting.SampleParameters2).ToString();
-            firmwareInfoNode.AppendChild(obj);
+            commonDataNode.AppendChild(obj);
             obj = configurationDocument.CreateNode(XmlNodeType.Element, LanguageResource.DynamicDataInfoLanguage.GetString(DynamicDataInfoKeys.TunerDataDocFirmwareRevNode), string.Empty);
             obj.InnerText = txt_FirmwareRev.Text;
             firmwareInfoNode.AppendChild(obj);
             root.AppendChild(firmwareInfoNode);
-            // The settings below go into the content element, where the parser reads them.
+            // The sampling settings and the settings below go into the content element, where the
+            // parser reads them.
             root = (XmlElement)root.AppendChild(configurationDocument.CreateElement("CONFIGURATION_CONTENT"));
+            root.AppendChild(commonDataNode);
             #endregion
 
             #region Other Info
