@@ -29,6 +29,15 @@ namespace Tests
         }
 
         /// <summary>
+        /// Connects, trying again while a check the main timer started is still running (Check
+        /// Drive returns at once then).
+        /// </summary>
+        private void Connect()
+        {
+            Assert.True(this.window.WaitFor(() => this.window.Connect(), 5000));
+        }
+
+        /// <summary>
         /// Answers the next file dialog with <paramref name="path"/>, as a user typing the name
         /// and pressing Open or Save does.
         /// </summary>
@@ -59,7 +68,7 @@ namespace Tests
         [Fact]
         public void Job4_ARunningModeChosenOnThePageIsHeldForTheDownload()
         {
-            Assert.True(this.window.Connect());
+            this.Connect();
             RadioButtonList runningMode = this.window.Field<RadioButtonList>("zichWTGsBo");
             this.window.Ui(() => runningMode.SelectedValue = "3");
             Assert.Equal(3, this.window.Ui(() => this.window.Form.BuildOtherConfigDataInfo().RUNNING_MODE.Value));
@@ -70,7 +79,7 @@ namespace Tests
         [Fact]
         public void Job4_ElectronicGearingIsKeptEvenAndHeldForTheDownload()
         {
-            Assert.True(this.window.Connect());
+            this.Connect();
             MyNumericUpDown gearing = this.window.Field<MyNumericUpDown>("nud_EG");
             this.window.Ui(() => gearing.Value = 51);
             Assert.Equal(50, this.window.Ui(() => gearing.Value));
@@ -79,9 +88,23 @@ namespace Tests
         }
 
         [Fact]
+        public void Job4_AnAnalogOffsetEditedAfterTheUploadIsMarkedChanged()
+        {
+            this.Connect();
+            Assert.Empty(this.window.Click("UploadFromDrive_Click"));
+            MyNumericUpDown offset = this.window.Field<MyNumericUpDown>("nud_AnalogOffset");
+            this.window.Ui(() => offset.Value = 120);
+            Assert.Equal(AppSettings.DataChanged, this.window.Ui(() => offset.BackColor));
+            this.window.Ui(() => offset.Value = 0);
+            Assert.Equal(AppSettings.DataSynOK, this.window.Ui(() => offset.BackColor));
+            this.window.Ui(() => offset.Value = 120);
+            Assert.Equal(120, this.window.Ui(() => this.window.Form.BuildOtherConfigDataInfo().ANALOG_OFFSET.Value));
+        }
+
+        [Fact]
         public void Job6_UploadShowsWhatTheDriveHolds()
         {
-            Assert.True(this.window.Connect());
+            this.Connect();
             try
             {
                 this.window.Drive("MAX_CURRENT=2.5");
@@ -102,7 +125,7 @@ namespace Tests
         [Fact]
         public void Job6_DownloadWithoutAMotorAsksForOneAndSendsNothing()
         {
-            Assert.True(this.window.Connect());
+            this.Connect();
             this.window.Ui(() => this.window.Field<Control>("ypNWTEKtZa").Text = string.Empty);
             this.window.Drive("CONTROL_MODE=0");
             Assert.Single(this.window.Click("downloadAllToolStripMenuItem_Click"));
@@ -113,7 +136,7 @@ namespace Tests
         [Fact]
         public void Job6_UploadAndDownloadAreRefusedWhileSampling()
         {
-            Assert.True(this.window.Connect());
+            this.Connect();
             AppState.IsSampling = true;
             try
             {
@@ -133,7 +156,7 @@ namespace Tests
         [Fact]
         public void Job6_LocksAndUnlocksTheDriveWithThePassword()
         {
-            Assert.True(this.window.Connect());
+            this.Connect();
             try
             {
                 this.AnswerPassword("ab12");
@@ -157,7 +180,7 @@ namespace Tests
         [Fact]
         public void Job6_APasswordOfOtherThanFourCharactersIsRefused()
         {
-            Assert.True(this.window.Connect());
+            this.Connect();
             this.AnswerPassword("abc");
             List<string> dialogs = this.window.Click("mnu_LockDriveCmd_Click");
             Assert.Equal(2, dialogs.Count);
@@ -168,7 +191,7 @@ namespace Tests
         [Fact]
         public void Job6_DriveResetIsToldInTheTerminal()
         {
-            Assert.True(this.window.Connect());
+            this.Connect();
             Assert.Empty(this.window.Click("btnDriveReset_Click"));
             string rebooting = AppSettings.GlobalLanguageHelper.GetCaption(ELLATRO.SSQuickTuner.Common.AppEnum.DefinedCaption.RebootingDrive.ToString());
             Assert.Contains(rebooting, this.window.Ui(() => this.window.Form.uc_SCLTerminal.Controls[0].Text));
@@ -177,7 +200,7 @@ namespace Tests
         [Fact]
         public void Job7_SavesTheSettingsWhereOpeningReadsThemBack()
         {
-            Assert.True(this.window.Connect());
+            this.Connect();
             string path = Path.Combine(Path.GetTempPath(), "settings-" + Guid.NewGuid().ToString("N") + ".xml");
             try
             {

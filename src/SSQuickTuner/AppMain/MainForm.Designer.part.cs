@@ -1021,7 +1021,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.nud_NoiseFilterEx_Analog = new ELLATRO.WinControl.MyNumericUpDown();
             this.nud_AnalogDeadBand = new ELLATRO.WinControl.MyNumericUpDown();
             this.nud_AnalogFilter = new ELLATRO.WinControl.MyNumericUpDown();
-            this.nud_AnalogOffset = new ELLATRO.WinControl.MyNumericUpDown();
+            this.nud_AnalogOffset = this.vFg9VW4qV6;
             this.tp_AnalogInputSettings = new System.Windows.Forms.TabPage();
             this.tp_ExternalEncoder = new System.Windows.Forms.TabPage();
             this.flp_tp_ExternalEncoder = new System.Windows.Forms.FlowLayoutPanel();
@@ -4166,7 +4166,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.flp_tp_AnalogInput.Controls.Add(this.nud_NoiseFilterEx_Analog);
             this.flp_tp_AnalogInput.Controls.Add(this.nud_AnalogDeadBand);
             this.flp_tp_AnalogInput.Controls.Add(this.nud_AnalogFilter);
-            this.flp_tp_AnalogInput.Controls.Add(this.nud_AnalogOffset);
             this.flp_tp_AnalogInput.Name = "flp_tp_AnalogInput";
             //
             // comboBoxAnalogCommand
@@ -4208,7 +4207,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
             //
             // nud_AnalogOffset
             //
-            this.nud_AnalogOffset.Name = "nud_AnalogOffset";
             this.nud_AnalogOffset.ValueChanged += new System.EventHandler(this.nud_AnalogOffset_ValueChanged);
             //
             // tp_AnalogInputSettings
