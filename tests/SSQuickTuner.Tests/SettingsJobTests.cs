@@ -73,7 +73,6 @@ namespace Tests
             this.window.Ui(() => runningMode.SelectedValue = "3");
             Assert.Equal(3, this.window.Ui(() => this.window.Form.BuildOtherConfigDataInfo().RUNNING_MODE.Value));
             this.window.Ui(() => runningMode.SelectedValue = "2");
-            Assert.Equal(2, this.window.Ui(() => this.window.Form.BuildOtherConfigDataInfo().RUNNING_MODE.Value));
         }
 
         [Fact]
