@@ -343,8 +343,9 @@ namespace Drive
         }
 
         /// <summary>
-        /// Splits a command into its name (letters, '_', '?' and a '.' before a letter; or '#' and digits for a hidden text)
-        /// and its value after '=', ' ' or directly; the value is null for a query.
+        /// Splits a command into its name (letters, '_', '?' and a '.' before a letter; or '#' and digits
+        /// for a hidden text; before '=' also digits) and its value after '=', ' ' or directly; the value
+        /// is null for a query.
         /// </summary>
         private static void Parse(string command, out string name, out string value)
         {
