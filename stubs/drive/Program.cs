@@ -8,7 +8,8 @@
 // character (echoed; a line for another address than the drive's own, ADDR, gets no answer) and end
 // with ':' and a checksum (checked, and put on the answer the same way).
 //   NAME              query: "NAME=value" ("value" alone for IFD, MV (the identity), MODEL), "?" if not held
-//   NAMEvalue, NAME=value, NAME value    set: stored, answer "%" (a NAME before '=' or held may hold digits)
+//   NAMEvalue, NAME=value, NAME value    set: stored (an empty value keeps the old), answer "%" (ended
+//                                        by CR LF after NAME=value); a NAME before '=' or held may hold digits
 //   program 1's parameters (POSITION_GAIN, MOTION_OUTPUT1, ...) are held from the start at 0
 //   WR_NAME=value / RD_NAME  program 2's parameters: stored, "OK" / "RD_NAME=value" (0 if never written)
 //   ADDR                 the RS-485 address as "!n"
@@ -205,13 +206,13 @@ namespace Drive
             StringBuilder answer = new StringBuilder();
             foreach (string reply in this.Execute(line))
             {
-                Console.WriteLine("{0} -> {1}", line, reply);
-                string text = address + reply;
+                Console.WriteLine("{0} -> {1}", line, reply.TrimEnd('\n'));
+                string text = address + reply.TrimEnd('\n');
                 if (checkSumFormat.HasValue)
                 {
                     text += ":" + CheckSum(text, checkSumFormat.Value);
                 }
-                answer.Append(text).Append('\r');
+                answer.Append(text).Append(reply.EndsWith("\n") ? "\r\n" : "\r");
             }
             return answer.ToString();
         }
@@ -328,8 +329,11 @@ namespace Drive
             }
             if (value != null)
             {
-                this.values[name] = value;
-                return new List<string> { "%" };
+                if (value.Length > 0)
+                {
+                    this.values[name] = value;
+                }
+                return new List<string> { command.Contains("=") ? "%\n" : "%" };
             }
             if (name.Length > 0 && this.values.ContainsKey(name))
             {

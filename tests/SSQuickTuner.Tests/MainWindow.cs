@@ -27,12 +27,16 @@ namespace Tests
                 settings.IPAddress = this.Address;
             });
             this.Click("toolStripButtonComPort_Click");
-            for (int attempt = 0; attempt < 3 && !AppState.DriveIsConnected; attempt++)
+            for (int attempt = 0; attempt < 5; attempt++)
             {
                 this.Click("btn_CheckDrive_Click");
+                if (this.WaitFor(() => AppState.DriveIsConnected, 1000))
+                {
+                    return true;
+                }
             }
 
-            return AppState.DriveIsConnected;
+            return false;
         }
     }
 }

@@ -4,6 +4,7 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
+using ELLATRO.ControlHelper;
 using ELLATRO.SSQuickTuner.AppMain;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.WinControl;
@@ -14,7 +15,7 @@ namespace Tests
 {
     /// <summary>
     /// Program 1's settings jobs through the main window's own handlers, against the drive
-    /// stand-in: settings edited on the main pages (job 4), upload, lock and unlock (job 6) and
+    /// stand-in: settings edited on the main pages (job 4), upload, download, lock and unlock (job 6) and
     /// the configuration file (job 7).
     /// </summary>
     [Collection("Drive")]
@@ -130,6 +131,28 @@ namespace Tests
             Assert.Single(this.window.Click("downloadAllToolStripMenuItem_Click"));
             Assert.Equal("CONTROL_MODE=0", this.window.Drive("CONTROL_MODE"));
             Assert.False(AppState.IsDownloading);
+        }
+
+        [Fact]
+        public void Job6_DownloadSendsThePageSettingsToTheDrive()
+        {
+            this.Connect();
+            this.window.MessageAnswer = DialogResult.Yes;
+            this.window.OnDialog<MotorSelectForm>(dialog =>
+            {
+                ComboBoxHelper.ShowDefaultText(MainWindow.Get<ComboBox>(dialog, "cboMotorModel"), "SM-200");
+                MainWindow.Call(dialog, "btnOK_Click");
+                return dialog.DialogResult;
+            });
+            this.window.Click("SelectMotor");
+            RadioButtonList runningMode = this.window.Field<RadioButtonList>("zichWTGsBo");
+            this.window.Ui(() => runningMode.SelectedValue = "3");
+            this.window.Drive("RUNNING_MODE=0");
+
+            this.window.Click("downloadAllToolStripMenuItem_Click");
+            Assert.Equal("RUNNING_MODE=3", this.window.Drive("RUNNING_MODE"));
+            Assert.False(AppState.IsDownloading);
+            this.window.Ui(() => runningMode.SelectedValue = "2");
         }
 
         [Fact]

@@ -896,7 +896,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.nud_MaxCurrent = new ELLATRO.WinControl.MyNumericUpDown();
             this.nud_PeakCurrent = new ELLATRO.WinControl.MyNumericUpDown();
             this.nud_StepsRevolution = new ELLATRO.WinControl.MyNumericUpDown();
-            this.txt_MotorModel = new System.Windows.Forms.TextBox();
+            this.txt_MotorModel = this.ypNWTEKtZa;
             this.chk_MotorTurnBack = new ELLATRO.WinControl.MyCheckBox();
             this.chk_RuningInClosedLoop = new ELLATRO.WinControl.MyCheckBox();
             this.nud_JerkFilter = new ELLATRO.WinControl.MyNumericUpDown();
@@ -2852,7 +2852,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.flp_tp_DriveSettings.Controls.Add(this.nud_MaxCurrent);
             this.flp_tp_DriveSettings.Controls.Add(this.nud_PeakCurrent);
             this.flp_tp_DriveSettings.Controls.Add(this.nud_StepsRevolution);
-            this.flp_tp_DriveSettings.Controls.Add(this.txt_MotorModel);
             this.flp_tp_DriveSettings.Controls.Add(this.chk_MotorTurnBack);
             this.flp_tp_DriveSettings.Controls.Add(this.chk_RuningInClosedLoop);
             this.flp_tp_DriveSettings.Controls.Add(this.nud_JerkFilter);
@@ -3031,10 +3030,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
             // nud_StepsRevolution
             //
             this.nud_StepsRevolution.Name = "nud_StepsRevolution";
-            //
-            // txt_MotorModel
-            //
-            this.txt_MotorModel.Name = "txt_MotorModel";
             //
             // chk_MotorTurnBack
             //

@@ -266,8 +266,8 @@ namespace ELLATRO.Comm.SCL
         }
 
         /// <summary>
-        /// Sends an SCL command and returns the answer (address kept, checksum removed); empty when
-        /// there is none. The two refs get the line sent and the line received, as on the link.
+        /// Sends an SCL command and returns the answer (address kept, checksum removed, ending in "\n"
+        /// where the drive ended it with CR LF); empty when there is none. The two refs get the line sent and the line received, as on the link.
         /// </summary>
         public string ExecuteSCLCommandWithResponse(string command, ref string commandWithCheckSum, ref string responseWithCheckSum)
         {
@@ -286,8 +286,9 @@ namespace ELLATRO.Comm.SCL
                 {
                     return string.Empty;
                 }
-                responseWithCheckSum = answer;
-                return this.CheckAnswer(answer);
+                responseWithCheckSum = answer.TrimEnd('\n');
+                string checkedAnswer = this.CheckAnswer(responseWithCheckSum);
+                return checkedAnswer.Length > 0 && answer.EndsWith("\n") ? checkedAnswer + "\n" : checkedAnswer;
             }
         }
 
@@ -505,7 +506,8 @@ namespace ELLATRO.Comm.SCL
 
         /// <summary>
         /// Waits up to <paramref name="timeOut"/> ms for a CR-terminated line and returns it without
-        /// the CR; null (with <see cref="ErrorMessage"/> set) when none came.
+        /// the CR (an LF right after the CR stays on it as "\n"); null (with <see cref="ErrorMessage"/>
+        /// set) when none came.
         /// </summary>
         private string ReadLine(uint timeOut)
         {
@@ -521,8 +523,9 @@ namespace ELLATRO.Comm.SCL
                         if (end >= 0)
                         {
                             byte[] line = this.inBuffer.GetRange(0, end).ToArray();
-                            this.inBuffer.RemoveRange(0, end + 1);
-                            return Core.Utility.LinkEncoding.GetString(line).TrimStart('\n');
+                            bool lineFeed = end + 1 < this.inBuffer.Count && this.inBuffer[end + 1] == 0x0A;
+                            this.inBuffer.RemoveRange(0, end + (lineFeed ? 2 : 1));
+                            return Core.Utility.LinkEncoding.GetString(line).TrimStart('\n') + (lineFeed ? "\n" : string.Empty);
                         }
                         long left = timeOut - watch.ElapsedMilliseconds;
                         if (left <= 0)
