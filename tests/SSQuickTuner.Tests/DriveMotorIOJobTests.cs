@@ -14,9 +14,8 @@ namespace Tests
 {
     /// <summary>
     /// Program 1's jobs 3 (drive model and motor) and 5 (I/O, in-position and brake settings),
-    /// each through the main window's own handler, against the drive stand-in. The stepper path
-    /// of job 3 (MotorEditorForm, WaveformSmoothingWizardForm) has no test: no drive model in the
-    /// model table is a step drive. Job 5's values are sent to the drive only by the download of
+    /// each through the main window's own handler, against the drive stand-in (the stepper path of
+    /// job 3 is in StepperJobTests). Job 5's values are sent to the drive only by the download of
     /// job 6, so these tests stop where the settings are held for it.
     /// </summary>
     [Collection("Drive")]
@@ -133,9 +132,9 @@ namespace Tests
 
                 return shown;
             });
-            Assert.Equal("SS104:RS-232/RS-485,Ethernet SS502:USB", lists[CommunicationType.SerialPort]);
+            Assert.Equal("SS104:RS-232/RS-485,Ethernet SS502:USB STF:Ethernet", lists[CommunicationType.SerialPort]);
             Assert.Equal("SS502:USB", lists[CommunicationType.USB]);
-            Assert.Equal("SS104:Ethernet", lists[CommunicationType.Ethernet]);
+            Assert.Equal("SS104:Ethernet STF:Ethernet", lists[CommunicationType.Ethernet]);
         }
 
         [Fact]

@@ -644,8 +644,9 @@ namespace ELLATRO.Comm.SCL
                     }
                     continue;
                 }
-                catch (ObjectDisposedException)
+                catch (Exception)
                 {
+                    // Closed: disposed, or (under Mono) torn down while waiting.
                     return;
                 }
                 IPEndPoint expected = this.remoteEndPoint;
