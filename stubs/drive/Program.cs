@@ -8,8 +8,8 @@
 // character (echoed; a line for another address than the drive's own, ADDR, gets no answer) and end
 // with ':' and a checksum (checked, and put on the answer the same way).
 //   NAME              query: "NAME=value" ("value" alone for IFD, MV (the identity), MODEL), "?" if not held
-//   NAMEvalue, NAME=value, NAME value    set: stored (an empty value keeps the old), answer "%" (ended
-//                                        by CR LF after NAME=value); a NAME before '=' or held may hold digits
+//   NAMEvalue, NAME=value, NAME value, NAME(value)    set: stored (an empty value keeps the old),
+//                        answer "%" (ended by CR LF after NAME=value); a NAME before '=' or held may hold digits
 //   program 1's parameters (POSITION_GAIN, MOTION_OUTPUT1, ...) are held from the start at 0
 //   WR_NAME=value / RD_NAME  program 2's parameters: stored, "OK" / "RD_NAME=value" (0 if never written)
 //   ADDR                 the RS-485 address as "!n"
@@ -19,6 +19,7 @@
 //                        QDEF stores it as segment n (1-12); PASSWORD=... leaves it unsaved
 //   QUPLOAD=n            the lines of segment n, one answer each, then "%"
 //   QSTOP                "%"
+//   QnTEP                clears segment n: "%"
 //   XY (two capitals, no value held)     an immediate command (FL, SK, ME, ...): "%"
 //   alarmreset           clears the alarm code AL: "%"
 //   x, xN (one small letter, an optional argument)   XN,0"AZ (0: done); nN also clears segment N
@@ -281,6 +282,13 @@ namespace Drive
                 answers[answers.Count - 1] += ">";
                 return answers;
             }
+            int cleared;
+            if (name == "Q" && value != null && value.EndsWith("TEP")
+                && int.TryParse(value.Substring(0, value.Length - 3), NumberStyles.Integer, CultureInfo.InvariantCulture, out cleared))
+            {
+                this.segments.Remove(cleared);
+                return new List<string> { "%" };
+            }
             if (name == "QSTOP" && value == null)
             {
                 return new List<string> { "%" };
@@ -387,6 +395,10 @@ namespace Drive
             else if (rest[0] == '=' || rest[0] == ' ')
             {
                 value = rest.Substring(1).Trim();
+            }
+            else if (rest[0] == '(' && rest.EndsWith(")"))
+            {
+                value = rest.Substring(1, rest.Length - 2);
             }
             else if (command.StartsWith("#"))
             {

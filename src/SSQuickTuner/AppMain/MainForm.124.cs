@@ -166,7 +166,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
                 if (CommandExecute(sScl))
                 {
-                    AppSettings.AxisInfoList[AppSettings.CurrentSelectAxis - 1].OneAxisTunerData_NV0.VM_VELOCITY.Value = twvqzgNMWj.AccelDecel;
+                    AppSettings.AxisInfoList[AppSettings.CurrentSelectAxis - 1].OneAxisTunerData_NV0.VM_ACCEL.Value = twvqzgNMWj.AccelDecel;
                 }
                 else
                     return;
@@ -175,7 +175,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
                 if (CommandExecute(sScl))
                 {
-                    AppSettings.AxisInfoList[AppSettings.CurrentSelectAxis - 1].OneAxisTunerData_NV0.VM_VELOCITY.Value = twvqzgNMWj.AccelDecel;
+                    AppSettings.AxisInfoList[AppSettings.CurrentSelectAxis - 1].OneAxisTunerData_NV0.VM_ACCEL.Value = twvqzgNMWj.AccelDecel;
                 }
                 else
                     return;

@@ -267,10 +267,10 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     return;
                 }
 
-                // Uses the second character of the selected sensor label as the input index in the
-                // SET command below. The label must have at least two characters, or Substring
-                // throws into the catch.
-                string index = PtoPConfig.Sensor.SelectedItem.ToString().Substring(1, 1);
+                // Uses the number after the last space of the selected sensor label ("INPUT 5") as
+                // the input index in the SET command below.
+                string index = PtoPConfig.Sensor.SelectedItem.ToString();
+                index = index.Substring(index.LastIndexOf(' ') + 1);
 
                 string scIsRight = string.Empty;
                 AppEnum.MoveDirection MovetoSensorDirection = (AppEnum.MoveDirection)PtoPConfig.MovetoSensorDirection;
@@ -502,10 +502,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
             string index = PtoPConfig.HomeSensor.SelectedItem.ToString();
             int SensorIndex;
-            // Takes the second character of the selected sensor label as the input number. A label
-            // shorter than two characters throws here, and this handler has no try/catch. A
-            // non-digit character leaves SensorIndex at 0.
-            int.TryParse(index.Substring(1, 1), out SensorIndex);
+            // The input number is what follows the last space of the sensor label ("INPUT 5"). A
+            // label not ending in a number leaves SensorIndex at 0.
+            int.TryParse(index.Substring(index.LastIndexOf(' ') + 1), out SensorIndex);
 
             if (PtoPConfig.LowActive)
             {

@@ -1,0 +1,354 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using ELLATRO.QProgramPlatform;
+using ELLATRO.SSQuickTuner.AppMain;
+using ELLATRO.SSQuickTuner.BLL;
+using ELLATRO.SSQuickTuner.Model;
+using ELLATRO.WinControlForMServo;
+using ELLATRO.WinControl;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// Program 1's Q program, motion test and sampling jobs (8, 9 and 10), each through the main
+    /// window's own handler, against the drive stand-in.
+    /// </summary>
+    [Collection("Drive")]
+    public class MotionJobTests
+    {
+        private readonly MainWindow window;
+
+        public MotionJobTests(MainWindow window)
+        {
+            this.window = window;
+            this.window.ResetAnswers();
+        }
+
+        private QProgramEditor Editor
+        {
+            get { return this.window.Form.uc_QProgramEditor; }
+        }
+
+        private List<string> Segment(int segment)
+        {
+            return this.window.Ui(() =>
+            {
+                string message = string.Empty;
+                return this.Editor.GetCommandList(segment, ref message);
+            });
+        }
+
+        private void SetSegment(int segment, params string[] lines)
+        {
+            this.window.Ui(() => this.Editor.SetCommandList(segment, new List<string>(lines)));
+        }
+
+        /// <summary>
+        /// Answers the file dialogs (open or save) as a user does: the file name
+        /// <paramref name="path"/> typed, then the Open or Save button. A print dialog is cancelled.
+        /// </summary>
+        private void AnswerFileDialogs(string path)
+        {
+            Type dialogForm = typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic);
+            Func<Form, DialogResult> answer = form =>
+            {
+                FileDialog owner = MainWindow.Get<CommonDialog>(form, "owner") as FileDialog;
+                if (owner == null)
+                {
+                    return DialogResult.Cancel;
+                }
+
+                const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Private).GetValue(owner)).Text = path;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", Private).GetValue(owner)).PerformClick();
+                return DialogResult.OK;
+            };
+            typeof(MainWindow).GetMethod("OnDialog").MakeGenericMethod(dialogForm).Invoke(this.window, new object[] { answer });
+        }
+
+        private MotionSimulation2 Motion
+        {
+            get { return this.window.Field<MotionSimulation2>("PbwpAks8g4"); }
+        }
+
+        /// <summary>True when the terminal's last command is <paramref name="command"/> and the drive took it.</summary>
+        private bool LastCommandWas(string command)
+        {
+            string history = this.window.Ui(() => this.window.Form.uc_SCLTerminal.Controls[0].Text);
+            return Regex.IsMatch(history, "> " + Regex.Escape(command) + @"(:\S*)?\r\n%(:\S*)?\r\n$");
+        }
+
+        /// <summary>Writes segment <paramref name="segment"/> of the drive as the drive's own commands do.</summary>
+        private void DriveSegment(int segment, string line)
+        {
+            this.window.Drive("SV=0");
+            this.window.Drive(line);
+            this.window.Drive("QDEF=" + segment + ",0");
+        }
+
+        [Fact]
+        public void Job8_StoresAndLoadsTheProgramFile()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "MotionJobTests.qprg");
+            File.Delete(path);
+            this.SetSegment(1, "VE5", "FL2000");
+            this.AnswerFileDialogs(path);
+            Assert.Equal(new List<string> { "DialogForm" }, this.window.Click("tsmi_StoreQProgram_Click"));
+            Assert.True(File.Exists(path));
+
+            this.SetSegment(1);
+            Assert.Equal(new List<string> { "DialogForm" }, this.window.Click("tsmi_LoadQProgram_Click"));
+            Assert.Equal(new List<string> { "VE5", "FL2000" }, this.Segment(1));
+            Assert.Equal(new List<string> { "DialogForm" }, this.window.Click("tsmi_PrintQProgram_Click"));
+        }
+
+        [Fact]
+        public void Job8_StoresTheShownSegmentAndLoadsItIntoTheShownSegment()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "MotionJobTests.qseg");
+            File.Delete(path);
+            this.SetSegment(2, "WT0.5");
+            this.SetSegment(3);
+            this.window.Ui(() => this.Editor.CurrentSegment = 2);
+            this.AnswerFileDialogs(path);
+            this.window.Click("tsmi_StoreQSegment_Click");
+
+            this.window.Ui(() => this.Editor.CurrentSegment = 3);
+            this.window.Click("tsmi_LoadQSegment_Click");
+            Assert.Equal(new List<string> { "WT0.5" }, this.Segment(3));
+        }
+
+        [Fact]
+        public void Job8_AssemblesTheProgramIntoTheDrive()
+        {
+            Assert.True(this.window.Connect());
+            this.SetSegment(1, "VE5", "FL2000");
+            this.SetSegment(2, "WT0.5");
+            Assert.Empty(this.window.Click("tsmi_QProgramAssemble_Click"));
+            Assert.Equal("VE5", this.window.Drive("QUPLOAD=1"));
+            Assert.Equal("WT0.5", this.window.Drive("QUPLOAD=2"));
+        }
+
+        [Fact]
+        public void Job8_AssembleOfABadLineAnsweredNoLeavesTheDrive()
+        {
+            Assert.True(this.window.Connect());
+            this.DriveSegment(1, "VE1");
+            this.SetSegment(1, "1bad");
+            Assert.Single(this.window.Click("tsmi_QProgramAssemble_Click"));
+            Assert.Equal("VE1", this.window.Drive("QUPLOAD=1"));
+        }
+
+        [Fact]
+        public void Job8_ClearEmptiesTheEditorAndTheDriveOnlyWhenConfirmed()
+        {
+            Assert.True(this.window.Connect());
+            this.DriveSegment(1, "VE1");
+            this.SetSegment(1, "VE1");
+            Assert.Single(this.window.Click("tsmi_ClearProgram_Click"));
+            Assert.Equal(new List<string> { "VE1" }, this.Segment(1));
+            Assert.Equal("VE1", this.window.Drive("QUPLOAD=1"));
+
+            this.window.MessageAnswer = DialogResult.Yes;
+            Assert.Equal(2, this.window.Click("tsmi_ClearProgram_Click").Count);
+            Assert.Empty(this.Segment(1));
+            Assert.Equal("%", this.window.Drive("QUPLOAD=1"));
+        }
+
+        [Fact]
+        public void Job9_MovesADistanceWithTheValuesEntered()
+        {
+            Assert.True(this.window.Connect());
+            this.window.Ui(() =>
+            {
+                this.Motion.CommandDistance = -2000;
+                this.Motion.Velocity = 5;
+                this.Motion.Accel = 50;
+                this.Motion.Decel = 60;
+            });
+            Assert.Empty(this.window.Click("btnMoveDistance_Click"));
+            Assert.Equal("TPROG=1", this.window.Drive("TPROG"));
+            Assert.Equal("DIST=-2000", this.window.Drive("DIST"));
+            Assert.Equal("P_TO_P_VELOCITY=5", this.window.Drive("P_TO_P_VELOCITY"));
+            Assert.Equal("P_TO_P_ACCEL=50", this.window.Drive("P_TO_P_ACCEL"));
+            Assert.Equal("P_TO_P_DECEL=60", this.window.Drive("P_TO_P_DECEL"));
+            Assert.True(this.LastCommandWas("MP()"));
+            Assert.False(this.window.Ui(() => this.Motion.RelativeCWMoveButtonEnable));
+            Assert.True(this.window.Ui(() => this.Motion.AbsoluteStopButtonEnable));
+            this.window.Click("btnHomingStop_Click");
+        }
+
+        [Fact]
+        public void Job9_HomesTowardsTheDirectionOnTheSensorChosen()
+        {
+            Assert.True(this.window.Connect());
+            this.window.Ui(() =>
+            {
+                this.Motion.CommandDistance = 3000;
+                this.Motion.HomingDirection = ELLATRO.SSQuickTuner.Common.AppEnum.MoveDirection.CCW;
+                this.Motion.HomingSpeed = 2;
+                this.Motion.HomingAccelDecel = 20;
+                this.Motion.HighActive = true;
+                this.Motion.HomeSensor.SelectedIndex = this.Motion.HomeSensor.Items.Count - 1;
+            });
+            string sensor = this.window.Ui(() => this.Motion.HomeSensor.SelectedItem.ToString());
+            Assert.Empty(this.window.Click("btnHomingStart_Click"));
+            Assert.Equal("DIST=-3000", this.window.Drive("DIST"));
+            Assert.Equal("P_TO_P_VELOCITY=2", this.window.Drive("P_TO_P_VELOCITY"));
+            Assert.Equal("P_TO_P_ACCEL=20", this.window.Drive("P_TO_P_ACCEL"));
+            Assert.Equal("P_TO_P_DECEL=20", this.window.Drive("P_TO_P_DECEL"));
+            Assert.True(this.LastCommandWas("F" + sensor.Substring(sensor.LastIndexOf(' ') + 1) + "=3"));
+            this.window.Click("btnHomingStop_Click");
+        }
+
+        [Fact]
+        public void Job9_HomingWithoutLimitModeStopsWhenTheWarningIsCancelled()
+        {
+            Assert.True(this.window.Connect());
+            this.window.Drive("DIST=1");
+            this.window.Drive("EAS=3");
+            try
+            {
+                Assert.Single(this.window.Click("btnHomingStart_Click"));
+                Assert.Equal("DIST=1", this.window.Drive("DIST"));
+            }
+            finally
+            {
+                this.window.Drive("EAS=0");
+            }
+        }
+
+        [Fact]
+        public void Job9_JogsTheStoredDistanceInTheDirectionPressed()
+        {
+            Assert.True(this.window.Connect());
+            TunerDataInfo tuner = AppSettings.AxisInfoList[AppSettings.CurrentSelectAxis - 1].OneAxisTunerData_NV0;
+            tuner.P_TO_P_REL_DISTANCE.Value = -4000;
+            MouseEventArgs press = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
+            MethodInfo down = typeof(MainForm).GetMethod("btn_JogCCW_MouseDown", BindingFlags.NonPublic | BindingFlags.Instance);
+            MethodInfo up = typeof(MainForm).GetMethod("btn_JogCCW_MouseUp", BindingFlags.NonPublic | BindingFlags.Instance);
+            ControlLoopStepServo loop = this.window.Field<ControlLoopStepServo>("twvqzgNMWj");
+            this.window.Ui(() =>
+            {
+                loop.JogSpeed = 2;
+                loop.AccelDecel = 30;
+            });
+
+            this.window.Ui(() => down.Invoke(this.window.Form, new object[] { null, press }));
+            Assert.Equal("DI=-4000", this.window.Drive("DI"));
+            Assert.Equal("VM_VELOCITY=2", this.window.Drive("VM_VELOCITY"));
+            Assert.Equal("VM_DECEL=30", this.window.Drive("VM_DECEL"));
+            Assert.Equal(2, tuner.VM_VELOCITY.Value);
+            Assert.True(this.LastCommandWas("FL"));
+
+            this.window.Ui(() => up.Invoke(this.window.Form, new object[] { null, press }));
+            Assert.True(this.LastCommandWas("ST"));
+        }
+
+        [Fact]
+        public void Job9_SetsZeroOnlyWhenConfirmed()
+        {
+            Assert.True(this.window.Connect());
+            this.window.Ui(() => this.window.Form.uc_SCLTerminal.AppendHistory("> ST\r\n%\r\n"));
+            Assert.Single(this.window.Click("btn_SetZeroPosition_Click"));
+            Assert.True(this.LastCommandWas("ST"));
+
+            this.window.MessageAnswer = DialogResult.Yes;
+            Assert.Single(this.window.Click("btn_SetZeroPosition_Click"));
+            Assert.True(this.LastCommandWas("SH"));
+        }
+
+        [Fact]
+        public void Job9_StopAllEndsSampling()
+        {
+            Assert.True(this.window.Connect());
+            this.window.Ui(() => AppState.IsSampling = true);
+            MainForm.m_isSamplingStart = true;
+            Assert.Empty(this.window.Click("btn_StopAll_Click"));
+            Assert.False(AppState.IsSampling);
+            Assert.False(MainForm.m_isSamplingStart);
+            Assert.True(this.window.Ui(() => this.Sampling.StartEnable && !this.Sampling.StopEnable));
+        }
+
+        private SampleSettingsMSeries Sampling
+        {
+            get { return this.window.Field<SampleSettingsMSeries>("mXYW2gR97i"); }
+        }
+
+        [Fact]
+        public void Job10_SampleSendsTheSampleByteOfTheDirectionAndStartsTheMove()
+        {
+            Assert.True(this.window.Connect());
+            this.window.Ui(() =>
+            {
+                this.window.Field<CheckBox>("YBBhn7WRcJ").Checked = false;
+                this.Sampling.Direction = this.Sampling.EnumDirection == typeof(ELLATRO.SSQuickTuner.Common.AppEnum.EnumDirectionMaximum)
+                    ? (object)ELLATRO.SSQuickTuner.Common.AppEnum.EnumDirectionMaximum.AlternateCCW
+                    : ELLATRO.SSQuickTuner.Common.AppEnum.EnumDirectionMinimum.AlternateCCW;
+            });
+            try
+            {
+                Assert.Empty(this.window.Click("btnSample_Click"));
+                Assert.Equal("SAMP_BYTE=6", this.window.Drive("SAMP_BYTE"));
+                Assert.True(AppState.IsSampling);
+                Assert.False(this.window.Ui(() => this.Sampling.StartEnable));
+            }
+            finally
+            {
+                this.window.Click("btn_StopAll_Click");
+            }
+        }
+
+        [Fact]
+        public void Job10_SampleWithoutLimitsStopsWhenTheWarningIsAnsweredNo()
+        {
+            Assert.True(this.window.Connect());
+            ControlLoopStepServo loop = this.window.Field<ControlLoopStepServo>("twvqzgNMWj");
+            CheckBox warn = this.window.Field<CheckBox>("YBBhn7WRcJ");
+            this.window.Ui(() =>
+            {
+                warn.Checked = true;
+                loop.PlusLimitString = "E1F80000";
+                loop.MinusLimitString = "E1F80000";
+            });
+            this.window.OnDialog<WarningWhenTuningwithoutLimitForm>(dialog =>
+            {
+                dialog.DontShowWarningAgain = true;
+                return DialogResult.No;
+            });
+            Assert.Equal(new List<string> { "WarningWhenTuningwithoutLimitForm" }, this.window.Click("btnSample_Click"));
+            Assert.False(AppState.IsSampling);
+            Assert.False(this.window.Ui(() => warn.Checked));
+            Assert.True(this.window.Ui(() => this.Sampling.StartEnable));
+        }
+
+        [Fact]
+        public void Job10_UploadsTheTraceIntoTheEditor()
+        {
+            Assert.True(this.window.Connect());
+            this.DriveSegment(4, "FL300");
+            this.SetSegment(4);
+            Assert.Empty(this.window.Click("tsbtnUploadTrace_Click"));
+            Assert.Equal(new List<string> { "FL300" }, this.Segment(4));
+        }
+
+        [Fact]
+        public void Job10_SavesOpensAndPrintsTheTrace()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "MotionJobTests.trace.qprg");
+            File.Delete(path);
+            this.SetSegment(5, "FL700");
+            this.AnswerFileDialogs(path);
+            this.window.Click("tsbtnSaveInfo_Click");
+            this.SetSegment(5);
+            this.window.Click("tsbtnOpenTrajectoryFile_Click");
+            Assert.Equal(new List<string> { "FL700" }, this.Segment(5));
+            Assert.Equal(new List<string> { "DialogForm" }, this.window.Click("tsbtnPrintTrace_Click"));
+        }
+    }
+}
