@@ -184,6 +184,27 @@ namespace Tests
         }
 
         [Fact]
+        public void Job9_GoesToThePositionWithTheValuesEntered()
+        {
+            Assert.True(this.window.Connect());
+            this.window.Ui(() =>
+            {
+                this.Motion.CommandDistance = 2500;
+                this.Motion.Velocity = 4;
+                this.Motion.Accel = 40;
+                this.Motion.Decel = 45;
+            });
+            Assert.Empty(this.window.Click("btn_GoTo_Click"));
+            Assert.Equal("D=2500", this.window.Drive("D"));
+            Assert.Equal("VE=4", this.window.Drive("VE"));
+            Assert.Equal("AE=40", this.window.Drive("AE"));
+            Assert.Equal("DE=45", this.window.Drive("DE"));
+            Assert.True(this.LastCommandWas("FL"));
+            Assert.False(this.window.Ui(() => this.Motion.AbsoluteMoveButtonEnable));
+            this.window.Click("ctrl_PToP1_StopButtonClicked");
+        }
+
+        [Fact]
         public void Job9_HomesTowardsTheDirectionOnTheSensorChosen()
         {
             Assert.True(this.window.Connect());

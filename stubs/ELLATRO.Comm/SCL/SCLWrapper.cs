@@ -7,7 +7,8 @@
 // in one datagram to port 7775 of Address ("ip" or "ip:port"), after the two bytes 0x00 0x07; answers
 // come back the same way. Binary commands (ExecuteCommand) go as they are in one datagram and their
 // answers start with the two command bytes echoed. Answers: "NAME=value" to a query, "%" to a command
-// done, "*" to a line stored in the program buffer, "?" to an error.
+// done, "*" to a line stored in the program buffer, "?" to an error. A command holding CRs is sent as
+// one such line a part.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -439,16 +440,22 @@ namespace ELLATRO.Comm.SCL
         #region Framing
 
         /// <summary>
-        /// Address + command, then ':' and the checksum when <see cref="UseCheckSum"/> is on, then CR.
+        /// Address + command, then ':' and the checksum when <see cref="UseCheckSum"/> is on, then CR;
+        /// a command holding several CR-separated commands gives one such line each.
         /// </summary>
         private string BuildLine(string command)
         {
-            string line = this.rs485Address + command;
-            if (this.UseCheckSum)
+            string text = string.Empty;
+            foreach (string part in command.TrimEnd('\r').Split('\r'))
             {
-                line += ":" + CheckSumText(line, this.CheckSumFormat);
+                string line = this.rs485Address + part;
+                if (this.UseCheckSum)
+                {
+                    line += ":" + CheckSumText(line, this.CheckSumFormat);
+                }
+                text += line + "\r";
             }
-            return line + "\r";
+            return text;
         }
 
         /// <summary>
