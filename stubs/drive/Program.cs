@@ -20,6 +20,8 @@
 //   QUPLOAD=n            the lines of segment n, one answer each, then "%"
 //   QSTOP                "%"
 //   QnTEP                clears segment n: "%"
+//   TSaaaann             block nn (1-4) of the scope record SAMDAT (a mode digit, then 400 bytes as
+//                        hex): "TSaaaann=" and its 200 hex digits, the mode digit first in block 1
 //   XY (two capitals, no value held)     an immediate command (FL, SK, ME, ...): "%"
 //   alarmreset           clears the alarm code AL: "%"
 //   x, xN (one small letter, an optional argument)   XN,0"AZ (0: done); nN also clears segment N
@@ -288,6 +290,13 @@ namespace Drive
             {
                 this.segments.Remove(cleared);
                 return new List<string> { "%" };
+            }
+            int block;
+            if (name == "TS" && value != null && value.Length == 6 && this.values.ContainsKey("SAMDAT")
+                && int.TryParse(value.Substring(4), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out block) && block >= 1 && block <= 4)
+            {
+                string record = this.values["SAMDAT"].PadRight(801, '0');
+                return new List<string> { command + "=" + (block == 1 ? record.Substring(0, 1) : string.Empty) + record.Substring(1 + 200 * (block - 1), 200) };
             }
             if (name == "QSTOP" && value == null)
             {

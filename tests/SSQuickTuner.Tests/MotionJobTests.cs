@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -83,12 +84,13 @@ namespace Tests
             return Regex.IsMatch(history, "> " + Regex.Escape(command) + @"(:\S*)?\r\n%(:\S*)?\r\n$");
         }
 
-        /// <summary>Writes segment <paramref name="segment"/> of the drive as the drive's own commands do.</summary>
+        /// <summary>
+        /// Writes segment <paramref name="segment"/> of the drive by its own commands, sent in one
+        /// datagram so that none of the main window's polling goes into the program buffer.
+        /// </summary>
         private void DriveSegment(int segment, string line)
         {
-            this.window.Drive("SV=0");
-            this.window.Drive(line);
-            this.window.Drive("QDEF=" + segment + ",0");
+            this.window.Drive("SV=0\r" + line + "\rQDEF=" + segment + ",0");
         }
 
         [Fact]
@@ -228,6 +230,24 @@ namespace Tests
         }
 
         [Fact]
+        public void Job9_MovesToTheSensorChosen()
+        {
+            Assert.True(this.window.Connect());
+            this.window.Ui(() =>
+            {
+                this.Motion.CommandDistance = 500;
+                this.Motion.MovetoSensorDirection = ELLATRO.SSQuickTuner.Common.AppEnum.MoveDirection.CCW;
+                this.Motion.StopWhen = ELLATRO.SSQuickTuner.Common.AppEnum.StopCondition.High;
+                this.Motion.Sensor.SelectedIndex = this.Motion.Sensor.Items.Count - 1;
+            });
+            string sensor = this.window.Ui(() => this.Motion.Sensor.SelectedItem.ToString());
+            Assert.Empty(this.window.Click("_ButtonMoveToSensor_STF5_Click"));
+            Assert.Equal("DIST=-500", this.window.Drive("DIST"));
+            Assert.True(this.LastCommandWas("SET I" + sensor.Substring(sensor.LastIndexOf(' ') + 1) + "=H "));
+            this.window.Click("btnHomingStop_Click");
+        }
+
+        [Fact]
         public void Job9_HomingWithoutLimitModeStopsWhenTheWarningIsCancelled()
         {
             Assert.True(this.window.Connect());
@@ -285,6 +305,27 @@ namespace Tests
         }
 
         [Fact]
+        public void Job9_ProfileWindowMovesWithTheValuesEntered()
+        {
+            Assert.True(this.window.Connect());
+            Assert.Empty(this.window.Click("btnProfile_Click"));
+            this.window.Ui(() =>
+            {
+                MoveProfileForm profile = (MoveProfileForm)Application.OpenForms["MoveProfileForm"];
+                MainWindow.Get<MyNumericUpDown>(profile, "nudDistance").Value = 12000;
+                MainWindow.Get<VelocityEditor>(profile, "velVelocity").Value = 3;
+                MainWindow.Get<AccelerationEditor>(profile, "accAccel").Value = 25;
+                MainWindow.Get<AccelerationEditor>(profile, "accDecel").Value = 35;
+                MainWindow.Call(profile, "btnMove_Click");
+                profile.Close();
+            });
+            Assert.Equal("DI=12000", this.window.Drive("DI"));
+            Assert.Equal("VE=3", this.window.Drive("VE"));
+            Assert.Equal("AC=25", this.window.Drive("AC"));
+            Assert.Equal("DE=35", this.window.Drive("DE"));
+        }
+
+        [Fact]
         public void Job9_StopAllEndsSampling()
         {
             Assert.True(this.window.Connect());
@@ -321,6 +362,32 @@ namespace Tests
             }
             finally
             {
+                this.window.Click("btn_StopAll_Click");
+            }
+        }
+
+        [Fact]
+        public void Job10_PlotsTheCaptureTheDriveHolds()
+        {
+            Assert.True(this.window.Connect());
+            TunerDataInfo tuner = AppSettings.AxisInfoList[AppSettings.CurrentSelectAxis - 1].OneAxisTunerData_NV0;
+            tuner.SAMP_TYPE.Value = 0x0101;
+            this.window.Ui(() => this.window.Field<CheckBox>("YBBhn7WRcJ").Checked = false);
+            this.window.Drive("SAMDAT=1" + string.Concat(Enumerable.Repeat("0064", 100)) + string.Concat(Enumerable.Repeat("FF9C", 100)));
+            ZedGraph.GraphPane pane = MainWindow.Get<ZedGraph.ZedGraphControl>(this.window.Field<SampleGraph>("nnsqYR7ZRQ"), "graph").GraphPane;
+            this.window.Ui(() => pane.CurveList.Clear());
+            this.window.Drive("AS=0");
+            try
+            {
+                Assert.Empty(this.window.Click("btnSample_Click"));
+                Assert.True(this.window.WaitFor(() => this.window.Ui(() => pane.CurveList.Count) == 2, 5000));
+                Assert.Equal(100, pane.CurveList[0].Points.Count);
+                Assert.Equal(100, pane.CurveList[0].Points[99].Y);
+                Assert.Equal(-100, pane.CurveList[1].Points[0].Y);
+            }
+            finally
+            {
+                this.window.Drive("AS=");
                 this.window.Click("btn_StopAll_Click");
             }
         }
