@@ -30,6 +30,15 @@ namespace Tests
             this.window.ResetAnswers();
         }
 
+        /// <summary>
+        /// Connects as the user does; the first connection of a run may still be completing on the
+        /// main window's reconnect thread when Check Drive returns, so it is awaited.
+        /// </summary>
+        private void Connect()
+        {
+            Assert.True(this.window.Connect() || this.window.WaitFor(() => AppState.DriveIsConnected, 5000));
+        }
+
         private QProgramEditor Editor
         {
             get { return this.window.Form.uc_QProgramEditor; }
@@ -41,6 +50,20 @@ namespace Tests
             {
                 string message = string.Empty;
                 return this.Editor.GetCommandList(segment, ref message);
+            });
+        }
+
+        /// <summary>
+        /// Clicks button <paramref name="index"/> (0 Upload, 1 Download, 2 Execute, 3 Clear) of a
+        /// segment's page, as a click does even while the page is not on screen.
+        /// </summary>
+        private void PressPageButton(int segment, int index)
+        {
+            this.window.Ui(() =>
+            {
+                TabControl tabs = (TabControl)this.Editor.Controls[0];
+                Button button = tabs.TabPages[segment - 1].Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().ElementAt(index);
+                typeof(Button).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, new object[] { EventArgs.Empty });
             });
         }
 
@@ -128,7 +151,7 @@ namespace Tests
         [Fact]
         public void Job8_AssemblesTheProgramIntoTheDrive()
         {
-            Assert.True(this.window.Connect());
+            this.Connect();
             this.SetSegment(1, "VE5", "FL2000");
             this.SetSegment(2, "WT0.5");
             Assert.Empty(this.window.Click("tsmi_QProgramAssemble_Click"));
@@ -137,9 +160,23 @@ namespace Tests
         }
 
         [Fact]
+        public void Job8_SegmentButtonsDownloadAndUploadTheShownSegment()
+        {
+            this.Connect();
+            this.SetSegment(6, "DI100", "FL");
+            this.window.Ui(() => this.Editor.CurrentSegment = 6);
+            this.PressPageButton(6, 1);
+            Assert.Equal("DI100", this.window.Drive("QUPLOAD=6"));
+
+            this.SetSegment(6);
+            this.PressPageButton(6, 0);
+            Assert.Equal(new List<string> { "DI100", "FL" }, this.Segment(6));
+        }
+
+        [Fact]
         public void Job8_AssembleOfABadLineAnsweredNoLeavesTheDrive()
         {
-            Assert.True(this.window.Connect());
+            this.Connect();
             this.DriveSegment(1, "VE1");
             this.SetSegment(1, "1bad");
             Assert.Single(this.window.Click("tsmi_QProgramAssemble_Click"));
@@ -149,7 +186,7 @@ namespace Tests
         [Fact]
         public void Job8_ClearEmptiesTheEditorAndTheDriveOnlyWhenConfirmed()
         {
-            Assert.True(this.window.Connect());
+            this.Connect();
             this.DriveSegment(1, "VE1");
             this.SetSegment(1, "VE1");
             Assert.Single(this.window.Click("tsmi_ClearProgram_Click"));
@@ -165,7 +202,7 @@ namespace Tests
         [Fact]
         public void Job9_MovesADistanceWithTheValuesEntered()
         {
-            Assert.True(this.window.Connect());
+            this.Connect();
             this.window.Ui(() =>
             {
                 this.Motion.CommandDistance = -2000;
@@ -188,7 +225,7 @@ namespace Tests
         [Fact]
         public void Job9_GoesToThePositionWithTheValuesEntered()
         {
-            Assert.True(this.window.Connect());
+            this.Connect();
             this.window.Ui(() =>
             {
                 this.Motion.CommandDistance = 2500;
@@ -209,7 +246,7 @@ namespace Tests
         [Fact]
         public void Job9_HomesTowardsTheDirectionOnTheSensorChosen()
         {
-            Assert.True(this.window.Connect());
+            this.Connect();
             this.window.Ui(() =>
             {
                 this.Motion.CommandDistance = 3000;
@@ -232,7 +269,7 @@ namespace Tests
         [Fact]
         public void Job9_MovesToTheSensorChosen()
         {
-            Assert.True(this.window.Connect());
+            this.Connect();
             this.window.Ui(() =>
             {
                 this.Motion.CommandDistance = 500;
@@ -250,7 +287,7 @@ namespace Tests
         [Fact]
         public void Job9_HomingWithoutLimitModeStopsWhenTheWarningIsCancelled()
         {
-            Assert.True(this.window.Connect());
+            this.Connect();
             this.window.Drive("DIST=1");
             this.window.Drive("EAS=3");
             try
@@ -267,7 +304,7 @@ namespace Tests
         [Fact]
         public void Job9_JogsTheStoredDistanceInTheDirectionPressed()
         {
-            Assert.True(this.window.Connect());
+            this.Connect();
             TunerDataInfo tuner = AppSettings.AxisInfoList[AppSettings.CurrentSelectAxis - 1].OneAxisTunerData_NV0;
             tuner.P_TO_P_REL_DISTANCE.Value = -4000;
             MouseEventArgs press = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
@@ -294,7 +331,7 @@ namespace Tests
         [Fact]
         public void Job9_SetsZeroOnlyWhenConfirmed()
         {
-            Assert.True(this.window.Connect());
+            this.Connect();
             this.window.Ui(() => this.window.Form.uc_SCLTerminal.AppendHistory("> ST\r\n%\r\n"));
             Assert.Single(this.window.Click("btn_SetZeroPosition_Click"));
             Assert.True(this.LastCommandWas("ST"));
@@ -307,7 +344,7 @@ namespace Tests
         [Fact]
         public void Job9_ProfileWindowMovesWithTheValuesEntered()
         {
-            Assert.True(this.window.Connect());
+            this.Connect();
             Assert.Empty(this.window.Click("btnProfile_Click"));
             this.window.Ui(() =>
             {
@@ -328,7 +365,7 @@ namespace Tests
         [Fact]
         public void Job9_StopAllEndsSampling()
         {
-            Assert.True(this.window.Connect());
+            this.Connect();
             this.window.Ui(() => AppState.IsSampling = true);
             MainForm.m_isSamplingStart = true;
             Assert.Empty(this.window.Click("btn_StopAll_Click"));
@@ -345,7 +382,7 @@ namespace Tests
         [Fact]
         public void Job10_SampleSendsTheSampleByteOfTheDirectionAndStartsTheMove()
         {
-            Assert.True(this.window.Connect());
+            this.Connect();
             this.window.Ui(() =>
             {
                 this.window.Field<CheckBox>("YBBhn7WRcJ").Checked = false;
@@ -369,7 +406,7 @@ namespace Tests
         [Fact]
         public void Job10_PlotsTheCaptureTheDriveHolds()
         {
-            Assert.True(this.window.Connect());
+            this.Connect();
             TunerDataInfo tuner = AppSettings.AxisInfoList[AppSettings.CurrentSelectAxis - 1].OneAxisTunerData_NV0;
             tuner.SAMP_TYPE.Value = 0x0101;
             this.window.Ui(() => this.window.Field<CheckBox>("YBBhn7WRcJ").Checked = false);
@@ -393,9 +430,33 @@ namespace Tests
         }
 
         [Fact]
+        public void Job10_SampleBetweenLimitsRefusesASpanShorterThanTheSafeRevolutions()
+        {
+            this.Connect();
+            OtherDataInfo drive = AppSettings.AxisInfoList[AppSettings.CurrentSelectAxis - 1].OneAxisDownloadData_NV0;
+            int steps = drive.STEPS_REV.Value;
+            drive.STEPS_REV.Value = 20000;
+            AppState.MotionPlusLimit = (20000 * AppSettings.SafeRevTuningLimit) - 1;
+            AppState.MotionMinusLimit = 0;
+            this.window.Ui(() => this.Sampling.TuningBetweenCWCCWLimitChecked = true);
+            try
+            {
+                string tooShort = AppSettings.GlobalLanguageHelper.GetMessage(ELLATRO.SSQuickTuner.Common.AppEnum.DefinedMessage.TuningLengthTooShort.ToString());
+                Assert.Equal(new List<string> { tooShort }, this.window.Click("btnSample_Click"));
+                Assert.False(AppState.IsSampling);
+                Assert.True(this.window.Ui(() => this.Sampling.StartEnable));
+            }
+            finally
+            {
+                this.window.Ui(() => this.Sampling.TuningBetweenCWCCWLimitChecked = false);
+                drive.STEPS_REV.Value = steps;
+            }
+        }
+
+        [Fact]
         public void Job10_SampleWithoutLimitsStopsWhenTheWarningIsAnsweredNo()
         {
-            Assert.True(this.window.Connect());
+            this.Connect();
             ControlLoopStepServo loop = this.window.Field<ControlLoopStepServo>("twvqzgNMWj");
             CheckBox warn = this.window.Field<CheckBox>("YBBhn7WRcJ");
             this.window.Ui(() =>
@@ -418,7 +479,7 @@ namespace Tests
         [Fact]
         public void Job10_UploadsTheTraceIntoTheEditor()
         {
-            Assert.True(this.window.Connect());
+            this.Connect();
             this.DriveSegment(4, "FL300");
             this.SetSegment(4);
             Assert.Empty(this.window.Click("tsbtnUploadTrace_Click"));

@@ -51,6 +51,11 @@ namespace ELLATRO.SSQuickTuner.Model
         public string Units { get; set; }
 
         /// <summary>
+        /// The number format the value is sent in (e.g. "0.00"); empty for the plain number.
+        /// </summary>
+        public string DisplayFormat { get; set; }
+
+        /// <summary>
         /// True for a value the drive only reports.
         /// </summary>
         public bool IsReadOnly { get; set; }
