@@ -100,6 +100,11 @@ namespace Tests
             get { return this.window.Field<MotionSimulation2>("PbwpAks8g4"); }
         }
 
+        private SampleSettingsMSeries Sampling
+        {
+            get { return this.window.Field<SampleSettingsMSeries>("mXYW2gR97i"); }
+        }
+
         /// <summary>True when the terminal's last command is <paramref name="command"/> and the drive took it.</summary>
         private bool LastCommandWas(string command)
         {
@@ -363,6 +368,37 @@ namespace Tests
         }
 
         [Fact]
+        public void Job9_AppliesTheLimitsAndTunesInsideThem()
+        {
+            this.Connect();
+            ControlLoopStepServo loop = this.window.Field<ControlLoopStepServo>("twvqzgNMWj");
+            this.window.Drive("RL=500");
+            this.window.Ui(() =>
+            {
+                loop.TempPlusLimit = 9000;
+                loop.TempMinusLimit = -1000;
+            });
+            try
+            {
+                Assert.Empty(this.window.Click("ApplyLimitButton_Click"));
+                Assert.Equal("POSITIVE_SOFTLIMIT=9000", this.window.Drive("POSITIVE_SOFTLIMIT"));
+                Assert.Equal("NEGATIVE_SOFTLIMIT=-1000", this.window.Drive("NEGATIVE_SOFTLIMIT"));
+                Assert.Equal(8000, AppState.MotionPlusLimit);
+                Assert.Equal(0, AppState.MotionMinusLimit);
+                Assert.True(this.window.Ui(() => this.Sampling.TuningBetweenCWCCWLimitChecked));
+
+                this.window.Ui(() => loop.TempPlusLimit = -2000);
+                Assert.Single(this.window.Click("ApplyLimitButton_Click"));
+                Assert.Equal("POSITIVE_SOFTLIMIT=9000", this.window.Drive("POSITIVE_SOFTLIMIT"));
+            }
+            finally
+            {
+                this.window.Ui(() => this.Sampling.TuningBetweenCWCCWLimitChecked = false);
+                this.window.Drive("RL=");
+            }
+        }
+
+        [Fact]
         public void Job9_StopAllEndsSampling()
         {
             this.Connect();
@@ -372,11 +408,6 @@ namespace Tests
             Assert.False(AppState.IsSampling);
             Assert.False(MainForm.m_isSamplingStart);
             Assert.True(this.window.Ui(() => this.Sampling.StartEnable && !this.Sampling.StopEnable));
-        }
-
-        private SampleSettingsMSeries Sampling
-        {
-            get { return this.window.Field<SampleSettingsMSeries>("mXYW2gR97i"); }
         }
 
         [Fact]
