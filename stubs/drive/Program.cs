@@ -118,8 +118,12 @@ namespace Drive
                     return 2;
                 }
             }
-            using (UdpClient udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, port)))
+            using (UdpClient udp = new UdpClient(AddressFamily.InterNetwork))
             {
+                // Mono lets sockets share a port unless the first one says no: the drive's port
+                // stays its own, so no link's port can land on it.
+                udp.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, false);
+                udp.Client.Bind(new IPEndPoint(IPAddress.Loopback, port));
                 Console.WriteLine("Drive stand-in listening on UDP 127.0.0.1:{0}", port);
                 while (true)
                 {

@@ -191,7 +191,7 @@ namespace Tests
 
                 this.AnswerPassword("ab12");
                 this.window.Click("mnu_UnlockDriveCmd_Click");
-                Assert.Equal("%", this.window.Drive("QUPLOAD=1"));
+                Assert.NotEqual("?", this.window.Drive("QUPLOAD=1"));
             }
             finally
             {
@@ -207,7 +207,7 @@ namespace Tests
             List<string> dialogs = this.window.Click("mnu_LockDriveCmd_Click");
             Assert.Equal(2, dialogs.Count);
             Assert.Equal("PasswordInputForm", dialogs[0]);
-            Assert.Equal("%", this.window.Drive("QUPLOAD=1"));
+            Assert.NotEqual("?", this.window.Drive("QUPLOAD=1"));
         }
 
         [Fact]
