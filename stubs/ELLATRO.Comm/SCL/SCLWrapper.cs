@@ -267,8 +267,9 @@ namespace ELLATRO.Comm.SCL
         }
 
         /// <summary>
-        /// Sends an SCL command and returns the answer (address kept, checksum removed, ending in "\n"
-        /// where the drive ended it with CR LF); empty when there is none. The two refs get the line sent and the line received, as on the link.
+        /// Sends an SCL command and returns the answer (address kept, checksum removed, ending in
+        /// "\r\n" where the drive ended it with CR LF); empty when there is none. The two refs get the
+        /// line sent and the line received, as on the link.
         /// </summary>
         public string ExecuteSCLCommandWithResponse(string command, ref string commandWithCheckSum, ref string responseWithCheckSum)
         {
@@ -287,9 +288,9 @@ namespace ELLATRO.Comm.SCL
                 {
                     return string.Empty;
                 }
-                responseWithCheckSum = answer.TrimEnd('\n');
+                responseWithCheckSum = answer.TrimEnd('\r', '\n');
                 string checkedAnswer = this.CheckAnswer(responseWithCheckSum);
-                return checkedAnswer.Length > 0 && answer.EndsWith("\n") ? checkedAnswer + "\n" : checkedAnswer;
+                return checkedAnswer.Length > 0 && answer.EndsWith("\n") ? checkedAnswer + "\r\n" : checkedAnswer;
             }
         }
 
@@ -513,7 +514,7 @@ namespace ELLATRO.Comm.SCL
 
         /// <summary>
         /// Waits up to <paramref name="timeOut"/> ms for a CR-terminated line and returns it without
-        /// the CR (an LF right after the CR stays on it as "\n"); null (with <see cref="ErrorMessage"/>
+        /// the CR (kept with an LF right after it, as "\r\n"); null (with <see cref="ErrorMessage"/>
         /// set) when none came.
         /// </summary>
         private string ReadLine(uint timeOut)
@@ -532,7 +533,7 @@ namespace ELLATRO.Comm.SCL
                             byte[] line = this.inBuffer.GetRange(0, end).ToArray();
                             bool lineFeed = end + 1 < this.inBuffer.Count && this.inBuffer[end + 1] == 0x0A;
                             this.inBuffer.RemoveRange(0, end + (lineFeed ? 2 : 1));
-                            return Core.Utility.LinkEncoding.GetString(line).TrimStart('\n') + (lineFeed ? "\n" : string.Empty);
+                            return Core.Utility.LinkEncoding.GetString(line).TrimStart('\n') + (lineFeed ? "\r\n" : string.Empty);
                         }
                         long left = timeOut - watch.ElapsedMilliseconds;
                         if (left <= 0)
