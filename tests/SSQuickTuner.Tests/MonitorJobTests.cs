@@ -3,7 +3,10 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
+using C1.Win.C1FlexGrid;
+using C1.Win.C1FlexGrid.Classic;
 using ELLATRO.SSQuickTuner.AppMain;
 using ELLATRO.SSQuickTuner.BLL;
 using ELLATRO.WinControl;
@@ -14,11 +17,15 @@ namespace Tests
     /// <summary>
     /// Program 1's monitoring (job 11), SCL script terminal (job 12) and options, language,
     /// about, revision history and help (job 15), each through the main window's own handler,
-    /// against the drive stand-in.
+    /// against the drive stand-in. The alarm history of other drive families is read from a
+    /// second stand-in of that family's identity; those tests go back to the main stand-in.
     /// </summary>
     [Collection("Drive")]
     public class MonitorJobTests
     {
+        private static readonly object Gate = new object();
+        private static readonly Dictionary<string, string> OtherDrives = new Dictionary<string, string>();
+
         private readonly MainWindow window;
 
         public MonitorJobTests(MainWindow window)
@@ -37,6 +44,97 @@ namespace Tests
                 object lamp = MainWindow.Get<IList>(lamps, "lamps")[index];
                 return ((Color)lamp.GetType().GetProperty("LampColor").GetValue(lamp)).Name;
             });
+        }
+
+        /// <summary>
+        /// Connects the main window to a second stand-in (started once) whose identity is
+        /// <paramref name="identity"/> and which holds the alarm history <paramref name="history"/>
+        /// (as "AH" and as "??Alarm_Status.H"); the drive model the main window then has.
+        /// </summary>
+        private ELLATRO.SSQuickTuner.Model.DriveModelsInfo ConnectToOtherDrive(string identity, string history)
+        {
+            string address;
+            lock (Gate)
+            {
+                if (!OtherDrives.TryGetValue(identity, out address))
+                {
+                    int port = DriveStandIn.FreePort();
+                    string[] args = { "--port", port.ToString(), "--set", "MV=" + identity, "--set", "AH=" + history, "--set", "??Alarm_Status.H=" + history };
+                    Thread drive = new Thread(() => global::Drive.Program.Main(args));
+                    drive.IsBackground = true;
+                    drive.Start();
+                    Thread.Sleep(300);
+                    address = OtherDrives[identity] = "127.0.0.1:" + port;
+                }
+            }
+
+            Assert.True(this.window.Connect());
+            this.window.Ui(() => this.window.Form.uc_CommunicationSettingsMSeries.IPAddress = address);
+            this.window.Click("toolStripButtonComPort_Click");
+            for (int attempt = 0; attempt < 3 && !(AppState.DriveIsConnected && AppSettings.CurrentSelectedDriveModelInfo.FullPartNumber_TX != "SS104-IP"); attempt++)
+            {
+                this.window.Click("btn_CheckDrive_Click");
+            }
+
+            Assert.True(AppState.DriveIsConnected);
+            return AppSettings.CurrentSelectedDriveModelInfo;
+        }
+
+        /// <summary>The alarm history window the menu opens (closed again), with the colour names of the cells of <paramref name="cells"/>.</summary>
+        private Form OpenAlarmHistory(string cells, out string[,] colours)
+        {
+            Assert.Empty(this.window.Click("tlsmi_ViewAlarmHistoryFromSQT_Click"));
+            Form history = this.window.Ui(() => Application.OpenForms.OfType<Form>().Single(form => form.GetType().Name.StartsWith("AlarmHistoryForm")));
+            try
+            {
+                Type type = history.GetType();
+                while (type.GetField(cells, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance) == null)
+                {
+                    type = type.BaseType;
+                }
+
+                PictureBox[,] boxes = (PictureBox[,])type.GetField(cells, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(history);
+                colours = this.window.Ui(() =>
+                {
+                    string[,] names = new string[boxes.GetLength(0), boxes.GetLength(1)];
+                    for (int i = 0; i < boxes.GetLength(0); i++)
+                    {
+                        for (int j = 0; j < boxes.GetLength(1); j++)
+                        {
+                            names[i, j] = boxes[i, j].BackColor.Name;
+                        }
+                    }
+
+                    return names;
+                });
+                return history;
+            }
+            finally
+            {
+                this.window.Ui(() => history.Close());
+            }
+        }
+
+        /// <summary>
+        /// Ends an edit of the register column of data register grid row <paramref name="row"/> as
+        /// the grid does; the row's code, description and value then.
+        /// </summary>
+        private string[] EditRegister(int row)
+        {
+            C1FlexGridClassic grid = this.window.Field<C1FlexGridClassic>("grd_DataRegister");
+            return this.window.Ui(() =>
+            {
+                typeof(MainForm).GetMethod("grd_DataRegister_AfterEdit", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(this.window.Form, new object[] { grid, new RowColEventArgs(row, 1) });
+                return new[] { grid[row, 0] + string.Empty, grid[row, 1] + string.Empty, grid[row, 2] + string.Empty };
+            });
+        }
+
+        /// <summary>Double-clicks <paramref name="list"/> of the register dialog.</summary>
+        private static void DoubleClick(DataRegisterSelectForm dialog, ListBox list)
+        {
+            typeof(DataRegisterSelectForm).GetMethod("ListBox_DoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(dialog, new object[] { list, EventArgs.Empty });
         }
 
         /// <summary>The open non-modal form of type <typeparamref name="T"/>, or null.</summary>
@@ -148,6 +246,116 @@ namespace Tests
             {
                 this.window.Drive("AL0000");
                 this.window.Ui(() => history?.Close());
+            }
+        }
+
+        [Fact]
+        public void Job11_StepAndServoDrivesGetTheirAlarmHistoryWindows()
+        {
+            try
+            {
+                foreach (string[] family in new[] { new[] { "0110179P", "AlarmHistoryFormForSTF" }, new[] { "0110302Q", "AlarmHistoryFormPOE" } })
+                {
+                    Assert.Equal(family[0] == "0110179P", this.ConnectToOtherDrive(family[0], "00000009000000020000000000000000").StepDrive_YN);
+                    string[,] cells;
+                    Assert.Equal(family[1], this.OpenAlarmHistory("alarmPictureBoxArray", out cells).GetType().Name);
+
+                    // Eight words of four digits, word j for record j: record 2 ("0009"), record 4 ("0002").
+                    Assert.Equal(new[] { "Red", "Red", "Orange", "Control" }, new[] { cells[0, 1], cells[3, 1], cells[1, 3], cells[0, 0] });
+                }
+            }
+            finally
+            {
+                this.window.Connect();
+            }
+        }
+
+        [Fact]
+        public void Job11_SSDCAndEtherCATDrivesGetTheAHAlarmHistoryWindows()
+        {
+            try
+            {
+                foreach (string[] family in new[] { new[] { "0110301Q", "AlarmHistoryFormSSDC" }, new[] { "0110303Q", "AlarmHistoryFormForSSEC" } })
+                {
+                    Assert.Equal(family[0] == "0110303Q", this.ConnectToOtherDrive(family[0], "0000000900000002000000000000000000000000000000000000000000000000").IsEtherCat_YN);
+                    string[,] cells;
+                    Assert.Equal(family[1], this.OpenAlarmHistory("pictureAlarm", out cells).GetType().Name);
+
+                    // Eight words of eight digits, word j for record j: bits 0 and 3 of record 1, bit 1 of record 2.
+                    Assert.Equal(new[] { "Red", "Red", "Orange", "Control" }, new[] { cells[0, 0], cells[3, 0], cells[1, 1], cells[0, 1] });
+                }
+            }
+            finally
+            {
+                this.window.Connect();
+            }
+        }
+
+        [Fact]
+        public void Job11_ARegisterChosenInTheDialogLandsInTheGrid()
+        {
+            C1FlexGridClassic grid = this.window.Field<C1FlexGridClassic>("grd_DataRegister");
+            Assert.Equal(8, this.window.Ui(() => grid.Rows));
+            Assert.Equal("Acceleration", this.window.Ui(() => grid[1, 1]));
+            string value = this.window.Ui(() => grid[1, 2] + string.Empty);
+            try
+            {
+                string shown = null;
+                this.window.OnDialog<DataRegisterSelectForm>(dialog =>
+                {
+                    ListBox registers = MainWindow.Get<ListBox>(dialog, "lstNR");
+                    shown = ((ELLATRO.ControlHelper.ComboBoxItem)registers.SelectedItem).Value + " of " + registers.Items.Count;
+                    registers.SelectedIndex = registers.Items.Count - 2;
+                    DoubleClick(dialog, registers);
+                    return dialog.DialogResult;
+                });
+                Assert.Equal(new[] { "v", "Velocity", "---" }, this.EditRegister(1));
+                Assert.Equal("a of 7", shown);
+            }
+            finally
+            {
+                this.window.Ui(() =>
+                {
+                    grid[1, 0] = "a";
+                    grid[1, 1] = "Acceleration";
+                    grid[1, 2] = value;
+                });
+            }
+        }
+
+        [Fact]
+        public void Job11_ARegisterEditCancelledOrWithoutACodeLeavesTheGrid()
+        {
+            C1FlexGridClassic grid = this.window.Field<C1FlexGridClassic>("grd_DataRegister");
+            string[] row = this.window.Ui(() => new[] { grid[2, 0] + string.Empty, grid[2, 1] + string.Empty, grid[2, 2] + string.Empty });
+            DialogResult doubleClicked = DialogResult.OK;
+            this.window.OnDialog<DataRegisterSelectForm>(dialog =>
+            {
+                ListBox registers = MainWindow.Get<ListBox>(dialog, "lstNR");
+                registers.SelectedIndex = -1;
+                DoubleClick(dialog, registers);
+                doubleClicked = dialog.DialogResult;
+                registers.SelectedIndex = 0;
+                return DialogResult.Cancel;
+            });
+            Assert.Equal(row, this.EditRegister(2));
+            Assert.Equal(DialogResult.None, doubleClicked);
+
+            bool opened = false;
+            this.window.OnDialog<DataRegisterSelectForm>(dialog =>
+            {
+                opened = true;
+                return DialogResult.OK;
+            });
+            try
+            {
+                this.window.Ui(() => grid[2, 0] = string.Empty);
+                Assert.Equal(new[] { string.Empty, row[1], row[2] }, this.EditRegister(2));
+                Assert.False(opened);
+            }
+            finally
+            {
+                this.window.Ui(() => grid[2, 0] = row[0]);
             }
         }
 
