@@ -1,5 +1,8 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using ELLATRO.ControlHelper;
 using ELLATRO.SSQuickTuner.AppMain;
@@ -21,6 +24,9 @@ namespace Tests
     [Collection("Drive")]
     public class DriveMotorIOJobTests
     {
+        private static readonly object Gate = new object();
+        private static string stepDrive;
+
         private readonly MainWindow window;
 
         public DriveMotorIOJobTests(MainWindow window)
@@ -60,6 +66,66 @@ namespace Tests
                 return DialogResult.OK;
             });
             Assert.Contains("DriveSelectForm", this.window.Click("btn_DriveModel_Click"));
+        }
+
+        /// <summary>
+        /// Connects the main window to a second stand-in that is the STF step drive (model 179,
+        /// sub-model 16, identity letter 'P'), started once, holding an alarm reset input choice
+        /// (3: not used) as such a drive does.
+        /// </summary>
+        private void ConnectToStepDrive()
+        {
+            Assert.True(this.window.Connect());
+            lock (Gate)
+            {
+                if (stepDrive == null)
+                {
+                    int port = DriveStandIn.FreePort();
+                    Thread drive = new Thread(() => global::Drive.Program.Main(new[] { "--port", port.ToString(), "--set", "MV=0110179P", "--set", "ALARM_RESET=3" }));
+                    drive.IsBackground = true;
+                    drive.Start();
+                    Thread.Sleep(300);
+                    stepDrive = "127.0.0.1:" + port;
+                }
+            }
+
+            this.window.Ui(() => this.window.Form.uc_CommunicationSettingsMSeries.IPAddress = stepDrive);
+            this.window.Click("toolStripButtonComPort_Click");
+            for (int attempt = 0; attempt < 3 && !AppState.DriveIsConnected; attempt++)
+            {
+                this.window.Click("btn_CheckDrive_Click");
+            }
+
+            Assert.True(AppState.DriveIsConnected);
+            Assert.True(AppSettings.CurrentSelectedDriveModelInfo.StepDrive_YN);
+        }
+
+        /// <summary>
+        /// Presses the Set button of output <paramref name="index"/> of the SS drive's I/O page, as
+        /// its SetBtnClick event calls the main window, answering the number dialog with
+        /// <paramref name="answer"/>; the dialog's title and the value it showed ("Output[5]=0"),
+        /// null if none opened.
+        /// </summary>
+        private string PressSet(int index, Func<NumberInputForm, DialogResult> answer)
+        {
+            IOSettings io = this.window.Field<IOSettings>("eY796WgfJk");
+            MethodInfo handler = typeof(MainForm).GetMethod("ioSettings_ButtonClick", BindingFlags.NonPublic | BindingFlags.Instance);
+            string shown = null;
+            this.window.OnDialog<NumberInputForm>(dialog =>
+            {
+                shown = dialog.Text + "=" + dialog.Value;
+                return answer(dialog);
+            });
+            this.window.Ui(() => handler.Invoke(this.window.Form, new object[] { io, new IndexEventArgs(index) }));
+            return shown;
+        }
+
+        /// <summary>Answers the number dialog with <paramref name="text"/> and OK.</summary>
+        private static DialogResult Enter(NumberInputForm dialog, string text)
+        {
+            MainWindow.Get<TextBox>(dialog, "box").Text = text;
+            MainWindow.Call(dialog, "Ok_Click");
+            return dialog.DialogResult;
         }
 
         [Fact]
@@ -223,6 +289,70 @@ namespace Tests
             Assert.Equal(200, shown);
             Assert.Equal(200, AppSettings.BrakeDelay);
             Assert.Equal(100, AppSettings.BrakeEngage);
+        }
+
+        [Fact]
+        public void Job5_OutputValueSetInTheNumberDialogIsKeptForThatOutput()
+        {
+            Assert.True(this.window.Connect());
+            int[] values = this.window.Field<int[]>("ioSettingsValueSTO");
+            int before = values[4];
+            int value = before == 250 ? 260 : 250;
+
+            Assert.Equal("Output[5]=" + before, this.PressSet(5, dialog => Enter(dialog, value.ToString())));
+            Assert.Equal(value, values[4]);
+            Assert.Equal("Output[5]=" + value, this.PressSet(5, dialog => DialogResult.Cancel));
+        }
+
+        [Fact]
+        public void Job5_NumberDialogKeepsTheValueOnCancelAndOutOfRange()
+        {
+            Assert.True(this.window.Connect());
+            int[] values = this.window.Field<int[]>("ioSettingsValueSTO");
+            int before = values[5];
+
+            this.PressSet(6, dialog =>
+            {
+                MainWindow.Get<TextBox>(dialog, "box").Text = "10001";
+                MainWindow.Call(dialog, "Ok_Click");
+                return DialogResult.Cancel;
+            });
+            Assert.Equal(before, values[5]);
+
+            // Outputs 1 to 4 of the SS layout belong to AC drives only: nothing is kept for them.
+            Assert.Equal("Output[1]=0", this.PressSet(1, dialog => Enter(dialog, "300")));
+            Assert.Equal(0, values[0]);
+        }
+
+        [Fact]
+        public void Job5_StepDriveIOPageIsShownAndItsOptionsGoIntoTheDownload()
+        {
+            try
+            {
+                this.ConnectToStepDrive();
+                IOSettings io = this.window.Field<IOSettings>("WKthfm41Xm");
+                Assert.True(this.window.Ui(() => this.window.Field<InputOutputControlHelper>("leWq45YGb8").IOSettings8X4Y_STFVisible));
+                Assert.Equal(typeof(AppEnum.InputOption8X4Y_STF_1), this.window.Ui(() => io.EnumInputOption1));
+
+                Func<object, int> pulseTypeHeld = option => this.window.Ui(() =>
+                {
+                    io.InputOption2 = option;
+                    ELLATRO.SSQuickTuner.Model.OtherConfigDataInfo info = new ELLATRO.SSQuickTuner.Model.OtherConfigDataInfo(true);
+                    Assert.True(this.window.Form.Build8X4Y_STF_IO_ConfigurationToOtherConfigDataInfo(ref info));
+                    return info.PULSE_TYPE.Value;
+                });
+
+                // Input 1 follows input 2 into the pair, so the download holds the pair's pulse type.
+                Assert.Equal((int)AppEnum.InputModeOption.QuadratureAPulseAndQuadratureBPulse, pulseTypeHeld(AppEnum.InputOption8X4Y_STF_2.QuadratureBPulse));
+                Assert.Equal(AppEnum.InputOption8X4Y_STF_1.QuadratureAPulse, this.window.Ui(() => io.InputOption1));
+                Assert.Equal((int)AppEnum.InputModeOption.QuadratureBPulseAndQuadratureAPulse, pulseTypeHeld(AppEnum.InputOption8X4Y_STF_2.QuadratureAPulse));
+                Assert.Equal((int)AppEnum.InputModeOption.PulseDirection, pulseTypeHeld(AppEnum.InputOption8X4Y_STF_2.NotUsed));
+                Assert.Equal(AppEnum.InputOption8X4Y_STF_1.NotUsed, this.window.Ui(() => io.InputOption1));
+            }
+            finally
+            {
+                this.window.Connect();
+            }
         }
     }
 }
