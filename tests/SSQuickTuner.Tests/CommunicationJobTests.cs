@@ -1,14 +1,17 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 using ELLATRO.Comm.Core;
 using ELLATRO.Comm.SCL;
+using ELLATRO.ControlHelper;
 using ELLATRO.SSQuickTuner.AppMain;
 using ELLATRO.SSQuickTuner.BLL;
+using ELLATRO.SSQuickTuner.Common;
 using ELLATRO.WinControl;
 using IPAddressEditor;
 using Xunit;
@@ -33,6 +36,7 @@ namespace Tests
         private static readonly object Gate = new object();
         private static bool drivePortStarted;
         private static string switchDrive;
+        private static string usbDrive;
 
         private readonly MainWindow window;
 
@@ -217,6 +221,44 @@ namespace Tests
         }
 
         [Fact]
+        public void Job13_IPTableOfADriveWithUsbAndEthernetIsHeldForEveryAxis()
+        {
+            try
+            {
+                ConnectToDriveWithUsbAndEthernet(this.window);
+                string address = "10.0.0." + (Axis.IP_ADDRESS_C.Value == "10.0.0.3" ? 4 : 3);
+                List<bool> enabled = new List<bool>();
+                this.window.OnDialog<IPTableForUSBDriveForm>(dialog =>
+                {
+                    List<IPAddressControl> rows = MainWindow.Get<List<IPAddressControl>>(dialog, "m_ListIpAddressControl");
+                    rows.ForEach(row => enabled.Add(row.Enabled));
+                    rows[2].Text = address;
+                    ComboBoxHelper.ShowDefaultValue(dialog.cmb_IPAddressIndex, ((int)AppEnum.IpAddressIndexEnum.Index2).ToString());
+                    MainWindow.Call(dialog, "IPTableForUSBDriveForm_Save_Click");
+                    return dialog.DialogResult;
+                });
+
+                Assert.Equal(new[] { "IPTableForUSBDriveForm" }, this.window.Click("toolStripMenuItem1_Click"));
+                Assert.Equal(new[] { false }.Concat(Enumerable.Repeat(true, 14)).Concat(new[] { false }), enabled);
+                Assert.Equal(address, Axis.IP_ADDRESS_C.Value);
+                Assert.Equal(2, Axis.CANID.Value);
+
+                string shown = null;
+                this.window.OnDialog<IPTableForUSBDriveForm>(dialog =>
+                {
+                    shown = MainWindow.Get<List<IPAddressControl>>(dialog, "m_ListIpAddressControl")[2].Text + " " + ((ComboBoxItem)dialog.cmb_IPAddressIndex.SelectedItem).Value;
+                    return DialogResult.Cancel;
+                });
+                this.window.Click("toolStripMenuItem1_Click");
+                Assert.Equal(address + " 2", shown);
+            }
+            finally
+            {
+                this.window.Connect();
+            }
+        }
+
+        [Fact]
         public void Job14_FirmwareIsSentToTheDrive()
         {
             Assert.True(this.window.Connect());
@@ -335,6 +377,42 @@ namespace Tests
 
             Assert.True(AppSettings.CurrentSelectedDriveModelInfo.HaveIPAddressSwitches_YN);
             return switchDrive;
+        }
+
+        /// <summary>The settings of the first axis, which the IP table dialogs write.</summary>
+        private static ELLATRO.SSQuickTuner.Model.OtherConfigDataInfo Axis
+        {
+            get { return AppSettings.AxisInfoList[0].OneAxisUIData; }
+        }
+
+        /// <summary>
+        /// Connects the main window to a second stand-in that is the STF drive with both Ethernet
+        /// and USB (model 179 sub-model 17, identity letter 'Q', series STF2).
+        /// </summary>
+        private static void ConnectToDriveWithUsbAndEthernet(MainWindow window)
+        {
+            Assert.True(window.Connect());
+            lock (Gate)
+            {
+                if (usbDrive == null)
+                {
+                    int port = DriveStandIn.FreePort();
+                    Thread drive = new Thread(() => global::Drive.Program.Main(new[] { "--port", port.ToString(), "--set", "MV=0110179Q" }));
+                    drive.IsBackground = true;
+                    drive.Start();
+                    Thread.Sleep(300);
+                    usbDrive = "127.0.0.1:" + port;
+                }
+            }
+
+            window.Ui(() => window.Form.uc_CommunicationSettingsMSeries.IPAddress = usbDrive);
+            window.Click("toolStripButtonComPort_Click");
+            for (int attempt = 0; attempt < 3 && !AppState.DriveIsConnected; attempt++)
+            {
+                window.Click("btn_CheckDrive_Click");
+            }
+
+            Assert.True(AppSettings.CurrentSelectedDriveModelInfo.SupportUSB_YN && AppSettings.CurrentSelectedDriveModelInfo.SupportEthernet_YN);
         }
 
         /// <summary>

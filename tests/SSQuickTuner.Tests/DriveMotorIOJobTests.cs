@@ -198,9 +198,9 @@ namespace Tests
 
                 return shown;
             });
-            Assert.Equal("SS104:RS-232/RS-485,Ethernet SS502:USB STF:Ethernet SSDC:Ethernet SERVO:Ethernet SSEC:EtherCAT", lists[CommunicationType.SerialPort]);
-            Assert.Equal("SS502:USB", lists[CommunicationType.USB]);
-            Assert.Equal("SS104:Ethernet STF:Ethernet SSDC:Ethernet SERVO:Ethernet SSEC:EtherCAT", lists[CommunicationType.Ethernet]);
+            Assert.Equal("SS104:RS-232/RS-485,Ethernet SS502:USB STF:Ethernet,Ethernet and USB SSDC:Ethernet SERVO:Ethernet SSEC:EtherCAT", lists[CommunicationType.SerialPort]);
+            Assert.Equal("SS502:USB STF:Ethernet,Ethernet and USB", lists[CommunicationType.USB]);
+            Assert.Equal("SS104:Ethernet STF:Ethernet,Ethernet and USB SSDC:Ethernet SERVO:Ethernet SSEC:EtherCAT", lists[CommunicationType.Ethernet]);
         }
 
         [Fact]
