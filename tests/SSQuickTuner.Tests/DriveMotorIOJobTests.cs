@@ -25,7 +25,7 @@ namespace Tests
     public class DriveMotorIOJobTests
     {
         private static readonly object Gate = new object();
-        private static string stepDrive;
+        private static readonly Dictionary<char, string> stepDrives = new Dictionary<char, string>();
 
         private readonly MainWindow window;
 
@@ -69,27 +69,30 @@ namespace Tests
         }
 
         /// <summary>
-        /// Connects the main window to a second stand-in that is the STF step drive (model 179,
-        /// sub-model 16, identity letter 'P'), started once, holding an alarm reset input choice
+        /// Connects the main window to a second stand-in that is an STF step drive (model 179,
+        /// identity letter <paramref name="subModel"/>: 'P' sub-model 16 on Ethernet, 'Q'
+        /// sub-model 17 with Ethernet and USB), started once, holding an alarm reset input choice
         /// (3: not used) as such a drive does.
         /// </summary>
-        private void ConnectToStepDrive()
+        private void ConnectToStepDrive(char subModel = 'P')
         {
             Assert.True(this.window.Connect());
+            string address;
             lock (Gate)
             {
-                if (stepDrive == null)
+                if (!stepDrives.TryGetValue(subModel, out address))
                 {
                     int port = DriveStandIn.FreePort();
-                    Thread drive = new Thread(() => global::Drive.Program.Main(new[] { "--port", port.ToString(), "--set", "MV=0110179P", "--set", "ALARM_RESET=3" }));
+                    Thread drive = new Thread(() => global::Drive.Program.Main(new[] { "--port", port.ToString(), "--set", "MV=0110179" + subModel, "--set", "ALARM_RESET=3" }));
                     drive.IsBackground = true;
                     drive.Start();
                     Thread.Sleep(300);
-                    stepDrive = "127.0.0.1:" + port;
+                    address = "127.0.0.1:" + port;
+                    stepDrives[subModel] = address;
                 }
             }
 
-            this.window.Ui(() => this.window.Form.uc_CommunicationSettingsMSeries.IPAddress = stepDrive);
+            this.window.Ui(() => this.window.Form.uc_CommunicationSettingsMSeries.IPAddress = address);
             this.window.Click("toolStripButtonComPort_Click");
             for (int attempt = 0; attempt < 3 && !AppState.DriveIsConnected; attempt++)
             {
@@ -348,6 +351,29 @@ namespace Tests
                 Assert.Equal((int)AppEnum.InputModeOption.QuadratureBPulseAndQuadratureAPulse, pulseTypeHeld(AppEnum.InputOption8X4Y_STF_2.QuadratureAPulse));
                 Assert.Equal((int)AppEnum.InputModeOption.PulseDirection, pulseTypeHeld(AppEnum.InputOption8X4Y_STF_2.NotUsed));
                 Assert.Equal(AppEnum.InputOption8X4Y_STF_1.NotUsed, this.window.Ui(() => io.InputOption1));
+            }
+            finally
+            {
+                this.window.Connect();
+            }
+        }
+
+        [Fact]
+        public void Job5_StepDriveWithUsbTakesPulseAndDirectionWhateverTheInputsSay()
+        {
+            try
+            {
+                this.ConnectToStepDrive('Q');
+                IOSettings io = this.window.Field<IOSettings>("WKthfm41Xm");
+                int pulseType = this.window.Ui(() =>
+                {
+                    io.InputOption2 = AppEnum.InputOption8X4Y_STF_2.QuadratureBPulse;
+                    ELLATRO.SSQuickTuner.Model.OtherConfigDataInfo info = new ELLATRO.SSQuickTuner.Model.OtherConfigDataInfo(true);
+                    Assert.True(this.window.Form.Build8X4Y_STF_IO_ConfigurationToOtherConfigDataInfo(ref info));
+                    return info.PULSE_TYPE.Value;
+                });
+                Assert.Equal(AppEnum.InputOption8X4Y_STF_1.QuadratureAPulse, this.window.Ui(() => io.InputOption1));
+                Assert.Equal((int)AppEnum.InputModeOption.PulseDirection, pulseType);
             }
             finally
             {
