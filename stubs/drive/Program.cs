@@ -10,7 +10,8 @@
 //   NAME              query: "NAME=value" ("value" alone for IFD, MV (the identity), MODEL), "?" if not held
 //   NAMEvalue, NAME=value, NAME value, NAME(value)    set: stored (an empty value keeps the old),
 //                        answer "%" (ended by CR LF after NAME=value); a NAME before '=' or held may hold digits
-//   program 1's parameters (POSITION_GAIN, MOTION_OUTPUT1, ...) are held from the start at 0
+//   program 1's parameters (POSITION_GAIN, MOTION_OUTPUT1, ...) are held from the start at 0 (ALARM_RESET
+//                        at 3, its "not used")
 //   WR_NAME=value / RD_NAME  program 2's parameters: stored, "OK" / "RD_NAME=value" (0 if never written)
 //   ADDR                 the RS-485 address as "!n"
 //   NAME:                the answer to NAME followed by the prompt '>'
@@ -92,6 +93,7 @@ namespace Drive
             {
                 this.values[name] = "0";
             }
+            this.values["ALARM_RESET"] = "3";
         }
 
         /// <summary>

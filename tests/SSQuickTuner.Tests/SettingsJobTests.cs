@@ -134,7 +134,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job6_DownloadSendsThePageSettingsToTheDrive()
+        public void Job6_DownloadSendsThePageAndIOSettingsToTheDrive()
         {
             this.Connect();
             this.window.MessageAnswer = DialogResult.Yes;
@@ -146,13 +146,24 @@ namespace Tests
             });
             this.window.Click("SelectMotor");
             RadioButtonList runningMode = this.window.Field<RadioButtonList>("zichWTGsBo");
-            this.window.Ui(() => runningMode.SelectedValue = "3");
+            IOSettings8X4Y io = this.window.Field<IOSettings8X4Y>("ucIOConfig8X4Y_SS");
+            this.window.Ui(() =>
+            {
+                runningMode.SelectedValue = "3";
+                io.InputOption6 = InputOption8X4Y_SS_6.ResetAlarmClosing;
+            });
             this.window.Drive("RUNNING_MODE=0");
 
             this.window.Click("downloadAllToolStripMenuItem_Click");
             Assert.Equal("RUNNING_MODE=3", this.window.Drive("RUNNING_MODE"));
+            Assert.Equal("ALARM_RESET=1", this.window.Drive("ALARM_RESET"));
             Assert.False(AppState.IsDownloading);
-            this.window.Ui(() => runningMode.SelectedValue = "2");
+            this.window.Ui(() =>
+            {
+                runningMode.SelectedValue = "2";
+                io.InputOption6 = InputOption8X4Y_SS_6.NotUsed;
+            });
+            this.window.Drive("ALARM_RESET=3");
         }
 
         [Fact]
