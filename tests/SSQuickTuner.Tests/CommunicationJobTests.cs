@@ -35,8 +35,6 @@ namespace Tests
 
         private static readonly object Gate = new object();
         private static bool drivePortStarted;
-        private static string switchDrive;
-        private static string usbDrive;
 
         private readonly MainWindow window;
 
@@ -354,29 +352,10 @@ namespace Tests
         /// </summary>
         private static string ConnectToDriveWithAddressSwitches(MainWindow window)
         {
-            Assert.True(window.Connect());
-            lock (Gate)
-            {
-                if (switchDrive == null)
-                {
-                    int port = DriveStandIn.FreePort();
-                    Thread drive = new Thread(() => global::Drive.Program.Main(new[] { "--port", port.ToString(), "--set", "MV=0110104Q" }));
-                    drive.IsBackground = true;
-                    drive.Start();
-                    Thread.Sleep(300);
-                    switchDrive = "127.0.0.1:" + port;
-                }
-            }
-
-            window.Ui(() => window.Form.uc_CommunicationSettingsMSeries.IPAddress = switchDrive);
-            window.Click("toolStripButtonComPort_Click");
-            for (int attempt = 0; attempt < 3 && !AppState.DriveIsConnected; attempt++)
-            {
-                window.Click("btn_CheckDrive_Click");
-            }
-
+            string address = DriveStandIn.Start("MV=0110104Q");
+            Assert.True(window.ConnectTo(address));
             Assert.True(AppSettings.CurrentSelectedDriveModelInfo.HaveIPAddressSwitches_YN);
-            return switchDrive;
+            return address;
         }
 
         /// <summary>The settings of the first axis, which the IP table dialogs write.</summary>
@@ -391,27 +370,7 @@ namespace Tests
         /// </summary>
         private static void ConnectToDriveWithUsbAndEthernet(MainWindow window)
         {
-            Assert.True(window.Connect());
-            lock (Gate)
-            {
-                if (usbDrive == null)
-                {
-                    int port = DriveStandIn.FreePort();
-                    Thread drive = new Thread(() => global::Drive.Program.Main(new[] { "--port", port.ToString(), "--set", "MV=0110179Q" }));
-                    drive.IsBackground = true;
-                    drive.Start();
-                    Thread.Sleep(300);
-                    usbDrive = "127.0.0.1:" + port;
-                }
-            }
-
-            window.Ui(() => window.Form.uc_CommunicationSettingsMSeries.IPAddress = usbDrive);
-            window.Click("toolStripButtonComPort_Click");
-            for (int attempt = 0; attempt < 3 && !AppState.DriveIsConnected; attempt++)
-            {
-                window.Click("btn_CheckDrive_Click");
-            }
-
+            Assert.True(window.ConnectTo(DriveStandIn.Start("MV=0110179Q")));
             Assert.True(AppSettings.CurrentSelectedDriveModelInfo.SupportUSB_YN && AppSettings.CurrentSelectedDriveModelInfo.SupportEthernet_YN);
         }
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using ELLATRO.ControlHelper;
 using ELLATRO.SSQuickTuner.AppMain;
@@ -24,9 +23,6 @@ namespace Tests
     [Collection("Drive")]
     public class DriveMotorIOJobTests
     {
-        private static readonly object Gate = new object();
-        private static readonly Dictionary<char, string> stepDrives = new Dictionary<char, string>();
-
         private readonly MainWindow window;
 
         public DriveMotorIOJobTests(MainWindow window)
@@ -76,30 +72,7 @@ namespace Tests
         /// </summary>
         private void ConnectToStepDrive(char subModel = 'P')
         {
-            Assert.True(this.window.Connect());
-            string address;
-            lock (Gate)
-            {
-                if (!stepDrives.TryGetValue(subModel, out address))
-                {
-                    int port = DriveStandIn.FreePort();
-                    Thread drive = new Thread(() => global::Drive.Program.Main(new[] { "--port", port.ToString(), "--set", "MV=0110179" + subModel, "--set", "ALARM_RESET=3" }));
-                    drive.IsBackground = true;
-                    drive.Start();
-                    Thread.Sleep(300);
-                    address = "127.0.0.1:" + port;
-                    stepDrives[subModel] = address;
-                }
-            }
-
-            this.window.Ui(() => this.window.Form.uc_CommunicationSettingsMSeries.IPAddress = address);
-            this.window.Click("toolStripButtonComPort_Click");
-            for (int attempt = 0; attempt < 3 && !AppState.DriveIsConnected; attempt++)
-            {
-                this.window.Click("btn_CheckDrive_Click");
-            }
-
-            Assert.True(AppState.DriveIsConnected);
+            Assert.True(this.window.ConnectTo(DriveStandIn.Start("MV=0110179" + subModel, "ALARM_RESET=3")));
             Assert.True(AppSettings.CurrentSelectedDriveModelInfo.StepDrive_YN);
         }
 

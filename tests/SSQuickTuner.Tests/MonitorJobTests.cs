@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1FlexGrid.Classic;
@@ -23,9 +22,6 @@ namespace Tests
     [Collection("Drive")]
     public class MonitorJobTests
     {
-        private static readonly object Gate = new object();
-        private static readonly Dictionary<string, string> OtherDrives = new Dictionary<string, string>();
-
         private readonly MainWindow window;
 
         public MonitorJobTests(MainWindow window)
@@ -53,30 +49,7 @@ namespace Tests
         /// </summary>
         private ELLATRO.SSQuickTuner.Model.DriveModelsInfo ConnectToOtherDrive(string identity, string history)
         {
-            string address;
-            lock (Gate)
-            {
-                if (!OtherDrives.TryGetValue(identity, out address))
-                {
-                    int port = DriveStandIn.FreePort();
-                    string[] args = { "--port", port.ToString(), "--set", "MV=" + identity, "--set", "AH=" + history, "--set", "??Alarm_Status.H=" + history };
-                    Thread drive = new Thread(() => global::Drive.Program.Main(args));
-                    drive.IsBackground = true;
-                    drive.Start();
-                    Thread.Sleep(300);
-                    address = OtherDrives[identity] = "127.0.0.1:" + port;
-                }
-            }
-
-            Assert.True(this.window.Connect());
-            this.window.Ui(() => this.window.Form.uc_CommunicationSettingsMSeries.IPAddress = address);
-            this.window.Click("toolStripButtonComPort_Click");
-            for (int attempt = 0; attempt < 3 && !(AppState.DriveIsConnected && AppSettings.CurrentSelectedDriveModelInfo.FullPartNumber_TX != "SS104-IP"); attempt++)
-            {
-                this.window.Click("btn_CheckDrive_Click");
-            }
-
-            Assert.True(AppState.DriveIsConnected);
+            Assert.True(this.window.ConnectTo(DriveStandIn.Start("MV=" + identity, "AH=" + history, "??Alarm_Status.H=" + history)));
             return AppSettings.CurrentSelectedDriveModelInfo;
         }
 

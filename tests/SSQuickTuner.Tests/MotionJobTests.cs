@@ -30,15 +30,6 @@ namespace Tests
             this.window.ResetAnswers();
         }
 
-        /// <summary>
-        /// Connects as the user does; the first connection of a run may still be completing on the
-        /// main window's reconnect thread when Check Drive returns, so it is awaited.
-        /// </summary>
-        private void Connect()
-        {
-            Assert.True(this.window.Connect() || this.window.WaitFor(() => AppState.DriveIsConnected, 5000));
-        }
-
         private QProgramEditor Editor
         {
             get { return this.window.Form.uc_QProgramEditor; }
@@ -70,29 +61,6 @@ namespace Tests
         private void SetSegment(int segment, params string[] lines)
         {
             this.window.Ui(() => this.Editor.SetCommandList(segment, new List<string>(lines)));
-        }
-
-        /// <summary>
-        /// Answers the file dialogs (open or save) as a user does: the file name
-        /// <paramref name="path"/> typed, then the Open or Save button. A print dialog is cancelled.
-        /// </summary>
-        private void AnswerFileDialogs(string path)
-        {
-            Type dialogForm = typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic);
-            Func<Form, DialogResult> answer = form =>
-            {
-                FileDialog owner = MainWindow.Get<CommonDialog>(form, "owner") as FileDialog;
-                if (owner == null)
-                {
-                    return DialogResult.Cancel;
-                }
-
-                const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Private).GetValue(owner)).Text = path;
-                ((Button)typeof(FileDialog).GetField("openSaveButton", Private).GetValue(owner)).PerformClick();
-                return DialogResult.OK;
-            };
-            typeof(MainWindow).GetMethod("OnDialog").MakeGenericMethod(dialogForm).Invoke(this.window, new object[] { answer });
         }
 
         private MotionSimulation2 Motion
@@ -127,7 +95,7 @@ namespace Tests
             string path = Path.Combine(Path.GetTempPath(), "MotionJobTests.qprg");
             File.Delete(path);
             this.SetSegment(1, "VE5", "FL2000");
-            this.AnswerFileDialogs(path);
+            this.window.AnswerFileDialogs(path);
             Assert.Equal(new List<string> { "DialogForm" }, this.window.Click("tsmi_StoreQProgram_Click"));
             Assert.True(File.Exists(path));
 
@@ -145,7 +113,7 @@ namespace Tests
             this.SetSegment(2, "WT0.5");
             this.SetSegment(3);
             this.window.Ui(() => this.Editor.CurrentSegment = 2);
-            this.AnswerFileDialogs(path);
+            this.window.AnswerFileDialogs(path);
             this.window.Click("tsmi_StoreQSegment_Click");
 
             this.window.Ui(() => this.Editor.CurrentSegment = 3);
@@ -156,7 +124,7 @@ namespace Tests
         [Fact]
         public void Job8_AssemblesTheProgramIntoTheDrive()
         {
-            this.Connect();
+            Assert.True(this.window.Connect());
             this.SetSegment(1, "VE5", "FL2000");
             this.SetSegment(2, "WT0.5");
             Assert.Empty(this.window.Click("tsmi_QProgramAssemble_Click"));
@@ -167,7 +135,7 @@ namespace Tests
         [Fact]
         public void Job8_SegmentButtonsDownloadAndUploadTheShownSegment()
         {
-            this.Connect();
+            Assert.True(this.window.Connect());
             this.SetSegment(6, "DI100", "FL");
             this.window.Ui(() => this.Editor.CurrentSegment = 6);
             this.PressPageButton(6, 1);
@@ -181,7 +149,7 @@ namespace Tests
         [Fact]
         public void Job8_AssembleOfABadLineAnsweredNoLeavesTheDrive()
         {
-            this.Connect();
+            Assert.True(this.window.Connect());
             this.DriveSegment(1, "VE1");
             this.SetSegment(1, "1bad");
             Assert.Single(this.window.Click("tsmi_QProgramAssemble_Click"));
@@ -191,7 +159,7 @@ namespace Tests
         [Fact]
         public void Job8_ClearEmptiesTheEditorAndTheDriveOnlyWhenConfirmed()
         {
-            this.Connect();
+            Assert.True(this.window.Connect());
             this.DriveSegment(1, "VE1");
             this.SetSegment(1, "VE1");
             Assert.Single(this.window.Click("tsmi_ClearProgram_Click"));
@@ -207,7 +175,7 @@ namespace Tests
         [Fact]
         public void Job9_MovesADistanceWithTheValuesEntered()
         {
-            this.Connect();
+            Assert.True(this.window.Connect());
             this.window.Ui(() =>
             {
                 this.Motion.CommandDistance = -2000;
@@ -230,7 +198,7 @@ namespace Tests
         [Fact]
         public void Job9_GoesToThePositionWithTheValuesEntered()
         {
-            this.Connect();
+            Assert.True(this.window.Connect());
             this.window.Ui(() =>
             {
                 this.Motion.CommandDistance = 2500;
@@ -251,7 +219,7 @@ namespace Tests
         [Fact]
         public void Job9_HomesTowardsTheDirectionOnTheSensorChosen()
         {
-            this.Connect();
+            Assert.True(this.window.Connect());
             this.window.Ui(() =>
             {
                 this.Motion.CommandDistance = 3000;
@@ -274,7 +242,7 @@ namespace Tests
         [Fact]
         public void Job9_MovesToTheSensorChosen()
         {
-            this.Connect();
+            Assert.True(this.window.Connect());
             this.window.Ui(() =>
             {
                 this.Motion.CommandDistance = 500;
@@ -292,7 +260,7 @@ namespace Tests
         [Fact]
         public void Job9_HomingWithoutLimitModeStopsWhenTheWarningIsCancelled()
         {
-            this.Connect();
+            Assert.True(this.window.Connect());
             this.window.Drive("DIST=1");
             this.window.Drive("EAS=3");
             try
@@ -309,7 +277,7 @@ namespace Tests
         [Fact]
         public void Job9_JogsTheStoredDistanceInTheDirectionPressed()
         {
-            this.Connect();
+            Assert.True(this.window.Connect());
             TunerDataInfo tuner = AppSettings.AxisInfoList[AppSettings.CurrentSelectAxis - 1].OneAxisTunerData_NV0;
             tuner.P_TO_P_REL_DISTANCE.Value = -4000;
             MouseEventArgs press = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
@@ -336,7 +304,7 @@ namespace Tests
         [Fact]
         public void Job9_SetsZeroOnlyWhenConfirmed()
         {
-            this.Connect();
+            Assert.True(this.window.Connect());
             this.window.Ui(() => this.window.Form.uc_SCLTerminal.AppendHistory("> ST\r\n%\r\n"));
             Assert.Single(this.window.Click("btn_SetZeroPosition_Click"));
             Assert.True(this.LastCommandWas("ST"));
@@ -349,7 +317,7 @@ namespace Tests
         [Fact]
         public void Job9_ProfileWindowMovesWithTheValuesEntered()
         {
-            this.Connect();
+            Assert.True(this.window.Connect());
             Assert.Empty(this.window.Click("btnProfile_Click"));
             this.window.Ui(() =>
             {
@@ -370,7 +338,7 @@ namespace Tests
         [Fact]
         public void Job9_AppliesTheLimitsAndTunesInsideThem()
         {
-            this.Connect();
+            Assert.True(this.window.Connect());
             ControlLoopStepServo loop = this.window.Field<ControlLoopStepServo>("twvqzgNMWj");
             this.window.Drive("RL=500");
             this.window.Ui(() =>
@@ -401,7 +369,7 @@ namespace Tests
         [Fact]
         public void Job9_StopAllEndsSampling()
         {
-            this.Connect();
+            Assert.True(this.window.Connect());
             this.window.Ui(() => AppState.IsSampling = true);
             MainForm.m_isSamplingStart = true;
             Assert.Empty(this.window.Click("btn_StopAll_Click"));
@@ -413,7 +381,7 @@ namespace Tests
         [Fact]
         public void Job10_SampleSendsTheSampleByteOfTheDirectionAndStartsTheMove()
         {
-            this.Connect();
+            Assert.True(this.window.Connect());
             this.window.Ui(() =>
             {
                 this.window.Field<CheckBox>("YBBhn7WRcJ").Checked = false;
@@ -437,7 +405,7 @@ namespace Tests
         [Fact]
         public void Job10_PlotsTheCaptureTheDriveHolds()
         {
-            this.Connect();
+            Assert.True(this.window.Connect());
             TunerDataInfo tuner = AppSettings.AxisInfoList[AppSettings.CurrentSelectAxis - 1].OneAxisTunerData_NV0;
             tuner.SAMP_TYPE.Value = 0x0101;
             this.window.Ui(() => this.window.Field<CheckBox>("YBBhn7WRcJ").Checked = false);
@@ -463,7 +431,7 @@ namespace Tests
         [Fact]
         public void Job10_SampleBetweenLimitsRefusesASpanShorterThanTheSafeRevolutions()
         {
-            this.Connect();
+            Assert.True(this.window.Connect());
             OtherDataInfo drive = AppSettings.AxisInfoList[AppSettings.CurrentSelectAxis - 1].OneAxisDownloadData_NV0;
             int steps = drive.STEPS_REV.Value;
             drive.STEPS_REV.Value = 20000;
@@ -487,7 +455,7 @@ namespace Tests
         [Fact]
         public void Job10_SampleWithoutLimitsStopsWhenTheWarningIsAnsweredNo()
         {
-            this.Connect();
+            Assert.True(this.window.Connect());
             ControlLoopStepServo loop = this.window.Field<ControlLoopStepServo>("twvqzgNMWj");
             CheckBox warn = this.window.Field<CheckBox>("YBBhn7WRcJ");
             this.window.Ui(() =>
@@ -510,7 +478,7 @@ namespace Tests
         [Fact]
         public void Job10_UploadsTheTraceIntoTheEditor()
         {
-            this.Connect();
+            Assert.True(this.window.Connect());
             this.DriveSegment(4, "FL300");
             this.SetSegment(4);
             Assert.Empty(this.window.Click("tsbtnUploadTrace_Click"));
@@ -523,7 +491,7 @@ namespace Tests
             string path = Path.Combine(Path.GetTempPath(), "MotionJobTests.trace.qprg");
             File.Delete(path);
             this.SetSegment(5, "FL700");
-            this.AnswerFileDialogs(path);
+            this.window.AnswerFileDialogs(path);
             this.window.Click("tsbtnSaveInfo_Click");
             this.SetSegment(5);
             this.window.Click("tsbtnOpenTrajectoryFile_Click");

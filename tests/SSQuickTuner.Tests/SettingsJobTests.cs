@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
 using ELLATRO.ControlHelper;
@@ -29,32 +28,6 @@ namespace Tests
             this.window.ResetAnswers();
         }
 
-        /// <summary>
-        /// Connects, trying again while a check the main timer started is still running (Check
-        /// Drive returns at once then).
-        /// </summary>
-        private void Connect()
-        {
-            Assert.True(this.window.WaitFor(() => this.window.Connect(), 5000));
-        }
-
-        /// <summary>
-        /// Answers the next file dialog with <paramref name="path"/>, as a user typing the name
-        /// and pressing Open or Save does.
-        /// </summary>
-        private void AnswerFileDialog(string path)
-        {
-            Type form = typeof(CommonDialog).GetNestedType("DialogForm", BindingFlags.NonPublic);
-            Func<Form, DialogResult> answer = dialog =>
-            {
-                FileDialog owner = MainWindow.Get<FileDialog>(dialog, "owner");
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner)).Text = path;
-                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { null, EventArgs.Empty });
-                return DialogResult.OK;
-            };
-            typeof(MainWindow).GetMethod("OnDialog").MakeGenericMethod(form).Invoke(this.window, new object[] { answer });
-        }
-
         /// <summary>Answers the password dialog with <paramref name="password"/> and OK.</summary>
         private void AnswerPassword(string password)
         {
@@ -69,7 +42,7 @@ namespace Tests
         [Fact]
         public void Job4_ARunningModeChosenOnThePageIsHeldForTheDownload()
         {
-            this.Connect();
+            Assert.True(this.window.Connect());
             RadioButtonList runningMode = this.window.Field<RadioButtonList>("zichWTGsBo");
             this.window.Ui(() => runningMode.SelectedValue = "3");
             Assert.Equal(3, this.window.Ui(() => this.window.Form.BuildOtherConfigDataInfo().RUNNING_MODE.Value));
@@ -79,7 +52,7 @@ namespace Tests
         [Fact]
         public void Job4_ElectronicGearingIsKeptEvenAndHeldForTheDownload()
         {
-            this.Connect();
+            Assert.True(this.window.Connect());
             MyNumericUpDown gearing = this.window.Field<MyNumericUpDown>("nud_EG");
             this.window.Ui(() => gearing.Value = 51);
             Assert.Equal(50, this.window.Ui(() => gearing.Value));
@@ -90,7 +63,7 @@ namespace Tests
         [Fact]
         public void Job4_AnAnalogOffsetEditedAfterTheUploadIsMarkedChanged()
         {
-            this.Connect();
+            Assert.True(this.window.Connect());
             Assert.Empty(this.window.Click("UploadFromDrive_Click"));
             MyNumericUpDown offset = this.window.Field<MyNumericUpDown>("nud_AnalogOffset");
             this.window.Ui(() => offset.Value = 120);
@@ -104,7 +77,7 @@ namespace Tests
         [Fact]
         public void Job6_UploadShowsWhatTheDriveHolds()
         {
-            this.Connect();
+            Assert.True(this.window.Connect());
             try
             {
                 this.window.Drive("MAX_CURRENT=2.5");
@@ -125,7 +98,7 @@ namespace Tests
         [Fact]
         public void Job6_DownloadWithoutAMotorAsksForOneAndSendsNothing()
         {
-            this.Connect();
+            Assert.True(this.window.Connect());
             this.window.Ui(() => this.window.Field<Control>("ypNWTEKtZa").Text = string.Empty);
             this.window.Drive("CONTROL_MODE=0");
             Assert.Single(this.window.Click("downloadAllToolStripMenuItem_Click"));
@@ -136,7 +109,7 @@ namespace Tests
         [Fact]
         public void Job6_DownloadSendsThePageAndIOSettingsToTheDrive()
         {
-            this.Connect();
+            Assert.True(this.window.Connect());
             this.window.MessageAnswer = DialogResult.Yes;
             this.window.OnDialog<MotorSelectForm>(dialog =>
             {
@@ -169,7 +142,7 @@ namespace Tests
         [Fact]
         public void Job6_UploadAndDownloadAreRefusedWhileSampling()
         {
-            this.Connect();
+            Assert.True(this.window.Connect());
             AppState.IsSampling = true;
             try
             {
@@ -189,7 +162,7 @@ namespace Tests
         [Fact]
         public void Job6_LocksAndUnlocksTheDriveWithThePassword()
         {
-            this.Connect();
+            Assert.True(this.window.Connect());
             try
             {
                 this.AnswerPassword("ab12");
@@ -213,7 +186,7 @@ namespace Tests
         [Fact]
         public void Job6_APasswordOfOtherThanFourCharactersIsRefused()
         {
-            this.Connect();
+            Assert.True(this.window.Connect());
             this.AnswerPassword("abc");
             List<string> dialogs = this.window.Click("mnu_LockDriveCmd_Click");
             Assert.Equal(2, dialogs.Count);
@@ -224,7 +197,7 @@ namespace Tests
         [Fact]
         public void Job6_DriveResetIsToldInTheTerminal()
         {
-            this.Connect();
+            Assert.True(this.window.Connect());
             Assert.Empty(this.window.Click("btnDriveReset_Click"));
             string rebooting = AppSettings.GlobalLanguageHelper.GetCaption(ELLATRO.SSQuickTuner.Common.AppEnum.DefinedCaption.RebootingDrive.ToString());
             Assert.Contains(rebooting, this.window.Ui(() => this.window.Form.uc_SCLTerminal.Controls[0].Text));
@@ -233,14 +206,14 @@ namespace Tests
         [Fact]
         public void Job7_SavesTheSettingsWhereOpeningReadsThemBack()
         {
-            this.Connect();
+            Assert.True(this.window.Connect());
             string path = Path.Combine(Path.GetTempPath(), "settings-" + Guid.NewGuid().ToString("N") + ".xml");
             try
             {
                 ELLATRO.WinControlForMServo.SampleSettingsMSeries sampling = this.window.Field<ELLATRO.WinControlForMServo.SampleSettingsMSeries>("mXYW2gR97i");
                 this.window.Ui(() => this.window.Field<RadioButtonList>("zichWTGsBo").SelectedValue = "3");
                 this.window.Ui(() => sampling.SampleParameters1 = SamplingParameters.Current);
-                this.AnswerFileDialog(path);
+                this.window.AnswerFileDialogs(path);
                 Assert.Equal(new List<string> { "DialogForm" }, this.window.Click("tsmi_SaveConfiguration_Click"));
                 XmlDocument saved = new XmlDocument();
                 saved.Load(path);
@@ -249,7 +222,7 @@ namespace Tests
 
                 this.window.Ui(() => this.window.Field<RadioButtonList>("zichWTGsBo").SelectedValue = "2");
                 this.window.Ui(() => sampling.SampleParameters1 = SamplingParameters.ActualSpeed);
-                this.AnswerFileDialog(path);
+                this.window.AnswerFileDialogs(path);
                 Assert.Equal(new List<string> { "DialogForm" }, this.window.Click("tsmi_OpenConfiguration_Click"));
                 Assert.Equal(3, AppSettings.CurrentAxisUIData.RUNNING_MODE.Value);
                 Assert.Equal(SamplingParameters.Current, this.window.Ui(() => sampling.SampleParameters1));

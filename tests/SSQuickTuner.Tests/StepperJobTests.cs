@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Threading;
 using System.Windows.Forms;
 using ELLATRO.Comm.Core;
 using ELLATRO.Comm.SCL;
@@ -24,7 +23,6 @@ namespace Tests
     {
         private static readonly object Gate = new object();
         private static string stepDrive;
-        private static string silentStepDrive;
         private static SCLWrapper stepDriveLink;
 
         private readonly MainWindow window;
@@ -46,59 +44,23 @@ namespace Tests
             this.window.Connect();
         }
 
-        /// <summary>
-        /// Starts (once) a step drive stand-in holding <paramref name="values"/> besides its
-        /// identity; its address.
-        /// </summary>
-        private static string StartStepDrive(ref string address, params string[] values)
-        {
-            lock (Gate)
-            {
-                if (address == null)
-                {
-                    int port = DriveStandIn.FreePort();
-                    List<string> args = new List<string> { "--port", port.ToString(), "--set", "MV=0110179P" };
-                    foreach (string value in values)
-                    {
-                        args.Add("--set");
-                        args.Add(value);
-                    }
-
-                    Thread drive = new Thread(() => global::Drive.Program.Main(args.ToArray()));
-                    drive.IsBackground = true;
-                    drive.Start();
-                    Thread.Sleep(300);
-                    address = "127.0.0.1:" + port;
-                }
-
-                return address;
-            }
-        }
-
-        /// <summary>Connects the main window to the drive at <paramref name="address"/>, as Connect does.</summary>
+        /// <summary>Connects the main window to the step drive at <paramref name="address"/>.</summary>
         private void ConnectTo(string address)
         {
-            Assert.True(this.window.Connect());
-            this.window.Ui(() => this.window.Form.uc_CommunicationSettingsMSeries.IPAddress = address);
-            this.window.Click("toolStripButtonComPort_Click");
-            for (int attempt = 0; attempt < 3 && !AppState.DriveIsConnected; attempt++)
-            {
-                this.window.Click("btn_CheckDrive_Click");
-            }
-
-            Assert.True(AppState.DriveIsConnected);
+            Assert.True(this.window.ConnectTo(address));
             Assert.True(AppSettings.CurrentSelectedDriveModelInfo.StepDrive_YN);
         }
 
         /// <summary>Connects to the STF drive, which holds the values the waveform wizard reads.</summary>
         private void ConnectToStepDrive()
         {
-            this.ConnectTo(StartStepDrive(ref stepDrive, "CONTROL_MODE=7", "STEP_RATE=100", "SIN_WAVEFORM=0"));
+            stepDrive = DriveStandIn.Start("MV=0110179P", "CONTROL_MODE=7", "STEP_RATE=100", "SIN_WAVEFORM=0");
+            this.ConnectTo(stepDrive);
         }
 
         /// <summary>
         /// The answer of the step drive to <paramref name="command"/>, on a link of the test's own
-        /// (kept open: closing a link while it receives ends its thread under Mono).
+        /// (opened once).
         /// </summary>
         private static string AskTheStepDrive(string command)
         {
@@ -244,7 +206,7 @@ namespace Tests
         [Fact]
         public void Job3_WaveformWizardDoesNotStartOnADriveThatKeepsNoWaveformValues()
         {
-            this.ConnectTo(StartStepDrive(ref silentStepDrive));
+            this.ConnectTo(DriveStandIn.Start("MV=0110179P"));
             double gain = -1;
             bool startable = true;
             this.window.OnDialog<WaveformSmoothingWizardForm>(wizard =>

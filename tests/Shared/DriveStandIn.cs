@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -5,33 +6,49 @@ using System.Threading;
 namespace Tests
 {
     /// <summary>
-    /// Starts the drive stand-in of stubs/drive on a free UDP port of 127.0.0.1 for the tests.
+    /// Starts drive stand-ins of stubs/drive on free UDP ports of 127.0.0.1 for the tests.
     /// </summary>
     public static class DriveStandIn
     {
-        private static readonly object Gate = new object();
-        private static int port;
+        private static readonly Dictionary<string, string> Started = new Dictionary<string, string>();
 
         /// <summary>
-        /// The address "127.0.0.1:port" of the running stand-in; the first call starts it.
+        /// The address "127.0.0.1:port" of the main stand-in; the first call starts it.
         /// </summary>
         public static string Address
         {
-            get
+            get { return Start(); }
+        }
+
+        /// <summary>
+        /// The address "127.0.0.1:port" of a stand-in holding <paramref name="values"/>
+        /// ("NAME=VALUE", as --set takes them) besides its own; the first call for these values
+        /// starts it, later calls find it.
+        /// </summary>
+        public static string Start(params string[] values)
+        {
+            lock (Started)
             {
-                lock (Gate)
+                string key = string.Join(" ", values);
+                string address;
+                if (!Started.TryGetValue(key, out address))
                 {
-                    if (port == 0)
+                    int port = FreePort();
+                    List<string> args = new List<string> { "--port", port.ToString() };
+                    foreach (string value in values)
                     {
-                        port = FreePort();
-                        Thread drive = new Thread(() => global::Drive.Program.Main(new[] { "--port", port.ToString() }));
-                        drive.IsBackground = true;
-                        drive.Start();
-                        Thread.Sleep(300);
+                        args.Add("--set");
+                        args.Add(value);
                     }
 
-                    return "127.0.0.1:" + port;
+                    Thread drive = new Thread(() => global::Drive.Program.Main(args.ToArray()));
+                    drive.IsBackground = true;
+                    drive.Start();
+                    Thread.Sleep(300);
+                    address = Started[key] = "127.0.0.1:" + port;
                 }
+
+                return address;
             }
         }
 
