@@ -13,10 +13,10 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Program 1's job 3 for a step drive: the main window connected to a second stand-in that
-    /// is the STF step drive (model 179, sub-model 16, identity letter 'P'), the motor chosen in
-    /// MotorEditorForm and the waveform smoothing wizard run from it. Each test goes back to the
-    /// main stand-in when it ends.
+    /// Program 1's jobs 3 and 6 for a step drive: the main window connected to a second stand-in
+    /// that is the STF step drive (model 179, sub-model 16, identity letter 'P'), the motor chosen
+    /// in MotorEditorForm, the waveform smoothing wizard run from it and the download. Each test
+    /// goes back to the main stand-in when it ends.
     /// </summary>
     [Collection("Drive")]
     public class StepperJobTests : IDisposable
@@ -201,6 +201,20 @@ namespace Tests
             Assert.Equal("Bench motor", this.MotorModel);
             Assert.Equal(-1, AppSettings.CurrentAxisUIData.MOTOR_FLAG.Value);
             Assert.False(AppSettings.CurrentAxisUIData.StandardMotor_YN);
+        }
+
+        [Fact]
+        public void Job6_DownloadAllSendsTheMotorChosenToTheStepDrive()
+        {
+            string drive = DriveStandIn.Start("MV=0110179P", "MAX_CURRENT=1");
+            this.ConnectTo(drive);
+            this.ChooseTheMotor();
+            Assert.Empty(this.window.Click("downloadAllToolStripMenuItem_Click"));
+            SCLWrapper link = new SCLWrapper(EnumCommunicationType.UDP) { ExecuteTimeOut = 300 };
+            link.Open(drive);
+            Assert.Equal("MAX_CURRENT=2", link.ExecuteSCLCommandWithResponse("MAX_CURRENT"));
+            Assert.Equal("MOTOR_FLAG=2", link.ExecuteSCLCommandWithResponse("MOTOR_FLAG"));
+            link.Close();
         }
 
         [Fact]

@@ -423,15 +423,12 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 temAxis.OneAxisDownloadData_NV0 = otherData.Clone() as OtherDataInfo;
 
 
-                // Tuner data exists only for servo models. For steppers OneAxisTunerData stays
-                // unset, so code reading it must check for a step drive first.
-                if (!AppSettings.CurrentSelectedDriveModelInfo.StepDrive_YN)
-                {
-                    var tunerData = new TunerDataInfo();
-                    temAxis.OneAxisTunerData = tunerData.Clone() as TunerDataInfo;
-                    temAxis.OneAxisTunerData_NV0 = tunerData.Clone() as TunerDataInfo;
-                    temAxisOriginal.OneAxisTunerData = tunerData.Clone() as TunerDataInfo;
-                }
+                // Every axis gets tuner data, step drives too, since the download and the
+                // sampling read it for every model.
+                var tunerData = new TunerDataInfo();
+                temAxis.OneAxisTunerData = tunerData.Clone() as TunerDataInfo;
+                temAxis.OneAxisTunerData_NV0 = tunerData.Clone() as TunerDataInfo;
+                temAxisOriginal.OneAxisTunerData = tunerData.Clone() as TunerDataInfo;
 
                 AppSettings.AxisInfoList.Add(temAxis);
                 AppSettings.AxisInfoListOriginal.Add(temAxisOriginal); // 用来单独保存下初始化数据
