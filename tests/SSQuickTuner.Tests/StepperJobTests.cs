@@ -204,6 +204,22 @@ namespace Tests
         }
 
         [Fact]
+        public void Job3_MotorEditorOpensOnAStepModelChosenWithoutTheDrive()
+        {
+            this.window.OnDialog<DriveSelectForm>(dialog =>
+            {
+                ComboBoxHelper.ShowDefaultText(MainWindow.Get<ComboBox>(dialog, "ucbDriveFamily"), "STF");
+                ComboBoxHelper.ShowDefaultText(MainWindow.Get<ComboBox>(dialog, "ucbDriveMode"), "Ethernet");
+                return DialogResult.OK;
+            });
+            this.window.Click("btn_DriveModel_Click");
+            this.window.OnDialog<MotorEditorForm>(dialog => DialogResult.Cancel);
+
+            Assert.Equal(new List<string> { "MotorEditorForm" }, this.window.Click("SelectMotor"));
+            Assert.Equal(AppSettings.CurrentSelectedDriveModelInfo.MaxCurrent_NR, AppSettings.RunningCurrent);
+        }
+
+        [Fact]
         public void Job6_DownloadAllSendsTheMotorChosenToTheStepDrive()
         {
             string drive = DriveStandIn.Start("MV=0110179P", "MAX_CURRENT=1");

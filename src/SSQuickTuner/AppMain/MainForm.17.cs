@@ -366,11 +366,13 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             // 初始化默认数据（需要和界面上显示的默认数据一致）
             OtherDataInfo otherData;
-            // New configurations start from defaults. An opened file starts from the download data
-            // already loaded from it.
+            // New configurations start from defaults, the running current being the model's own
+            // (as the current box shows it). An opened file starts from the download data already
+            // loaded from it.
             if (!AppState.OpenConfigFromSavedFile)
             {
                 otherData = new OtherDataInfo(AppSettings.CurrentSelectedDriveModelInfo.StepDrive_YN);
+                otherData.MAX_CURRENT.Value = AppSettings.CurrentSelectedDriveModelInfo.MaxCurrent_NR;
             }
             else
             {
@@ -386,6 +388,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 {
                     otherData = new OtherDataInfo(
                             AppSettings.CurrentSelectedDriveModelInfo.StepDrive_YN);
+                    otherData.MAX_CURRENT.Value = AppSettings.CurrentSelectedDriveModelInfo.MaxCurrent_NR;
                 }
             }
 
