@@ -406,9 +406,12 @@ namespace Tests
         public void Job10_PlotsTheCaptureTheDriveHolds()
         {
             Assert.True(this.window.Connect());
-            TunerDataInfo tuner = AppSettings.AxisInfoList[AppSettings.CurrentSelectAxis - 1].OneAxisTunerData_NV0;
-            tuner.SAMP_TYPE.Value = 0x0101;
-            this.window.Ui(() => this.window.Field<CheckBox>("YBBhn7WRcJ").Checked = false);
+            this.window.Ui(() =>
+            {
+                this.window.Field<CheckBox>("YBBhn7WRcJ").Checked = false;
+                this.Sampling.SampleParameters1 = ELLATRO.SSQuickTuner.Common.AppEnum.SamplingParameters.PositionError;
+                this.Sampling.SampleParameters2 = ELLATRO.SSQuickTuner.Common.AppEnum.SamplingParameters.PositionError;
+            });
             this.window.Drive("SAMDAT=1" + string.Concat(Enumerable.Repeat("0064", 100)) + string.Concat(Enumerable.Repeat("FF9C", 100)));
             ZedGraph.GraphPane pane = MainWindow.Get<ZedGraph.ZedGraphControl>(this.window.Field<SampleGraph>("nnsqYR7ZRQ"), "graph").GraphPane;
             this.window.Ui(() => pane.CurveList.Clear());

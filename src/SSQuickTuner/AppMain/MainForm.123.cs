@@ -693,11 +693,12 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// <summary>
         /// Sends the sampling setup to the drive before a run: on a real start the changed sample
         /// type, period, threshold and capture delay of the selected axis, and every time the
-        /// sample byte of the run.
+        /// sample byte of the run. The setup is kept in the axis's NV0 tuner copy, which the move
+        /// and the plot of the capture read.
         /// </summary>
         private void StartSampling(bool isSamplingStart)
         {
-            TunerDataInfo tunerData = AppSettings.AxisInfoList[AppSettings.CurrentSelectAxis - 1].OneAxisTunerData;
+            TunerDataInfo tunerData = AppSettings.AxisInfoList[AppSettings.CurrentSelectAxis - 1].OneAxisTunerData_NV0;
             if (isSamplingStart)
             {
                 BuildTunerDataInfo(ref tunerData, false);
