@@ -58,6 +58,10 @@ namespace Tests
             Assert.Equal(this.main.Address, AppSettings.CurrentCommunicationWrapper.Address);
             Assert.Equal("STB179-E", AppSettings.CurrentConnectedDriveModelInfo.PartNumber_TX);
             Assert.Equal(@"P\M01", this.main.Ui(() => this.main.Field<TextBox>("txt_FirmwareRev").Text));
+            foreach (string button in new[] { "f2t7LHnmCL", "TYT7ZaAj1D", "PtOhfpbEVm", "JQOhxjyU4L" })
+            {
+                Assert.True(this.main.Ui(() => this.main.Field<ToolStripItem>(button).Enabled), button);
+            }
 
             string readBack = null;
             this.main.OnDialog<IPTableForm>(dialog =>
@@ -143,6 +147,7 @@ namespace Tests
             Control alarm = this.main.Field<Control>("uw37K2MUpZ");
             this.main.Drive("AL0001");
             Assert.True(this.main.WaitFor(() => this.main.Ui(() => alarm.BackColor) != ELLATRO.STBConfigurator.Common.AppConst.AlarmOffBackColor, 3000));
+            Assert.True(this.main.Ui(() => alarm.Enabled));
             Assert.Empty(this.main.Click("btn_AlarmReset_Click"));
             Assert.Equal("AL=0000", this.main.Drive("AL"));
 

@@ -120,13 +120,98 @@ namespace ELLATRO.STBConfigurator.AppMain {
                 O1YhBFD3PE = oldValue;
             }
         }
-        private void ShowConnectStatus(bool resetConfigurationData) { AAIOg0G8Qo(resetConfigurationData); }
-        private void ShowConnectStatus() { AAIOg0G8Qo(false); }
-        private void ShowDisconnectStatus_SCL() { AAIOg0G8Qo(false); }
-        private void ClearStatusRegisterDisplay() { AAIOg0G8Qo(false); }
-        private void HideAlldtGrids() { AAIOg0G8Qo(false); }
-        private void CloseChildForms() { AAIOg0G8Qo(false); }
-        private void ClearDriveModelDisplay() { AAIOg0G8Qo(false); }
+
+        /// <summary>
+        /// Shows the connected state: enables the upload, download, Q program and alarm reset
+        /// controls that AAIOg0G8Qo disables, and shows the configuration data when asked.
+        /// </summary>
+        /// <param name="resetConfigurationData">whether the configuration data is shown again</param>
+        private void ShowConnectStatus(bool resetConfigurationData)
+        {
+            this.f2t7LHnmCL.Enabled = true;
+            this.TYT7ZaAj1D.Enabled = true;
+            this.uw37K2MUpZ.Enabled = true;
+            this.PtOhfpbEVm.Enabled = true;
+            this.JQOhxjyU4L.Enabled = true;
+
+            if (resetConfigurationData)
+            {
+                bool oldValue = O1YhBFD3PE;
+
+                O1YhBFD3PE = true;
+
+                AppSettings.CurrentOtherConfigDataInfo = ConfigurationFileHelper.ConvertOtherDataInfoToOtherConfigDataInfo(AppSettings.OtherDataInfo);
+                DisplayOtherData(AppSettings.CurrentOtherConfigDataInfo, true);
+
+                O1YhBFD3PE = oldValue;
+            }
+        }
+
+        /// <summary>
+        /// Shows the connected state without showing the configuration data again.
+        /// </summary>
+        private void ShowConnectStatus()
+        {
+            this.ShowConnectStatus(false);
+        }
+
+        /// <summary>
+        /// Shows on the Connect and Disconnect buttons whether the drive is disconnected.
+        /// </summary>
+        private void ShowDisconnectStatus_SCL()
+        {
+            this.VFM7wubnF3.Enabled = !AppState.DriveIsConnected;
+            this.btn_Disconnect.Enabled = AppState.DriveIsConnected;
+        }
+
+        /// <summary>
+        /// Turns every lamp of the status, input, output, fault and warning lists grey.
+        /// </summary>
+        private void ClearStatusRegisterDisplay()
+        {
+            foreach (ELLATRO.WinControl.StatusList statusList in new ELLATRO.WinControl.StatusList[] { this.uc_DriveStatusList, this.uc_InputStatus, this.uc_OutputStatus, this.uc_Faults, this.uc_Warnings })
+            {
+                for (int i = 0; i < statusList.Count; i++)
+                {
+                    statusList.SetStatus(i, ELLATRO.WinControl.StatusList.StatusColor.Silver);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Hides the drive's values in the data grids: the value column of the data register grid
+        /// is emptied (row 0 is the header).
+        /// </summary>
+        private void HideAlldtGrids()
+        {
+            for (int i = 1; i < this.grd_DataRegister.Rows; i++)
+            {
+                this.grd_DataRegister.set_Cell(C1.Win.C1FlexGrid.Classic.CellPropertySettings.flexcpText, i, 3, string.Empty);
+            }
+        }
+
+        /// <summary>
+        /// Closes every form open beside the main window (alarm history, options, script, ...).
+        /// </summary>
+        private void CloseChildForms()
+        {
+            foreach (Form frm in new System.Collections.Generic.List<Form>(System.Linq.Enumerable.Cast<Form>(Application.OpenForms)))
+            {
+                if (frm != this)
+                {
+                    frm.Close();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Empties the drive model and the firmware revision read with it.
+        /// </summary>
+        private void ClearDriveModelDisplay()
+        {
+            this.txt_DriveModel.Text = string.Empty;
+            this.txt_FirmwareRev.Text = string.Empty;
+        }
 
         /// <summary>
         /// Convert raw data to formatted engineering data
@@ -345,7 +430,17 @@ namespace ELLATRO.STBConfigurator.AppMain {
             }
         }
         private bool AppStateCheck(string sclCommand) { return sclCommand.Length == 0 ? AppState.DriveIsConnected : SendScl(sclCommand); }
-        private void fSbOenEu8x(string sclCommand) { SendScl(sclCommand); }
+
+        /// <summary>
+        /// Puts <paramref name="sclCommand"/> in the command line of the SCL terminal and the focus
+        /// on it.
+        /// </summary>
+        /// <param name="sclCommand">the text of the new command line</param>
+        private void fSbOenEu8x(string sclCommand)
+        {
+            this.uc_SCLTerminal.Command = sclCommand;
+            this.uc_SCLTerminal.SetFocusToCommand();
+        }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public bool SetDriveModelNo(Int32 modelNo, Int32 subModelNo, bool refreshDriveModel) {
