@@ -114,6 +114,8 @@ namespace Tests
                 this.main.Ui(() => this.RunningCurrent.Value = 3.5);
                 Assert.Empty(this.main.Click("DownloadToDrive_Click"));
                 Assert.Equal("RD_MAX_CURRENT=3.5", this.main.Drive("RD_MAX_CURRENT"));
+                Assert.Empty(this.main.Click("UploadFromDrive_Click"));
+                Assert.Empty(this.main.Click("DownloadToDrive_Click"));
             }
             finally
             {

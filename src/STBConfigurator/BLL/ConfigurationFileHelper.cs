@@ -1,4 +1,5 @@
 using System.Reflection;
+using ELLATRO.ControlHelper;
 using ELLATRO.STBConfigurator.Model;
 
 namespace ELLATRO.STBConfigurator.BLL
@@ -23,8 +24,8 @@ namespace ELLATRO.STBConfigurator.BLL
         }
 
         /// <summary>
-        /// A configuration holding the drive parameters of <paramref name="otherDataInfo"/>; null
-        /// for null.
+        /// A configuration holding the drive parameters of <paramref name="otherDataInfo"/> and
+        /// its motor (standard or custom); null for null.
         /// </summary>
         public static OtherConfigDataInfo ConvertOtherDataInfoToOtherConfigDataInfo(OtherDataInfo otherDataInfo)
         {
@@ -34,6 +35,11 @@ namespace ELLATRO.STBConfigurator.BLL
             }
             OtherConfigDataInfo otherConfigDataInfo = new OtherConfigDataInfo();
             CopyParameters(otherDataInfo, otherConfigDataInfo);
+            // MOTOR_FLAG names a standard motor of the company's table or a custom one, whose name
+            // only the program keeps (in the current motor).
+            string motorName = string.Empty;
+            otherConfigDataInfo.StandardMotor_YN = new Motor().GetMotorInfo(EnumDescription.GetFieldText(AppSettings.Company), otherDataInfo.MOTOR_FLAG.Value, ref motorName) != null;
+            otherConfigDataInfo.CustomMotorName = AppSettings.CurrentMotorInfo == null ? string.Empty : AppSettings.CurrentMotorInfo.CusPartNumber_TX.Trim();
             return otherConfigDataInfo;
         }
 
