@@ -91,8 +91,9 @@ namespace Tests
             try
             {
                 this.main.Drive("AL0008");
-                this.main.Drive("SC0001");
+                this.main.Drive("SC0011");
                 Assert.True(this.main.WaitFor(() => this.Lamp(this.main.Form.uc_Faults, 3) == Color.Red && AppState.ServoIsOn, 3000));
+                Assert.True(this.main.WaitFor(() => this.Lamp(this.main.Form.uc_DriveStatusList, 4) == Color.Green, 3000));
                 Assert.Equal(Color.Silver, this.Lamp(this.main.Form.uc_Warnings, 2));
 
                 this.main.Drive("AL0004");

@@ -673,7 +673,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                     // the flags from the last tick stay as they were.
                     if (Regex.IsMatch(recvString, @"\d{1,4}"))
                     {
-                        int.TryParse(recvString, out binValue);
+                        int.TryParse(recvString, System.Globalization.NumberStyles.HexNumber, null, out binValue);
 
                         // The moving and Q-program flags drive the button states, so they are
                         // updated before SetButtonEnableState.
