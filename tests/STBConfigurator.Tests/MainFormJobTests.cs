@@ -137,6 +137,8 @@ namespace Tests
             Assert.Equal("DI=2000", this.main.Drive("DI"));
             Assert.Equal("VE=5", this.main.Drive("VE"));
             Assert.True(this.main.Field<bool>("isMoving"));
+            Assert.Empty(this.main.Click("btnRelativeCCWMove_Click"));
+            Assert.Equal("DI=-2000", this.main.Drive("DI"));
 
             this.main.Click("btn_HomeStop_Click");
             Assert.Matches(@"> SK\S*\r\n%\S*\r\n$", this.main.Ui(() => this.main.Form.uc_SCLTerminal.Controls[0].Text));

@@ -405,9 +405,10 @@ namespace ELLATRO.STBConfigurator.AppMain
         {
             try
             {
-                // Math.Abs forces a positive distance no matter what sign was entered. Note that
-                // this handler does not make the leading connection check.
-                string msg = string.Format(CultureInfo.GetCultureInfo("en-US"), "DI{0}", Math.Abs(Convert.ToInt32(ucMotionSimulation1.CommandDistance)));
+                // The distance is sent as a magnitude with the counterclockwise sign of DMN,
+                // whatever sign was entered. Note that this handler does not make the leading
+                // connection check.
+                string msg = string.Format(CultureInfo.GetCultureInfo("en-US"), SCLCommandAppSettings.DMN.SCL_Command, Math.Abs(Convert.ToInt32(ucMotionSimulation1.CommandDistance)));
                 if (!AppStateCheck(msg))
                 {
                     return;
@@ -472,8 +473,8 @@ namespace ELLATRO.STBConfigurator.AppMain
 
                 string msg = string.Empty;
 
-                // Both branches send the same positive distance, so the chosen direction does not
-                // change the DI value.
+                // Both branches send the distance as a magnitude; counterclockwise takes the sign
+                // of DMN.
                 switch ((AppEnum.MoveDirection)ucMotionSimulation1.MovetoSensorDirection)
                 {
 
@@ -485,7 +486,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                         }
                         break;
                     default:
-                        msg = string.Format(CultureInfo.GetCultureInfo("en-US"), "DI{0}", Math.Abs(Convert.ToInt32(ucMotionSimulation1.CommandDistance)));
+                        msg = string.Format(CultureInfo.GetCultureInfo("en-US"), SCLCommandAppSettings.DMN.SCL_Command, Math.Abs(Convert.ToInt32(ucMotionSimulation1.CommandDistance)));
                         if (!AppStateCheck(msg))
                         {
                             return;
