@@ -16,8 +16,9 @@
 //   ADDR                 the RS-485 address as "!n"
 //   NAME:                the answer to NAME followed by the prompt '>'
 //   LOCK<password> / UNLOCK<password>    lock / unlock the Q program segments (locked: "?")
-//   SV=0 ... QDEF=n,0    program buffer: SV starts it, every line after is stored and answered "*",
-//                        QDEF stores it as segment n (1-12); PASSWORD=... leaves it unsaved
+//   SV=0 ... QDEF=n,0    program buffer: SV (or DRIVE DISABLE) starts it, every line after is stored and
+//                        answered "*", QDEF stores it as segment n (1-12); PASSWORD=... (or DRIVE ENABLE)
+//                        leaves it unsaved
 //   QUPLOAD=n            the lines of segment n, one answer each, then "%"
 //   QSTOP                "%"
 //   QnTEP                clears segment n: "%"
@@ -267,12 +268,12 @@ namespace Drive
                 this.editing = false;
                 return new List<string> { "%" };
             }
-            if (name == "PASSWORD" && value != null)
+            if ((name == "PASSWORD" && value != null) || command == "DRIVE ENABLE")
             {
                 this.editing = false;
                 return new List<string> { "%" };
             }
-            if (name == "SV" && value != null)
+            if ((name == "SV" && value != null) || command == "DRIVE DISABLE")
             {
                 this.editing = true;
                 this.programBuffer.Clear();

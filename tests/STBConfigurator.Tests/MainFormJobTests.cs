@@ -172,6 +172,9 @@ namespace Tests
             this.main.Ui(() => editor.SetCommandList(1, new List<string>()));
             Assert.Empty(this.main.Click("UploadQProgram_Click"));
             Assert.Equal(new List<string> { "VE5", "FL2000" }, this.main.Ui(() => editor.GetCommandList(1, ref message)));
+            this.main.Ui(() => editor.SetCommandList(1, new List<string> { "VE6", "FL100" }));
+            Assert.Empty(this.main.Click("btn_QProgram_Upload_Click"));
+            Assert.Equal("VE6", this.main.Drive("QUPLOAD=1"));
 
             this.main.MessageAnswer = DialogResult.Yes;
             Assert.Equal(2, this.main.Click("ClearQProgram_Click").Count);

@@ -255,6 +255,9 @@ namespace ELLATRO.STBConfigurator.AppMain
             }
             // This repeats what the loop above already did for the current segment.
             uc_QProgramEditor.SetDownloadButtonEnable(uc_QProgramEditor.CurrentSegment, false);
+            // The heartbeat is off until the segment is sent, so its query does not land in the
+            // program buffer between the lines.
+            AppSettings.HeartBeatOff = true;
             tmr_Main.Stop();
             // After the timer stops, a 100 ms pause gives any poll already in progress time to
             // finish before the transfer starts.
@@ -278,6 +281,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                     uc_QProgramEditor.SetExecuteButtonEnable(index, true);
                 }
                 CommunicationHelper.ExecuteSCLCommand("DRIVE ENABLE");
+                AppSettings.HeartBeatOff = false;
                 tmr_Main.Start();
             }
         }
