@@ -27,7 +27,13 @@ namespace ELLATRO.STBConfigurator.AppMain
         }
 
         private void hd5OQgrYln() { CloseCommunication(); }
-        private void CleanScopeData() { CloseCommunication(); }
+
+        /// <summary>
+        /// Nothing to clear: program 2 has no scope and keeps no sampled data.
+        /// </summary>
+        private void CleanScopeData()
+        {
+        }
 
         /// <summary>
         /// Waits the given time before the next step on the link.
