@@ -143,7 +143,13 @@ namespace ELLATRO.STBConfigurator.AppMain
             this.btn_QProgram_TransmitOrderFromChanged.Enabled = blEnable;
         }
         private void DisableControlsOnMainForm() { EnableToolStripButtonsWhenConnected(false); }
-        private void DisplayDammingData(bool blEnable) { EnableToolStripButtonsWhenConnected(blEnable); }
+
+        /// <summary>
+        /// Nothing to show: program 2 has no damping data display; damping is only a motor flag.
+        /// </summary>
+        private void DisplayDammingData(bool blEnable)
+        {
+        }
 
         // 1.2.2 ShowDriveStatus设置灯显示  2012-10-16
         [MethodImpl(MethodImplOptions.NoInlining)]
