@@ -243,7 +243,13 @@ namespace ELLATRO.STBConfigurator.AppMain
                 }
             }
         }
-        private void cbxAutoSaveModbusAddress_CheckedChanged(object sender, EventArgs e) { ucControlMode_AutoExecuteQProgramCheckedChanged(sender, e); }
+
+        /// <summary>
+        /// Nothing to do: program 2 has no check box that saves the Modbus address by itself.
+        /// </summary>
+        private void cbxAutoSaveModbusAddress_CheckedChanged(object sender, EventArgs e)
+        {
+        }
 
         private void btn_OpenWebScope_Click(object sender, EventArgs e)
         {

@@ -124,7 +124,15 @@ namespace ELLATRO.STBConfigurator.AppMain
         private void SetButtonEnableState() { sgB0GEMMnP(); }
         private void UpdateMainFormControlsEnableStatus() { sgB0GEMMnP(); }
         private void SetParameterEnableWhileExecutingProgram() { sgB0GEMMnP(); }
-        private void setElectricGateControls() { sgB0GEMMnP(); }
+
+        /// <summary>
+        /// Nothing to set: program 2 has no electronic gearing controls that depend on the run
+        /// state (the steps per revolution box is always editable).
+        /// </summary>
+        private void setElectricGateControls()
+        {
+        }
+
         private void ChangeUIDisplayStatus() { sgB0GEMMnP(); }
         private void CommunicationSettings_UpdateAvailability() { sgB0GEMMnP(); }
 
