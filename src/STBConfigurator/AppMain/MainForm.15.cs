@@ -134,7 +134,17 @@ namespace ELLATRO.STBConfigurator.AppMain
         {
             this.OpenFile(false);
         }
-        private void btnNew_Click(object sender, EventArgs e) { openStripMenuItem_Click(sender, e); }
+
+        /// <summary>
+        /// The New handler: opens a project file, taken as a new project for the drive (its model
+        /// converted) only while OpenProjectAs is set, which btnOpenFile_Click clears first.
+        /// </summary>
+        /// <param name="sender">sender object</param>
+        /// <param name="e">event data</param>
+        private void btnNew_Click(object sender, EventArgs e)
+        {
+            this.OpenProject(AppSettings.OpenProjectAs);
+        }
 
         /// <summary>
         /// Open file open file flag with configurations
