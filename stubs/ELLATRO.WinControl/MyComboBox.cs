@@ -1,5 +1,5 @@
 // Stand-in for the outside ELLATRO.WinControl library: a combo box that can select an entry by
-// its text and takes a sync colour.
+// its text, takes a sync colour and draws its own items when owner-drawn.
 using System.Drawing;
 using System.Windows.Forms;
 using ELLATRO.ControlHelper;
@@ -25,6 +25,21 @@ namespace ELLATRO.WinControl
         public void SetBackColor(Color color)
         {
             this.BackColor = color;
+        }
+
+        /// <summary>
+        /// Draws the item's background and text when the box is owner-drawn, then raises DrawItem.
+        /// </summary>
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            if (this.DrawMode != DrawMode.Normal && e.Index >= 0 && e.Index < this.Items.Count)
+            {
+                e.DrawBackground();
+                TextRenderer.DrawText(e.Graphics, this.GetItemText(this.Items[e.Index]), e.Font, e.Bounds, e.ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter);
+                e.DrawFocusRectangle();
+            }
+
+            base.OnDrawItem(e);
         }
     }
 }
