@@ -85,7 +85,8 @@ namespace ELLATRO.WinControl
         }
 
         /// <summary>
-        /// The number of the selected button, -1 for none.
+        /// The number of the selected button, -1 for none (only while the list is empty); a
+        /// number that is no button's keeps the selection.
         /// </summary>
         public int SelectedIndex
         {
@@ -95,18 +96,23 @@ namespace ELLATRO.WinControl
             }
             set
             {
+                if (value < 0 || value >= this.panel.Controls.Count)
+                {
+                    return;
+                }
+
                 for (int i = 0; i < this.panel.Controls.Count; i++)
                 {
                     ((RadioButton)this.panel.Controls[i]).Checked = i == value;
                 }
 
-                this.ChangeSelection(value >= 0 && value < this.panel.Controls.Count ? value : -1);
+                this.ChangeSelection(value);
             }
         }
 
         /// <summary>
         /// The value of the selected button, null for none; setting it selects the button with
-        /// that value, or none.
+        /// that value, if any.
         /// </summary>
         public string SelectedValue
         {
@@ -122,7 +128,7 @@ namespace ELLATRO.WinControl
 
         /// <summary>
         /// The text of the selected button, empty for none; setting it selects the button with
-        /// that text, or none.
+        /// that text, if any.
         /// </summary>
         public string SelectedText
         {
@@ -137,7 +143,7 @@ namespace ELLATRO.WinControl
         }
 
         /// <summary>
-        /// Makes one button a row of DataSource, none selected.
+        /// Makes one button a row of DataSource, the first selected.
         /// </summary>
         public void DataBind()
         {
@@ -161,7 +167,8 @@ namespace ELLATRO.WinControl
                 }
             }
 
-            this.ChangeSelection(-1);
+            this.selectedIndex = -1;
+            this.SelectedIndex = 0;
         }
 
         /// <summary>

@@ -110,6 +110,8 @@ namespace Tests
         public void Job6_DownloadSendsThePageAndIOSettingsToTheDrive()
         {
             Assert.True(this.window.Connect());
+            this.window.Drive("RUNNING_MODE=3");
+            Assert.Empty(this.window.Click("UploadFromDrive_Click"));
             this.window.MessageAnswer = DialogResult.Yes;
             this.window.OnDialog<MotorSelectForm>(dialog =>
             {
@@ -120,11 +122,7 @@ namespace Tests
             this.window.Click("SelectMotor");
             RadioButtonList runningMode = this.window.Field<RadioButtonList>("zichWTGsBo");
             IOSettings8X4Y io = this.window.Field<IOSettings8X4Y>("ucIOConfig8X4Y_SS");
-            this.window.Ui(() =>
-            {
-                runningMode.SelectedValue = "3";
-                io.InputOption6 = InputOption8X4Y_SS_6.ResetAlarmClosing;
-            });
+            this.window.Ui(() => io.InputOption6 = InputOption8X4Y_SS_6.ResetAlarmClosing);
             this.window.Drive("RUNNING_MODE=0");
 
             this.window.Click("downloadAllToolStripMenuItem_Click");
@@ -137,6 +135,7 @@ namespace Tests
                 io.InputOption6 = InputOption8X4Y_SS_6.NotUsed;
             });
             this.window.Drive("ALARM_RESET=3");
+            this.window.Drive("RUNNING_MODE=2");
         }
 
         [Fact]

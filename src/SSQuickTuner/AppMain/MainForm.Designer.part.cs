@@ -111,7 +111,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
         private ELLATRO.WinControl.MyComboBox cmb_NodeIDSwitch;
         private ELLATRO.WinControl.IOSettings8X4Y cmb_PL_SCL_InPosition;
         private ELLATRO.WinControl.RadioButtonList cmb_RunningMode;
-        private ELLATRO.WinControl.MyComboBox cmb_UsingSRVorCNTER;
+        private ELLATRO.WinControl.RadioButtonList cmb_UsingSRVorCNTER;
         private ELLATRO.WinControl.MyComboBox cmb_VelocityControlType;
         private ELLATRO.WinControl.IOSettings8X4Y cmb_VM_InPosition;
         private ELLATRO.WinControl.MyNumericUpDown coF9CkqLWT;
@@ -842,7 +842,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.ntsqwRqTqQ = new System.Windows.Forms.Button();
             this.xxBqdLtqsL = new System.Windows.Forms.Label();
             this.btn_InertiaDetect = new System.Windows.Forms.Button();
-            this.cmb_UsingSRVorCNTER = new ELLATRO.WinControl.MyComboBox();
             this.IpHh0ngVk2 = new System.Windows.Forms.GroupBox();
             this.v0Xh8ZIZDw = new System.Windows.Forms.GroupBox();
             this.grp_CurrentGain = new System.Windows.Forms.GroupBox();
@@ -850,6 +849,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.twvqzgNMWj = new ELLATRO.WinControlForMServo.ControlLoopStepServo();
             this.zichWTGsBo = new ELLATRO.WinControl.RadioButtonList();
             this.rbl_DriveRuningMode = this.zichWTGsBo;
+            this.cmb_UsingSRVorCNTER = this.zichWTGsBo;
             this.rbSVPostMode = new ELLATRO.WinControl.RadioButtonList();
             this.tp_Terminal = new System.Windows.Forms.TabPage();
             this.flp_tp_Terminal = new System.Windows.Forms.FlowLayoutPanel();
@@ -2563,7 +2563,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.flp_u5eqZcRZJr.Controls.Add(this.ntsqwRqTqQ);
             this.flp_u5eqZcRZJr.Controls.Add(this.xxBqdLtqsL);
             this.flp_u5eqZcRZJr.Controls.Add(this.btn_InertiaDetect);
-            this.flp_u5eqZcRZJr.Controls.Add(this.cmb_UsingSRVorCNTER);
             this.flp_u5eqZcRZJr.Controls.Add(this.IpHh0ngVk2);
             this.flp_u5eqZcRZJr.Controls.Add(this.v0Xh8ZIZDw);
             this.flp_u5eqZcRZJr.Controls.Add(this.grp_CurrentGain);
@@ -2683,10 +2682,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.btn_InertiaDetect.AutoSize = true;
             this.btn_InertiaDetect.Text = "Inertia Detect";
             this.btn_InertiaDetect.Click += new System.EventHandler(this.InertiaDetect);
-            //
-            // cmb_UsingSRVorCNTER
-            //
-            this.cmb_UsingSRVorCNTER.Name = "cmb_UsingSRVorCNTER";
             //
             // IpHh0ngVk2
             //
