@@ -92,10 +92,12 @@ namespace ELLATRO.WinControl
             table.AddRow("Jog speed (rps)", this.jogSpeed);
             table.AddRow("Jog accel/decel (rps/s)", this.jogAccelDecel);
             table.AddRow(string.Empty, Parts.Line(this.cwJog, this.ccwJog));
-            this.homingRow = table.AddRow("Homing", Parts.Line(this.homingDirection, this.homeSensor, this.highActive, this.lowActive, this.homingHint));
+            FlowLayoutPanel homing = Parts.Line(Parts.Line(this.homingDirection, this.homeSensor, this.highActive, this.lowActive, this.homingHint), Parts.Line(this.startHome, this.stopHome));
+            homing.FlowDirection = FlowDirection.TopDown;
+            this.homingRow = table.AddRow("Homing", homing);
             table.AddRow("Homing speed (rps)", this.homingSpeed);
             table.AddRow("Homing accel/decel (rps/s)", this.homingAccelDecel);
-            this.moveToHomeRow = table.AddRow(string.Empty, Parts.Line(this.startHome, this.stopHome));
+            this.moveToHomeRow = table.AddRow(string.Empty, Parts.Line());
             this.movetoSensorRow = table.AddRow("Move to sensor", Parts.Line(this.sensor, this.movetoSensorDirection, this.stopWhen, this.movetoSensor));
             table.AddRow(string.Empty, this.limitInput);
             this.accel.ValueChanged += (sender, e) => Parts.Raise(this.AccelChanged, this);
@@ -695,7 +697,7 @@ namespace ELLATRO.WinControl
         }
 
         /// <summary>
-        /// Whether the homing settings show.
+        /// Whether the homing settings and the start and stop homing buttons show.
         /// </summary>
         public bool SearchHomeVisible
         {
@@ -704,7 +706,8 @@ namespace ELLATRO.WinControl
         }
 
         /// <summary>
-        /// Whether the homing buttons show.
+        /// Whether the move-to-home-position row (of drives with an absolute encoder) shows; it
+        /// holds no button here.
         /// </summary>
         public bool MoveToHomePositionVisible
         {

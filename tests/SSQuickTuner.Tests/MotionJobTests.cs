@@ -228,7 +228,9 @@ namespace Tests
                 this.Motion.HomingAccelDecel = 20;
                 this.Motion.HighActive = true;
                 this.Motion.HomeSensor.SelectedIndex = this.Motion.HomeSensor.Items.Count - 1;
+                this.window.Field<TabControl>("GoCqm732aI").SelectedTab = this.window.Field<TabPage>("tpg_ManualTuning");
             });
+            Assert.True(this.window.Ui(() => MainWindow.Get<Button>(this.Motion, "startHome").Visible));
             string sensor = this.window.Ui(() => this.Motion.HomeSensor.SelectedItem.ToString());
             Assert.Empty(this.window.Click("btnHomingStart_Click"));
             Assert.Equal("DIST=-3000", this.window.Drive("DIST"));
