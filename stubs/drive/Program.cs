@@ -11,10 +11,14 @@
 //   NAMEvalue, NAME=value, NAME value, NAME(value)    set: stored (an empty value keeps the old),
 //                        answer "%" (ended by CR LF after NAME=value); a NAME before '=' or held may hold digits
 //   program 1's parameters (POSITION_GAIN, MOTION_OUTPUT1, ...) are held from the start at 0 (ALARM_RESET
-//                        at 3, its "not used")
+//                        at 3, its "not used"; RUNNING_MODE at 2), and so are the status AS, the waveform
+//                        values STEP_RATE and SIN_WAVEFORM, the data registers RLa ... RLz and the alarm
+//                        history ??Alarm_Status.H (eight records, none set)
+//   @nnRR <n><letter>    reads data register RL<letter>: "RR <n><letter>=value"
 //   WR_NAME=value / RD_NAME  program 2's parameters: stored, "OK" / "RD_NAME=value" (0 if never written)
 //   ADDR                 the RS-485 address as "!n"
 //   NAME:                the answer to NAME followed by the prompt '>'
+//   GV<n>                "%", a CR and the prompt '>'
 //   LOCK<password> / UNLOCK<password>    lock / unlock the Q program segments (locked: "?")
 //   SV=0 ... QDEF=n,0    program buffer: SV (or DRIVE DISABLE) starts it, every line after is stored and
 //                        answered "*", QDEF stores it as segment n (1-12); PASSWORD=... (or DRIVE ENABLE)
@@ -24,8 +28,9 @@
 //   QnTEP                clears segment n: "%"
 //   TSaaaann             block nn (1-4) of the scope record SAMDAT (a mode digit, then 400 bytes as
 //                        hex): "TSaaaann=" and its 200 hex digits, the mode digit first in block 1
-//   XY (two capitals, no value held)     an immediate command (FL, SK, ME, ...): "%"
-//   alarmreset           clears the alarm code AL: "%"
+//   XY (two capitals, no value held)     an immediate command (FL, SK, ...): "%"; so are RESET and ACK
+//   ME / MD              sets / clears the motor-enabled bit (0x0001) of the status SC: "%"
+//   alarmreset, AR       clears the alarm code AL: "%"
 //   x, xN (one small letter, an optional argument)   XN,0"AZ (0: done); nN also clears segment N
 // Binary (datagram 0x00 op ...; the answer starts with 0x00 op): 0x63 identity (build id, MAC),
 // 0x17 read / 0x18 write the 16-address IP table, 0x53 read / 0x52 write the recovery time;
@@ -90,11 +95,17 @@ namespace Drive
                 + "OTHER_PWMMAX_PCT OTHER_LEADANGLE_DEG OTHER_LEADANGLE_RPS OTHER_HARMONIC_GAIN OTHER_HARMONIC_PHASE STD_HARMONIC_GAIN "
                 + "STD_HARMONIC_PHASE STDLOADINERTIA_RATIO PROTOCOL BAUDRATE ACK_DELAY AXISHIGHLOW DATA_FORMAT CANID CAN_BAUDRATE "
                 + "ETHERCAT_AXIS_SYNC ETHERCAT_HOMESWITCH ETHERCAT_NODEID_TYPE DRIVE_DISCONNECTION_ACTION DRIVE_DISCONNECTION_TIME "
-                + "POSITIONTABLE1").Split(' '))
+                + "POSITIONTABLE1 AS STEP_RATE SIN_WAVEFORM").Split(' '))
             {
                 this.values[name] = "0";
             }
             this.values["ALARM_RESET"] = "3";
+            this.values["RUNNING_MODE"] = "2";
+            this.values["??Alarm_Status.H"] = new string('0', 64);
+            foreach (char register in "abcdefghijklmnopqrstuvwxyz")
+            {
+                this.values["RL" + register] = "0";
+            }
         }
 
         /// <summary>
@@ -217,6 +228,11 @@ namespace Drive
             foreach (string reply in this.Execute(line))
             {
                 Console.WriteLine("{0} -> {1}", line, reply.TrimEnd('\n'));
+                if (reply == ">")
+                {
+                    answer.Append(reply);
+                    continue;
+                }
                 string text = address + reply.TrimEnd('\n');
                 if (checkSumFormat.HasValue)
                 {
@@ -305,11 +321,25 @@ namespace Drive
                 string record = this.values["SAMDAT"].PadRight(801, '0');
                 return new List<string> { command + "=" + (block == 1 ? record.Substring(0, 1) : string.Empty) + record.Substring(1 + 200 * (block - 1), 200) };
             }
-            if (name == "QSTOP" && value == null)
+            if ((name == "QSTOP" || name == "RESET" || name == "ACK") && value == null)
             {
                 return new List<string> { "%" };
             }
-            if (name == "alarmreset" && value == null)
+            if ((name == "ME" || name == "MD") && value == null)
+            {
+                int status = int.Parse(this.values["SC"], NumberStyles.HexNumber, CultureInfo.InvariantCulture);
+                this.values["SC"] = (name == "ME" ? status | 1 : status & ~1).ToString("X4", CultureInfo.InvariantCulture);
+                return new List<string> { "%" };
+            }
+            if (name == "GV" && value != null)
+            {
+                return new List<string> { "%", ">" };
+            }
+            if (command.Length > 7 && command[0] == '@' && command.Substring(3, 3) == "RR " && this.values.ContainsKey("RL" + command.Substring(command.Length - 1)))
+            {
+                return new List<string> { command.Substring(3) + "=" + this.values["RL" + command.Substring(command.Length - 1)] };
+            }
+            if ((name == "alarmreset" || name == "AR") && value == null)
             {
                 this.values["AL"] = "0000";
                 return new List<string> { "%" };

@@ -147,6 +147,8 @@ namespace Tests
                 Assert.True(this.window.WaitFor(() => this.Lamp("uc_Faults", 0) == "Red", 5000));
                 Assert.False(this.window.Ui(() => this.window.Field<Button>("btnClearFaults").Enabled));
                 Assert.Equal(1, AppSettings.AlarmCode);
+                Assert.Empty(this.window.Click("uc_CommMode_AlarmResetButtonClicked"));
+                Assert.Equal("AL=0000", this.window.Drive("AL"));
             }
             finally
             {

@@ -417,7 +417,6 @@ namespace Tests
             this.window.Drive("SAMDAT=1" + string.Concat(Enumerable.Repeat("0064", 100)) + string.Concat(Enumerable.Repeat("FF9C", 100)));
             ZedGraph.GraphPane pane = MainWindow.Get<ZedGraph.ZedGraphControl>(this.window.Field<SampleGraph>("nnsqYR7ZRQ"), "graph").GraphPane;
             this.window.Ui(() => pane.CurveList.Clear());
-            this.window.Drive("AS=0");
             try
             {
                 Assert.Empty(this.window.Click("btnSample_Click"));
@@ -428,7 +427,6 @@ namespace Tests
             }
             finally
             {
-                this.window.Drive("AS=");
                 this.window.Click("btn_StopAll_Click");
             }
         }

@@ -54,7 +54,7 @@ namespace Tests
         /// <summary>Connects to the STF drive, which holds the values the waveform wizard reads.</summary>
         private void ConnectToStepDrive()
         {
-            stepDrive = DriveStandIn.Start("MV=0110179P", "CONTROL_MODE=7", "STEP_RATE=100", "SIN_WAVEFORM=0");
+            stepDrive = DriveStandIn.Start("MV=0110179P", "CONTROL_MODE=7");
             this.ConnectTo(stepDrive);
         }
 
@@ -234,9 +234,9 @@ namespace Tests
         }
 
         [Fact]
-        public void Job3_WaveformWizardDoesNotStartOnADriveThatKeepsNoWaveformValues()
+        public void Job3_WaveformWizardDoesNotStartOnADriveWhoseStepRateIsNoNumber()
         {
-            this.ConnectTo(DriveStandIn.Start("MV=0110179P"));
+            this.ConnectTo(DriveStandIn.Start("MV=0110179P", "STEP_RATE=?"));
             double gain = -1;
             bool startable = true;
             this.window.OnDialog<WaveformSmoothingWizardForm>(wizard =>

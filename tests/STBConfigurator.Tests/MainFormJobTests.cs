@@ -116,6 +116,7 @@ namespace Tests
                 Assert.Equal("RD_MAX_CURRENT=3.5", this.main.Drive("RD_MAX_CURRENT"));
                 Assert.Empty(this.main.Click("UploadFromDrive_Click"));
                 Assert.Empty(this.main.Click("DownloadToDrive_Click"));
+                Assert.Empty(this.main.Click("OnLoadFromDriveClick"));
             }
             finally
             {

@@ -268,8 +268,9 @@ namespace ELLATRO.Comm.SCL
 
         /// <summary>
         /// Sends an SCL command and returns the answer (address kept, checksum removed, ending in
-        /// "\r\n" where the drive ended it with CR LF); empty when there is none. The two refs get the
-        /// line sent and the line received, as on the link.
+        /// "\r\n" where the drive ended it with CR LF, in "\r>" where its prompt followed the CR);
+        /// empty when there is none. The two refs get the line sent and the line received, as on
+        /// the link.
         /// </summary>
         public string ExecuteSCLCommandWithResponse(string command, ref string commandWithCheckSum, ref string responseWithCheckSum)
         {
@@ -288,9 +289,10 @@ namespace ELLATRO.Comm.SCL
                 {
                     return string.Empty;
                 }
-                responseWithCheckSum = answer.TrimEnd('\r', '\n');
+                string ending = answer.EndsWith("\r>") ? "\r>" : answer.EndsWith("\n") ? "\r\n" : string.Empty;
+                responseWithCheckSum = answer.Substring(0, answer.Length - ending.Length);
                 string checkedAnswer = this.CheckAnswer(responseWithCheckSum);
-                return checkedAnswer.Length > 0 && answer.EndsWith("\n") ? checkedAnswer + "\r\n" : checkedAnswer;
+                return checkedAnswer.Length > 0 ? checkedAnswer + ending : checkedAnswer;
             }
         }
 
@@ -514,8 +516,8 @@ namespace ELLATRO.Comm.SCL
 
         /// <summary>
         /// Waits up to <paramref name="timeOut"/> ms for a CR-terminated line and returns it without
-        /// the CR (kept with an LF right after it, as "\r\n"); null (with <see cref="ErrorMessage"/>
-        /// set) when none came.
+        /// the CR (kept with an LF or the prompt '>' right after it, as "\r\n" or "\r>"); null (with
+        /// <see cref="ErrorMessage"/> set) when none came.
         /// </summary>
         private string ReadLine(uint timeOut)
         {
@@ -531,9 +533,9 @@ namespace ELLATRO.Comm.SCL
                         if (end >= 0)
                         {
                             byte[] line = this.inBuffer.GetRange(0, end).ToArray();
-                            bool lineFeed = end + 1 < this.inBuffer.Count && this.inBuffer[end + 1] == 0x0A;
-                            this.inBuffer.RemoveRange(0, end + (lineFeed ? 2 : 1));
-                            return Core.Utility.LinkEncoding.GetString(line).TrimStart('\n') + (lineFeed ? "\r\n" : string.Empty);
+                            byte next = end + 1 < this.inBuffer.Count ? this.inBuffer[end + 1] : (byte)0;
+                            this.inBuffer.RemoveRange(0, end + (next == 0x0A || next == '>' ? 2 : 1));
+                            return Core.Utility.LinkEncoding.GetString(line).TrimStart('\n') + (next == 0x0A ? "\r\n" : next == '>' ? "\r>" : string.Empty);
                         }
                         long left = timeOut - watch.ElapsedMilliseconds;
                         if (left <= 0)
