@@ -127,7 +127,9 @@ namespace ELLATRO.WinControl
         }
 
         /// <summary>
-        /// Shows the number, or nothing while IsEmpty.
+        /// Shows the number, or nothing while IsEmpty. As the WinForms box does once it has set its
+        /// text, it clears ChangingText: else, when the text shown stays the same, the next text
+        /// typed counts as the box's own and is not taken when the box loses focus.
         /// </summary>
         protected override void UpdateEditText()
         {
@@ -139,6 +141,8 @@ namespace ELLATRO.WinControl
             {
                 base.UpdateEditText();
             }
+
+            this.ChangingText = false;
         }
 
         /// <summary>
