@@ -117,6 +117,7 @@ namespace Tests
                 Assert.Empty(this.main.Click("UploadFromDrive_Click"));
                 Assert.Empty(this.main.Click("DownloadToDrive_Click"));
                 Assert.Empty(this.main.Click("OnLoadFromDriveClick"));
+                Assert.True(this.main.Ui(() => this.main.Field<ToolStripItem>("f2t7LHnmCL").Enabled));
             }
             finally
             {

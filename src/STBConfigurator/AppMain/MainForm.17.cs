@@ -227,6 +227,10 @@ namespace ELLATRO.STBConfigurator.AppMain
                 AppSettings.HeartBeatOff = false;
                 asoh2g1Bad = false;
                 AppState.IsDownloading = false;
+                // The toolbar Upload and Download turned off at the start are on again, as after
+                // a factory restore.
+                f2t7LHnmCL.Enabled = true;
+                TYT7ZaAj1D.Enabled = true;
                 EnableOrDisabledRelatedButton();
                 tmr_Main.Start();
             }
