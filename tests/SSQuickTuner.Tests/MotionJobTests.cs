@@ -183,7 +183,16 @@ namespace Tests
                 this.Motion.Accel = 50;
                 this.Motion.Decel = 60;
             });
-            Assert.Empty(this.window.Click("btnMoveDistance_Click"));
+            TabPage page = this.window.Field<TabPage>("tpg_ManualTuning");
+            this.window.Ui(() =>
+            {
+                ((TabControl)page.Parent).SelectedTab = page;
+                Button move = this.Motion.Controls[0].Controls.OfType<Control>().SelectMany(row => row.Controls.OfType<Button>()).Single(button => button.Text == "Move CW");
+                MouseEventArgs press = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
+                typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(move, new object[] { press });
+                move.PerformClick();
+                typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(move, new object[] { press });
+            });
             Assert.Equal("TPROG=1", this.window.Drive("TPROG"));
             Assert.Equal("DIST=-2000", this.window.Drive("DIST"));
             Assert.Equal("P_TO_P_VELOCITY=5", this.window.Drive("P_TO_P_VELOCITY"));

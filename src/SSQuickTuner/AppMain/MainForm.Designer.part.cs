@@ -1062,6 +1062,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.btn_SetZeroPosition = new System.Windows.Forms.Button();
             this.btn_SetHomePosition = new System.Windows.Forms.Button();
             this.PbwpAks8g4 = new ELLATRO.WinControl.MotionSimulation2();
+            this.uc_JogHoming = new ELLATRO.WinControl.MotionSimulation2();
             this.radioButtonList_STF5_MoveMode = new ELLATRO.WinControl.RadioButtonList();
             this.tp_QuickMotion = new System.Windows.Forms.TabPage();
             this.flp_tp_QuickMotion = new System.Windows.Forms.FlowLayoutPanel();
@@ -1379,7 +1380,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.analogSignal_Velocity = this.UkNWmIEbAa;
             this.PanelVelocityMode = this.UkNWmIEbAa;
             this.velocityModeControl = this.UkNWmIEbAa;
-            this.uc_JogHoming = this.PbwpAks8g4;
             this.uc_MotionSetting = this.PbwpAks8g4;
             this.PtoPConfig = this.PbwpAks8g4;
             this.chk_Modbus = this.chk_UseModbus;
@@ -4360,6 +4360,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.flp_tpg_ManualTuning.Controls.Add(this.btn_SetZeroPosition);
             this.flp_tpg_ManualTuning.Controls.Add(this.btn_SetHomePosition);
             this.flp_tpg_ManualTuning.Controls.Add(this.PbwpAks8g4);
+            this.flp_tpg_ManualTuning.Controls.Add(this.uc_JogHoming);
             this.flp_tpg_ManualTuning.Controls.Add(this.radioButtonList_STF5_MoveMode);
             this.flp_tpg_ManualTuning.Name = "flp_tpg_ManualTuning";
             //
@@ -4484,11 +4485,8 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.PbwpAks8g4.Name = "PbwpAks8g4";
             this.PbwpAks8g4.Size = new System.Drawing.Size(640, 560);
             this.PbwpAks8g4.AbsoluteMoveClick += new System.EventHandler(this.btn_GoTo_Click);
-            this.PbwpAks8g4.AbsoluteStopClick += new System.EventHandler(this.ctrl_PToP1_StopButtonClicked);
             this.PbwpAks8g4.AbsoluteStopClick += new System.EventHandler(this._ButtonAbsolteStop_Click);
             this.PbwpAks8g4.AccelChanged += new System.EventHandler(this.ConvertAcceleationToN);
-            this.PbwpAks8g4.RelativeCWMoveMouseDown += new System.Windows.Forms.MouseEventHandler(this.ChangePToPButton);
-            this.PbwpAks8g4.RelativeCWMoveMouseUp += new System.Windows.Forms.MouseEventHandler(this.ReleasePToPButton);
             this.PbwpAks8g4.CWJogMouseDown += new System.Windows.Forms.MouseEventHandler(this.motionSimulation2_STF5_PtoPConfig_OperationHandler);
             this.PbwpAks8g4.CWJogMouseUp += new System.Windows.Forms.MouseEventHandler(this.motionSimulation2_STF5_PtoPConfig_OperationHandler2);
             this.PbwpAks8g4.DecelChanged += new System.EventHandler(this.motionSimulation2_STF5_PtoPConfig_PropertyChanged_Accel);
@@ -4498,6 +4496,14 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.PbwpAks8g4.RelativeCWMoveClick += new System.EventHandler(this.btnMoveDistance_Click);
             this.PbwpAks8g4.StartHomeClick += new System.EventHandler(this.btnHomingStart_Click);
             this.PbwpAks8g4.StopHomeClick += new System.EventHandler(this.btnHomingStop_Click);
+            //
+            // uc_JogHoming
+            //
+            this.uc_JogHoming.Name = "uc_JogHoming";
+            this.uc_JogHoming.Size = new System.Drawing.Size(640, 560);
+            this.uc_JogHoming.AbsoluteStopClick += new System.EventHandler(this.ctrl_PToP1_StopButtonClicked);
+            this.uc_JogHoming.RelativeCWMoveMouseDown += new System.Windows.Forms.MouseEventHandler(this.ChangePToPButton);
+            this.uc_JogHoming.RelativeCWMoveMouseUp += new System.Windows.Forms.MouseEventHandler(this.ReleasePToPButton);
             //
             // radioButtonList_STF5_MoveMode
             //
