@@ -349,6 +349,20 @@ namespace Tests
         }
 
         [Fact]
+        public void Job12_ACommandEnteredOnTheTerminalPageReachesTheDriveAndItsAnswerShows()
+        {
+            Assert.True(this.window.Connect());
+            string history = this.window.Ui(() =>
+            {
+                TextBox command = (TextBox)this.window.Form.uc_SCLTerminal.Controls[1];
+                command.Text = "IFD";
+                typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(command, new object[] { new KeyPressEventArgs('\r') });
+                return this.window.Form.uc_SCLTerminal.Controls[0].Text;
+            });
+            Assert.Matches(@"> IFD(:\S*)?\r\n1\.10A(:\S*)?\r\n$", history);
+        }
+
+        [Fact]
         public void Job12_ParameterCommandsNeedSuperMode()
         {
             ScriptForm terminal = this.OpenTerminal();

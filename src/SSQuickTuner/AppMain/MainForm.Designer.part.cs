@@ -2786,6 +2786,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.uc_SCLTerminal.Name = "uc_SCLTerminal";
             this.uc_SCLTerminal.Size = new System.Drawing.Size(760, 420);
             this.uc_SCLTerminal.ReadBoxClick += new System.EventHandler(this.uc_SCLTerminal_ReadBoxClick);
+            this.uc_SCLTerminal.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.uc_SCLTerminal_KeyPress);
             //
             // tp_Settings
             //

@@ -568,5 +568,19 @@ namespace ELLATRO.SSQuickTuner.AppMain
         {
             mXYW2gR97i.Enabled = AppSettings.CurrentSelectedDriveModelInfo != null && !AppSettings.CurrentSelectedDriveModelInfo.StepDrive_YN;
         }
+
+        /// <summary>
+        /// Enter in the terminal's command line sends the command typed there and shows it with
+        /// the drive's answer in the history.
+        /// </summary>
+        private void uc_SCLTerminal_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == '\r' && uc_SCLTerminal.Command.Length > 0)
+            {
+                string text = uc_SCLTerminal.Command;
+                uc_SCLTerminal.Command = string.Empty;
+                ExecuteTerminalCommand(text);
+            }
+        }
     }
 }
