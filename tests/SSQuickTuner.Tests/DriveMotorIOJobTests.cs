@@ -52,6 +52,24 @@ namespace Tests
             return comboBox.Items.Cast<ComboBoxItem>().Select(item => item.Text).ToList();
         }
 
+        /// <summary>
+        /// Opens the I/O Settings page as a user does; true when <paramref name="panel"/> starts in
+        /// the upper half of what the page shows before any scrolling.
+        /// </summary>
+        private bool IOPageOpensOn(Control panel)
+        {
+            return this.window.Ui(() =>
+            {
+                TabPage settings = this.window.Field<TabPage>("tp_Settings");
+                TabPage page = this.window.Field<TabPage>("MYgpbGetCheckedInputOptions");
+                ((TabControl)settings.Parent).SelectedTab = settings;
+                ((TabControl)page.Parent).SelectedTab = page;
+                Control flow = page.Controls[0];
+                int top = flow.PointToClient(panel.PointToScreen(System.Drawing.Point.Empty)).Y;
+                return top >= 0 && top < flow.ClientSize.Height / 2;
+            });
+        }
+
         /// <summary>Chooses the Ethernet model SS104-IP in the drive selection dialog.</summary>
         private void ChooseTheEthernetModel()
         {
@@ -208,6 +226,7 @@ namespace Tests
             Assert.True(this.window.Connect());
             IOSettings io = this.window.Field<IOSettings>("eY796WgfJk");
             Assert.True(this.window.Ui(() => this.window.Field<InputOutputControlHelper>("leWq45YGb8").IOSettings8X4Y_SSVisible));
+            Assert.True(this.IOPageOpensOn(io));
             Assert.Equal(8, AppSettings.CurrentSelectedDriveModelInfo.DigitalInputCount_NR);
             Assert.Equal(typeof(AppEnum.InputOption8X4Y_SS_6), this.window.Ui(() => io.EnumInputOption6));
             Assert.Equal(typeof(AppEnum.OutputOption8X4Y_SS_1), this.window.Ui(() => io.EnumOutputOption1));
@@ -308,6 +327,7 @@ namespace Tests
                 this.ConnectToStepDrive();
                 IOSettings io = this.window.Field<IOSettings>("WKthfm41Xm");
                 Assert.True(this.window.Ui(() => this.window.Field<InputOutputControlHelper>("leWq45YGb8").IOSettings8X4Y_STFVisible));
+                Assert.True(this.IOPageOpensOn(io));
                 Assert.Equal(typeof(AppEnum.InputOption8X4Y_STF_1), this.window.Ui(() => io.EnumInputOption1));
 
                 Func<object, int> pulseTypeHeld = option => this.window.Ui(() =>

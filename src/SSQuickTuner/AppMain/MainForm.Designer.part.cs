@@ -3210,6 +3210,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.flp_MYgpbGetCheckedInputOptions.Controls.Add(this.chkResetHome);
             this.flp_MYgpbGetCheckedInputOptions.Controls.Add(this.cbx_Enable);
             this.flp_MYgpbGetCheckedInputOptions.Controls.Add(this.chkDisableIn3);
+            this.flp_MYgpbGetCheckedInputOptions.Controls.Add(this.GOjWX3H0PR);
             this.flp_MYgpbGetCheckedInputOptions.Controls.Add(this.gb_WDScope1);
             this.flp_MYgpbGetCheckedInputOptions.Controls.Add(this.gb_WDScope2);
             this.flp_MYgpbGetCheckedInputOptions.Controls.Add(this.gboStaticPositionError);
@@ -3221,7 +3222,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.flp_MYgpbGetCheckedInputOptions.Controls.Add(this.grpDTC);
             this.flp_MYgpbGetCheckedInputOptions.Controls.Add(this.grpDTC_1);
             this.flp_MYgpbGetCheckedInputOptions.Controls.Add(this.groupBox19);
-            this.flp_MYgpbGetCheckedInputOptions.Controls.Add(this.pnl_IOSettings_CommandSourceModeVisible);
             this.flp_MYgpbGetCheckedInputOptions.Controls.Add(this.groupBox_OutputSSPE);
             this.flp_MYgpbGetCheckedInputOptions.Controls.Add(this.IO4BrakeHintGroup);
             this.flp_MYgpbGetCheckedInputOptions.Controls.Add(this.IO4InPosHintGroup);
@@ -3234,7 +3234,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.flp_MYgpbGetCheckedInputOptions.Controls.Add(this.gbBrake);
             this.flp_MYgpbGetCheckedInputOptions.Controls.Add(this.NXs9GD4mvi);
             this.flp_MYgpbGetCheckedInputOptions.Controls.Add(this.aDO9zbFWpC);
-            this.flp_MYgpbGetCheckedInputOptions.Controls.Add(this.GOjWX3H0PR);
             this.flp_MYgpbGetCheckedInputOptions.Name = "flp_MYgpbGetCheckedInputOptions";
             //
             // lblCustom
@@ -3408,9 +3407,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.flp_GOjWX3H0PR.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.flp_GOjWX3H0PR.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             this.flp_GOjWX3H0PR.Location = new System.Drawing.Point(3, 16);
-            this.flp_GOjWX3H0PR.Controls.Add(this.Ucc_gbAnalogOutputMotionStateOut1);
-            this.flp_GOjWX3H0PR.Controls.Add(this.gpAppInputSettings);
-            this.flp_GOjWX3H0PR.Controls.Add(this.gpMOutputSettings);
             this.flp_GOjWX3H0PR.Controls.Add(this.eY796WgfJk);
             this.flp_GOjWX3H0PR.Controls.Add(this.vnT9nHMEOt);
             this.flp_GOjWX3H0PR.Controls.Add(this.S6LpheLc8s);
@@ -3461,6 +3457,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.flp_GOjWX3H0PR.Controls.Add(this.iO28UC);
             this.flp_GOjWX3H0PR.Controls.Add(this.xmnP6THOxD);
             this.flp_GOjWX3H0PR.Controls.Add(this.iO29UC);
+            this.flp_GOjWX3H0PR.Controls.Add(this.Ucc_gbAnalogOutputMotionStateOut1);
+            this.flp_GOjWX3H0PR.Controls.Add(this.gpAppInputSettings);
+            this.flp_GOjWX3H0PR.Controls.Add(this.gpMOutputSettings);
             this.flp_GOjWX3H0PR.Name = "flp_GOjWX3H0PR";
             //
             // Ucc_gbAnalogOutputMotionStateOut1
