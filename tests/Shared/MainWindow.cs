@@ -154,14 +154,29 @@ namespace Tests
             return true;
         }
 
-        /// <summary>Ends the main window's message loop and its thread.</summary>
+        /// <summary>
+        /// Closes the main window as its user does (the Exit menu item, the close button), from
+        /// the message loop itself as a click is handled (under Mono a close handled inside the
+        /// monitor's DoEvents loses the quit message); the program has ended once its message
+        /// loop and thread end.
+        /// </summary>
         public void Dispose()
         {
             this.ResetAnswers();
-            this.Ui(() => Application.ExitThread());
-            this.ui.Join(10000);
+            this.Ui(() =>
+            {
+                EventHandler close = null;
+                close = (sender, e) =>
+                {
+                    Application.Idle -= close;
+                    this.Form.Close();
+                };
+                Application.Idle += close;
+            });
+            bool ended = this.ui.Join(10000);
             this.watcher.Dispose();
             this.drive.Close();
+            Assert.True(ended);
         }
 
         /// <summary>The texts of the dialogs answered since the last call.</summary>

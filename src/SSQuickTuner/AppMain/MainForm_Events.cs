@@ -484,7 +484,10 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 AppSettings.Registery.WriteRegeditKey(OVUGnGXQXq3WcGBlXX.F4OAoMIr7D9dUX9b8B.lltbWHgpfI(54940), AppSettings.AxisNumberForDataCopy);
                 AppSettings.Registery.WriteRegeditKey(OVUGnGXQXq3WcGBlXX.F4OAoMIr7D9dUX9b8B.lltbWHgpfI(54888), AppSettings.RememberSelectedCopyAxis);
                 //退出应用程序
-                Application.Exit(new CancelEventArgs());
+                if (e.CloseReason != CloseReason.ApplicationExitCall)
+                {
+                    Application.Exit(new CancelEventArgs());
+                }
 
 
             }
