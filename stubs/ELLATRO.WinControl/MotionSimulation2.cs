@@ -55,8 +55,6 @@ namespace ELLATRO.WinControl
             this.relativeCWMove.Text = "Move CW";
             this.relativeCWMove.AutoSize = true;
             this.relativeCWMove.Click += (sender, e) => Parts.Raise(this.RelativeCWMoveClick, this);
-            this.relativeCWMove.MouseDown += (sender, e) => Raise(this.RelativeCWMoveMouseDown, this, e);
-            this.relativeCWMove.MouseUp += (sender, e) => Raise(this.RelativeCWMoveMouseUp, this, e);
             this.relativeCCWMove.Text = "Move CCW";
             this.relativeCCWMove.AutoSize = true;
             this.relativeCCWMove.Click += (sender, e) => Parts.Raise(this.RelativeCCWMoveClick, this);
@@ -141,16 +139,6 @@ namespace ELLATRO.WinControl
         /// Raised when the stop homing button is pressed.
         /// </summary>
         public event EventHandler StopHomeClick;
-
-        /// <summary>
-        /// Raised when a mouse button goes down on the relative CW move button.
-        /// </summary>
-        public event MouseEventHandler RelativeCWMoveMouseDown;
-
-        /// <summary>
-        /// Raised when a mouse button comes up on the relative CW move button.
-        /// </summary>
-        public event MouseEventHandler RelativeCWMoveMouseUp;
 
         /// <summary>
         /// Raised when the acceleration changes.

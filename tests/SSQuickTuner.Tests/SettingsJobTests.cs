@@ -127,6 +127,7 @@ namespace Tests
 
             this.window.Click("downloadAllToolStripMenuItem_Click");
             Assert.Equal("RUNNING_MODE=3", this.window.Drive("RUNNING_MODE"));
+            Assert.Equal("MAX_CURRENT=2", this.window.Drive("MAX_CURRENT"));
             Assert.Equal("ALARM_RESET=1", this.window.Drive("ALARM_RESET"));
             Assert.False(AppState.IsDownloading);
             this.window.Ui(() =>

@@ -882,8 +882,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.btn_Upgrade = new System.Windows.Forms.Button();
             this.btnDrive_FirmwareUpgrade = new System.Windows.Forms.Button();
             this.num_ElectronicGearNumerator = new ELLATRO.WinControl.MyNumericUpDown();
-            this.nud_DefaultMaxCurrent = new ELLATRO.WinControl.MyNumericUpDown();
-            this.nud_MaxPeakCurrent = new ELLATRO.WinControl.MyNumericUpDown();
             this.nud_IdleCurrent = new ELLATRO.WinControl.MyNumericUpDown();
             this.nud_FilterStep_MT = new ELLATRO.WinControl.MyNumericUpDown();
             this.nud_FilterStep_STEP = new ELLATRO.WinControl.MyNumericUpDown();
@@ -893,8 +891,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.nud_EGEAR1 = new ELLATRO.WinControl.MyNumericUpDown();
             this.nud_InputNoiseFilter = new ELLATRO.WinControl.MyNumericUpDown();
             this.nud_InputNoiseFilter36R = new ELLATRO.WinControl.MyNumericUpDown();
-            this.nud_MaxCurrent = new ELLATRO.WinControl.MyNumericUpDown();
-            this.nud_PeakCurrent = new ELLATRO.WinControl.MyNumericUpDown();
             this.nud_StepsRevolution = new ELLATRO.WinControl.MyNumericUpDown();
             this.txt_MotorModel = this.ypNWTEKtZa;
             this.chk_MotorTurnBack = new ELLATRO.WinControl.MyCheckBox();
@@ -1062,7 +1058,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.btn_SetZeroPosition = new System.Windows.Forms.Button();
             this.btn_SetHomePosition = new System.Windows.Forms.Button();
             this.PbwpAks8g4 = new ELLATRO.WinControl.MotionSimulation2();
-            this.uc_JogHoming = new ELLATRO.WinControl.MotionSimulation2();
             this.radioButtonList_STF5_MoveMode = new ELLATRO.WinControl.RadioButtonList();
             this.tp_QuickMotion = new System.Windows.Forms.TabPage();
             this.flp_tp_QuickMotion = new System.Windows.Forms.FlowLayoutPanel();
@@ -1380,6 +1375,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.analogSignal_Velocity = this.UkNWmIEbAa;
             this.PanelVelocityMode = this.UkNWmIEbAa;
             this.velocityModeControl = this.UkNWmIEbAa;
+            this.uc_JogHoming = this.PbwpAks8g4;
+            this.nud_MaxCurrent = this.XbKhPVIsTR;
+            this.nud_DefaultMaxCurrent = this.XbKhPVIsTR;
+            this.nud_PeakCurrent = this.AvKh1Y3CRm;
+            this.nud_MaxPeakCurrent = this.AvKh1Y3CRm;
             this.uc_MotionSetting = this.PbwpAks8g4;
             this.PtoPConfig = this.PbwpAks8g4;
             this.chk_Modbus = this.chk_UseModbus;
@@ -2834,8 +2834,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.flp_tp_DriveSettings.Controls.Add(this.btn_Upgrade);
             this.flp_tp_DriveSettings.Controls.Add(this.btnDrive_FirmwareUpgrade);
             this.flp_tp_DriveSettings.Controls.Add(this.num_ElectronicGearNumerator);
-            this.flp_tp_DriveSettings.Controls.Add(this.nud_DefaultMaxCurrent);
-            this.flp_tp_DriveSettings.Controls.Add(this.nud_MaxPeakCurrent);
             this.flp_tp_DriveSettings.Controls.Add(this.nud_IdleCurrent);
             this.flp_tp_DriveSettings.Controls.Add(this.nud_FilterStep_MT);
             this.flp_tp_DriveSettings.Controls.Add(this.nud_FilterStep_STEP);
@@ -2845,8 +2843,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.flp_tp_DriveSettings.Controls.Add(this.nud_EGEAR1);
             this.flp_tp_DriveSettings.Controls.Add(this.nud_InputNoiseFilter);
             this.flp_tp_DriveSettings.Controls.Add(this.nud_InputNoiseFilter36R);
-            this.flp_tp_DriveSettings.Controls.Add(this.nud_MaxCurrent);
-            this.flp_tp_DriveSettings.Controls.Add(this.nud_PeakCurrent);
             this.flp_tp_DriveSettings.Controls.Add(this.nud_StepsRevolution);
             this.flp_tp_DriveSettings.Controls.Add(this.chk_MotorTurnBack);
             this.flp_tp_DriveSettings.Controls.Add(this.chk_RuningInClosedLoop);
@@ -2968,14 +2964,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
             //
             this.num_ElectronicGearNumerator.Name = "num_ElectronicGearNumerator";
             //
-            // nud_DefaultMaxCurrent
-            //
-            this.nud_DefaultMaxCurrent.Name = "nud_DefaultMaxCurrent";
-            //
-            // nud_MaxPeakCurrent
-            //
-            this.nud_MaxPeakCurrent.Name = "nud_MaxPeakCurrent";
-            //
             // nud_IdleCurrent
             //
             this.nud_IdleCurrent.Name = "nud_IdleCurrent";
@@ -3014,14 +3002,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
             // nud_InputNoiseFilter36R
             //
             this.nud_InputNoiseFilter36R.Name = "nud_InputNoiseFilter36R";
-            //
-            // nud_MaxCurrent
-            //
-            this.nud_MaxCurrent.Name = "nud_MaxCurrent";
-            //
-            // nud_PeakCurrent
-            //
-            this.nud_PeakCurrent.Name = "nud_PeakCurrent";
             //
             // nud_StepsRevolution
             //
@@ -4360,7 +4340,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.flp_tpg_ManualTuning.Controls.Add(this.btn_SetZeroPosition);
             this.flp_tpg_ManualTuning.Controls.Add(this.btn_SetHomePosition);
             this.flp_tpg_ManualTuning.Controls.Add(this.PbwpAks8g4);
-            this.flp_tpg_ManualTuning.Controls.Add(this.uc_JogHoming);
             this.flp_tpg_ManualTuning.Controls.Add(this.radioButtonList_STF5_MoveMode);
             this.flp_tpg_ManualTuning.Name = "flp_tpg_ManualTuning";
             //
@@ -4485,8 +4464,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.PbwpAks8g4.Name = "PbwpAks8g4";
             this.PbwpAks8g4.Size = new System.Drawing.Size(640, 560);
             this.PbwpAks8g4.AbsoluteMoveClick += new System.EventHandler(this.btn_GoTo_Click);
+            this.PbwpAks8g4.AbsoluteStopClick += new System.EventHandler(this.ctrl_PToP1_StopButtonClicked);
             this.PbwpAks8g4.AbsoluteStopClick += new System.EventHandler(this._ButtonAbsolteStop_Click);
             this.PbwpAks8g4.AccelChanged += new System.EventHandler(this.ConvertAcceleationToN);
+            this.PbwpAks8g4.CCWJogMouseDown += new System.Windows.Forms.MouseEventHandler(this.ChangePToPButton);
+            this.PbwpAks8g4.CCWJogMouseUp += new System.Windows.Forms.MouseEventHandler(this.ReleasePToPButton);
             this.PbwpAks8g4.CWJogMouseDown += new System.Windows.Forms.MouseEventHandler(this.motionSimulation2_STF5_PtoPConfig_OperationHandler);
             this.PbwpAks8g4.CWJogMouseUp += new System.Windows.Forms.MouseEventHandler(this.motionSimulation2_STF5_PtoPConfig_OperationHandler2);
             this.PbwpAks8g4.DecelChanged += new System.EventHandler(this.motionSimulation2_STF5_PtoPConfig_PropertyChanged_Accel);
@@ -4496,14 +4478,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.PbwpAks8g4.RelativeCWMoveClick += new System.EventHandler(this.btnMoveDistance_Click);
             this.PbwpAks8g4.StartHomeClick += new System.EventHandler(this.btnHomingStart_Click);
             this.PbwpAks8g4.StopHomeClick += new System.EventHandler(this.btnHomingStop_Click);
-            //
-            // uc_JogHoming
-            //
-            this.uc_JogHoming.Name = "uc_JogHoming";
-            this.uc_JogHoming.Size = new System.Drawing.Size(640, 560);
-            this.uc_JogHoming.AbsoluteStopClick += new System.EventHandler(this.ctrl_PToP1_StopButtonClicked);
-            this.uc_JogHoming.RelativeCWMoveMouseDown += new System.Windows.Forms.MouseEventHandler(this.ChangePToPButton);
-            this.uc_JogHoming.RelativeCWMoveMouseUp += new System.Windows.Forms.MouseEventHandler(this.ReleasePToPButton);
             //
             // radioButtonList_STF5_MoveMode
             //
