@@ -226,6 +226,7 @@ namespace Tests
             this.ConnectTo(drive);
             this.ChooseTheMotor();
             Assert.Empty(this.window.Click("downloadAllToolStripMenuItem_Click"));
+            Assert.Equal("11HS20-2S", this.MotorModel);
             SCLWrapper link = new SCLWrapper(EnumCommunicationType.UDP) { ExecuteTimeOut = 300 };
             link.Open(drive);
             Assert.Equal("MAX_CURRENT=2", link.ExecuteSCLCommandWithResponse("MAX_CURRENT"));

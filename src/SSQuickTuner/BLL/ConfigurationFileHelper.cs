@@ -19,13 +19,17 @@ namespace ELLATRO.SSQuickTuner.BLL
         }
 
         /// <summary>
-        /// Screen settings holding a copy of each parameter of <paramref name="data"/>; the
-        /// settings the drive does not hold keep their defaults.
+        /// Screen settings holding a copy of each parameter of <paramref name="data"/> and its motor:
+        /// standard when MOTOR_FLAG is above zero (a custom motor's is -1), the custom motor name
+        /// being the one the program keeps; the other settings the drive does not hold keep their
+        /// defaults.
         /// </summary>
         public static OtherConfigDataInfo ConvertOtherDataInfoToOtherConfigDataInfo(OtherDataInfo data, bool stepDrive)
         {
             OtherConfigDataInfo config = new OtherConfigDataInfo(stepDrive);
             CopyParameters(data, config);
+            config.StandardMotor_YN = data.MOTOR_FLAG.Value > 0;
+            config.CustomMotorName = AppSettings.CurrentAxisUIData == null ? string.Empty : AppSettings.CurrentAxisUIData.CustomMotorName;
             return config;
         }
 
