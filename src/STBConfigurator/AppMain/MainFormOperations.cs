@@ -58,6 +58,90 @@ namespace ELLATRO.STBConfigurator.AppMain {
 
             //Drive Status
 
+            this.ClearStatusRegisterDisplay();
+
+            //SCL Tester-Monitor
+            this.uc_SCLTestMonitor1.MonitorValue = string.Empty;
+            this.uc_SCLTestMonitor2.MonitorValue = string.Empty;
+            this.uc_SCLTestMonitor3.MonitorValue = string.Empty;
+            this.uc_SCLTestMonitor4.MonitorValue = string.Empty;
+            this.uc_SCLTestMonitor5.MonitorValue = string.Empty;
+            this.uc_SCLTestMonitor6.MonitorValue = string.Empty;
+            this.uc_SCLTestMonitor7.MonitorValue = string.Empty;
+            this.uc_SCLTestMonitor8.MonitorValue = string.Empty;
+
+            //Analog input voltage
+            this.txt_AnalogInputVoltage.Text = AppConst.UnKnown;
+            this.txt_AnalogInput1Voltage.Text = AppConst.UnKnown;
+            this.txt_AnalogInput2Voltage.Text = AppConst.UnKnown;
+
+            // data registers
+            this.HideAlldtGrids();
+
+            if (resetConfigurationData)
+            {
+                this.RedisplayConfigurationData();
+            }
+        }
+
+        /// <summary>
+        /// Shows the connected state: enables the upload, download, Q program and alarm reset
+        /// controls that AAIOg0G8Qo disables, and shows the configuration data when asked.
+        /// </summary>
+        /// <param name="resetConfigurationData">whether the configuration data is shown again</param>
+        private void ShowConnectStatus(bool resetConfigurationData)
+        {
+            this.f2t7LHnmCL.Enabled = true;
+            this.TYT7ZaAj1D.Enabled = true;
+            this.uw37K2MUpZ.Enabled = true;
+            this.PtOhfpbEVm.Enabled = true;
+            this.JQOhxjyU4L.Enabled = true;
+
+            if (resetConfigurationData)
+            {
+                this.RedisplayConfigurationData();
+            }
+        }
+
+        /// <summary>
+        /// Shows the connected state without showing the configuration data again.
+        /// </summary>
+        private void ShowConnectStatus()
+        {
+            this.ShowConnectStatus(false);
+        }
+
+        /// <summary>
+        /// Rebuilds the configuration shown from the drive data and shows it again.
+        /// </summary>
+        private void RedisplayConfigurationData()
+        {
+            // The flag is forced to true only while the default configuration is rebuilt and
+            // shown, then put back to whatever it was, including when it was already true.
+            bool oldValue = O1YhBFD3PE;
+
+            O1YhBFD3PE = true;
+
+            AppSettings.CurrentOtherConfigDataInfo = ConfigurationFileHelper.ConvertOtherDataInfoToOtherConfigDataInfo(AppSettings.OtherDataInfo);
+            DisplayOtherData(AppSettings.CurrentOtherConfigDataInfo, true);
+
+            O1YhBFD3PE = oldValue;
+        }
+
+        /// <summary>
+        /// Shows on the Connect and Disconnect buttons whether the drive is disconnected.
+        /// </summary>
+        private void ShowDisconnectStatus_SCL()
+        {
+            this.VFM7wubnF3.Enabled = !AppState.DriveIsConnected;
+            this.btn_Disconnect.Enabled = AppState.DriveIsConnected;
+        }
+
+        /// <summary>
+        /// Turns every lamp of the status, input, output, fault and warning lists grey.
+        /// </summary>
+        private void ClearStatusRegisterDisplay()
+        {
             for (int i = 0; i < this.uc_DriveStatusList.Count; i++)
             {
                 this.uc_DriveStatusList.SetStatus(i, ELLATRO.WinControl.StatusList.StatusColor.Silver);
@@ -82,100 +166,6 @@ namespace ELLATRO.STBConfigurator.AppMain {
             {
                 this.uc_Warnings.SetStatus(i, ELLATRO.WinControl.StatusList.StatusColor.Silver);
             }
-
-            //SCL Tester-Monitor
-            this.uc_SCLTestMonitor1.MonitorValue = string.Empty;
-            this.uc_SCLTestMonitor2.MonitorValue = string.Empty;
-            this.uc_SCLTestMonitor3.MonitorValue = string.Empty;
-            this.uc_SCLTestMonitor4.MonitorValue = string.Empty;
-            this.uc_SCLTestMonitor5.MonitorValue = string.Empty;
-            this.uc_SCLTestMonitor6.MonitorValue = string.Empty;
-            this.uc_SCLTestMonitor7.MonitorValue = string.Empty;
-            this.uc_SCLTestMonitor8.MonitorValue = string.Empty;
-
-            //Analog input voltage
-            this.txt_AnalogInputVoltage.Text = AppConst.UnKnown;
-            this.txt_AnalogInput1Voltage.Text = AppConst.UnKnown;
-            this.txt_AnalogInput2Voltage.Text = AppConst.UnKnown;
-
-            // data registers
-            for (int i = 1; i < this.grd_DataRegister.Rows; i++)
-            {
-                // Starts at row 1, so row 0 is left unchanged. Only the text in column 3 is
-                // cleared.
-                this.grd_DataRegister.set_Cell(C1.Win.C1FlexGrid.Classic.CellPropertySettings.flexcpText, i, 3, string.Empty);
-            }
-
-            if (resetConfigurationData)
-            {
-                // The flag is forced to true only while the default configuration is rebuilt and
-                // shown, then put back to whatever it was, including when it was already true.
-                bool oldValue = O1YhBFD3PE;
-
-                O1YhBFD3PE = true;
-
-                AppSettings.CurrentOtherConfigDataInfo = ConfigurationFileHelper.ConvertOtherDataInfoToOtherConfigDataInfo(AppSettings.OtherDataInfo);
-                DisplayOtherData(AppSettings.CurrentOtherConfigDataInfo, true);
-
-                O1YhBFD3PE = oldValue;
-            }
-        }
-
-        /// <summary>
-        /// Shows the connected state: enables the upload, download, Q program and alarm reset
-        /// controls that AAIOg0G8Qo disables, and shows the configuration data when asked.
-        /// </summary>
-        /// <param name="resetConfigurationData">whether the configuration data is shown again</param>
-        private void ShowConnectStatus(bool resetConfigurationData)
-        {
-            this.f2t7LHnmCL.Enabled = true;
-            this.TYT7ZaAj1D.Enabled = true;
-            this.uw37K2MUpZ.Enabled = true;
-            this.PtOhfpbEVm.Enabled = true;
-            this.JQOhxjyU4L.Enabled = true;
-
-            if (resetConfigurationData)
-            {
-                bool oldValue = O1YhBFD3PE;
-
-                O1YhBFD3PE = true;
-
-                AppSettings.CurrentOtherConfigDataInfo = ConfigurationFileHelper.ConvertOtherDataInfoToOtherConfigDataInfo(AppSettings.OtherDataInfo);
-                DisplayOtherData(AppSettings.CurrentOtherConfigDataInfo, true);
-
-                O1YhBFD3PE = oldValue;
-            }
-        }
-
-        /// <summary>
-        /// Shows the connected state without showing the configuration data again.
-        /// </summary>
-        private void ShowConnectStatus()
-        {
-            this.ShowConnectStatus(false);
-        }
-
-        /// <summary>
-        /// Shows on the Connect and Disconnect buttons whether the drive is disconnected.
-        /// </summary>
-        private void ShowDisconnectStatus_SCL()
-        {
-            this.VFM7wubnF3.Enabled = !AppState.DriveIsConnected;
-            this.btn_Disconnect.Enabled = AppState.DriveIsConnected;
-        }
-
-        /// <summary>
-        /// Turns every lamp of the status, input, output, fault and warning lists grey.
-        /// </summary>
-        private void ClearStatusRegisterDisplay()
-        {
-            foreach (ELLATRO.WinControl.StatusList statusList in new ELLATRO.WinControl.StatusList[] { this.uc_DriveStatusList, this.uc_InputStatus, this.uc_OutputStatus, this.uc_Faults, this.uc_Warnings })
-            {
-                for (int i = 0; i < statusList.Count; i++)
-                {
-                    statusList.SetStatus(i, ELLATRO.WinControl.StatusList.StatusColor.Silver);
-                }
-            }
         }
 
         /// <summary>
@@ -186,6 +176,8 @@ namespace ELLATRO.STBConfigurator.AppMain {
         {
             for (int i = 1; i < this.grd_DataRegister.Rows; i++)
             {
+                // Starts at row 1, so row 0 is left unchanged. Only the text in column 3 is
+                // cleared.
                 this.grd_DataRegister.set_Cell(C1.Win.C1FlexGrid.Classic.CellPropertySettings.flexcpText, i, 3, string.Empty);
             }
         }
