@@ -11,10 +11,11 @@
 //   NAMEvalue, NAME=value, NAME value, NAME(value)    set: stored (an empty value keeps the old),
 //                        answer "%" (ended by CR LF after NAME=value); a NAME before '=' or held may hold digits
 //   program 1's parameters (POSITION_GAIN, MOTION_OUTPUT1, ...) are held from the start at 0 (ALARM_RESET
-//                        at 3, its "not used"; RUNNING_MODE at 2), and so are the status AS, the waveform
-//                        values STEP_RATE and SIN_WAVEFORM, the data registers RLa ... RLz and the alarm
-//                        history ??Alarm_Status.H (eight records, none set) and the scope record SAMDAT (that of
-//                        a motor at rest: mode 0, every sample 0)
+//                        at 3, its "not used"; RUNNING_MODE at 2; SAMP_TYPE at 258, the scope's channel
+//                        kinds 1 and 2), and so are the status AS, the waveform values STEP_RATE and
+//                        SIN_WAVEFORM, the data registers RLa ... RLz, the alarm history ??Alarm_Status.H
+//                        (eight records, none set) and the scope record SAMDAT (that of a motor at rest:
+//                        mode 0, every sample 0)
 //   @nnRR <n><letter>    reads data register RL<letter>: "RR <n><letter>=value"
 //   WR_NAME=value / RD_NAME  program 2's parameters: stored, "OK" / "RD_NAME=value" (0 if never written)
 //   ADDR                 the RS-485 address as "!n"
@@ -102,6 +103,7 @@ namespace Drive
             }
             this.values["ALARM_RESET"] = "3";
             this.values["RUNNING_MODE"] = "2";
+            this.values["SAMP_TYPE"] = "258";
             this.values["??Alarm_Status.H"] = new string('0', 64);
             this.values["SAMDAT"] = new string('0', 801);
             foreach (char register in "abcdefghijklmnopqrstuvwxyz")
