@@ -319,7 +319,7 @@ namespace Drive
                 return new List<string> { "%" };
             }
             int block;
-            if (name == "TS" && value != null && value.Length == 6 && this.values.ContainsKey("SAMDAT")
+            if (name == "TS" && value != null && value.Length == 6
                 && int.TryParse(value.Substring(4), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out block) && block >= 1 && block <= 4)
             {
                 string record = this.values["SAMDAT"].PadRight(801, '0');
