@@ -54,10 +54,10 @@ namespace Tests
         {
             Assert.True(this.window.Connect());
             MyNumericUpDown gearing = this.window.Field<MyNumericUpDown>("nud_EG");
-            this.window.Ui(() => gearing.Value = 51);
-            Assert.Equal(50, this.window.Ui(() => gearing.Value));
-            Assert.Equal(50, this.window.Ui(() => this.window.Field<MyNumericUpDown>("ptTWHNia3I").Value));
-            Assert.Equal(50, this.window.Ui(() => this.window.Form.BuildOtherConfigDataInfo().STEPS_REV.Value));
+            this.window.Ui(() => gearing.Value = 20001);
+            Assert.Equal(20000, this.window.Ui(() => gearing.Value));
+            Assert.Equal(20000, this.window.Ui(() => this.window.Field<MyNumericUpDown>("ptTWHNia3I").Value));
+            Assert.Equal(20000, this.window.Ui(() => this.window.Form.BuildOtherConfigDataInfo().STEPS_REV.Value));
         }
 
         [Fact]
@@ -137,6 +137,42 @@ namespace Tests
             });
             this.window.Drive("ALARM_RESET=3");
             this.window.Drive("RUNNING_MODE=2");
+        }
+
+        [Fact]
+        public void Job6_AnUploadThenDownloadAllSendsBackWhatTheDriveHeld()
+        {
+            Assert.True(this.window.Connect());
+            string[] held = { "POSITION_FAULT=300", "STEPS_REV=20000", "EXTERNAL_ENCODER_RESOLUTION=4000", "MOTOR_FLAG=41" };
+            try
+            {
+                foreach (string value in held)
+                {
+                    this.window.Drive(value);
+                }
+
+                this.window.Drive("MOTOR_DETAIL=16");
+                Assert.Empty(this.window.Click("UploadFromDrive_Click"));
+                foreach (string value in held)
+                {
+                    this.window.Drive(value.Split('=')[0] + "=0");
+                }
+
+                this.window.Click("downloadAllToolStripMenuItem_Click");
+                foreach (string value in held)
+                {
+                    Assert.Equal(value, this.window.Drive(value.Split('=')[0]));
+                }
+            }
+            finally
+            {
+                foreach (string value in held)
+                {
+                    this.window.Drive(value.Split('=')[0] + "=0");
+                }
+
+                this.window.Drive("MOTOR_DETAIL=0");
+            }
         }
 
         [Fact]

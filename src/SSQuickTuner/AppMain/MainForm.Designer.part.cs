@@ -112,11 +112,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
         private ELLATRO.WinControl.IOSettings8X4Y cmb_PL_SCL_InPosition;
         private ELLATRO.WinControl.RadioButtonList cmb_RunningMode;
         private ELLATRO.WinControl.RadioButtonList cmb_UsingSRVorCNTER;
-        private ELLATRO.WinControl.MyComboBox cmb_VelocityControlType;
+        private ELLATRO.WinControl.RadioButtonList cmb_VelocityControlType;
         private ELLATRO.WinControl.IOSettings8X4Y cmb_VM_InPosition;
         private ELLATRO.WinControl.MyNumericUpDown coF9CkqLWT;
         private System.Windows.Forms.ComboBox comboBoxAnalogCommand;
-        private ELLATRO.WinControl.MyComboBox comboBoxForVelocityControlType;
+        private ELLATRO.WinControl.RadioButtonList comboBoxForVelocityControlType;
         private ELLATRO.WinControl.IOSettings3X1Y configurationIO241_3X1Y1;
         private ELLATRO.WinControl.IOSettings4X2Y configurationIO244_4X2Y1;
         private ELLATRO.WinControl.IOSettings4X3Y configurationIO245_4X3Y1;
@@ -632,7 +632,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
         private ELLATRO.WinControl.IOSettings4X3Y vc_IOSettings4X3Y;
         private ELLATRO.WinControl.IOSettings8X4Y vc_OutputSettings;
         private ELLATRO.WinControl.ControlModePosition velocityControlLimit1;
-        private ELLATRO.WinControl.MyComboBox velocityControlTypeComboBox;
+        private ELLATRO.WinControl.RadioButtonList velocityControlTypeComboBox;
         private ELLATRO.WinControl.ControlModeVelocity velocityModeControl;
         private ELLATRO.WinControl.MyNumericUpDown vFg9VW4qV6;
         private ELLATRO.WinControl.ControlModeCANopen vLoWaB7jPO;
@@ -763,7 +763,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.flp_tabPage_ControlMode = new System.Windows.Forms.FlowLayoutPanel();
             this.rdo_CAN_Position_Mode = new System.Windows.Forms.RadioButton();
             this.chk_UseModbus = new ELLATRO.WinControl.MyCheckBox();
-            this.chk_PowerOnExecuteQProgram = new System.Windows.Forms.CheckBox();
             this.cmb_MainControlMode = new ELLATRO.WinControl.MyComboBox();
             this.cmb_AnalogRange = new ELLATRO.WinControl.MyComboBox();
             this.chk_ForceEnable = new ELLATRO.WinControl.MyCheckBox();
@@ -772,20 +771,18 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.AdPWup8V1V = new System.Windows.Forms.Panel();
             this.flp_AdPWup8V1V = new System.Windows.Forms.FlowLayoutPanel();
             this.nud_TorqueCom_Otiginal = new ELLATRO.WinControl.MyNumericUpDown();
-            this.nud_TorqueDeadband = new ELLATRO.WinControl.MyNumericUpDown();
-            this.nud_TorqueOffset = new ELLATRO.WinControl.MyNumericUpDown();
             this.lrtWspfZAC = new ELLATRO.WinControl.ControlModeTorque();
             this.ceeWw5wV1u = new System.Windows.Forms.Panel();
             this.flp_ceeWw5wV1u = new System.Windows.Forms.FlowLayoutPanel();
-            this.cmb_VelocityControlType = new ELLATRO.WinControl.MyComboBox();
-            this.comboBoxForVelocityControlType = new ELLATRO.WinControl.MyComboBox();
-            this.velocityControlTypeComboBox = new ELLATRO.WinControl.MyComboBox();
             this.grp_PositionOverTime = new System.Windows.Forms.GroupBox();
             this.panelVelocityCommand = new System.Windows.Forms.Panel();
             this.groupBoxAnalogScale = new System.Windows.Forms.GroupBox();
             this.UkNWmIEbAa = new ELLATRO.WinControl.ControlModeVelocity();
             this.ctBWLs2TFq = new ELLATRO.WinControl.RadioButtonList();
-            this.rbl_SpeedTuningMethod = new ELLATRO.WinControl.RadioButtonList();
+            this.rbl_SpeedTuningMethod = this.ctBWLs2TFq;
+            this.cmb_VelocityControlType = this.ctBWLs2TFq;
+            this.comboBoxForVelocityControlType = this.ctBWLs2TFq;
+            this.velocityControlTypeComboBox = this.ctBWLs2TFq;
             this.pRqWNgo5I6 = new System.Windows.Forms.Panel();
             this.flp_pRqWNgo5I6 = new System.Windows.Forms.FlowLayoutPanel();
             this.IF1hrphWmi = new System.Windows.Forms.Label();
@@ -793,10 +790,14 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.GSIWBJhsmU = new System.Windows.Forms.Panel();
             this.flp_GSIWBJhsmU = new System.Windows.Forms.FlowLayoutPanel();
             this.kyG9Ha2EnA = new System.Windows.Forms.CheckBox();
-            this.chk_UsePowerupAutoRunSCL = new System.Windows.Forms.CheckBox();
+            this.chk_UsePowerupAutoRunSCL = this.kyG9Ha2EnA;
+            this.chk_PowerOnExecuteQProgram = this.kyG9Ha2EnA;
+            this.chkResetHome = this.kyG9Ha2EnA;
+            this.cbx_Enable = this.kyG9Ha2EnA;
+            this.chkDisableIn3 = this.kyG9Ha2EnA;
+            this.chk_InputOf3IsEnableSCLtDrience = this.kyG9Ha2EnA;
             this.cmb_Ex_CommunicationNodeIDSetting = new ELLATRO.WinControl.MyComboBox();
-            this.cmb_NodeIDSwitch = new ELLATRO.WinControl.MyComboBox();
-            this.chk_InputOf3IsEnableSCLtDrience = new System.Windows.Forms.CheckBox();
+            this.cmb_NodeIDSwitch = this.cmb_Ex_CommunicationNodeIDSetting;
             this.radioButtonForOperateEnable = new System.Windows.Forms.RadioButton();
             this.qVUWfjF3s4 = new ELLATRO.WinControl.ControlModeSCL();
             this.bgGh7i5XpV = new ELLATRO.WinControl.ControlModeEtherCAT();
@@ -829,6 +830,8 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.gvH9q6es3L = new System.Windows.Forms.Label();
             this.iER9cfhjq8 = new System.Windows.Forms.Label();
             this.avJpyN7dhc = new ELLATRO.WinControl.MyNumericUpDown();
+            this.nud_ExtEncoder_Resolution = this.avJpyN7dhc;
+            this.nud_ExterEncoderRes = this.avJpyN7dhc;
             this.btn_SetMinusLimit = new System.Windows.Forms.Button();
             this.btn_SetPlusLimit = new System.Windows.Forms.Button();
             this.ApplyLimitButton = new System.Windows.Forms.Button();
@@ -850,7 +853,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.zichWTGsBo = new ELLATRO.WinControl.RadioButtonList();
             this.rbl_DriveRuningMode = this.zichWTGsBo;
             this.cmb_UsingSRVorCNTER = this.zichWTGsBo;
-            this.rbSVPostMode = new ELLATRO.WinControl.RadioButtonList();
+            this.rbSVPostMode = this.zichWTGsBo;
             this.tp_Terminal = new System.Windows.Forms.TabPage();
             this.flp_tp_Terminal = new System.Windows.Forms.FlowLayoutPanel();
             this.btn_ClearMsgInfos = new System.Windows.Forms.Button();
@@ -872,26 +875,26 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.electronicGearRatio1 = new ELLATRO.WinControl.MyNumericUpDown();
             this.numericUpDown_DelayTime = new ELLATRO.WinControl.MyNumericUpDown();
             this.IuO9XGsLcf = new ELLATRO.WinControl.MyNumericUpDown();
+            this.nud_FilterStep_MT = this.IuO9XGsLcf;
+            this.nud_FilterStep_STEP = this.IuO9XGsLcf;
+            this.nud_InputNoiseFilter = this.IuO9XGsLcf;
+            this.nud_InputNoiseFilter36R = this.IuO9XGsLcf;
             this.UAi92xspk4 = new ELLATRO.WinControl.MyNumericUpDown();
             this.OX4hjVMtZw = new ELLATRO.WinControl.MyNumericUpDown();
             this.sfFhv3BDFB = new ELLATRO.WinControl.MyNumericUpDown();
+            this.nud_IdleCurrent = this.sfFhv3BDFB;
             this.AvKh1Y3CRm = new ELLATRO.WinControl.MyNumericUpDown();
             this.ptTWHNia3I = new ELLATRO.WinControl.MyNumericUpDown();
+            this.nud_Step_Rev = this.ptTWHNia3I;
+            this.nud_StepsRevolution = this.ptTWHNia3I;
+            this.nud_CurrentEGear = this.ptTWHNia3I;
+            this.num_ElectronicGearNumerator = this.ptTWHNia3I;
             this.ypNWTEKtZa = new ELLATRO.WinControl.MyTextBox();
+            this.txt_MotorDescription = this.ypNWTEKtZa;
             this.btn_SelectMotor = new System.Windows.Forms.Button();
             this.btn_Upgrade = new System.Windows.Forms.Button();
             this.btnDrive_FirmwareUpgrade = new System.Windows.Forms.Button();
-            this.num_ElectronicGearNumerator = new ELLATRO.WinControl.MyNumericUpDown();
-            this.nud_IdleCurrent = new ELLATRO.WinControl.MyNumericUpDown();
-            this.nud_FilterStep_MT = new ELLATRO.WinControl.MyNumericUpDown();
-            this.nud_FilterStep_STEP = new ELLATRO.WinControl.MyNumericUpDown();
-            this.nud_Step_Rev = new ELLATRO.WinControl.MyNumericUpDown();
-            this.txt_MotorDescription = new System.Windows.Forms.TextBox();
-            this.nud_CurrentEGear = new ELLATRO.WinControl.MyNumericUpDown();
             this.nud_EGEAR1 = new ELLATRO.WinControl.MyNumericUpDown();
-            this.nud_InputNoiseFilter = new ELLATRO.WinControl.MyNumericUpDown();
-            this.nud_InputNoiseFilter36R = new ELLATRO.WinControl.MyNumericUpDown();
-            this.nud_StepsRevolution = new ELLATRO.WinControl.MyNumericUpDown();
             this.txt_MotorModel = this.ypNWTEKtZa;
             this.chk_MotorTurnBack = new ELLATRO.WinControl.MyCheckBox();
             this.chk_RuningInClosedLoop = new ELLATRO.WinControl.MyCheckBox();
@@ -913,9 +916,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.grp_PositionErrorFault = new System.Windows.Forms.GroupBox();
             this.flp_grp_PositionErrorFault = new System.Windows.Forms.FlowLayoutPanel();
             this.jSVWGPnVJC = new ELLATRO.WinControl.MyNumericUpDown();
-            this.nud_PEFault = new ELLATRO.WinControl.MyNumericUpDown();
+            this.nud_PEFault = this.jSVWGPnVJC;
+            this.nud_PositionFault = this.jSVWGPnVJC;
             this.lbl_FaultLimitInfo = new System.Windows.Forms.Label();
-            this.nud_PositionFault = new ELLATRO.WinControl.MyNumericUpDown();
             this.rb_PEFaultNotUsed = new ELLATRO.WinControl.MyRadioButton();
             this.rb_PEFaultUsed = new ELLATRO.WinControl.MyRadioButton();
             this.nud_MaxAccel = new ELLATRO.WinControl.AccelerationViewer();
@@ -925,9 +928,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.lblCustom = new System.Windows.Forms.Label();
             this.btnBrakeSettings = new System.Windows.Forms.Button();
             this.btnInPositionSettings = new System.Windows.Forms.Button();
-            this.chkResetHome = new System.Windows.Forms.CheckBox();
-            this.cbx_Enable = new System.Windows.Forms.CheckBox();
-            this.chkDisableIn3 = new System.Windows.Forms.CheckBox();
             this.gb_WDScope1 = new System.Windows.Forms.GroupBox();
             this.gb_WDScope2 = new System.Windows.Forms.GroupBox();
             this.gboStaticPositionError = new System.Windows.Forms.GroupBox();
@@ -1010,20 +1010,20 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.tp_AnalogInput = new System.Windows.Forms.TabPage();
             this.flp_tp_AnalogInput = new System.Windows.Forms.FlowLayoutPanel();
             this.comboBoxAnalogCommand = new System.Windows.Forms.ComboBox();
-            this.myNumericUpDownAnalogOffsetComp = new ELLATRO.WinControl.MyNumericUpDown();
             this.coF9CkqLWT = new ELLATRO.WinControl.MyNumericUpDown();
+            this.nud_TorqueDeadband = this.coF9CkqLWT;
+            this.nud_AnalogDeadBand = this.coF9CkqLWT;
             this.vFg9VW4qV6 = new ELLATRO.WinControl.MyNumericUpDown();
+            this.nud_TorqueOffset = this.vFg9VW4qV6;
+            this.myNumericUpDownAnalogOffsetComp = this.vFg9VW4qV6;
             this.S6p9lu0AiS = new ELLATRO.WinControl.MyNumericUpDown();
-            this.nud_NoiseFilterEx_Analog = new ELLATRO.WinControl.MyNumericUpDown();
-            this.nud_AnalogDeadBand = new ELLATRO.WinControl.MyNumericUpDown();
-            this.nud_AnalogFilter = new ELLATRO.WinControl.MyNumericUpDown();
+            this.nud_AnalogFilter = this.S6p9lu0AiS;
+            this.nud_NoiseFilterEx_Analog = this.S6p9lu0AiS;
             this.nud_AnalogOffset = this.vFg9VW4qV6;
             this.tp_AnalogInputSettings = new System.Windows.Forms.TabPage();
             this.tp_ExternalEncoder = new System.Windows.Forms.TabPage();
             this.flp_tp_ExternalEncoder = new System.Windows.Forms.FlowLayoutPanel();
             this.qHRWDBqYoS = new System.Windows.Forms.Label();
-            this.nud_ExtEncoder_Resolution = new ELLATRO.WinControl.MyNumericUpDown();
-            this.nud_ExterEncoderRes = new ELLATRO.WinControl.MyNumericUpDown();
             this.nud_EG = new ELLATRO.WinControl.MyNumericUpDown();
             this.cmb_ElectronicGearingUnit = new ELLATRO.WinControl.MyComboBox();
             this.d0lquVFLF8 = new System.Windows.Forms.TabPage();
@@ -2070,7 +2070,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.flp_tabPage_ControlMode.Dock = System.Windows.Forms.DockStyle.Fill;
             this.flp_tabPage_ControlMode.Controls.Add(this.rdo_CAN_Position_Mode);
             this.flp_tabPage_ControlMode.Controls.Add(this.chk_UseModbus);
-            this.flp_tabPage_ControlMode.Controls.Add(this.chk_PowerOnExecuteQProgram);
             this.flp_tabPage_ControlMode.Controls.Add(this.cmb_MainControlMode);
             this.flp_tabPage_ControlMode.Controls.Add(this.cmb_AnalogRange);
             this.flp_tabPage_ControlMode.Controls.Add(this.chk_ForceEnable);
@@ -2096,12 +2095,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.chk_UseModbus.AutoSize = true;
             this.chk_UseModbus.Text = "Use Modbus";
             this.chk_UseModbus.CheckedChanged += new System.EventHandler(this.chk_UseModbus_CheckedChanged);
-            //
-            // chk_PowerOnExecuteQProgram
-            //
-            this.chk_PowerOnExecuteQProgram.Name = "chk_PowerOnExecuteQProgram";
-            this.chk_PowerOnExecuteQProgram.AutoSize = true;
-            this.chk_PowerOnExecuteQProgram.Text = "Power On Execute Q Program";
             //
             // cmb_MainControlMode
             //
@@ -2154,22 +2147,12 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.flp_AdPWup8V1V.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             this.flp_AdPWup8V1V.Location = new System.Drawing.Point(3, 0);
             this.flp_AdPWup8V1V.Controls.Add(this.nud_TorqueCom_Otiginal);
-            this.flp_AdPWup8V1V.Controls.Add(this.nud_TorqueDeadband);
-            this.flp_AdPWup8V1V.Controls.Add(this.nud_TorqueOffset);
             this.flp_AdPWup8V1V.Controls.Add(this.lrtWspfZAC);
             this.flp_AdPWup8V1V.Name = "flp_AdPWup8V1V";
             //
             // nud_TorqueCom_Otiginal
             //
             this.nud_TorqueCom_Otiginal.Name = "nud_TorqueCom_Otiginal";
-            //
-            // nud_TorqueDeadband
-            //
-            this.nud_TorqueDeadband.Name = "nud_TorqueDeadband";
-            //
-            // nud_TorqueOffset
-            //
-            this.nud_TorqueOffset.Name = "nud_TorqueOffset";
             //
             // lrtWspfZAC
             //
@@ -2195,28 +2178,12 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.flp_ceeWw5wV1u.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.flp_ceeWw5wV1u.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             this.flp_ceeWw5wV1u.Location = new System.Drawing.Point(3, 0);
-            this.flp_ceeWw5wV1u.Controls.Add(this.cmb_VelocityControlType);
-            this.flp_ceeWw5wV1u.Controls.Add(this.comboBoxForVelocityControlType);
-            this.flp_ceeWw5wV1u.Controls.Add(this.velocityControlTypeComboBox);
             this.flp_ceeWw5wV1u.Controls.Add(this.grp_PositionOverTime);
             this.flp_ceeWw5wV1u.Controls.Add(this.panelVelocityCommand);
             this.flp_ceeWw5wV1u.Controls.Add(this.groupBoxAnalogScale);
             this.flp_ceeWw5wV1u.Controls.Add(this.UkNWmIEbAa);
             this.flp_ceeWw5wV1u.Controls.Add(this.ctBWLs2TFq);
-            this.flp_ceeWw5wV1u.Controls.Add(this.rbl_SpeedTuningMethod);
             this.flp_ceeWw5wV1u.Name = "flp_ceeWw5wV1u";
-            //
-            // cmb_VelocityControlType
-            //
-            this.cmb_VelocityControlType.Name = "cmb_VelocityControlType";
-            //
-            // comboBoxForVelocityControlType
-            //
-            this.comboBoxForVelocityControlType.Name = "comboBoxForVelocityControlType";
-            //
-            // velocityControlTypeComboBox
-            //
-            this.velocityControlTypeComboBox.Name = "velocityControlTypeComboBox";
             //
             // grp_PositionOverTime
             //
@@ -2250,10 +2217,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
             //
             this.ctBWLs2TFq.Name = "ctBWLs2TFq";
             this.ctBWLs2TFq.SelectedIndexChanged += new System.EventHandler(this.comboBoxVelocityControlType_SelectedIndexChanged);
-            //
-            // rbl_SpeedTuningMethod
-            //
-            this.rbl_SpeedTuningMethod.Name = "rbl_SpeedTuningMethod";
             //
             // pRqWNgo5I6
             //
@@ -2308,10 +2271,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.flp_GSIWBJhsmU.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             this.flp_GSIWBJhsmU.Location = new System.Drawing.Point(3, 0);
             this.flp_GSIWBJhsmU.Controls.Add(this.kyG9Ha2EnA);
-            this.flp_GSIWBJhsmU.Controls.Add(this.chk_UsePowerupAutoRunSCL);
             this.flp_GSIWBJhsmU.Controls.Add(this.cmb_Ex_CommunicationNodeIDSetting);
-            this.flp_GSIWBJhsmU.Controls.Add(this.cmb_NodeIDSwitch);
-            this.flp_GSIWBJhsmU.Controls.Add(this.chk_InputOf3IsEnableSCLtDrience);
             this.flp_GSIWBJhsmU.Controls.Add(this.radioButtonForOperateEnable);
             this.flp_GSIWBJhsmU.Controls.Add(this.qVUWfjF3s4);
             this.flp_GSIWBJhsmU.Controls.Add(this.bgGh7i5XpV);
@@ -2325,25 +2285,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.kyG9Ha2EnA.Text = "Execute Q program at power-up";
             this.kyG9Ha2EnA.CheckedChanged += new System.EventHandler(this.drivecfg_AutoExecuteQProgramChanged);
             //
-            // chk_UsePowerupAutoRunSCL
-            //
-            this.chk_UsePowerupAutoRunSCL.Name = "chk_UsePowerupAutoRunSCL";
-            this.chk_UsePowerupAutoRunSCL.AutoSize = true;
-            this.chk_UsePowerupAutoRunSCL.Text = "Use Powerup Auto Run SCL";
-            //
             // cmb_Ex_CommunicationNodeIDSetting
             //
             this.cmb_Ex_CommunicationNodeIDSetting.Name = "cmb_Ex_CommunicationNodeIDSetting";
-            //
-            // cmb_NodeIDSwitch
-            //
-            this.cmb_NodeIDSwitch.Name = "cmb_NodeIDSwitch";
-            //
-            // chk_InputOf3IsEnableSCLtDrience
-            //
-            this.chk_InputOf3IsEnableSCLtDrience.Name = "chk_InputOf3IsEnableSCLtDrience";
-            this.chk_InputOf3IsEnableSCLtDrience.AutoSize = true;
-            this.chk_InputOf3IsEnableSCLtDrience.Text = "Input Of3 Is Enable SC Lt Drience";
             //
             // radioButtonForOperateEnable
             //
@@ -2549,7 +2493,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.flp_u5eqZcRZJr.Dock = System.Windows.Forms.DockStyle.Fill;
             this.flp_u5eqZcRZJr.Controls.Add(this.gvH9q6es3L);
             this.flp_u5eqZcRZJr.Controls.Add(this.iER9cfhjq8);
-            this.flp_u5eqZcRZJr.Controls.Add(this.avJpyN7dhc);
             this.flp_u5eqZcRZJr.Controls.Add(this.btn_SetMinusLimit);
             this.flp_u5eqZcRZJr.Controls.Add(this.btn_SetPlusLimit);
             this.flp_u5eqZcRZJr.Controls.Add(this.ApplyLimitButton);
@@ -2569,7 +2512,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.flp_u5eqZcRZJr.Controls.Add(this.grp_CurrentGainGeneral);
             this.flp_u5eqZcRZJr.Controls.Add(this.twvqzgNMWj);
             this.flp_u5eqZcRZJr.Controls.Add(this.zichWTGsBo);
-            this.flp_u5eqZcRZJr.Controls.Add(this.rbSVPostMode);
             this.flp_u5eqZcRZJr.Name = "flp_u5eqZcRZJr";
             //
             // gvH9q6es3L
@@ -2587,6 +2529,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             // avJpyN7dhc
             //
             this.avJpyN7dhc.Name = "avJpyN7dhc";
+            this.avJpyN7dhc.Maximum = 2147483647D;
             this.avJpyN7dhc.ValueChanged += new System.EventHandler(this.chk_JerkFilter_CheckedChanged);
             //
             // btn_SetMinusLimit
@@ -2736,10 +2679,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.zichWTGsBo.Name = "zichWTGsBo";
             this.zichWTGsBo.SelectedIndexChanged += new System.EventHandler(this.zlb_RunningMode_SelectedIndexChanged);
             //
-            // rbSVPostMode
-            //
-            this.rbSVPostMode.Name = "rbSVPostMode";
-            //
             // tp_Terminal
             //
             this.tp_Terminal.Controls.Add(this.flp_tp_Terminal);
@@ -2833,17 +2772,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.flp_tp_DriveSettings.Controls.Add(this.btn_SelectMotor);
             this.flp_tp_DriveSettings.Controls.Add(this.btn_Upgrade);
             this.flp_tp_DriveSettings.Controls.Add(this.btnDrive_FirmwareUpgrade);
-            this.flp_tp_DriveSettings.Controls.Add(this.num_ElectronicGearNumerator);
-            this.flp_tp_DriveSettings.Controls.Add(this.nud_IdleCurrent);
-            this.flp_tp_DriveSettings.Controls.Add(this.nud_FilterStep_MT);
-            this.flp_tp_DriveSettings.Controls.Add(this.nud_FilterStep_STEP);
-            this.flp_tp_DriveSettings.Controls.Add(this.nud_Step_Rev);
-            this.flp_tp_DriveSettings.Controls.Add(this.txt_MotorDescription);
-            this.flp_tp_DriveSettings.Controls.Add(this.nud_CurrentEGear);
             this.flp_tp_DriveSettings.Controls.Add(this.nud_EGEAR1);
-            this.flp_tp_DriveSettings.Controls.Add(this.nud_InputNoiseFilter);
-            this.flp_tp_DriveSettings.Controls.Add(this.nud_InputNoiseFilter36R);
-            this.flp_tp_DriveSettings.Controls.Add(this.nud_StepsRevolution);
             this.flp_tp_DriveSettings.Controls.Add(this.chk_MotorTurnBack);
             this.flp_tp_DriveSettings.Controls.Add(this.chk_RuningInClosedLoop);
             this.flp_tp_DriveSettings.Controls.Add(this.nud_JerkFilter);
@@ -2883,6 +2812,8 @@ namespace ELLATRO.SSQuickTuner.AppMain
             // XbKhPVIsTR
             //
             this.XbKhPVIsTR.Name = "XbKhPVIsTR";
+            this.XbKhPVIsTR.DecimalPlaces = 2;
+            this.XbKhPVIsTR.Increment = 0.1D;
             this.XbKhPVIsTR.ValueChanged += new System.EventHandler(this.MaxCurrentChangeList);
             //
             // txt_DrivePartNumber
@@ -2908,33 +2839,44 @@ namespace ELLATRO.SSQuickTuner.AppMain
             // IuO9XGsLcf
             //
             this.IuO9XGsLcf.Name = "IuO9XGsLcf";
+            this.IuO9XGsLcf.DecimalPlaces = 3;
             this.IuO9XGsLcf.ValueChanged += new System.EventHandler(this.CommondFilterChange);
             //
             // UAi92xspk4
             //
             this.UAi92xspk4.Name = "UAi92xspk4";
+            this.UAi92xspk4.DecimalPlaces = 2;
+            this.UAi92xspk4.Maximum = 30000D;
             //
             // OX4hjVMtZw
             //
             this.OX4hjVMtZw.Name = "OX4hjVMtZw";
             this.OX4hjVMtZw.DecimalPlaces = 2;
             this.OX4hjVMtZw.Minimum = 1D;
-            this.OX4hjVMtZw.Maximum = 3333D;
+            this.OX4hjVMtZw.Maximum = 6000D;
             this.OX4hjVMtZw.ValueChanged += new System.EventHandler(this.RAWFilterChange);
             this.OX4hjVMtZw.UpButtonClick += new System.EventHandler(this.nud_RAWFilter_UpArrowPressed);
             //
             // sfFhv3BDFB
             //
             this.sfFhv3BDFB.Name = "sfFhv3BDFB";
+            this.sfFhv3BDFB.DecimalPlaces = 2;
+            this.sfFhv3BDFB.Increment = 0.1D;
+            this.sfFhv3BDFB.ValueChanged += new System.EventHandler(this.nud_IdleCurrent_ValueChanged);
             //
             // AvKh1Y3CRm
             //
             this.AvKh1Y3CRm.Name = "AvKh1Y3CRm";
+            this.AvKh1Y3CRm.DecimalPlaces = 2;
+            this.AvKh1Y3CRm.Increment = 0.1D;
             this.AvKh1Y3CRm.ValueChanged += new System.EventHandler(this.PeakCurrentChangeList);
             //
             // ptTWHNia3I
             //
             this.ptTWHNia3I.Name = "ptTWHNia3I";
+            this.ptTWHNia3I.Minimum = 200D;
+            this.ptTWHNia3I.Maximum = 51200D;
+            this.ptTWHNia3I.ValueChanged += new System.EventHandler(this.nud_CurrentEGear_ValueChanged);
             //
             // ypNWTEKtZa
             //
@@ -2960,52 +2902,13 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.btnDrive_FirmwareUpgrade.Text = "Drive Firmware Upgrade";
             this.btnDrive_FirmwareUpgrade.Click += new System.EventHandler(this.btnDrive_FirmwareUpgrade_Click);
             //
-            // num_ElectronicGearNumerator
-            //
-            this.num_ElectronicGearNumerator.Name = "num_ElectronicGearNumerator";
-            //
-            // nud_IdleCurrent
-            //
-            this.nud_IdleCurrent.Name = "nud_IdleCurrent";
-            this.nud_IdleCurrent.ValueChanged += new System.EventHandler(this.nud_IdleCurrent_ValueChanged);
-            //
-            // nud_FilterStep_MT
-            //
-            this.nud_FilterStep_MT.Name = "nud_FilterStep_MT";
-            //
-            // nud_FilterStep_STEP
-            //
-            this.nud_FilterStep_STEP.Name = "nud_FilterStep_STEP";
-            //
-            // nud_Step_Rev
-            //
-            this.nud_Step_Rev.Name = "nud_Step_Rev";
-            //
-            // txt_MotorDescription
-            //
-            this.txt_MotorDescription.Name = "txt_MotorDescription";
-            //
-            // nud_CurrentEGear
-            //
-            this.nud_CurrentEGear.Name = "nud_CurrentEGear";
-            this.nud_CurrentEGear.ValueChanged += new System.EventHandler(this.nud_CurrentEGear_ValueChanged);
-            //
             // nud_EGEAR1
             //
             this.nud_EGEAR1.Name = "nud_EGEAR1";
+            this.nud_EGEAR1.DecimalPlaces = 2;
+            this.nud_EGEAR1.Minimum = 1D;
+            this.nud_EGEAR1.Maximum = 6000D;
             this.nud_EGEAR1.ValueChanged += new System.EventHandler(this.nud_EGEAR1_ValueChanged);
-            //
-            // nud_InputNoiseFilter
-            //
-            this.nud_InputNoiseFilter.Name = "nud_InputNoiseFilter";
-            //
-            // nud_InputNoiseFilter36R
-            //
-            this.nud_InputNoiseFilter36R.Name = "nud_InputNoiseFilter36R";
-            //
-            // nud_StepsRevolution
-            //
-            this.nud_StepsRevolution.Name = "nud_StepsRevolution";
             //
             // chk_MotorTurnBack
             //
@@ -3125,9 +3028,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.flp_grp_PositionErrorFault.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             this.flp_grp_PositionErrorFault.Location = new System.Drawing.Point(3, 16);
             this.flp_grp_PositionErrorFault.Controls.Add(this.jSVWGPnVJC);
-            this.flp_grp_PositionErrorFault.Controls.Add(this.nud_PEFault);
             this.flp_grp_PositionErrorFault.Controls.Add(this.lbl_FaultLimitInfo);
-            this.flp_grp_PositionErrorFault.Controls.Add(this.nud_PositionFault);
             this.flp_grp_PositionErrorFault.Controls.Add(this.rb_PEFaultNotUsed);
             this.flp_grp_PositionErrorFault.Controls.Add(this.rb_PEFaultUsed);
             this.flp_grp_PositionErrorFault.Name = "flp_grp_PositionErrorFault";
@@ -3135,21 +3036,15 @@ namespace ELLATRO.SSQuickTuner.AppMain
             // jSVWGPnVJC
             //
             this.jSVWGPnVJC.Name = "jSVWGPnVJC";
+            this.jSVWGPnVJC.Minimum = 10D;
+            this.jSVWGPnVJC.Maximum = 3200000D;
             this.jSVWGPnVJC.ValueChanged += new System.EventHandler(this.nud_PfValue_ValueChanged);
-            //
-            // nud_PEFault
-            //
-            this.nud_PEFault.Name = "nud_PEFault";
             //
             // lbl_FaultLimitInfo
             //
             this.lbl_FaultLimitInfo.Name = "lbl_FaultLimitInfo";
             this.lbl_FaultLimitInfo.AutoSize = true;
             this.lbl_FaultLimitInfo.Text = "";
-            //
-            // nud_PositionFault
-            //
-            this.nud_PositionFault.Name = "nud_PositionFault";
             //
             // rb_PEFaultNotUsed
             //
@@ -3187,9 +3082,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.flp_MYgpbGetCheckedInputOptions.Controls.Add(this.lblCustom);
             this.flp_MYgpbGetCheckedInputOptions.Controls.Add(this.btnBrakeSettings);
             this.flp_MYgpbGetCheckedInputOptions.Controls.Add(this.btnInPositionSettings);
-            this.flp_MYgpbGetCheckedInputOptions.Controls.Add(this.chkResetHome);
-            this.flp_MYgpbGetCheckedInputOptions.Controls.Add(this.cbx_Enable);
-            this.flp_MYgpbGetCheckedInputOptions.Controls.Add(this.chkDisableIn3);
             this.flp_MYgpbGetCheckedInputOptions.Controls.Add(this.GOjWX3H0PR);
             this.flp_MYgpbGetCheckedInputOptions.Controls.Add(this.gb_WDScope1);
             this.flp_MYgpbGetCheckedInputOptions.Controls.Add(this.gb_WDScope2);
@@ -3235,24 +3127,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.btnInPositionSettings.AutoSize = true;
             this.btnInPositionSettings.Text = "In Position Settings";
             this.btnInPositionSettings.Click += new System.EventHandler(this.btnInPositionSettings_Click);
-            //
-            // chkResetHome
-            //
-            this.chkResetHome.Name = "chkResetHome";
-            this.chkResetHome.AutoSize = true;
-            this.chkResetHome.Text = "Reset Home";
-            //
-            // cbx_Enable
-            //
-            this.cbx_Enable.Name = "cbx_Enable";
-            this.cbx_Enable.AutoSize = true;
-            this.cbx_Enable.Text = "Enable";
-            //
-            // chkDisableIn3
-            //
-            this.chkDisableIn3.Name = "chkDisableIn3";
-            this.chkDisableIn3.AutoSize = true;
-            this.chkDisableIn3.Text = "Disable In3";
             //
             // gb_WDScope1
             //
@@ -4129,13 +4003,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.flp_tp_AnalogInput.AutoScroll = true;
             this.flp_tp_AnalogInput.Dock = System.Windows.Forms.DockStyle.Fill;
             this.flp_tp_AnalogInput.Controls.Add(this.comboBoxAnalogCommand);
-            this.flp_tp_AnalogInput.Controls.Add(this.myNumericUpDownAnalogOffsetComp);
             this.flp_tp_AnalogInput.Controls.Add(this.coF9CkqLWT);
             this.flp_tp_AnalogInput.Controls.Add(this.vFg9VW4qV6);
             this.flp_tp_AnalogInput.Controls.Add(this.S6p9lu0AiS);
-            this.flp_tp_AnalogInput.Controls.Add(this.nud_NoiseFilterEx_Analog);
-            this.flp_tp_AnalogInput.Controls.Add(this.nud_AnalogDeadBand);
-            this.flp_tp_AnalogInput.Controls.Add(this.nud_AnalogFilter);
             this.flp_tp_AnalogInput.Name = "flp_tp_AnalogInput";
             //
             // comboBoxAnalogCommand
@@ -4143,13 +4013,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.comboBoxAnalogCommand.Name = "comboBoxAnalogCommand";
             this.comboBoxAnalogCommand.SelectedIndexChanged += new System.EventHandler(this.comboBoxAnalogCommand_SelectedIndexChanged);
             //
-            // myNumericUpDownAnalogOffsetComp
-            //
-            this.myNumericUpDownAnalogOffsetComp.Name = "myNumericUpDownAnalogOffsetComp";
-            //
             // coF9CkqLWT
             //
             this.coF9CkqLWT.Name = "coF9CkqLWT";
+            this.coF9CkqLWT.Maximum = 10000D;
+            this.coF9CkqLWT.ValueChanged += new System.EventHandler(this.nud_AnalogFilter_ValueChanged);
             //
             // vFg9VW4qV6
             //
@@ -4158,22 +4026,10 @@ namespace ELLATRO.SSQuickTuner.AppMain
             // S6p9lu0AiS
             //
             this.S6p9lu0AiS.Name = "S6p9lu0AiS";
+            this.S6p9lu0AiS.Maximum = 32767D;
             this.S6p9lu0AiS.ValueChanged += new System.EventHandler(this.PEFaultFilterChanged);
             this.S6p9lu0AiS.UpButtonClick += new System.EventHandler(this.PEFaultFilterUpClick);
             this.S6p9lu0AiS.DownButtonClick += new System.EventHandler(this.PEFaultFilterDownClick);
-            //
-            // nud_NoiseFilterEx_Analog
-            //
-            this.nud_NoiseFilterEx_Analog.Name = "nud_NoiseFilterEx_Analog";
-            //
-            // nud_AnalogDeadBand
-            //
-            this.nud_AnalogDeadBand.Name = "nud_AnalogDeadBand";
-            //
-            // nud_AnalogFilter
-            //
-            this.nud_AnalogFilter.Name = "nud_AnalogFilter";
-            this.nud_AnalogFilter.ValueChanged += new System.EventHandler(this.nud_AnalogFilter_ValueChanged);
             //
             // nud_AnalogOffset
             //
@@ -4195,8 +4051,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.flp_tp_ExternalEncoder.AutoScroll = true;
             this.flp_tp_ExternalEncoder.Dock = System.Windows.Forms.DockStyle.Fill;
             this.flp_tp_ExternalEncoder.Controls.Add(this.qHRWDBqYoS);
-            this.flp_tp_ExternalEncoder.Controls.Add(this.nud_ExtEncoder_Resolution);
-            this.flp_tp_ExternalEncoder.Controls.Add(this.nud_ExterEncoderRes);
+            this.flp_tp_ExternalEncoder.Controls.Add(this.avJpyN7dhc);
             this.flp_tp_ExternalEncoder.Controls.Add(this.nud_EG);
             this.flp_tp_ExternalEncoder.Controls.Add(this.cmb_ElectronicGearingUnit);
             this.flp_tp_ExternalEncoder.Name = "flp_tp_ExternalEncoder";
@@ -4207,17 +4062,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.qHRWDBqYoS.AutoSize = true;
             this.qHRWDBqYoS.Text = "";
             //
-            // nud_ExtEncoder_Resolution
-            //
-            this.nud_ExtEncoder_Resolution.Name = "nud_ExtEncoder_Resolution";
-            //
-            // nud_ExterEncoderRes
-            //
-            this.nud_ExterEncoderRes.Name = "nud_ExterEncoderRes";
-            //
             // nud_EG
             //
             this.nud_EG.Name = "nud_EG";
+            this.nud_EG.Minimum = 200D;
+            this.nud_EG.Maximum = 51200D;
             this.nud_EG.ValueChanged += new System.EventHandler(this.nud_EG_ValueChanged);
             //
             // cmb_ElectronicGearingUnit
