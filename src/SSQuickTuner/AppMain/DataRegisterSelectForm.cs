@@ -51,7 +51,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
                 // Backslashes and single quotes are doubled so the code can sit inside a DataTable
                 // filter literal; an unescaped quote would end the literal and make Select throw.
-                string filter = string.Format("RegisterNumber = '{0}'", registerCode.Replace("\\", @"\\").Replace("'", "''"));
+                string filter = string.Format("RegisterNumber = '{0}' AND Language = '{1}'", registerCode.Replace("\\", @"\\").Replace("'", "''"), AppSettings.GlobalLanguageHelper.NowString);
                 System.Data.DataRow[] rows = AppSettings.DataRegistersTable.Select(filter);
 
                 // Only a unique match is selected; zero or several rows with this number leave
