@@ -193,7 +193,7 @@ namespace Tests
                 return shown;
             });
             Assert.Equal("SS104:RS-232/RS-485,Ethernet SS502:USB STF:Ethernet,Ethernet and USB SSDC:Ethernet SERVO:Ethernet SSEC:EtherCAT", lists[CommunicationType.SerialPort]);
-            Assert.Equal("SS502:USB STF:Ethernet,Ethernet and USB", lists[CommunicationType.USB]);
+            Assert.Equal("SS502:USB STF:Ethernet and USB", lists[CommunicationType.USB]);
             Assert.Equal("SS104:Ethernet STF:Ethernet,Ethernet and USB SSDC:Ethernet SERVO:Ethernet SSEC:EtherCAT", lists[CommunicationType.Ethernet]);
         }
 

@@ -212,16 +212,16 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
             else if (communicationType == EnumCommunicationTypeEx.USB)
             {
-                // This uses >= 0 where the family list uses > 0, so rows with a zero field can
-                // appear here under a family chosen from another row.
-                dataRows = AppSettings.DriveModelTable.Select(String.Format("productBrand = '{0}' and driveModelName = '{1}' and usbPidHi >= 0",
+                // This uses > 0 as the family list does, so rows with a zero field are not
+                // listed here.
+                dataRows = AppSettings.DriveModelTable.Select(String.Format("productBrand = '{0}' and driveModelName = '{1}' and usbPidHi > 0",
                     EnumDescription.GetFieldText(AppSettings.Company),
                     EscapeFilterValue(driveModelName)),
                     "driveModelNumber");
             }
             else
             {
-                dataRows = AppSettings.DriveModelTable.Select(String.Format("productBrand = '{0}' and driveModelName = '{1}' and ethernetPortHi >= 0 and ethernetPortLo > 0",
+                dataRows = AppSettings.DriveModelTable.Select(String.Format("productBrand = '{0}' and driveModelName = '{1}' and ethernetPortHi > 0 and ethernetPortLo > 0",
                     EnumDescription.GetFieldText(AppSettings.Company),
                     EscapeFilterValue(driveModelName)),
                     "driveModelNumber");
