@@ -405,6 +405,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             if (tmpSaveFileDlg.ShowDialog() == DialogResult.OK)
             {
                 //  Analyzing the data in Form 
+                IPList[1].Text = ip_Server.Text;
                 List<byte> tmpList = new List<byte>();
                 for (int i = 0; i < IPList.Count; i++)
                 {
