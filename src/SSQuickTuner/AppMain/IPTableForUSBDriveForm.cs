@@ -336,6 +336,8 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
         private void IPTableForUSBDriveForm_SDO_Write_Click(object sender, EventArgs e)
         {
+            // Only rows 1 to 14 are written; rows 0 and 15 are the ones the IP table menu keeps
+            // disabled on this dialog.
             for (int i = 1; i < m_ListIpAddressControl.Count - 1; i++)
             {
                 string valip = m_ListIpAddressControl[i].Text;
@@ -640,7 +642,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.IPTableForUSBDriveForm_SDO_Write.TabIndex = 41;
             this.IPTableForUSBDriveForm_SDO_Write.Text = "Write to Drive";
             this.IPTableForUSBDriveForm_SDO_Write.UseVisualStyleBackColor = true;
-            this.IPTableForUSBDriveForm_SDO_Write.Click += new System.EventHandler(this.btnIPAddressFileImport_Click);
+            this.IPTableForUSBDriveForm_SDO_Write.Click += new System.EventHandler(this.IPTableForUSBDriveForm_SDO_Write_Click);
             // 
             // btnIPAddressFileExport
             // 
