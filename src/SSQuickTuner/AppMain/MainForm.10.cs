@@ -96,7 +96,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         this.ucIOSettings3X2Y.InputOption7 = AppEnum.InputOption8X4Y_STF_7.NotUsed;
                     }
                 }
-                this.ucIOSettings3X2Y.EnumInputOption5 = null;
             }
         }
 
