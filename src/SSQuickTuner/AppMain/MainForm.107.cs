@@ -22,19 +22,20 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     AppEnum.OutputOption8X4Y_SSDC_1 output_1 = (AppEnum.OutputOption8X4Y_SSDC_1)BvlPnLMNaF.OutputOption1;
                     AppEnum.OutputOption8X4Y_SSDC_2_ForSSDC4Axis output_2 = (AppEnum.OutputOption8X4Y_SSDC_2_ForSSDC4Axis)BvlPnLMNaF.OutputOption2;
                     this.BvlPnLMNaF.TachOut1Visible = false;
-                    // The static-position-error settings panel is shown only while output 1 uses a
+                    // The static-position-error settings panel is shown while output 1 uses a
                     // static position-error mode.
-                    this.NXs9GD4mvi.Visible = (output_1 == AppEnum.OutputOption8X4Y_SSDC_1.ClosedWhenInStaticPositionError || output_1 == AppEnum.OutputOption8X4Y_SSDC_1.OpenWhenInStaticPositionError);
+                    bool staticPositionError = (output_1 == AppEnum.OutputOption8X4Y_SSDC_1.ClosedWhenInStaticPositionError || output_1 == AppEnum.OutputOption8X4Y_SSDC_1.OpenWhenInStaticPositionError);
                     // Models with five digital inputs also expose output 3. The
-                    // static-position-error panel then stays visible only when both output 1 and
-                    // output 3 select a static position error.
+                    // static-position-error panel is then visible when either output 1 or
+                    // output 3 selects a static position error.
                     if (AppSettings.CurrentConnectedDriveModelInfo != null &&
                         AppSettings.CurrentConnectedDriveModelInfo.DigitalInputCount_NR == 5)
                     {
                         AppEnum.OutputOption8X4Y_SSDC_3 output_3 = (AppEnum.OutputOption8X4Y_SSDC_3)BvlPnLMNaF.OutputOption3;
-                        this.NXs9GD4mvi.Visible &= (output_3 == AppEnum.OutputOption8X4Y_SSDC_3.ClosedWhenInStaticPositionError || 
+                        staticPositionError |= (output_3 == AppEnum.OutputOption8X4Y_SSDC_3.ClosedWhenInStaticPositionError ||
                             output_3 == AppEnum.OutputOption8X4Y_SSDC_3.OpenWhenInStaticPositionError);
                     }                    
+                    this.NXs9GD4mvi.Visible = staticPositionError;
                     // The motion-output settings appear only for the dynamic position-error modes
                     // of output 1.
                     this.BvlPnLMNaF.MotionOut1Visible = (output_1 == AppEnum.OutputOption8X4Y_SSDC_1.ClosedWhenInDynamicPositionError || output_1 == AppEnum.OutputOption8X4Y_SSDC_1.OpenWhenInDynamicPositionError);
@@ -181,14 +182,15 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     this.aDO9zbFWpC.Visible = (output_2 != AppEnum.OutputOption8X4Y_SSDC_2_ForSSDC4Axis.NotUsed);
                     // Output 2 itself has no position-error modes. This visibility is recomputed
                     // from outputs 1 and 3 so that it stays consistent whichever handler ran last.
-                    this.NXs9GD4mvi.Visible = (output_1 == AppEnum.OutputOption8X4Y_SSDC_1.ClosedWhenInStaticPositionError || output_1 == AppEnum.OutputOption8X4Y_SSDC_1.OpenWhenInStaticPositionError);
+                    bool staticPositionError = (output_1 == AppEnum.OutputOption8X4Y_SSDC_1.ClosedWhenInStaticPositionError || output_1 == AppEnum.OutputOption8X4Y_SSDC_1.OpenWhenInStaticPositionError);
                     if (AppSettings.CurrentConnectedDriveModelInfo != null &&
                         AppSettings.CurrentConnectedDriveModelInfo.DigitalInputCount_NR == 5)
                     {
                         AppEnum.OutputOption8X4Y_SSDC_3 output_3 = (AppEnum.OutputOption8X4Y_SSDC_3)BvlPnLMNaF.OutputOption3;
-                        this.NXs9GD4mvi.Visible &= (output_3 == AppEnum.OutputOption8X4Y_SSDC_3.ClosedWhenInStaticPositionError ||
+                        staticPositionError |= (output_3 == AppEnum.OutputOption8X4Y_SSDC_3.ClosedWhenInStaticPositionError ||
                             output_3 == AppEnum.OutputOption8X4Y_SSDC_3.OpenWhenInStaticPositionError);
                     }
+                    this.NXs9GD4mvi.Visible = staticPositionError;
                     // Output 2 has no motion-output settings, so that panel is always hidden here.
                     this.BvlPnLMNaF.MotionOut2Visible = false;
 
