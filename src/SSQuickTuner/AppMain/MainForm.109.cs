@@ -233,7 +233,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 			if (workMode == AppEnum.WorkModeForAll.Velocity)
 			{
 				InputOption8X4Y_SSDC_5_ForVelocityMode inputOption8X4Y_SSDC_5_ForVelocityMode2 = (InputOption8X4Y_SSDC_5_ForVelocityMode)variablesArrangeEnd5X2Y_SSDCJ.InputOption5;
-				variablesArrangeEnd8X4Y.ChangeSpeed5Visible = (inputOption8X4Y_SSDC_5_ForVelocityMode2 == InputOption8X4Y_SSDC_5_ForVelocityMode.ChangeSpeedTo);
+				variablesArrangeEnd5X2Y_SSDCJ.ChangeSpeed5Visible = (inputOption8X4Y_SSDC_5_ForVelocityMode2 == InputOption8X4Y_SSDC_5_ForVelocityMode.ChangeSpeedTo);
 				// With two speeds enabled the expected value is 6, whatever SERVO_ENABLE holds.
 				if (AppSettings.CurrentAxisUIData.TwoSpeeds_YN)
 				{
