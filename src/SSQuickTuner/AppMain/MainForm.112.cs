@@ -52,9 +52,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 {
                     OutputOption8X4Y_TSMX_1 O1 = (OutputOption8X4Y_TSMX_1)UctlIOSettings8X4Y_TSMX.OutputOption1;
                     OutputOption8X4Y_TSMX_2 O2 = (OutputOption8X4Y_TSMX_2)UctlIOSettings8X4Y_TSMX.OutputOption2;
-                    OutputOption8X4Y_TSMX_3 O3 = (OutputOption8X4Y_TSMX_3)UctlIOSettings8X4Y_TSMX.OutputOption3;
+                    OutputOption8X4Y_TSMX_3? O3 = (OutputOption8X4Y_TSMX_3?)UctlIOSettings8X4Y_TSMX.OutputOption3;
                     //show output option for 1 group in[0~3]
-                    grpOutputOption89.Visible = O1 == OutputOption8X4Y_TSMX_1.ClosedWhenInStaticPositionError
+                    bool staticPositionError = O1 == OutputOption8X4Y_TSMX_1.ClosedWhenInStaticPositionError
                                                 || O1 == OutputOption8X4Y_TSMX_1.OpenWhenInStaticPositionError
                                                 || O2 == OutputOption8X4Y_TSMX_2.ClosedWhenInStaticPositionError
                                                 || O2 == OutputOption8X4Y_TSMX_2.OpenWhenInStaticPositionError
@@ -63,9 +63,10 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     if (outputPinCountList[3] != 0)
                     {
                         OutputOption8X4Y_TSMX_4 O4 = (OutputOption8X4Y_TSMX_4)UctlIOSettings8X4Y_TSMX.OutputOption4;
-                        grpOutputOption89.Visible &= O4 == OutputOption8X4Y_TSMX_4.ClosedWhenInStaticPositionError ||
+                        staticPositionError |= O4 == OutputOption8X4Y_TSMX_4.ClosedWhenInStaticPositionError ||
                                                      O4 == OutputOption8X4Y_TSMX_4.OpenWhenInStaticPositionError;
                     }
+                    grpOutputOption89.Visible = staticPositionError;
                     // The motion-output detail for output 1 is shown only for the two dynamic
                     // position error choices. Every other choice hides it.
                     UctlIOSettings8X4Y_TSMX.MotionOut1Visible = O1 == OutputOption8X4Y_TSMX_1.ClosedWhenInDynamicPositionError
@@ -155,9 +156,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 {
                     OutputOption8X4Y_TSMX_1 O1 = (OutputOption8X4Y_TSMX_1)UctlIOSettings8X4Y_TSMX.OutputOption1;
                     OutputOption8X4Y_TSMX_2 O2 = (OutputOption8X4Y_TSMX_2)UctlIOSettings8X4Y_TSMX.OutputOption2;
-                    OutputOption8X4Y_TSMX_3 O3 = (OutputOption8X4Y_TSMX_3)UctlIOSettings8X4Y_TSMX.OutputOption3;
+                    OutputOption8X4Y_TSMX_3? O3 = (OutputOption8X4Y_TSMX_3?)UctlIOSettings8X4Y_TSMX.OutputOption3;
                     //show output option for 1 group in[0~3]
-                    grpOutputOption89.Visible = O1 == OutputOption8X4Y_TSMX_1.ClosedWhenInStaticPositionError ||
+                    bool staticPositionError = O1 == OutputOption8X4Y_TSMX_1.ClosedWhenInStaticPositionError ||
                                                 O1 == OutputOption8X4Y_TSMX_1.OpenWhenInStaticPositionError
                                                 || O2 == OutputOption8X4Y_TSMX_2.ClosedWhenInStaticPositionError ||
                                                 O2 == OutputOption8X4Y_TSMX_2.OpenWhenInStaticPositionError
@@ -166,9 +167,10 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     if (outputPinCountList[3] != 0)
                     {
                         OutputOption8X4Y_TSMX_4 O4 = (OutputOption8X4Y_TSMX_4)UctlIOSettings8X4Y_TSMX.OutputOption4;
-                        grpOutputOption89.Visible &= O4 == OutputOption8X4Y_TSMX_4.ClosedWhenInStaticPositionError ||
+                        staticPositionError |= O4 == OutputOption8X4Y_TSMX_4.ClosedWhenInStaticPositionError ||
                                                      O4 == OutputOption8X4Y_TSMX_4.OpenWhenInStaticPositionError;
                     }
+                    grpOutputOption89.Visible = staticPositionError;
                     // The brake settings group depends only on output 2, because only this enum
                     // offers the release-brake choices.
                     grpBrakeSetting.Visible = O2 == OutputOption8X4Y_TSMX_2.ClosedToReleaseBrake ||
@@ -261,13 +263,14 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     OutputOption8X4Y_TSMX_2 O2 = (OutputOption8X4Y_TSMX_2)UctlIOSettings8X4Y_TSMX.OutputOption2;
                     OutputOption8X4Y_TSMX_3 O3 = (OutputOption8X4Y_TSMX_3)UctlIOSettings8X4Y_TSMX.OutputOption3;
                     //show output option for 1 group in[0~3]
+                    bool staticPositionError = false;
                     if (outputPinCountList[3] != 0)
                     {
                         OutputOption8X4Y_TSMX_4 O4 = (OutputOption8X4Y_TSMX_4)UctlIOSettings8X4Y_TSMX.OutputOption4;
-                        grpOutputOption89.Visible = O4 == OutputOption8X4Y_TSMX_4.ClosedWhenInStaticPositionError ||
+                        staticPositionError = O4 == OutputOption8X4Y_TSMX_4.ClosedWhenInStaticPositionError ||
                                                      O4 == OutputOption8X4Y_TSMX_4.OpenWhenInStaticPositionError;
                     }
-                    grpOutputOption89.Visible = O1 == OutputOption8X4Y_TSMX_1.ClosedWhenInStaticPositionError ||
+                    grpOutputOption89.Visible = staticPositionError || O1 == OutputOption8X4Y_TSMX_1.ClosedWhenInStaticPositionError ||
                                                 O1 == OutputOption8X4Y_TSMX_1.OpenWhenInStaticPositionError
                                                 || O2 == OutputOption8X4Y_TSMX_2.ClosedWhenInStaticPositionError ||
                                                 O2 == OutputOption8X4Y_TSMX_2.OpenWhenInStaticPositionError
@@ -372,21 +375,21 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     // Output 4's handler starts from outputs 1 and 2 only. Outputs 3 and 4 are
                     // folded in only when their pin counts are non-zero, since their selections
                     // may be null otherwise.
-                    grpOutputOption89.Visible = O1 == OutputOption8X4Y_TSMX_1.ClosedWhenInStaticPositionError ||
+                    bool staticPositionError = O1 == OutputOption8X4Y_TSMX_1.ClosedWhenInStaticPositionError ||
                                                 O1 == OutputOption8X4Y_TSMX_1.OpenWhenInStaticPositionError
                                                 || O2 == OutputOption8X4Y_TSMX_2.ClosedWhenInStaticPositionError ||
                                                 O2 == OutputOption8X4Y_TSMX_2.OpenWhenInStaticPositionError;
                     if (outputPinCountList[2] != 0)
                     {
                         OutputOption8X4Y_TSMX_3 O3 = (OutputOption8X4Y_TSMX_3)UctlIOSettings8X4Y_TSMX.OutputOption3;
-                        grpOutputOption89.Visible &= O3 == OutputOption8X4Y_TSMX_3.ClosedWhenInStaticPositionError ||
+                        staticPositionError |= O3 == OutputOption8X4Y_TSMX_3.ClosedWhenInStaticPositionError ||
                                                      O3 == OutputOption8X4Y_TSMX_3.OpenWhenInStaticPositionError;
                     }
                     //show output option for 1 group in[0~3]
                     if (outputPinCountList[3] != 0)
                     {
                         OutputOption8X4Y_TSMX_4 O4 = (OutputOption8X4Y_TSMX_4)UctlIOSettings8X4Y_TSMX.OutputOption4;
-                        grpOutputOption89.Visible &= O4 == OutputOption8X4Y_TSMX_4.ClosedWhenInStaticPositionError ||
+                        staticPositionError |= O4 == OutputOption8X4Y_TSMX_4.ClosedWhenInStaticPositionError ||
                                                      O4 == OutputOption8X4Y_TSMX_4.OpenWhenInStaticPositionError;
                         // The motion-output detail for output 4 is shown only for the dynamic
                         // position error choices.
@@ -410,6 +413,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                             uc_OutputStatus.SetItemText(3, string.Format(AppConstString.UI.OutputStatusHMI, InputOutputDescription.GeneralPurpose));
                         }
                     }
+                    grpOutputOption89.Visible = staticPositionError;
                 }
                 // Labels and visibility for output 4 are refreshed even when suppress8X4YEvents is
                 // set. Only the colouring stops here.
