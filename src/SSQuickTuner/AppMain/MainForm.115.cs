@@ -400,9 +400,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
                                                         , Color.White);
             if (e != null)
             {
-                // The stored value is limited to 3. For example, operation mode 10 gives
-                // checkedValidOption 5, and 3 is stored.
-                int inputValue = checkedValidOption > 3 ? 3 : checkedValidOption;
+                // The stored value is limited to 3. For example, a selected option of 5
+                // stores 3.
+                int inputValue = input5Data > 3 ? 3 : input5Data;
                 // The index uses CurrentSelectAxis - 1 because the axis number is 1-based.
                 AppSettings.AxisInfoList[AppSettings.CurrentSelectAxis - 1].OneAxisUIData.SERVO_ENABLE.Value
                         = inputValue;
