@@ -396,7 +396,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 || AppSettings.CurrentSelectedDriveModelInfo.StepDrive_YN)
                 return;
 
-            TunerDataInfo tunerData =
+            TunerDataInfo tunerData = AppSettings.AxisInfoList.Count == 0 ? null :
                   AppSettings.AxisInfoList[AppSettings.CurrentSelectAxis - 1].OneAxisTunerData;
             AppEnum.SamplingParameters sampleParameter = (AppEnum.SamplingParameters)mXYW2gR97i.SampleParameters1;
 
@@ -458,10 +458,13 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             // SAMP_TYPE packs both sampling channels into one value; integer division by 256 takes
             // the high byte as channel 1, so a stored value of 0x0305 (773) gives channel 1 = 3.
-            int originalParameter = tunerData.SAMP_TYPE.Value / 256; //High value is sampling parameter 1
-            int currentParameter = (int)sampleParameter;
-            DataSyncHelper.SetControlDataSyncColor(mXYW2gR97i.ISampleParameter1BackColor, currentParameter, originalParameter,
-                AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
+            if (tunerData != null)
+            {
+                int originalParameter = tunerData.SAMP_TYPE.Value / 256; //High value is sampling parameter 1
+                int currentParameter = (int)sampleParameter;
+                DataSyncHelper.SetControlDataSyncColor(mXYW2gR97i.ISampleParameter1BackColor, currentParameter, originalParameter,
+                    AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
+            }
 
             //The waveform sampled by speed is captured when the speed is greater than or equal to the threshold
             if (sampleParameter == AppEnum.SamplingParameters.ActualSpeed || sampleParameter == AppEnum.SamplingParameters.TargetSpeed)
