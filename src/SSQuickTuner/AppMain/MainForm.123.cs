@@ -393,9 +393,12 @@ namespace ELLATRO.SSQuickTuner.AppMain
                             }
 
                             // In alternate mode, bit 0x02 is toggled after building the command so
-                            // the next repeat run starts the other way. In this branch, the toggle
-                            // happens even when isNeedPlus or isNeedMinus overrode the direction.
-                            AppSettings.CurrentSampleByte |= 0x02;
+                            // the next repeat run starts the other way. The toggle is skipped when
+                            // isNeedPlus or isNeedMinus overrode the direction.
+                            if (!isNeedPlus)
+                            {
+                                AppSettings.CurrentSampleByte |= 0x02;
+                            }
                         }
                         else
                         {
@@ -410,7 +413,10 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
                             // 0xFD is every bit except 0x02, so only the direction bit is cleared
                             // and the continuous and alternate bits survive.
-                            AppSettings.CurrentSampleByte &= 0xFD;
+                            if (!isNeedMinus)
+                            {
+                                AppSettings.CurrentSampleByte &= 0xFD;
+                            }
                         }
 
                     }
@@ -418,7 +424,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 else
                 {
                     // The position-loop branch computes lengths the same way as OM3. In alternate
-                    // mode, though, the 0x02 bit is toggled only when the normal direction was
+                    // mode, as there, the 0x02 bit is toggled only when the normal direction was
                     // taken, not when isNeedPlus or isNeedMinus forced it.
                     if (twvqzgNMWj.ControlLoop == ControlLoopStepServo.EnumControlLoopStepServo.PLoop)
                     {
