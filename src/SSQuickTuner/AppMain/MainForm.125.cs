@@ -68,12 +68,12 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             int totalCommands = 0;
             List<List<string>> segmentCommands = new List<List<string>>();
-            // Only lists that are not null are added, so an index in this list matches a segment
-            // number only while no earlier segment returned null. The later loop uses that index
-            // plus one as the queue number.
+            // A null list is stored as an empty list, so an index in this list always matches the
+            // segment number minus one. The later loop uses that index plus one as the queue
+            // number.
             for (int segment = 1; segment <= 12; segment++)
             {
-                List<string> commands = uc_QProgramEditor.GetCommandList(segment, ref message);
+                List<string> commands = uc_QProgramEditor.GetCommandList(segment, ref message) ?? new List<string>();
                 if (commands != null)
                 {
                     totalCommands += commands.Count;
@@ -277,12 +277,14 @@ namespace ELLATRO.SSQuickTuner.AppMain
             {
                 try
                 {
-                    // Transfer exceptions are swallowed here, and the finally block re-enables
-                    // everything without telling the user.
+                    // A transfer exception is shown and logged, and the finally block re-enables
+                    // everything.
                     DataTransferHelper.DownloadQSegment(this, uc_QProgramEditor.CurrentSegment);
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message, AppSettings.GlobalLanguageHelper.GetMessage(DefinedMessage.Error.ToString()), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    AppSettings.log.ErrorFormat("{0} | {1} | {2} | {3}", new object[] { DateTime.Now, ex.Source, ex.TargetSite, ex.Message });
                 }
             }
             finally
@@ -312,8 +314,10 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 {
                     DataTransferHelper.UploadQSegment(this, e.Index);
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message, AppSettings.GlobalLanguageHelper.GetMessage(DefinedMessage.Error.ToString()), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    AppSettings.log.ErrorFormat("{0} | {1} | {2} | {3}", new object[] { DateTime.Now, ex.Source, ex.TargetSite, ex.Message });
                 }
             }
             finally
