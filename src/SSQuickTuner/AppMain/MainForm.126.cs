@@ -631,8 +631,10 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 {
                     DataTransferHelper.UploadQProgram(this);
                 }
-                catch
+                catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    AppSettings.log.ErrorFormat("{0} | {1} | {2} | {3}", new object[] { DateTime.Now, ex.Source, ex.TargetSite, ex.Message });
                 }
                 finally
                 {
