@@ -268,6 +268,7 @@ namespace ELLATRO.SSQuickTuner.AppMain {
             AppSettings.HeartBeatOff = true;
 
             String DownloadStatus = String.Empty;
+            bool downloadSucceeded = false;
 
             try {
                 tmr_Main.Stop();
@@ -452,8 +453,8 @@ namespace ELLATRO.SSQuickTuner.AppMain {
                     MessageBox.Show(message, error,
                         MessageBoxButtons.OK, MessageBoxIcon.Information);
 
-                    // Returning here still runs the finally block, which clears the changed flags
-                    // and restarts the timer even though the drive did not acknowledge.
+                    // Returning here still runs the finally block, which restarts the timer but
+                    // keeps the changed flags set because the drive did not acknowledge.
                     return;
                 }
 
@@ -463,6 +464,7 @@ namespace ELLATRO.SSQuickTuner.AppMain {
 
                 RefreshProgressBar(this);
                 Thread.Sleep(10);
+                downloadSucceeded = true;
             }
             catch (Exception ex) {
                 MessageBox.Show(ex.Message, AppSettings.GlobalLanguageHelper.GetMessage(DefinedMessage.Error.ToString()),
@@ -470,8 +472,10 @@ namespace ELLATRO.SSQuickTuner.AppMain {
             }
             finally {
                 ProgressBarHelper.End(this);
-                AppSettings.TunerDataChanged = false;
-                AppSettings.OtherDataChanged = false;
+                if (downloadSucceeded) {
+                    AppSettings.TunerDataChanged = false;
+                    AppSettings.OtherDataChanged = false;
+                }
                 b4kkYQ9ylV = false;
                 AppSettings.HeartBeatOff = false;
                 AppState.IsDownloading = false;
@@ -494,8 +498,8 @@ namespace ELLATRO.SSQuickTuner.AppMain {
             AppSettings.HeartBeatOff = false;
             WuGq2UbMPE = false;
 
-            // The port is reopened after the dialog closes, but tmr_Main, stopped above, is not
-            // restarted in this method.
+            // The port is reopened after the dialog closes; OpenPort restarts tmr_Main, stopped
+            // above.
             OpenPort();
         }
         #endregion METHOD
