@@ -132,9 +132,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
             // sends message 1.
             string command = string.Format(BLL.SCLCommands.Message1WithCNTRLZ, (strID + 1));
             string result = CommunicationHelper.ExecuteSCLCommandWithResponse(command, 50);
-            // The command is sent a second time after CommandDelay only when the first reply did
-            // not end in the invalid marker.
-            if (!result.EndsWith(SCLWords.MsgInvalid))
+            // The command is sent a second time after CommandDelay only when the first reply
+            // ended in the invalid marker.
+            if (result.EndsWith(SCLWords.MsgInvalid))
             {
                 Thread.Sleep(AppSettings.CommandDelay);
                 result = CommunicationHelper.ExecuteSCLCommandWithResponse(command, 50);
@@ -145,7 +145,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
         {
             string command = string.Format(BLL.SCLCommands.Message1WithaAndCNTRLZ, (strID + 1));
             string result = CommunicationHelper.ExecuteSCLCommandWithResponse(command, 50);
-            if (!result.EndsWith(SCLWords.MsgInvalid))
+            if (result.EndsWith(SCLWords.MsgInvalid))
             {
                 Thread.Sleep(AppSettings.CommandDelay);
                 result = CommunicationHelper.ExecuteSCLCommandWithResponse(command, 50);
@@ -215,10 +215,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         try
                         {
                             // Before the filter is built, '=' is removed and single quotes are
-                            // doubled for the DataTable expression. The description is filled only
-                            // on an exact single match, while the value column always resets to
-                            // "---" until it is read again.
-                            DataRow[] rows = AppSettings.DataRegistersTable.Select(string.Format("Code='{0}'", dform.RegisterCode.Replace("=", "").Replace("'", "''")));
+                            // doubled for the DataTable expression. Only rows of the current
+                            // language are looked at. The description is filled only on an exact
+                            // single match, while the value column always resets to "---" until it
+                            // is read again.
+                            DataRow[] rows = AppSettings.DataRegistersTable.Select(string.Format("Code='{0}' AND Language='{1}'", dform.RegisterCode.Replace("=", "").Replace("'", "''"), AppSettings.GlobalLanguageHelper.NowString));
                             if (rows.Length == 1)
                             {
                                 grd_DataRegister[e.Row, 1] = rows[0]["Description"].ToString();
@@ -322,19 +323,30 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     {
                         errMsg = AppSettings.GlobalLanguageHelper.GetMessage(AppEnum.DefinedMessage.SoftwarePathDoesNotExists.ToString());
                         MessageBox.Show(errMsg, title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        AppSettings.HeartBeatOff = false;
+                        tmr_Main.Start();
                     }
                 }
                 else
                 {
                     errMsg = AppSettings.GlobalLanguageHelper.GetMessage(AppEnum.DefinedMessage.SoftwareNotInstalled.ToString());
                     MessageBox.Show(errMsg, title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    AppSettings.HeartBeatOff = false;
+                    tmr_Main.Start();
                 }
             }
             catch (Exception ex)
             {
                 // Any registry or launch failure, including a key that is absent, ends up here as
-                // a plain message box. When that happens the heartbeat and timer stay off.
+                // a plain message box. When that happens the heartbeat and timer are turned back on,
+                // and a launch that failed after the port was closed runs the restore path.
                 MessageBox.Show(ex.Message, title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                if (!this.Enabled)
+                {
+                    resetControlBoardTimer_Tick(null, null);
+                }
+                AppSettings.HeartBeatOff = false;
+                tmr_Main.Start();
             }
         }
 
