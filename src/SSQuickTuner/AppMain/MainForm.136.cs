@@ -63,7 +63,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
         private void btn_LaunchSSProgrammer_Click(object sender, EventArgs e)
         {
             // The main timer and the heartbeat are stopped, and the data cleared, before the port
-            // is closed further down. Nothing is started again until dis reopens the port.
+            // is closed further down. Once the tool is launched, dis starts them again.
             tmr_Main.Stop();
 
             AppSettings.HeartBeatOff = true;
@@ -87,23 +87,29 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     Process.Start(path);
 
                     // The handler is detached before it is attached, so repeated clicks never
-                    // leave two subscriptions firing on each tick.
-                    this.eTFqSWK9pL.Tick -= this.tmrBabyPower_Tick;
-                    this.eTFqSWK9pL.Tick += this.tmrBabyPower_Tick;
+                    // leave two subscriptions firing on each tick. The Xplore launcher's handler
+                    // on this shared timer is detached too, so the port stays closed while the
+                    // tool runs.
+                    this.rd1qo7ttIk.Tick -= this.resetControlBoardTimer_Tick;
+                    this.rd1qo7ttIk.Tick -= this.tmrSSprog_Tick;
+                    this.rd1qo7ttIk.Tick += this.tmrSSprog_Tick;
                     // The process list is polled once per second.
-                    this.eTFqSWK9pL.Interval = 1000;
-                    this.eTFqSWK9pL.Start();
+                    this.rd1qo7ttIk.Interval = 1000;
+                    this.rd1qo7ttIk.Start();
                 }
                 else
                 {
                     message = AppSettings.GlobalLanguageHelper.GetMessage(DefinedMessage.SoftwareNotInstalled.ToString());
 
                     MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    AppSettings.HeartBeatOff = false;
+                    tmr_Main.Start();
                 }
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                this.dis();
             }
             // This runs on every path, including a missing executable or an exception.
             this.WuGq2UbMPE = false;
@@ -147,8 +153,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
         }
 
         /// <summary>
-        /// Restores the form after the external tool exits: show it, enable it, focus it, then
-        /// reopen the port. Any failure is reported as a stack trace in a message box.
+        /// Restores the form after the external tool exits: show it, enable it, focus it, turn the
+        /// heartbeat on, then reopen the port. Any failure is reported as a stack trace in a
+        /// message box.
         /// </summary>
         private void dis()
         {
@@ -157,6 +164,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 this.Show();
                 this.Enabled = true;
                 this.Focus();
+                AppSettings.HeartBeatOff = false;
                 OpenPort();
             }
             catch (Exception ex)
@@ -217,9 +225,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 return;
 
             this.DrlhLrPO0d.Enabled = this.chk_UseModbus.Checked;
-            // OPERATION_MODE is read without a null check, unlike the other stored values in this
-            // file.
-            int oMode = AppSettings.CurrentAxisUIData.OPERATION_MODE.Value;
+            // OPERATION_MODE may be null when the drive values are not loaded; coloring is then
+            // skipped.
+            int? oMode = AppSettings.CurrentAxisUIData.OPERATION_MODE?.Value;
             // When the 4-axis 3X2Y STF input/output layout is shown, Modbus is forced on and the
             // checkbox is locked.
             if (this.leWq45YGb8.IOSettings3X2Y_STF4AxisVisible)
@@ -230,6 +238,8 @@ namespace ELLATRO.SSQuickTuner.AppMain
             else
             {
                 this.chk_UseModbus.Enabled = true;
+                if (oMode == null)
+                    return;
                 // In operation modes 8, 9 and 10 a checked box counts as matching the drive. In
                 // modes 2, 5 and 7 an unchecked box matches. Any other combination is shown as
                 // changed.
@@ -481,6 +491,8 @@ namespace ELLATRO.SSQuickTuner.AppMain
             // The mirrored control gets the value after it has been made even, never the raw odd
             // entry.
             this.ptTWHNia3I.Value = this.nud_EG.Value;
+            if (AppSettings.CurrentAxisUIData.STEPS_REV == null)
+                return;
 
             DataSyncHelper.SetControlDataSyncColor(this.nud_EG, this.nud_EG.Value, AppSettings.CurrentAxisUIData.STEPS_REV.Value, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
         }
