@@ -101,9 +101,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
                             bool wuGq2UbMPE = this.WuGq2UbMPE;
                             this.WuGq2UbMPE = true;
                             // Input 2 is forced to the same limit choice as input 1. The value is
-                            // cast through the InputOption3X1Y_2 type, so the two enums must share
+                            // cast through the InputOption3X1Y_2_105A type, so the two enums must share
                             // numeric values for the copy to mean the same limit.
-                            this.x2npPp1tHQ.InputOption2 = (Enum) ((AppEnum.InputOption3X1Y_2) a);
+                            this.x2npPp1tHQ.InputOption2 = (Enum) ((AppEnum.InputOption3X1Y_2_105A) a);
                             // Read the value back from the control rather than reusing a, so the
                             // colour below compares what the control actually holds after the
                             // write.
