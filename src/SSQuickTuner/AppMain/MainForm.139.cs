@@ -418,8 +418,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
             if (leWq45YGb8.IOSettings3X2Y_TSMX08_STD_Visible)
             {
 
-                // Unlike the output 1 handler, this cast has no null check on OutputOption1 or
-                // OutputOption2 before it.
+                // As in the output 1 handler, both option values must be set before the casts.
+                if (sX5PTOhBs8.OutputOption1 == null || sX5PTOhBs8.OutputOption2 == null)
+                    return;
                 var option1 = (OutputOption3X2Y_TSMX08_STD_Y1)(sX5PTOhBs8.OutputOption1);
                 var option2 = (OutputOption3X2Y_TSMX08_STD_Y2)(sX5PTOhBs8.OutputOption2);
 
