@@ -578,7 +578,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
                 if (TC_SendSCLCommand(SCLCmd))
                 {
-                    AppSettings.CurrentAixsDownloadData.VM_DECEL.Value = PbwpAks8g4.JogAccelDecel;
+                    AppSettings.CurrentAxisTunerDownloadDataTemp.VM_ACCEL.Value = PbwpAks8g4.JogAccelDecel;
                 }
                 else
                 {
