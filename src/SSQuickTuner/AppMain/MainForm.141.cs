@@ -410,8 +410,8 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 // as invalid input.
                 string mode = XNvpUM0yob.SelectedItem.ToString().Substring(1, 1);
 
-                // Both branches format the absolute value of the same control in the same way, so
-                // the selected direction does not change the text built at this point.
+                // Both branches format the absolute value of the same control; the CCW branch
+                // negates it so the selected direction sets the sign of the text built here.
                 if (direction == ELLATRO.SSQuickTuner.Common.AppEnum.MoveDirection.CW)
                 {
                     message = string.Format(AppSettings.EnglishCultureInfo, AppSettings.GlobalLanguageHelper.GetMessage("X_MUST_BETWEEN_X_X"), Math.Abs(Convert.ToInt32(ddGpgjFMdP.Value)));
@@ -423,7 +423,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 }
                 else
                 {
-                    message = string.Format(AppSettings.EnglishCultureInfo, AppSettings.GlobalLanguageHelper.GetMessage("X_MUST_BETWEEN_X_X"), Math.Abs(Convert.ToInt32(ddGpgjFMdP.Value)));
+                    message = string.Format(AppSettings.EnglishCultureInfo, AppSettings.GlobalLanguageHelper.GetMessage("X_MUST_BETWEEN_X_X"), -Math.Abs(Convert.ToInt32(ddGpgjFMdP.Value)));
 
                     if (ExecuteCommand(message) == false)
                     {
@@ -532,10 +532,8 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 title = string.Format(AppSettings.EnglishCultureInfo, AppSettings.GlobalLanguageHelper.GetMessage("X_MUST_BETWEEN_X_X"), Math.Round(W7fPXAqgb1.Value, 3));
                 if (ExecuteCommand(title))
                 {
-                    // This one writes to CurrentAixsDownloadData, not
-                    // CurrentAxisTunerDownloadDataTemp like the other fields in this handler, so
-                    // the value lands in a different data set.
-                    AppSettings.CurrentAixsDownloadData.VM_DECEL.Value = W7fPXAqgb1.Value;
+                    // The tuner data keeps acceleration and deceleration in the one VM_ACCEL.
+                    AppSettings.CurrentAxisTunerDownloadDataTemp.VM_ACCEL.Value = W7fPXAqgb1.Value;
                 }
                 else
                 {
@@ -608,8 +606,8 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 if (ExecuteCommand(title))
                 {
                     // The stored value comes from the same control as the acceleration above and
-                    // goes to CurrentAixsDownloadData rather than the temp tuner data.
-                    AppSettings.CurrentAixsDownloadData.VM_DECEL.Value = W7fPXAqgb1.Value;
+                    // goes to the temp tuner data's VM_ACCEL, which holds both.
+                    AppSettings.CurrentAxisTunerDownloadDataTemp.VM_ACCEL.Value = W7fPXAqgb1.Value;
                 }
                 else
                 {
