@@ -68,7 +68,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
 
                 // Acceleration is rounded to three decimals only for the command text. The stored
-                // VM_ACCEL and VM_DECEL keep the unrounded control value.
+                // VM_ACCEL keeps the unrounded control value.
                 var acceleration = Math.Round(W7fPXAqgb1.Value, 3);
                 command = string.Format(AppSettings.EnglishCultureInfo, OVUGnGXQXq3WcGBlXX.F4OAoMIr7D9dUX9b8B.lltbWHgpfI(61968), acceleration);
                 if (!myMr374DL7(command))
@@ -77,11 +77,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
 
                 // Deceleration is sent with the same value as acceleration. The drive therefore
-                // ramps down at the rate it ramps up.
+                // ramps down at the rate it ramps up, and the tuner data keeps both in VM_ACCEL.
                 command = string.Format(AppSettings.EnglishCultureInfo, OVUGnGXQXq3WcGBlXX.F4OAoMIr7D9dUX9b8B.lltbWHgpfI(61982), acceleration);
                 if (!myMr374DL7(command))
                     return;
-                AppSettings.CurrentAixsDownloadData.VM_DECEL.Value = W7fPXAqgb1.Value;
+                AppSettings.CurrentAxisTunerDownloadDataTemp.VM_ACCEL.Value = W7fPXAqgb1.Value;
 
                 // This closing command is only sent when every setting command has succeeded.
                 // After it succeeds, the data is marked as changed.
@@ -155,7 +155,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 sCLCommand = string.Format(AppSettings.EnglishCultureInfo, OVUGnGXQXq3WcGBlXX.F4OAoMIr7D9dUX9b8B.lltbWHgpfI(61982), Math.Round(W7fPXAqgb1.Value, 3));
                 if (myMr374DL7(sCLCommand))
                 {
-                    AppSettings.CurrentAixsDownloadData.VM_DECEL.Value = W7fPXAqgb1.Value;
+                    AppSettings.CurrentAxisTunerDownloadDataTemp.VM_ACCEL.Value = W7fPXAqgb1.Value;
                 }
                 else
                     return;
