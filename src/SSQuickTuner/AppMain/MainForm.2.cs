@@ -121,6 +121,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
             else if (AppSettings.CurrentSelectedDriveModelInfo.OnlyVelocityMode_YN)
             {
+                this.cmb_MainControlMode.Enabled = true;
                 this.cmb_MainControlMode.Name = "WorkModeForOnlyVelocity";
                 if (vqOqbR0GtE != typeof(WorkModeForOnlyVelocity))
                 {
@@ -131,6 +132,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
             else if (AppSettings.CurrentSelectedDriveModelInfo.DigitalInputCount_NR == 0 && AppSettings.CurrentSelectedDriveModelInfo.OutputCount_NR == 0)
             {
+                this.cmb_MainControlMode.Enabled = true;
                 this.cmb_MainControlMode.Name = "WorkModeForNoIO";
                 if (vqOqbR0GtE != typeof(WorkModeForNoIO))
                 {
@@ -141,8 +143,8 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
             else
             {
-                // Only this branch and the three before it set Enabled. The velocity-only and
-                // no-IO branches leave it as it was.
+                // Every branch sets Enabled, so the state does not carry over from an earlier
+                // model.
                 this.cmb_MainControlMode.Enabled = true;
                 if (AppSettings.CurrentSelectedDriveModelInfo.StepDrive_YN)
                 {
