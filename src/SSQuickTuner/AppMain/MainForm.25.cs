@@ -46,13 +46,13 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         }
                         else if (4 == otherConfigDataInfo.CONTROL_MODE.Value)
                         {
-                            gGkp61slNx.InputOption1 = AppEnum.InputOption5X3YTXM34Series_1.NotUsed;
-                            this.gGkp61slNx.InputOption2 = AppEnum.InputOption5X3YTXM34Series_2ForAnalogTorqueMode.DirectionCWWhenOpen;
+                            gGkp61slNx.InputOption1 = AppEnum.InputOption5X3Y_ForNewTXM34_1.NotUsed;
+                            this.gGkp61slNx.InputOption2 = AppEnum.InputOption5X3Y_ForNewTXM34_2_ForAnalogTorqueMode.DirectionCWWhenOpen;
                         }
                         else
                         {
-                            gGkp61slNx.InputOption1 = AppEnum.InputOption5X3YTXM34Series_1.NotUsed;
-                            this.gGkp61slNx.InputOption2 = AppEnum.InputOption5X3YTXM34Series_2ForAnalogTorqueMode.NotUsed;
+                            gGkp61slNx.InputOption1 = AppEnum.InputOption5X3Y_ForNewTXM34_1.NotUsed;
+                            this.gGkp61slNx.InputOption2 = AppEnum.InputOption5X3Y_ForNewTXM34_2_ForAnalogTorqueMode.NotUsed;
                         }
                     }
                     else

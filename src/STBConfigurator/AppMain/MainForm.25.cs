@@ -115,11 +115,11 @@ namespace ELLATRO.STBConfigurator.AppMain
 
             m_isSamplingStart = false;
 
-            // SAMPLE=OFF is sent a second time only when the first reply ends with "OK"; a failed
-            // first reply is not retried.
+            // SAMPLE=OFF is sent a second time when the first reply does not end with "OK", so a
+            // failed first reply is retried.
             string response = CommunicationHelper.ExecuteSCLCommandWithResponse("SAMPLE=OFF");
 
-            if (response.EndsWith("OK"))
+            if (!response.EndsWith("OK"))
             {
                 response = CommunicationHelper.ExecuteSCLCommandWithResponse("SAMPLE=OFF");
             }
@@ -454,17 +454,23 @@ namespace ELLATRO.STBConfigurator.AppMain
                     {
                         message = Language.GetMessage(AppEnum.DefinedMessage.SoftwarePathDoesNotExists.ToString());
                         MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        AppSettings.HeartBeatOff = false;
+                        this.tmr_Main.Start();
                     }
                 }
                 else
                 {
                     message = Language.GetMessage(AppEnum.DefinedMessage.SoftwareNotInstalled.ToString());
                     MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    AppSettings.HeartBeatOff = false;
+                    this.tmr_Main.Start();
                 }
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                AppSettings.HeartBeatOff = false;
+                this.tmr_Main.Start();
             }
         }
 
