@@ -258,10 +258,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     if (_sampleSettingsMSeries.EnumDirection == typeof(AppEnum.EnumDirectionMaximum))
                     {
 
-                        // Only Bidirectional and CCW are turned into AlternateCW. Any other
+                        // Only Bidirectional, CW and CCW are turned into AlternateCW. Any other
                         // alternating choice already selected is kept.
                         var temp = (AppEnum.EnumDirectionMaximum)_sampleSettingsMSeries.Direction;
-                        if (temp == AppEnum.EnumDirectionMaximum.Bidirectional || temp == AppEnum.EnumDirectionMaximum.CCW)
+                        if (temp == AppEnum.EnumDirectionMaximum.Bidirectional || temp == AppEnum.EnumDirectionMaximum.CCW
+                            || temp == AppEnum.EnumDirectionMaximum.CW)
                         {
                             _sampleSettingsMSeries.Direction = AppEnum.EnumDirectionMaximum.AlternateCW;
                         }
