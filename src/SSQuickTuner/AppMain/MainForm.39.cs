@@ -40,7 +40,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             int intValue = 0;
 
             result = CommunicationHelper.ExecuteSCLCommandWithData(
-                txt_SCLCommand.Text,
+                "MFP_Ain",
                 uc_AnalogInput.SelectedModbusAddress,
                 50u);
             // If the response is not valid hex, the box keeps its previous text instead of being
