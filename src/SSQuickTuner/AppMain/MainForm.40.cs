@@ -274,13 +274,13 @@ namespace ELLATRO.SSQuickTuner.AppMain
                                 {
                                     pidRows =
                                         AppSettings.DefaultPIDParaTable.Select(
-                                            string.Format("Motor_NV = '{0}'", motorNvBefore));
+                                            string.Format("Motor_NV = '{0}'", motorNvAfter));
                                 }
                                 else
                                 {
                                     pidRows =
                                         AppSettings.DefaultPIDParaTable.Select(
-                                            string.Format("(Motor_NV = '{0}' AND Series_TX LIKE 'IPH%') OR (Motor_NV = '{0}' AND Series_TX NOT LIKE 'IPH%')", motorNvBefore));
+                                            string.Format("(Motor_NV = '{0}' AND Series_TX LIKE 'IPH%') OR (Motor_NV = '{0}' AND Series_TX NOT LIKE 'IPH%')", motorNvAfter));
                                 }
 
                                 // Defaults are applied only when exactly one row matches. With no
