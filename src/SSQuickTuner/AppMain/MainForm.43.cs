@@ -155,7 +155,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     if (DriveModelHelper.DriveIsSTF_6X_SX(AppSettings.CurrentSelectedDriveModelInfo.ModelNo_ID, AppSettings.CurrentSelectedDriveModelInfo.SubModelNo_ID)) { return false; }
 
                     int index = 0;
-                    if (int.TryParse(method.Substring(2, 1), out index))
+                    if (int.TryParse(method.Substring(method.Length - 1, 1), out index))
                     {
                         // On these step-drive layouts only inputs 3 to 8 can serve as INPOS
                         // inputs.
@@ -442,7 +442,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     { return false; }
 
                     int index = 0;
-                    if (int.TryParse(method.Substring(2, 1), out index))
+                    if (int.TryParse(method.Substring(method.Length - 1, 1), out index))
                     {
                         // The flag checks run only when the list is filled. With an empty list,
                         // only the layout ranges below limit the input index.
