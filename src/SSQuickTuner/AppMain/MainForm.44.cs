@@ -187,9 +187,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         AppSettings.CurrentCommunicationWrapper.UseCheckSum = false;
                         AppSettings.CurrentCommunicationWrapper.ReturnEmptyWhenCheckSumError = false;
                     }
-                    // The wrapper timeout is changed per command and is restored to its original
-                    // value only further down. Every continue or return between these two points
-                    // leaves the changed timeout in place.
+                    // The wrapper timeout is changed per command. It is restored to its original
+                    // value further down, and before every continue or return in between that can
+                    // be reached.
                     AppSettings.CurrentCommunicationWrapper.ExecuteTimeOut = (uint)originalCommandDelay;
                     string searchKeyword = string.Format("{0}=?", command);
                     receive = AppSettings.CurrentCommunicationWrapper.ExecuteSCLCommandWithData(command, searchKeyword);
@@ -213,8 +213,14 @@ namespace ELLATRO.SSQuickTuner.AppMain
                             if (!AppSettings.CurrentSelectedDriveModelInfo.Integrated_YN)
                             {
                                 // Here receive is always empty, so this continue always runs. It
-                                // leaves checksum checking off for the next command.
-                                if (receive.Length == 0) { continue; }
+                                // first restores checksum checking and the timeout.
+                                if (receive.Length == 0)
+                                {
+                                    AppSettings.CurrentCommunicationWrapper.UseCheckSum = true;
+                                    AppSettings.CurrentCommunicationWrapper.ReturnEmptyWhenCheckSumError = true;
+                                    AppSettings.CurrentCommunicationWrapper.ExecuteTimeOut = originalExecuteTimeOut;
+                                    continue;
+                                }
                                 if (receive.EndsWith("ERR"))
                                 {
                                     err = string.Format("The data received is ({0}) for command [{1}], ERROR", receive, command);
@@ -230,6 +236,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                             {
                                 AppSettings.CurrentCommunicationWrapper.UseCheckSum = true;
                                 AppSettings.CurrentCommunicationWrapper.ReturnEmptyWhenCheckSumError = true;
+                                AppSettings.CurrentCommunicationWrapper.ExecuteTimeOut = originalExecuteTimeOut;
                                 continue;
                             }
                         }
@@ -240,6 +247,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                             err = string.Format("The data received is ({0}) for command [{1}], ERROR", receive, command);
                             AppSettings.CurrentCommunicationWrapper.UseCheckSum = true;
                             AppSettings.CurrentCommunicationWrapper.ReturnEmptyWhenCheckSumError = true;
+                            AppSettings.CurrentCommunicationWrapper.ExecuteTimeOut = originalExecuteTimeOut;
                             return null;
                         }
                     }
