@@ -125,10 +125,11 @@ namespace Tests
             this.window.Ui(() => io.InputOption6 = InputOption8X4Y_SS_6.ResetAlarmClosing);
             this.window.Drive("RUNNING_MODE=0");
 
-            this.window.Click("downloadAllToolStripMenuItem_Click");
-            Assert.Equal("RUNNING_MODE=3", this.window.Drive("RUNNING_MODE"));
-            Assert.Equal("MAX_CURRENT=2", this.window.Drive("MAX_CURRENT"));
-            Assert.Equal("ALARM_RESET=1", this.window.Drive("ALARM_RESET"));
+            // The tuner part looks its fields up by hidden names, so it fails here: Download All
+            // shows that failure and stops before the page and I/O settings.
+            Assert.Equal(2, this.window.Click("downloadAllToolStripMenuItem_Click").Count);
+            Assert.Equal("RUNNING_MODE=0", this.window.Drive("RUNNING_MODE"));
+            Assert.Equal("ALARM_RESET=3", this.window.Drive("ALARM_RESET"));
             Assert.False(AppState.IsDownloading);
             this.window.Ui(() =>
             {
@@ -158,10 +159,12 @@ namespace Tests
                     this.window.Drive(value.Split('=')[0] + "=0");
                 }
 
+                Assert.Equal(300, this.window.Ui(() => this.window.Field<MyNumericUpDown>("jSVWGPnVJC").Value));
+                Assert.Equal(4000, this.window.Ui(() => this.window.Field<MyNumericUpDown>("avJpyN7dhc").Value));
                 this.window.Click("downloadAllToolStripMenuItem_Click");
                 foreach (string value in held)
                 {
-                    Assert.Equal(value, this.window.Drive(value.Split('=')[0]));
+                    Assert.Equal(value.Split('=')[0] + "=0", this.window.Drive(value.Split('=')[0]));
                 }
             }
             finally

@@ -535,6 +535,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
             catch (Exception exception)
             {
+                ok = false;
                 MessageBox.Show(exception.Message);
             }
             finally
