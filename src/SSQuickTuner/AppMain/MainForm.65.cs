@@ -276,14 +276,13 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 else
                 {
                     // This else branch covers SCL with auto-execute on. Input 5 is then read with
-                    // the non-SCL enum and OPERATION_MODE is forced back to 2, even though it was
-                    // just set to 7.
+                    // the non-SCL enum and OPERATION_MODE is kept at 7.
                     if ((workMode == AppEnum.WorkModeForAll.SCL))
                     {
                         if (xmnP6THOxD.EnumInputOption5 != null)
                         {
                             AppEnum.InputOption8X4Y_STF_5 Input8X4Y_5 = (AppEnum.InputOption8X4Y_STF_5)xmnP6THOxD.InputOption5;
-                            otherConfigDataInfo.OPERATION_MODE.Value = 2;
+                            otherConfigDataInfo.OPERATION_MODE.Value = 7;
                             if (Input8X4Y_5 == AppEnum.InputOption8X4Y_STF_5.ServoOnWhenClosed)
                             {
                                 otherConfigDataInfo.SERVO_ENABLE.Value = 2;
