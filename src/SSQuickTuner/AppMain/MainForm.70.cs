@@ -106,7 +106,8 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 ++SleepTimeout;
             }
 
-            if (mXYW2gR97i.EnumSampleEdge == typeof(ELLATRO.SSQuickTuner.Common.AppEnum.SamplingEdgeO))
+            if (mXYW2gR97i.EnumSampleEdge == typeof(ELLATRO.SSQuickTuner.Common.AppEnum.SamplingEdgeO)
+                || mXYW2gR97i.EnumSampleEdge == typeof(ELLATRO.SSQuickTuner.Common.AppEnum.SamplingEdge))
             {
                 if (mXYW2gR97i.EnumSampleEdge == typeof(ELLATRO.SSQuickTuner.Common.AppEnum.SamplingEdge))
                 {
