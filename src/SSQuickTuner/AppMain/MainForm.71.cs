@@ -173,8 +173,8 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 //设置并检查是否进入测试模式(之前已经递归两次了)
                 strInformation = CommunicationHelper.ExecuteSCLCommandWithResponse("Write" + testModeEnteredData.ToString() + "\r", 50);
                 Thread.Sleep(1);
-                // Write1234 is retried once; IsTM1234Mode is set only when the retry gets the
-                // prompt, and a prompt on the first try leaves the flag unchanged.
+                // Write1234 is retried once; IsTM1234Mode is set when either the first try or the
+                // retry gets the prompt.
                 if (!strInformation.EndsWith("SCL>"))
                 {
                     strInformation = CommunicationHelper.ExecuteSCLCommandWithResponse("Write" + testModeEnteredData.ToString() + "\r", 50);
@@ -187,6 +187,10 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     {
                         //之前没有进入1234模式；却进入了TC TT测试模式
                     }
+                }
+                else
+                {
+                    AppSettings.IsTM1234Mode = true;
                 }
             }
         }
