@@ -490,7 +490,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 								{
 									sb.AppendFormat("<mc_cat iid=\"{0}\" type=\"L\" acc=\"ALL\"><mc_data>{1}</mc_data></mc_cat>", kv.Value, tempParaValue);
 								}
-								else if (tempDown.SCLCommand.Equals("DRIVEPEAKCURRENT "))
+								else if (tempDown.SCLCommand.Equals("DRIVEPEAKCURRENT"))
 								{
 									sb.AppendFormat("<mc_cat iid=\"{0}\" type=\"L\" acc=\"ALL\"><mc_data>{1}</mc_data></mc_cat>", kv.Value, tempParaValue);
 								}
