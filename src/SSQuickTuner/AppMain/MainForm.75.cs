@@ -134,9 +134,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 if (AppSettings.CurrentCommunicationWrapper.IsOpen == false)
                 {
                     string error = AppSettings.GlobalLanguageHelper.GetMessage(AppEnum.DefinedMessage.Error.ToString());
-                    // For USB, a message is shown only when the wrapper reports no error text of
-                    // its own.
-                    if (AppSettings.CurrentCommunicationWrapper.ErrorMessage.Length == 0)
+                    // For USB, the wrapper error text is shown when there is one; otherwise a
+                    // generic open-failure message is shown instead.
+                    if (AppSettings.CurrentCommunicationWrapper.ErrorMessage.Length > 0)
+                        MessageBox.Show(AppSettings.CurrentCommunicationWrapper.ErrorMessage, error, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    else
                     {
                         string message = AppSettings.GlobalLanguageHelper.GetMessage(AppEnum.DefinedMessage.FaileToOpenComPort.ToString());
                         MessageBox.Show(message, error, MessageBoxButtons.OK, MessageBoxIcon.Error);
