@@ -174,9 +174,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     if (uc_IOSettings4X2Y.EnumInputOption2 == typeof(InputOption4X2Y_2_103AForSSMOr102XForSS))
                     {
                         InputOption4X2Y_2_103AForSSMOr102XForSS enumIn42Second = (InputOption4X2Y_2_103AForSSMOr102XForSS)uc_IOSettings4X2Y.InputOption2;
-                        // Taken before the forced copy, so the colour reflects the IN2 value read
-                        // on entry rather than the copied one.
-                        IInputOption2BackColorSys = (int)enumIn42Second;   //模式
                         if ((int)value != (int)enumIn42Second)
                         {
                             // Same save, raise and restore of the sync flag as in the unified
@@ -187,6 +184,8 @@ namespace ELLATRO.SSQuickTuner.AppMain
                             enumIn42Second = (InputOption4X2Y_2_103AForSSMOr102XForSS)uc_IOSettings4X2Y.InputOption2;
                             m_BlnFlagSyn = tmpFlagSyn;
                         }
+                        // Taken after the forced copy, so the colour uses the value IN2 now holds.
+                        IInputOption2BackColorSys = (int)enumIn42Second;   //模式
                         LimitDescriptionHelper.SetLimit2Description(this, inputOption1Value, 2);
                         //单元
                         DataSyncHelper.SetControlDataSyncColor(uc_IOSettings4X2Y.IInputOption1BackColor, inputOption2Value, IInputOption1BackColorUser, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
@@ -217,7 +216,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                             }
                             LimitDescriptionHelper.SetLimit2Description(this, inputOption1Value, 2);
                         }
-                        // Taken after any forced copy, unlike the 103A/102X limit panel above, so
+                        // Taken after any forced copy, like the 103A/102X limit panel above, so
                         // the colour uses IN2's current value.
                         IInputOption2BackColorSys = (int)thirdEnumIn42Second;
                         // Control modes 3 and 4 store the IN2 direction choice in CONTROL_MODE
@@ -271,7 +270,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         {
                             bool tmpFlagSyn = m_BlnFlagSyn;
                             m_BlnFlagSyn = true;
-                            uc_IOSettings4X2Y.InputOption2 = (InputOption4X2Y_2)value;
+                            uc_IOSettings4X2Y.InputOption2 = (InputOption4X2Y_2_105A)value;
                             enumIn42Second = (InputOption4X2Y_2_105A)uc_IOSettings4X2Y.InputOption2;
                             m_BlnFlagSyn = tmpFlagSyn;
                         }
