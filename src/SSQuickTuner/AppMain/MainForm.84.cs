@@ -303,7 +303,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     else if (AppSettings.CurrentAxisUIData.MOTION_OUTPUT2.Value >= 12 &&
                              AppSettings.CurrentAxisUIData.MOTION_OUTPUT2.Value <= 13)
                     {
-                        if (AppSettings.CurrentAxisUIData.TACH_OUTPUT.Value == 12)
+                        if (AppSettings.CurrentAxisUIData.MOTION_OUTPUT2.Value == 12)
                         {
                             statusIndex = 7;
                         }
