@@ -261,6 +261,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                                 inputOption2ForSS = (InputOption5X3Y_2_103AForSSMOr102XForSS)Ax29IZ1hk6.InputOption2;
                                 WuGq2UbMPE = IsSyncValueChanged;
                             }
+                            inputOption2 = (int)inputOption2ForSS;
 
                             LimitDescriptionHelper.SetLimit2Description(this, option1ForDefaultValue, 2);
 
