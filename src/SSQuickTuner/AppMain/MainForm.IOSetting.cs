@@ -333,7 +333,8 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
         private void DataSynColorHelper_InputOption4_CurrentItemSelectChanged(object sender, EventArgs e)
         {
-            if (UqBp4w8jOr.InputOption4 == null)
+            if ((UqBp4w8jOr.InputOption4 == null)
+            || (UqBp4w8jOr.EnumInputOption4 == typeof(InputOption8X4Y_TSMX_4_EC) && UqBp4w8jOr.InputOption3 == null))
             {
                 return;
             }
