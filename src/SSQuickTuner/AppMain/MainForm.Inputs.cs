@@ -382,7 +382,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         {
                             if (option6co != InputOption8X4Y_SS_6.NotUsed)
                             {
-                                ComboBoxHelper.ShowDefaultText(cmb_HomeSwitchSensors, HomeSwitchForEtherCAT.X7.ToString());
+                                ComboBoxHelper.ShowDefaultText(cmb_HomeSwitchSensors, HomeSwitchForEtherCAT.X8.ToString());
                             }
                         }
                     }
