@@ -107,6 +107,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             // replies read below; the finally block turns it back on on every exit path.
             AppSettings.HeartBeatOff = true;
             string errMsg = string.Empty;
+            bool downloadSucceeded = false;
             try
             {
                 btn_Upgrade.Enabled = false;
@@ -135,7 +136,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         if (AppSettings.DriveConfigCanDownloadRuleTable.Rows.Count > 0)
                         {
                             string strWhere = string.Format("DriveModelNoFromSavedFile={0} and DriveSubModelNoFromSavedFile={1} and DriveModelNo={2} and DriveSubModelNo={3}",
-                            oriDriveModelNo, oriDriveSubModelNo, AppState.DriveModelNoFromSavedFile, AppState.DriveSubModelNoFromSavedFile);
+                            AppState.DriveModelNoFromSavedFile, AppState.DriveSubModelNoFromSavedFile, oriDriveModelNo, oriDriveSubModelNo);
                             DataRow[] rows = AppSettings.DriveConfigCanDownloadRuleTable.Select(strWhere);
                             //如果有符合条件的结果，表明当前是允许的
                             if (rows != null && rows.Length == 1)
@@ -552,6 +553,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 #endregion
                 RefreshProgressBar(this);
                 Thread.Sleep(1);
+                downloadSucceeded = true;
             }
             catch (Exception excepiton)
             {
@@ -561,12 +563,16 @@ namespace ELLATRO.SSQuickTuner.AppMain
             finally
             {
                 // Every exit path, including early returns and exceptions, ends the progress bar,
-                // clears the change flags, turns the heartbeat back on and restarts the timer.
+                // turns the heartbeat back on and restarts the timer; the change flags are cleared
+                // only after a successful download.
                 ProgressBarHelper.End(this);
 
                 AppState.IsUploading = false;
-                AppSettings.TunerDataChanged = false;
-                AppSettings.OtherDataChanged = false;
+                if (downloadSucceeded)
+                {
+                    AppSettings.TunerDataChanged = false;
+                    AppSettings.OtherDataChanged = false;
+                }
                 AppSettings.HeartBeatOff = false;
                 if (!AppSettings.CurrentSelectedDriveModelInfo.StepDrive_YN && AppSettings.CurrentSelectedDriveModelInfo.SupportOM3Mode_YN)
                 {
