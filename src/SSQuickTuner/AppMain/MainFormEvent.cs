@@ -23,7 +23,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             if (ioControlHelper.IOSettings3X1Y_TSMX08_Visible)
             {
-                if (ucc_IOSettings3X1Y.EnumOutputOption1 == typeof(AppEnum.OutputOption3X1Y_TSMX08))
+                if (ucc_IOSettings3X1Y.EnumOutputOption1 == typeof(AppEnum.OutputOption3X1Y_TSMX08) && ucc_IOSettings3X1Y.OutputOption1 != null)
                 {
                     OutputOption3X1Y_TSMX08 outputOption1 = (OutputOption3X1Y_TSMX08)ucc_IOSettings3X1Y.OutputOption1;
 
@@ -327,7 +327,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                             // Both limit inputs must hold the same value, so Input 2 is forced to
                             // match Input 1. It is then read back so the colour below uses what
                             // the control actually holds.
-                            ucc_IOSettings3X2Y.InputOption2 = (InputOption3X1Y_2)inputOption1;
+                            ucc_IOSettings3X2Y.InputOption2 = (InputOption3X1Y_2_105A)inputOption1;
                             inputOption2 = (InputOption3X1Y_2_105A)ucc_IOSettings3X2Y.InputOption2;
                             _canOutIOEvent = previousCanOutIOEvent;
                         }
