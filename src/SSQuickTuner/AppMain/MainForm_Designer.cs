@@ -114,13 +114,22 @@ namespace ELLATRO.SSQuickTuner.AppMain
             ELLATRO.SSQuickTuner.Common.AppEnum.WorkModeForAll workMode = WorkMode;
             //motor configuration
             int tempValue = otherConfigDataInfo.MOTOR_DETAIL.Value;
-            // Motor reversal bit 0x8000 is only ever set here, never cleared, so unchecking the
-            // box does not remove an existing flag.
+            // Motor reversal bit 0x8000 is set when the box is checked and cleared when it is
+            // unchecked.
             if (this.chk_MotorTurnBack.Checked)
             {
                 if ((tempValue & 0x8000) != 0x8000)
                 {
                     tempValue += 0x8000;
+                }
+            }
+            else
+            {
+                if ((tempValue & 0x8000) == 0x8000)
+                {
+                    // The mask also clears the bit when the value is held as a negative 16-bit
+                    // number, as this method stores it below.
+                    tempValue &= 0x7FFF;
                 }
             }
             // Each feature below sets or clears its own bit: damping 0x01, smoothing 0x02, short
