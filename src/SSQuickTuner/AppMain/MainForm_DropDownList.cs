@@ -297,9 +297,16 @@ namespace ELLATRO.SSQuickTuner.AppMain
             {
                 return;
             }
-            // Colouring here is done only for the plain SSDC_4 enum type. Each input is compared
+            // Colouring here is done for both the WithDL40 and the plain SSDC_4 enum types. Each input is compared
             // with the one stored DEFINE_LIMITS value.
-            if (ioSettings8X4Y.EnumInputOption4 == typeof(InputOption8X4Y_SSDC_4))
+            if (ioSettings8X4Y.EnumInputOption4 == typeof(InputOption8X4Y_SSDC_4_WithDL40))
+            {
+                InputOption8X4Y_SSDC_3_WithDL40 InputOption3 = (InputOption8X4Y_SSDC_3_WithDL40)ioSettings8X4Y.InputOption3;
+                InputOption8X4Y_SSDC_4_WithDL40 InputOption4 = (InputOption8X4Y_SSDC_4_WithDL40)ioSettings8X4Y.InputOption4;
+                DataSyncHelper.SetControlDataSyncColor(ioSettings8X4Y.IInputOption3BackColor, (int)InputOption3, AppSettings.CurrentAxisUIData.DEFINE_LIMITS.Value, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
+                DataSyncHelper.SetControlDataSyncColor(ioSettings8X4Y.IInputOption4BackColor, (int)InputOption4, AppSettings.CurrentAxisUIData.DEFINE_LIMITS.Value, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
+            }
+            else if (ioSettings8X4Y.EnumInputOption4 == typeof(InputOption8X4Y_SSDC_4))
             {
                 InputOption8X4Y_SSDC_3 InputOption3 = (InputOption8X4Y_SSDC_3)ioSettings8X4Y.InputOption3;
                 InputOption8X4Y_SSDC_4 InputOption4 = (InputOption8X4Y_SSDC_4)ioSettings8X4Y.InputOption4;
