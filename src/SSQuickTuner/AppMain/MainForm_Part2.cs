@@ -218,8 +218,8 @@ namespace ELLATRO.SSQuickTuner.AppMain
 			if (AppSettings.CurrentSelectedDriveModelInfo.AbsoluteEncoder_YN)
 			{
 				// Each soft-limit bit (0x1000 CW, 0x2000 CCW) is cleared when its limit is off and
-				// then added when it is on. The add has no guard, so if a bit is already set with
-				// its limit still on, adding carries into the next bit.
+				// then added when it is on. The add is guarded by a test so the bit is never
+				// counted twice.
 				if ((otherConfigDataInfo.MOTOR_DETAIL.Value & 0x2000) == 8192 && !this.lmtCfg.UseSWCCWLimit)
 				{
 					otherConfigDataInfo.MOTOR_DETAIL.Value -= 8192;
@@ -228,11 +228,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
 				{
 					otherConfigDataInfo.MOTOR_DETAIL.Value -= 4096;
 				}
-				if (this.lmtCfg.UseSWCWLimit)
+				if (this.lmtCfg.UseSWCWLimit && (otherConfigDataInfo.MOTOR_DETAIL.Value & 0x1000) != 4096)
 				{
 					otherConfigDataInfo.MOTOR_DETAIL.Value += 4096;
 				}
-				if (this.lmtCfg.UseSWCCWLimit)
+				if (this.lmtCfg.UseSWCCWLimit && (otherConfigDataInfo.MOTOR_DETAIL.Value & 0x2000) != 8192)
 				{
 					otherConfigDataInfo.MOTOR_DETAIL.Value += 8192;
 				}
@@ -395,9 +395,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
 				}
 				if (this.analogSignal_Velocity.EnumRange == typeof(AppEnum.AnalogRange))
 				{
-					// When the range type is AnalogRange, this assigns to the control instead of
-					// the record, so AnalogSignalRange keeps the value set earlier.
-					this.analogSignal_Velocity.Range = AppEnum.AnalogRange.Vol0To5;
+					// When the range type is AnalogRange, the control's range is copied to the
+					// record.
+					otherConfigDataInfo.AnalogSignalRange = (int)((AppEnum.AnalogRange)this.analogSignal_Velocity.Range);
 				}
 				else if (this.analogSignal_Velocity.EnumRange == typeof(AppEnum.AnalogRangeForSS))
 				{
