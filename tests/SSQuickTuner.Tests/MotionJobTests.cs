@@ -251,6 +251,22 @@ namespace Tests
         }
 
         [Fact]
+        public void Job9_HomingDoesNotStartWithoutASensorPolarity()
+        {
+            Assert.True(this.window.Connect());
+            this.window.Ui(() =>
+            {
+                this.Motion.HomingSpeed = 2;
+                this.Motion.HighActive = false;
+                this.Motion.LowActive = false;
+                this.Motion.HomeSensor.SelectedIndex = this.Motion.HomeSensor.Items.Count - 1;
+            });
+            Assert.Empty(this.window.Click("btnHomingStart_Click"));
+            Assert.True(this.LastCommandWas("P_TO_P_VELOCITY(2)"));
+            Assert.True(this.window.Ui(() => this.Motion.StartHomeButtonEnable));
+        }
+
+        [Fact]
         public void Job9_MovesToTheSensorChosen()
         {
             Assert.True(this.window.Connect());

@@ -76,9 +76,8 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 scIsRight = string.Format(AppSettings.EnglishCultureInfo, "VM_DECEL({0})", PtoPConfig.JogAccelDecel);
                 if (this.SendSCLCommand(scIsRight))
                 {
-                    // This writes to CurrentAixsDownloadData, while VM_VELOCITY and VM_ACCEL above
-                    // go to CurrentAxisTunerDownloadDataTemp.
-                    AppSettings.CurrentAixsDownloadData.VM_DECEL.Value = PtoPConfig.JogAccelDecel;
+                    // The tuner data keeps acceleration and deceleration in the one VM_ACCEL.
+                    AppSettings.CurrentAxisTunerDownloadDataTemp.VM_ACCEL.Value = PtoPConfig.JogAccelDecel;
                 }
                 else
                 {
@@ -506,11 +505,14 @@ namespace ELLATRO.SSQuickTuner.AppMain
             // label not ending in a number leaves SensorIndex at 0.
             int.TryParse(index.Substring(index.LastIndexOf(' ') + 1), out SensorIndex);
 
+            if (!PtoPConfig.LowActive && !PtoPConfig.HighActive)
+            {
+                return;
+            }
             if (PtoPConfig.LowActive)
             {
                 // When both LowActive and HighActive are set, the High check below overwrites
-                // this, so F{0}=3 wins. When neither is set, scIsRight still holds the
-                // P_TO_P_VELOCITY command, and that command is sent a second time.
+                // this, so F{0}=3 wins. When neither is set, homing is not started.
                 scIsRight = string.Format("F{0}=1", SensorIndex);
             }
             if (PtoPConfig.HighActive)
