@@ -179,6 +179,23 @@ namespace Tests
         }
 
         [Fact]
+        public void Job11_AFaultWithABitOfTheHighWordStillShowsAsAFault()
+        {
+            Assert.True(this.window.Connect());
+            try
+            {
+                this.window.Drive("AX0001");
+                this.window.Drive("AL0001");
+                Assert.True(this.window.WaitFor(() => this.window.Ui(() => this.window.Field<Label>("lblAlarmCode").BackColor.Name) == "Red", 5000));
+            }
+            finally
+            {
+                this.window.Drive("AL0000");
+                this.window.Drive("AX0000");
+            }
+        }
+
+        [Fact]
         public void Job11_ShowsTheInputsAndOutputsTheDriveReports()
         {
             Assert.True(this.window.Connect());

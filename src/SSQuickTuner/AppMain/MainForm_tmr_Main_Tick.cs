@@ -561,9 +561,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     nAlarmCode = nAlarmCode + ampCodeHighByte * 65536;
                     
                     AppSettings.AlarmCode = nAlarmCode;
-                    // PadLeft only lengthens the string. It never cuts a longer binary string back
-                    // to 16 characters.
-                    string alarmBits = Convert.ToString(nAlarmCode, 2).PadLeft(16, '0');
+                    // Only the low 16 bits are written out, so with PadLeft the string is always
+                    // 16 characters long.
+                    string alarmBits = Convert.ToString(nAlarmCode & 0xFFFF, 2).PadLeft(16, '0');
                     //faults
                     if (uc_Faults.EnumStatusList == typeof(AppEnum.Faults))
                     {
@@ -782,8 +782,8 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
                         // Characters are indexed from the most significant digit. While the string
                         // is 16 characters long, index 15 is bit 0, 12 is bit 3, 11 is bit 4, 10
-                        // is bit 5, 8 is bit 7, 7 is bit 8 and 6 is bit 9. A code with any bit at
-                        // 16 or above makes the string longer and moves every index.
+                        // is bit 5, 8 is bit 7, 7 is bit 8 and 6 is bit 9. The string holds only
+                        // the low 16 bits, so bits at 16 or above never move an index.
                         if ((alarmBits[15]=='1') || (alarmBits[12]=='1') || (alarmBits[11]=='1') || (alarmBits[10]=='1') || (alarmBits[8]=='1') || (alarmBits[7]=='1') || (alarmBits[6]=='1'))
                         {
                             // m_bAlarmOn flips on every tick that sees a nonzero code, so the
