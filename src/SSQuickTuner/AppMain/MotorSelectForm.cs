@@ -864,9 +864,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
 				System.Threading.Thread.Sleep( 10 );
 				System.Windows.Forms.Application.DoEvents();
 			}
-			// Polls until the drive gives a non-empty reply, pumping messages between tries. If
-			// the link is reported down, checksums are turned off and the input buffer is cleared
-			// before the next try.
+			// Polls until the drive gives a non-empty reply or the dialog is closed, pumping
+			// messages between tries. If the link is reported down, checksums are turned off and
+			// the input buffer is cleared before the next try.
 			while( true )
 			{
 				strValue = "VPM_IDC";
@@ -888,6 +888,10 @@ namespace ELLATRO.SSQuickTuner.AppMain
 				}
 				System.Threading.Thread.Sleep( 200 );
 				System.Windows.Forms.Application.DoEvents();
+				if( this.IsDisposed || this.DialogResult != System.Windows.Forms.DialogResult.None )
+				{
+					return;
+				}
 			}
 			this.lblCalibrationMsg.Text = ELLATRO.SSQuickTuner.BLL.AppSettings.GlobalLanguageHelper.GetMessage(
 				ELLATRO.SSQuickTuner.Common.AppEnum.DefinedMessage.CalibrationSaving.ToString() );
