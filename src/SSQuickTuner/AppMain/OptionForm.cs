@@ -394,7 +394,8 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 gboDampingOption.Enabled = false;
             }
             // if it is not an integrated drive
-            else if (!AppSettings.CurrentSelectedDriveModelInfo.Integrated_YN)
+            else if (!AppSettings.CurrentSelectedDriveModelInfo.Integrated_YN
+                && !AppSettings.CurrentSelectedDriveModelInfo.IsACDrive_YN)
             {
                 gboDampingOption.Enabled = true;
             }
@@ -473,6 +474,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             if (cbEnable_Output_Enb.Checked)
                 AppSettings.DriveDisconnectionOption = AppSettings.DriveDisconnectionOption + 0x100;
 
+            readProtocolInfoFromAC();
 
             DialogResult = DialogResult.OK;
         }
