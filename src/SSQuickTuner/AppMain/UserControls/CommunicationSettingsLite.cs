@@ -50,10 +50,9 @@ namespace ELLATRO.SSQuickTuner.AppMain.UserControls
         {
             get { 
                 
-                // The last item is taken to be Ethernet whenever EthernetOption is on. If USB is
-                // also on, the last item is USB and the Ethernet item gets through to the COM
-                // parse below.
-                if (cmbSerialPort.SelectedItem == null || (_EthernetOption && (cmbSerialPort.SelectedIndex == (cmbSerialPort.Items.Count - 1))))
+                // The last item is taken to be Ethernet whenever EthernetOption is on, and the
+                // Ethernet item is also matched by its text, so it never reaches the COM parse below.
+                if (cmbSerialPort.SelectedItem == null || (_EthernetOption && (cmbSerialPort.SelectedIndex == (cmbSerialPort.Items.Count - 1))) || (_EthernetOption && cmbSerialPort.Text.Equals("Ethernet", StringComparison.OrdinalIgnoreCase)))
                 {
                     return -1;
                 }
@@ -502,7 +501,7 @@ namespace ELLATRO.SSQuickTuner.AppMain.UserControls
             }
         }
 
-        [DefaultValue(true)]
+        [DefaultValue(false)]
         public bool USBOption
         {
             get 
@@ -759,13 +758,13 @@ namespace ELLATRO.SSQuickTuner.AppMain.UserControls
                 }
                 else if (tmpType == CommunicationSettingsLite.EnumCommunicationTypeEx.USB)
                 {
-                    // USB and Ethernet both select the last item. This only gives the saved type
-                    // when that type's item is the one at the end of the list.
+                    // USB selects the last item. This only gives the saved type when the USB item
+                    // is the one at the end of the list.
                     this.PortIndex = this.PortCounts - 1;
                 }
                 else if (tmpType == CommunicationSettingsLite.EnumCommunicationTypeEx.Ethernet)
                 {
-                    this.PortIndex = this.PortCounts - 1;
+                    this.PortIndex = _USBOption ? this.PortCounts - 2 : this.PortCounts - 1;
                 }
                 else
                 {
