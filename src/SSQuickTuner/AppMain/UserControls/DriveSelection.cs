@@ -288,7 +288,7 @@ namespace ELLATRO.SSQuickTuner.AppMain.UserControls
                         InProcess = false;
                         if (_DashVisible)
                         {
-                            if (cbo_Model.Width < txb_revision.Width)
+                            if (cbo_Model.Width <= txb_revision.Width)
                             {
                                 cbo_Model.Width = lbl_dash.Left - cbo_Model.Left - 1;
                             }
@@ -487,10 +487,10 @@ namespace ELLATRO.SSQuickTuner.AppMain.UserControls
                 }
             }
 
-            // Stores the requested IDs as given, so a -1 or unmatched sub-model ID is kept even
-            // where index 0 is shown.
+            // Stores the requested model ID; the sub-model ID follows the sub-model shown, or the
+            // requested value when none is shown.
             _ModelNo_ID = modelID;
-            _SubModelNo_ID = subModelID;
+            _SubModelNo_ID = subModelIndex >= 0 ? driveInfo[modelIndex].SubModelList[subModelIndex].Key : subModelID;
         }
 
         protected override void Dispose(bool disposing)
