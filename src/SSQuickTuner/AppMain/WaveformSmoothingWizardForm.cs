@@ -236,6 +236,10 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
                     return;
                 }
+
+                // A step rate outside 0..3000 is brought to the nearer limit, e.g. 4000 becomes
+                // 3000, so stage 2 can load it.
+                this.oldStepRate = Math.Max(0, Math.Min(3000, this.oldStepRate));
             }
 
             // Query the sin waveform.
