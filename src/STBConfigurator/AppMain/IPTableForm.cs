@@ -128,6 +128,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             var commTimeout = AppSettings.CurrentCommunicationWrapper.ExecuteTimeOut;
             AppSettings.CurrentCommunicationWrapper.ExecuteTimeOut = 200; // 超时200ms
             bool b = AppSettings.CurrentCommunicationWrapper.ExecuteCommand(listByteCommand, ReturnActionFunction.EthernetACLAction, 68, ref listByteResponse);
+            AppSettings.CurrentCommunicationWrapper.ExecuteTimeOut = commTimeout;
             // A good reply is at least 68 bytes: the echoed header 0, 0x17, then 64 address bytes
             // (4 per row, 16 rows), then a big-endian 16-bit checksum.
             if ((listByteResponse.Count >= 68) && (listByteResponse[0] == 0) && (listByteResponse[1] == 0x17)) // IP地址读取成功
@@ -276,6 +277,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             List<byte> listByteResponse = new List<byte>();
             AppSettings.CurrentCommunicationWrapper.ExecuteTimeOut = 2000;
             AppSettings.CurrentCommunicationWrapper.ExecuteCommand(listByteCommand, ReturnActionFunction.EthernetACLAction, 3, ref listByteResponse);
+            AppSettings.CurrentCommunicationWrapper.ExecuteTimeOut = commTimeout;
             if (listByteResponse.Count >= 3)
             {
                 // Byte 2 of the reply is ASCII ACK (6) or NAK (21). On ACK, the success message is
@@ -327,6 +329,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                 commTimeout = AppSettings.CurrentCommunicationWrapper.ExecuteTimeOut;
                 AppSettings.CurrentCommunicationWrapper.ExecuteTimeOut = 500;// 超时500ms
                 AppSettings.CurrentCommunicationWrapper.ExecuteCommand(listByteCommand, ReturnActionFunction.EthernetACLAction, 3, ref listByteResponse);
+                AppSettings.CurrentCommunicationWrapper.ExecuteTimeOut = commTimeout;
 
                 if (listByteResponse.Count >= 3)
                 {
