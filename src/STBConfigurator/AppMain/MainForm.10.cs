@@ -229,7 +229,7 @@ namespace ELLATRO.STBConfigurator.AppMain
 									{
 										returnValue = CommunicationHelper.ExecuteSCLCommandWithData(StringConst.DriveSwitchNumber, StringConst.SK2CMD_Read, 50);
 									}
-									if ((returnValue == StringConst.SK2BOARD_NotConnected) || (returnValue == StringConst.SK2BOARD_NotConnected3))
+									if ((returnValue != StringConst.SK2BOARD_NotConnected) && (returnValue != StringConst.SK2BOARD_NotConnected3))
 									{
 										if (Convert.ToInt32(returnValue) == drive_number)
 										{
@@ -379,6 +379,8 @@ namespace ELLATRO.STBConfigurator.AppMain
 			catch (Exception ex)
 			{
 				AppSettings.log.ErrorFormat("DateTime :{0}, Exception Source : {1}, Target site : {2}, Message : {3}", DateTime.Now, ex.Source, ex.TargetSite, ex.Message);
+				errMessage = ex.Message;
+				Result = false;
 			}
 			return Result;
 		}
