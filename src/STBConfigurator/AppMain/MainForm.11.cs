@@ -529,7 +529,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                         otherConfigDataInfo.SERVO_ENABLE.Value = 3;
                     }
                 }
-                else if (workMode == WorkModeForAll.Modbus && !this.c3AqnlmUy0.AutoExecuteQProgram)
+                else if (workMode == WorkModeForAll.Modbus && !this.WVjqhZStFe.AutoExecuteQProgram)
                 {
                     var option3 = (InputOption4X3Y_3ForSCLMode)this.c5a7z8jDhx.InputOption3;
                     if (option3 == InputOption4X3Y_3ForSCLMode.ServoOnWhenClosed)
