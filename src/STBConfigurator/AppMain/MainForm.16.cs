@@ -377,7 +377,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                                 // String parameters are written as four raw bytes, so the value
                                 // must have at least four characters or the charArray index throws
                                 // and the catch below reports it.
-                                sb.AppendFormat("TXPDO 3&~({0}) {{Comment=\"{1}\"}}\n  %{0:X3}.0.24.8 !0x45 {2} ,{3} ,{4} ,{5};\n",
+                                sb.AppendFormat("TXPDO 3&~({0}) {{Comment=\"{1}\"}}\n  %{0:X3}.0.24.8 !0x45 {2} ,{3} ,{4} ,{5} ,{6} ,{7};\n",
                                     commandCobID, 0x1C, 0x52, item.Value, (byte)charArray[0], (byte)charArray[1],
                                     (byte)charArray[2], (byte)charArray[3]);
                             }
@@ -385,14 +385,13 @@ namespace ELLATRO.STBConfigurator.AppMain
                             {
                                 // Integer parameters are written low byte first; 0x1234 becomes
                                 // 0x34,0x12. Only the low 16 bits of the value are exported.
-                                sb.AppendFormat("TXPDO 3&~({0}) {{Comment=\"{1}\"}}\n  %{0:X3}.0.24.8 !0x45 {2} ,0x{3:X2},0x{4:X2};\n",
+                                sb.AppendFormat("TXPDO 3&~({0}) {{Comment=\"{1}\"}}\n  %{0:X3}.0.24.8 !0x45 {2} ,{3} ,0x{4:X2},0x{5:X2};\n",
                                     commandCobID, 0x1C, 0x52, item.Value, iValue & 0xFF, (iValue & 0xFF00) >> 8);
                             }
                         }
-                        // The "{2:2X}" item has no valid format specifier and several arguments go
-                        // unused; keep the argument order in step with the placeholders before
-                        // changing either side.
-                        sb.AppendFormat("SDO 3&~({0}) {{Comment=\"{1}\"}}\n  %{0:X3}.0.16.16.1 !0x{2:2X}60 0x{3} 0x1010;\n",
+                        // One argument goes unused; keep the argument order in step with the
+                        // placeholders before changing either side.
+                        sb.AppendFormat("SDO 3&~({0}) {{Comment=\"{1}\"}}\n  %{0:X3}.0.16.16.1 !0x{2:X2}60 0x{3} 0x1010 ,0x{5:X2},0x{6:X2},0x{7:X2},0x{8:X2};\n",
                             commandCobID, 0x23, 0x10, 0x10, 1, 0x73, 0x61, 0x76, 0x65);
                         sw.Write(sb.ToString());
                         sw.Flush();
@@ -413,7 +412,7 @@ namespace ELLATRO.STBConfigurator.AppMain
 
                         // The leading command is written once, before any parameter line, so it
                         // heads every EtherCAT export.
-                        sb.AppendFormat("!C 0x{0:X4,}"
+                        sb.AppendFormat("!C 0x{0:X4},"
                                     , 0xFFFF);
                         foreach (KeyValuePair<string, int> item in etherCATInfo.etherCATParametersInfo)
                         {
@@ -434,13 +433,13 @@ namespace ELLATRO.STBConfigurator.AppMain
                                 short sVaule = (short)iValue;
                                 if (v.SCLCommand.Equals(ParameterName.RMS_Current))
                                 {
-                                   sb.AppendFormat("!S 0x{0:X4,} 0x00000000({0:5d},{1:5d})\r\n"
+                                   sb.AppendFormat("!S 0x{0:X4}, 0x00000000({0,5:d},{1,5:d})\r\n"
                                         , item.Value
                                         , sVaule);
                                 }
                                 else if (v.SCLCommand.Equals(ParameterName.ACCR_DCCRRatio))
                                 {
-                                       sb.AppendFormat("!S 0x{0:X4,} 0x00000000({0:5d},{1:5d})\r\n"
+                                       sb.AppendFormat("!S 0x{0:X4}, 0x00000000({0,5:d},{1,5:d})\r\n"
                                         , item.Value
                                         , sVaule);
                                 }
@@ -449,73 +448,73 @@ namespace ELLATRO.STBConfigurator.AppMain
                                     // This scaling changes iValue only, while the line below
                                     // writes sVaule, which was taken before the multiply.
                                     iValue *= 100;
-                                    sb.AppendFormat("!S 0x{0:X4,} 0x00000000({0:5d},{1:5d})\r\n"
+                                    sb.AppendFormat("!S 0x{0:X4}, 0x00000000({0,5:d},{1,5:d})\r\n"
                                         , item.Value
                                         , sVaule);
                                 }
                                 else if (v.SCLCommand.Equals(ParameterName.PDCCR))
                                 {
-                                    sb.AppendFormat("!S 0x{0:X4,} 0x00000000({0:5d},{1:5d})\r\n"
+                                    sb.AppendFormat("!S 0x{0:X4}, 0x00000000({0,5:d},{1,5:d})\r\n"
                                         , item.Value
                                         , sVaule);
                                 }
                                 else if (v.SCLCommand.Equals(ParameterName.PositiveCoilVoltLimit))
                                 {
-                                    sb.AppendFormat("!S 0x{0:X4,} 0x00000000({0:5d},{1:5d})\r\n"
+                                    sb.AppendFormat("!S 0x{0:X4}, 0x00000000({0,5:d},{1,5:d})\r\n"
                                            , item.Value
                                            , sVaule);
                                 }
                                 else if (v.SCLCommand.Equals(ParameterName.MAX_Speed))
                                 {
-                                    sb.AppendFormat("!S 0x{0:X4,} 0x00000000({0:5d},{1:5d})\r\n"
+                                    sb.AppendFormat("!S 0x{0:X4}, 0x00000000({0,5:d},{1,5:d})\r\n"
                                         , item.Value
                                         , sVaule);
                                 }
                                 else if (v.SCLCommand.Equals(ParameterName.NegativeCoilVoltLimit))
                                 {
-                                    sb.AppendFormat("!S 0x{0:X4,} 0x00000000({0:5d},{1:5d})\r\n"
+                                    sb.AppendFormat("!S 0x{0:X4}, 0x00000000({0,5:d},{1,5:d})\r\n"
                                          , item.Value
                                          , sVaule);
                                 }
                                 else if (v.SCLCommand.Equals(ParameterName.VoltageBoostPercent))
                                 {
-                                    sb.AppendFormat("!S 0x{0:X4,} 0x00000000({0:5d},{1:5d})\r\n"
+                                    sb.AppendFormat("!S 0x{0:X4}, 0x00000000({0,5:d},{1,5:d})\r\n"
                                         , item.Value
                                         , sVaule);
                                 }
                                 else if (v.SCLCommand.Equals(ParameterName.CommutationType))
                                 {
-                                    sb.AppendFormat("!S 0x{0:X4,} 0x00000000({0:5d},{1:5d})\r\n"
+                                    sb.AppendFormat("!S 0x{0:X4}, 0x00000000({0,5:d},{1,5:d})\r\n"
                                         , item.Value
                                         , sVaule);
                                 }
                                 else if (v.SCLCommand.Equals(ParameterName.FilterFc))
                                 {
-                                    sb.AppendFormat("!S 0x{0:X4,} 0x00000000({0:5d},{1:5d})\r\n"
+                                    sb.AppendFormat("!S 0x{0:X4}, 0x00000000({0,5:d},{1,5:d})\r\n"
                                         , item.Value
                                         , sVaule);
                                 }
                                 else if (v.SCLCommand.Equals(ParameterName.IIR1FilterCutOffFrequency))
                                 {
-                                    sb.AppendFormat("!S 0x{0:X4,} 0x00000000({0:5d},{1:5d})\r\n"
+                                    sb.AppendFormat("!S 0x{0:X4}, 0x00000000({0,5:d},{1,5:d})\r\n"
                                         , item.Value
                                         , sVaule);
                                 }
                                 else if (v.SCLCommand.Equals(ParameterName.IIR2FilterCutOffFrequency))
                                 {
-                                    sb.AppendFormat("!S 0x{0:X4,} 0x00000000({0:5d},{1:5d})\r\n"
+                                    sb.AppendFormat("!S 0x{0:X4}, 0x00000000({0,5:d},{1,5:d})\r\n"
                                         , item.Value
                                         , sVaule);
                                 }
                                 else if (v.SCLCommand.Equals(ParameterName.ADVTune))
                                 {
-                                    sb.AppendFormat("!S 0x{0:X4,} 0x00000000({0:5d},{1:5d})\r\n"
+                                    sb.AppendFormat("!S 0x{0:X4}, 0x00000000({0,5:d},{1,5:d})\r\n"
                                         , item.Value
                                         , sVaule);
                                 }
                                 else if (v.SCLCommand.Equals(ParameterName.FoldbackCurrentMultiplier))
                                 {
-                                    sb.AppendFormat("!S 0x{0:X4,} 0x00000000({0:5d},{1:5d})\r\n"
+                                    sb.AppendFormat("!S 0x{0:X4}, 0x00000000({0,5:d},{1,5:d})\r\n"
                                         , item.Value
                                         , sVaule);
                                 }
@@ -527,7 +526,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                                 // Only PACCR is exported from double parameters; other double
                                 // entries in the table produce no line.
                                 if (dobj.SCLCommand.Equals(ParameterName.PACCR))
-                                    sb.AppendFormat("!S 0x{0:X4,} 0x00000000({0:5d},{1:5d})\r\n"
+                                    sb.AppendFormat("!S 0x{0:X4}, 0x00000000({0,5:d},{1,5:d})\r\n"
                                         , item.Value
                                         , (int)v);
                             }
@@ -540,21 +539,21 @@ namespace ELLATRO.STBConfigurator.AppMain
                                     // Motor code and EtherCAT address strings need four
                                     // characters; shorter values throw inside the try and are
                                     // shown as an error.
-                                    sb.AppendFormat("!A 0x{0:X4,} 0x0000000044(\"{1}{2}{3}{4}\")\r\n"
+                                    sb.AppendFormat("!A 0x{0:X4}, 0x0000000044(\"{1}{2}{3}{4}\")\r\n"
                                         ,item.Value
                                         ,(byte)charArray[0], (byte)charArray[1], (byte)charArray[2], (byte)charArray[3]
                                         );
                                 }
                                 else if (strobj.SCLCommand.Equals(ParameterName.EtherCATAddress_High))
                                 {
-                                    sb.AppendFormat("!A 0x{0:X4,} 0x0000000044(\"{1}{2}{3}{4}\")\r\n"
+                                    sb.AppendFormat("!A 0x{0:X4}, 0x0000000044(\"{1}{2}{3}{4}\")\r\n"
                                         ,item.Value
                                         ,(byte)charArray[0], (byte)charArray[1], (byte)charArray[2], (byte)charArray[3]
                                         );
                                 }
                                 else if (strobj.SCLCommand.Equals(ParameterName.EtherCATAddress_Low))
                                 {
-                                    sb.AppendFormat("!A 0x{0:X4,} 0x0000000044(\"{1}{2}{3}{4}\")\r\n"
+                                    sb.AppendFormat("!A 0x{0:X4}, 0x0000000044(\"{1}{2}{3}{4}\")\r\n"
                                         ,item.Value
                                         ,(byte)charArray[0], (byte)charArray[1], (byte)charArray[2], (byte)charArray[3]
                                         );
@@ -564,7 +563,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                                     // The drive name is padded with two leading zero bytes and
                                     // only its first two characters are sent, so the value needs
                                     // at least two characters.
-                                    sb.AppendFormat("!A 0x{0:X4,} 0x0000000044(\"{1}{2}{3}{4}\")\r\n"
+                                    sb.AppendFormat("!A 0x{0:X4}, 0x0000000044(\"{1}{2}{3}{4}\")\r\n"
                                         ,item.Value
                                         ,0, 0, (byte)charArray[0], (byte)charArray[1]
                                         );
