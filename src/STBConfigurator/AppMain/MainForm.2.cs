@@ -273,7 +273,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                 }
             }
             else if (workmode == AppEnum.WorkModeForAll.EthernetIP
-                && c3AqnlmUy0.AutoExecuteQProgram == false)
+                && WVjqhZStFe.AutoExecuteQProgram == false)
             {
                 if (y5AUygSZid.EnumInputOption5 != typeof(AppEnum.InputOption8X4Y_SS_5ForSCLMode))
                 {
@@ -398,7 +398,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             // ConfigurationManager.AppSettings returns null when the key is absent from the config
             // file, and that null is passed on unchanged.
             uc_QProgramEditor.SetDatabase(ConfigurationManager.AppSettings[AppEnum.AppConfigKeys.QProgramDatabase.ToString()],
-                AppEnum.AppConfigKeys.FirmwareMapDatabase.ToString());
+                ConfigurationManager.AppSettings[AppEnum.AppConfigKeys.FirmwareMapDatabase.ToString()]);
             // Only one company value is mapped explicitly. Every other value gets the editor's
             // second flag.
             if (AppSettings.Company == AppEnum.CompanyFlag.AMP)
