@@ -255,7 +255,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                     {
                         // The brake-release settings show only for the two release-brake choices
                         // of output 2.
-                        grbInput.Visible =
+                        groupBox10.Visible =
                             (outputOption == OutputOption8X4Y_SS_2.ClosedToReleaseBrake) ||
                             (outputOption == OutputOption8X4Y_SS_2.OpenToReleaseBrake);
                     }
