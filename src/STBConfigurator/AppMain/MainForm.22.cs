@@ -117,7 +117,12 @@ namespace ELLATRO.STBConfigurator.AppMain
             }
 
             // Only one limit command is sent. If both LowActive and HighActive are set, the high
-            // one is formatted last and is the one that goes out.
+            // one is formatted last and is the one that goes out. When neither is set, homing is
+            // not started.
+            if (!qWgUjDyfww.LowActive && !qWgUjDyfww.HighActive)
+            {
+                return;
+            }
             if (qWgUjDyfww.LowActive)
             {
                 commandSend = string.Format(SCLCommandAppSettings.DI_LIMIT0.SCL_Command, homingHintDistance);
@@ -528,8 +533,10 @@ namespace ELLATRO.STBConfigurator.AppMain
                 }
  
             }
-            catch
+            catch (Exception ee)
             {
+                MessageBox.Show(ee.Message, Language.GetMessage(AppEnum.DefinedMessage.Error.ToString()), MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                AppSettings.log.ErrorFormat("{0},Source:{1},TargetSite:{2},Message:{3}", DateTime.Now, ee.Source, ee.TargetSite, ee.Message);
             }
             finally
             {
