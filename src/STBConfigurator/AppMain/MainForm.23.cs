@@ -267,9 +267,9 @@ namespace ELLATRO.STBConfigurator.AppMain
             {
                 DataTransferHelper.DownloadQSegment(this, uc_QProgramEditor.CurrentSegment);
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, Language.GetMessage(DefinedMessage.Error.ToString()), MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             finally
             {
@@ -302,9 +302,9 @@ namespace ELLATRO.STBConfigurator.AppMain
             {
                 DataTransferHelper.UploadQSegment(this, args.Index);
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, Language.GetMessage(DefinedMessage.Error.ToString()), MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             finally
             {
