@@ -142,13 +142,18 @@ namespace ELLATRO.STBConfigurator.AppMain
             pb_ProgressBar.PositionMax = 12;
             try
             {
-                // Any exception from the upload is swallowed. The finally block still resets the
-                // state and restarts the timer.
+                // Any exception from the upload is shown and logged. The finally block still
+                // resets the state and restarts the timer.
                 DataTransferHelper.UploadQProgram(this);
             }
-            catch
+            catch (Exception ex)
             {
-                // ignored
+                MessageBox.Show(ex.Message, caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                AppSettings.log.ErrorFormat(@"
+[{0}]Exception:
+  [source]{1}
+  [target]{2}
+  [msg]{3}", DateTime.Now, ex.Source, ex.TargetSite, ex.Message);
             }
             finally
             {
@@ -204,68 +209,74 @@ namespace ELLATRO.STBConfigurator.AppMain
                 uc_QProgramEditor.SetDownloadButtonEnable(sg, false);
                 uc_QProgramEditor.SetExecuteButtonEnable(sg, false);
             }
-            int idx = 0;
-            int heightestLine = 0;
-            //获取QProgram各个段的列表
-            for (var i = 1; i <= 12; i++)
+            try
             {
-                List<string> sl = uc_QProgramEditor.GetCommandList(i, ref checkMessage);
-                idx = 0;
-                // Only the leading run of lines longer than two characters is counted. Counting
-                // stops at the first shorter line. For example, lines "MV1", "WT2", "", "GO" count
-                // as 2.
-                for (int j = 0; j < sl.Count; j++)
+                int idx = 0;
+                int heightestLine = 0;
+                //获取QProgram各个段的列表
+                for (var i = 1; i <= 12; i++)
                 {
-                    if (sl[j].Length > 2)
+                    List<string> sl = uc_QProgramEditor.GetCommandList(i, ref checkMessage);
+                    idx = 0;
+                    // Only the leading run of lines longer than two characters is counted. Counting
+                    // stops at the first shorter line. For example, lines "MV1", "WT2", "", "GO" count
+                    // as 2.
+                    for (int j = 0; j < sl.Count; j++)
                     {
-                        idx++;
+                        if (sl[j].Length > 2)
+                        {
+                            idx++;
+                        }
+                        else
+                        {
+                            break;
+                        }
                     }
-                    else
-                    {
-                        break;
-                    }
-                }
 
-                if (idx > 0)
-                {
-                    heightestLine += idx;
+                    if (idx > 0)
+                    {
+                        heightestLine += idx;
+                    }
                 }
+                //设置进度条
+                pb_ProgressBar.PositionMax = heightestLine + 24;
+                //更新进度条
+                ProgressBarHelper.Zero(this);
+                //停止q程序
+                AppSettings.CurrentCommunicationWrapper.DiscardInBuffer();
+                // The Q program is stopped before the segments are cleared. The drive will not clear a
+                // segment while a program is running.
+                CommunicationHelper.ExecuteSCLCommand("i0");
+                Thread.Sleep(1);
+                //先清零各段q程序
+                for (var i = 1; i <= 12; i++)
+                {
+                    // Every segment is cleared on the drive before the download, waiting up to 150 for
+                    // each reply. Lines left over from an earlier, longer program are therefore not
+                    // kept.
+                    CommunicationHelper.ExecuteSCLCommandWithResponse(string.Format(@"n{0}", i), 150);
+                    ProgressBarHelper.Increase(this);
+                }
+                //下载q程序
+                DataTransferHelper.DownloadQProgram(this);
+                CommunicationHelper.ExecuteSCLCommand("i0");
             }
-            //设置进度条
-            pb_ProgressBar.PositionMax = heightestLine + 24;
-            //更新进度条
-            ProgressBarHelper.Zero(this);
-            //停止q程序
-            AppSettings.CurrentCommunicationWrapper.DiscardInBuffer();
-            // The Q program is stopped before the segments are cleared. The drive will not clear a
-            // segment while a program is running.
-            CommunicationHelper.ExecuteSCLCommand("i0");
-            Thread.Sleep(1);
-            //先清零各段q程序
-            for (var i = 1; i <= 12; i++)
+            finally
             {
-                // Every segment is cleared on the drive before the download, waiting up to 150 for
-                // each reply. Lines left over from an earlier, longer program are therefore not
-                // kept.
-                CommunicationHelper.ExecuteSCLCommandWithResponse(string.Format(@"n{0}", i), 150);
-                ProgressBarHelper.Increase(this);
+                ProgressBarHelper.End(this);
+                //启用所有Q程序下载按钮
+                for (var sg = 1; sg <= 12; sg++)
+                {
+                    //启用上传下载等按钮
+                    uc_QProgramEditor.SetUploadButtonEnable(sg, true);
+                    uc_QProgramEditor.SetDownloadButtonEnable(sg, true);
+                    uc_QProgramEditor.SetExecuteButtonEnable(sg, true);
+                }
+                // The heartbeat is switched back on after a Q program download. This matches the
+                // handling at the end of a settings download.
+                AppSettings.HeartBeatOff = false;
+                tmr_Main.Start();
             }
-            //下载q程序
-            DataTransferHelper.DownloadQProgram(this);
-            CommunicationHelper.ExecuteSCLCommand("i0");
-            ProgressBarHelper.End(this);
-            //启用所有Q程序下载按钮
-            for (var sg = 1; sg <= 12; sg++)
-            {
-                //启用上传下载等按钮
-                uc_QProgramEditor.SetUploadButtonEnable(sg, true);
-                uc_QProgramEditor.SetDownloadButtonEnable(sg, true);
-                uc_QProgramEditor.SetExecuteButtonEnable(sg, true);
-            }
-            // The heartbeat is switched back on after a Q program download. This matches the
-            // handling at the end of a settings download.
-            AppSettings.HeartBeatOff = false;
-            tmr_Main.Start();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
