@@ -125,10 +125,10 @@ namespace ELLATRO.STBConfigurator.AppMain
             }
             #endregion
 
-            // The emergency stop follows the same pattern: the second send happens only after an
-            // "OK" reply, so a drive that did not answer gets no second attempt.
+            // The emergency stop is sent a second time when the first reply does not end with
+            // "OK", so a drive that did not answer gets a second attempt.
             response = CommunicationHelper.ExecuteSCLCommandWithResponse(CommandConstant.SCL_MOVE_ESTP);
-            if (response.EndsWith("OK"))
+            if (!response.EndsWith("OK"))
             {
                 response = CommunicationHelper.ExecuteSCLCommandWithResponse(CommandConstant.SCL_MOVE_ESTP);
             }
