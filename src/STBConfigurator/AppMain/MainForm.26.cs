@@ -403,6 +403,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             // The main timer and heartbeat are stopped before the updater runs. The connection is
             // closed just before the process starts.
             tmr_Main.Stop();
+            bool originalHeartBeatOff = AppSettings.HeartBeatOff;
             AppSettings.HeartBeatOff = true;
             DisableControlsOnMainForm();
 
@@ -429,11 +430,17 @@ namespace ELLATRO.STBConfigurator.AppMain
                 {
                     message = Language.GetMessage(AppEnum.DefinedMessage.SoftwareNotInstalled.ToString());
                     MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    AppSettings.HeartBeatOff = originalHeartBeatOff;
+                    tmr_Main.Start();
+                    UpdateMainFormControlsEnableStatus();
                 }
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, caption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                AppSettings.HeartBeatOff = originalHeartBeatOff;
+                tmr_Main.Start();
+                UpdateMainFormControlsEnableStatus();
             }
             // This is reached on every path, including a missing file or an exception.
             O1YhBFD3PE = false;
