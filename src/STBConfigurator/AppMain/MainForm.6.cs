@@ -99,7 +99,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                 }
                 else if (otherConfigDataInfo.MOTION_OUTPUT3.Value >= 4 && otherConfigDataInfo.MOTION_OUTPUT3.Value <= 8)
                 {
-                    y5AUygSZid.OutputOption3 = AppEnum.OutputOption4X3Y_3.TachOut;
+                    y5AUygSZid.OutputOption3 = AppEnum.OutputOption8X4Y_SS_3.TachOut;
 
 
                     // The raw value is cast directly, so TachOutOption members must carry the
