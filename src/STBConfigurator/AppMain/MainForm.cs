@@ -397,7 +397,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             get { return _EnumRange; }
             // Null or non-enum types are ignored and the old binding stays. Rebinding reapplies
             // any range already stored through AnalogRange.
-            set { if ((value != null) && value.IsEnum) { _EnumRange = value; System.Data.DataTable dt = EnumDescription.Enum2Datatable(_EnumRange); ComboBoxHelper.BindComboBox(cmb_AnalogRange, dt, "Value", "Description", false, string.Empty); if (_enmAnalogRange != null) ComboBoxHelper.ShowDefaultValue(cmb_AnalogRange, _enmAnalogRange.ToString()); } }
+            set { if ((value != null) && value.IsEnum) { _EnumRange = value; System.Data.DataTable dt = EnumDescription.Enum2Datatable(_EnumRange); ComboBoxHelper.BindComboBox(cmb_AnalogRange, dt, "Value", "Description", false, string.Empty); if (_enmAnalogRange != null && Enum.IsDefined(_EnumRange, _enmAnalogRange.ToString())) ComboBoxHelper.ShowDefaultValue(cmb_AnalogRange, Convert.ToInt32(Enum.Parse(_EnumRange, _enmAnalogRange.ToString())).ToString()); } }
         }
         /// <summary>
         /// Hidden from the designer property grid.
