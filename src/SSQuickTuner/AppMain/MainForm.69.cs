@@ -98,10 +98,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
                                 this.uc_CommunicationSettingsMSeries.IPAddress = node.InnerText;
                             }
 
-                            // When switching to Ethernet, the last entry in the port list is
-                            // selected. This assumes the Ethernet choice always sits at index
-                            // PortCounts - 1.
-                            this.uc_CommunicationSettingsMSeries.PortIndex = this.uc_CommunicationSettingsMSeries.PortCounts - 1;
+                            // When switching to Ethernet, the Ethernet entry is selected: the last
+                            // entry of the port list, or the one before it when USB is listed last.
+                            this.uc_CommunicationSettingsMSeries.PortIndex = this.uc_CommunicationSettingsMSeries.PortCounts - (this.uc_CommunicationSettingsMSeries.USBOption ? 2 : 1);
                         }
                         else if (itype == CommunicationSettingsLite.EnumCommunicationTypeEx.None)
                         {
@@ -167,7 +166,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                                 this.uc_CommunicationSettingsMSeries.IPAddress = node.InnerText;
                             }
 
-                            this.uc_CommunicationSettingsMSeries.PortIndex = this.uc_CommunicationSettingsMSeries.PortCounts - 1;
+                            this.uc_CommunicationSettingsMSeries.PortIndex = this.uc_CommunicationSettingsMSeries.PortCounts - (this.uc_CommunicationSettingsMSeries.USBOption ? 2 : 1);
                         }
                         else if (itype == CommunicationSettingsLite.EnumCommunicationTypeEx.None)
                         {
