@@ -159,6 +159,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                             inputOption2 = (InputOption3X1Y_2_103AForSSMOr102XForSS)uc_IOSettings3X1Y.InputOption2;
                             _isIOSettingOutLimit = temp_isIOSettingOutLimit;
                         }
+                        inputOption2_value = (int)inputOption2;
                         this.SetLimit2Description( last_inputOption1_index, 2);
 
                         DataSyncHelper.SetControlDataSyncColor(this.uc_IOSettings3X1Y.IInputOption1BackColor, last_inputOption1_index, inputOption1__last_dataSyn, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
@@ -252,11 +253,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         {
                             bool temp_isIOSettingOutLimit = _isIOSettingOutLimit;
                             _isIOSettingOutLimit = true;
-                            // The value is written through the InputOption3X1Y_2 type even though
-                            // this branch reads it back as InputOption3X1Y_2_105A; the read-back
-                            // only works if the control accepts that type and the numeric value
-                            // survives the cast.
-                            uc_IOSettings3X1Y.InputOption2 = (InputOption3X1Y_2)inputOption1;
+                            uc_IOSettings3X1Y.InputOption2 = (InputOption3X1Y_2_105A)inputOption1;
                             inputOption2 = (InputOption3X1Y_2_105A)uc_IOSettings3X1Y.InputOption2;
                             _isIOSettingOutLimit = temp_isIOSettingOutLimit;
                         }
