@@ -199,6 +199,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                             input2Option = (InputOption4X3Y_2_103AForSSMOr102XForSS)IOSettings4X3YDelegate.InputOption2;
                             isModbusChangeSet = tmp;
                         }
+                        input2Value = (int)input2Option;
                         // Uses input 1's value because input 2 has just been forced to equal it.
                         LimitDescriptionHelper.SetLimit2Description(this, input1Value, 2);
                         //设置input颜色是否数据同步
