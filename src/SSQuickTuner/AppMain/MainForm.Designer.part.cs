@@ -3938,7 +3938,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.OsAp5NK76l.Visible = false;
             this.OsAp5NK76l.InputOption3ValueChanged += new System.EventHandler(this.IOSettingForm_ConfirmInputOption3_4_ValueChanged);
             this.OsAp5NK76l.InputOption3ValueChanged += new System.EventHandler(this.GlobalIO_3AxisBrushless_IntfSettingSTF22K8x4y_InputOption3_SelectedIndexChanged);
-            this.OsAp5NK76l.InputOption4ValueChanged += new System.EventHandler(this.IOSettingForm_ConfirmInputOption3_4_ValueChanged);
             this.OsAp5NK76l.InputOption4ValueChanged += new System.EventHandler(this.GlobalIO_3AxisBrushless_IntfSettingSTF22K8x4y_InputOption3_SelectedIndexChanged);
             this.OsAp5NK76l.InputOption5ValueChanged += new System.EventHandler(this.IOSettings5X2Y_InputOption5Changed);
             this.OsAp5NK76l.InputOption7ValueChanged += new System.EventHandler(this.IOSettings5X2Y_InputOption7Changed);
@@ -3959,7 +3958,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.jwEpV6jmu5.Visible = false;
             this.jwEpV6jmu5.InputOption3ValueChanged += new System.EventHandler(this.IOSettingForm_4Axis_ConfirmInput3_4Option_ValueChanged);
             this.jwEpV6jmu5.InputOption3ValueChanged += new System.EventHandler(this.GlobalIO_IntfSetting8X4Y_InputOption3_4AG1_SelectedIndexChanged);
-            this.jwEpV6jmu5.InputOption4ValueChanged += new System.EventHandler(this.IOSettingForm_4Axis_ConfirmInput3_4Option_ValueChanged);
             this.jwEpV6jmu5.InputOption4ValueChanged += new System.EventHandler(this.GlobalIO_IntfSetting8X4Y_InputOption3_4AG1_SelectedIndexChanged);
             this.jwEpV6jmu5.InputOption5ValueChanged += new System.EventHandler(this.IOSettings5X3Y_InputOption5Changed);
             this.jwEpV6jmu5.InputOption7ValueChanged += new System.EventHandler(this.IOSettings5X3Y_InputOption7Changed);
