@@ -531,7 +531,7 @@ namespace ELLATRO.STBConfigurator.AppMain
 
                         //解析faults状态;
 
-                        string sBinValueFaults = Convert.ToString(iFaultCode, 2).PadLeft(16, '0');
+                        string sBinValueFaults = Convert.ToString(iFaultCode & 0xFFFF, 2).PadLeft(16, '0');
                         if (uc_Faults.EnumStatusList == typeof(AppEnum.Faults))
                         {
                             // Only bits that have a member in the active fault enum are painted.
