@@ -45,7 +45,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job2_ModbusSettingsOkGoIntoTheMainWindow()
+        public void ModbusSettingsOkGoIntoTheMainWindow()
         {
             Assert.True(this.window.Connect());
             this.window.OnDialog<ModbusSetting>(dialog =>
@@ -64,7 +64,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job2_ModbusSettingsCancelledChangeNothing()
+        public void ModbusSettingsCancelledChangeNothing()
         {
             Assert.True(this.window.Connect());
             ControlModeSCL settings = this.window.Field<ControlModeSCL>("qVUWfjF3s4");
@@ -81,7 +81,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job2_FindDriveFindsTheDriveOnTheLoopbackNetworkAndConnectsToIt()
+        public void FindDriveFindsTheDriveOnTheLoopbackNetworkAndConnectsToIt()
         {
             Assert.True(this.window.Connect());
             StartDriveOnItsOwnPort();
@@ -101,7 +101,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job2_FindDriveCancelledGoesBackToTheDriveItHad()
+        public void FindDriveCancelledGoesBackToTheDriveItHad()
         {
             Assert.True(this.window.Connect());
             StartDriveOnItsOwnPort();
@@ -125,7 +125,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job2_UsbDriveIsFoundByTheReconnectThreadAndTheUploadQuestionIsKept()
+        public void UsbDriveIsFoundByTheReconnectThreadAndTheUploadQuestionIsKept()
         {
             StartDriveOnItsOwnPort();
             bool asked = false;
@@ -159,7 +159,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job13_IPTableIsReadFromAndWrittenToTheDrive()
+        public void IPTableIsReadFromAndWrittenToTheDrive()
         {
             Assert.True(this.window.Connect());
             string server = string.Empty;
@@ -180,7 +180,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job13_IPTableOfADriveWithAddressSwitchesIsWrittenWithItsRecoveryTime()
+        public void IPTableOfADriveWithAddressSwitchesIsWrittenWithItsRecoveryTime()
         {
             string address = ConnectToDriveWithAddressSwitches(this.window);
             uint timeOut = AppSettings.CurrentCommunicationWrapper.ExecuteTimeOut;
@@ -201,7 +201,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job13_IPTableWithAnEmptyServerAddressIsNotWritten()
+        public void IPTableWithAnEmptyServerAddressIsNotWritten()
         {
             Assert.True(this.window.Connect());
             byte[] before = ReadIPTable(this.window.Address, 0x17, 68);
@@ -219,7 +219,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job13_IPTableOfADriveWithUsbAndEthernetIsHeldForEveryAxis()
+        public void IPTableOfADriveWithUsbAndEthernetIsHeldForEveryAxis()
         {
             try
             {
@@ -257,7 +257,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job14_FirmwareIsSentToTheDrive()
+        public void FirmwareIsSentToTheDrive()
         {
             Assert.True(this.window.Connect());
             string file = Path.Combine(Path.GetTempPath(), "comm-firmware-V1.20.bin");

@@ -15,10 +15,10 @@ using CommunicationType = ELLATRO.SSQuickTuner.AppMain.UserControls.Communicatio
 namespace Tests
 {
     /// <summary>
-    /// Program 1's jobs 3 (drive model and motor) and 5 (I/O, in-position and brake settings),
+    /// Program 1's drive model and motor choice and its I/O, in-position and brake settings,
     /// each through the main window's own handler, against the drive stand-in (the stepper path of
-    /// job 3 is in StepperJobTests). Job 5's values are sent to the drive only by the download of
-    /// job 6, so these tests stop where the settings are held for it.
+    /// the motor choice is in StepperJobTests). The I/O values are sent to the drive only by the
+    /// download, so these tests stop where the settings are held for it.
     /// </summary>
     [Collection("Drive")]
     public class DriveMotorIOJobTests
@@ -123,7 +123,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job3_ChoosesTheDriveModelAndTheMotor()
+        public void ChoosesTheDriveModelAndTheMotor()
         {
             Assert.True(this.window.Connect());
             this.ChooseTheEthernetModel();
@@ -150,7 +150,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job3_DriveSelectionOpensOnTheCurrentModelAndCancelKeepsIt()
+        public void DriveSelectionOpensOnTheCurrentModelAndCancelKeepsIt()
         {
             Assert.True(this.window.Connect());
             this.ChooseTheEthernetModel();
@@ -169,7 +169,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job3_DriveSelectionListsTheModelsOfTheCommunicationType()
+        public void DriveSelectionListsTheModelsOfTheCommunicationType()
         {
             Dictionary<CommunicationType, string> lists = this.window.Ui(() =>
             {
@@ -198,7 +198,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job3_MotorListHoldsTheMotorsTheDriveCanPowerAndNoToTheWarningKeepsTheMotor()
+        public void MotorListHoldsTheMotorsTheDriveCanPowerAndNoToTheWarningKeepsTheMotor()
         {
             Assert.True(this.window.Connect());
             this.ChooseTheEthernetModel();
@@ -221,7 +221,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job5_IOPageShowsTheOptionListsOfTheDriveModel()
+        public void IOPageShowsTheOptionListsOfTheDriveModel()
         {
             Assert.True(this.window.Connect());
             IOSettings io = this.window.Field<IOSettings>("eY796WgfJk");
@@ -237,7 +237,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job5_SetsTheBrakeAndInPositionSettings()
+        public void SetsTheBrakeAndInPositionSettings()
         {
             Assert.True(this.window.Connect());
             this.window.OnDialog<BrakeSettingsForm>(dialog =>
@@ -264,7 +264,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job5_CancelKeepsTheBrakeSettings()
+        public void CancelKeepsTheBrakeSettings()
         {
             this.window.OnDialog<BrakeSettingsForm>(dialog =>
             {
@@ -287,7 +287,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job5_OutputValueSetInTheNumberDialogIsKeptForThatOutput()
+        public void OutputValueSetInTheNumberDialogIsKeptForThatOutput()
         {
             Assert.True(this.window.Connect());
             int[] values = this.window.Field<int[]>("ioSettingsValueSTO");
@@ -300,7 +300,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job5_NumberDialogKeepsTheValueOnCancelAndOutOfRange()
+        public void NumberDialogKeepsTheValueOnCancelAndOutOfRange()
         {
             Assert.True(this.window.Connect());
             int[] values = this.window.Field<int[]>("ioSettingsValueSTO");
@@ -320,7 +320,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job5_StepDriveIOPageIsShownAndItsOptionsGoIntoTheDownload()
+        public void StepDriveIOPageIsShownAndItsOptionsGoIntoTheDownload()
         {
             try
             {
@@ -352,7 +352,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job5_StepDriveWithUsbTakesPulseAndDirectionWhateverTheInputsSay()
+        public void StepDriveWithUsbTakesPulseAndDirectionWhateverTheInputsSay()
         {
             try
             {

@@ -19,7 +19,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job1_StartShowsTheMainWindowAfterTheSplash()
+        public void StartShowsTheMainWindowAfterTheSplash()
         {
             Assert.Empty(this.window.StartDialogs);
             Assert.True(this.window.Ui(() => this.window.Form.Visible && this.window.Form.Controls.Count > 0));
@@ -27,7 +27,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job2_ConnectsOverEthernetAndChecksTheDrive()
+        public void ConnectsOverEthernetAndChecksTheDrive()
         {
             Assert.True(this.window.Connect());
             Assert.True(AppSettings.CurrentCommunicationWrapper.IsOpen);

@@ -14,8 +14,8 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Program 1's monitoring (job 11), SCL script terminal (job 12) and options, language,
-    /// about, revision history and help (job 15), each through the main window's own handler,
+    /// Program 1's monitoring, SCL script terminal and options, language,
+    /// about, revision history and help, each through the main window's own handler,
     /// against the drive stand-in. The alarm history of other drive families is read from a
     /// second stand-in of that family's identity; those tests go back to the main stand-in.
     /// </summary>
@@ -138,7 +138,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job11_ShowsAFaultTheDriveReportsUntilItClears()
+        public void ShowsAFaultTheDriveReportsUntilItClears()
         {
             Assert.True(this.window.Connect());
             try
@@ -160,7 +160,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job11_AWarningBitLightsTheWarningListOnly()
+        public void AWarningBitLightsTheWarningListOnly()
         {
             Assert.True(this.window.Connect());
             try
@@ -179,7 +179,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job11_AFaultWithABitOfTheHighWordStillShowsAsAFault()
+        public void AFaultWithABitOfTheHighWordStillShowsAsAFault()
         {
             Assert.True(this.window.Connect());
             try
@@ -196,7 +196,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job11_ShowsTheInputsAndOutputsTheDriveReports()
+        public void ShowsTheInputsAndOutputsTheDriveReports()
         {
             Assert.True(this.window.Connect());
             this.window.Ui(() => this.window.Field<TabControl>("tc_Monitor").SelectedTab = this.window.Field<TabPage>("tp_IOStatus"));
@@ -209,7 +209,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job11_AlarmHistoryShowsTheRecordsTheDriveKeeps()
+        public void AlarmHistoryShowsTheRecordsTheDriveKeeps()
         {
             Assert.True(this.window.Connect());
             this.window.Drive("??Alarm_Status.H=00040000000100000000000000000000");
@@ -242,7 +242,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job11_StepAndServoDrivesGetTheirAlarmHistoryWindows()
+        public void StepAndServoDrivesGetTheirAlarmHistoryWindows()
         {
             try
             {
@@ -263,7 +263,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job11_SSDCAndEtherCATDrivesGetTheAHAlarmHistoryWindows()
+        public void SSDCAndEtherCATDrivesGetTheAHAlarmHistoryWindows()
         {
             try
             {
@@ -284,7 +284,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job11_ARegisterChosenInTheDialogLandsInTheGrid()
+        public void ARegisterChosenInTheDialogLandsInTheGrid()
         {
             C1FlexGridClassic grid = this.window.Field<C1FlexGridClassic>("grd_DataRegister");
             Assert.Equal(8, this.window.Ui(() => grid.Rows));
@@ -316,7 +316,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job11_ARegisterEditCancelledOrWithoutACodeLeavesTheGrid()
+        public void ARegisterEditCancelledOrWithoutACodeLeavesTheGrid()
         {
             C1FlexGridClassic grid = this.window.Field<C1FlexGridClassic>("grd_DataRegister");
             string[] row = this.window.Ui(() => new[] { grid[2, 0] + string.Empty, grid[2, 1] + string.Empty, grid[2, 2] + string.Empty });
@@ -352,7 +352,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job12_ACommandTypedInTheTerminalReachesTheDriveAndItsAnswerShows()
+        public void ACommandTypedInTheTerminalReachesTheDriveAndItsAnswerShows()
         {
             ScriptForm terminal = this.OpenTerminal();
             try
@@ -366,7 +366,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job12_ACommandEnteredOnTheTerminalPageReachesTheDriveAndItsAnswerShows()
+        public void ACommandEnteredOnTheTerminalPageReachesTheDriveAndItsAnswerShows()
         {
             Assert.True(this.window.Connect());
             string history = this.window.Ui(() =>
@@ -380,7 +380,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job12_ParameterCommandsNeedSuperMode()
+        public void ParameterCommandsNeedSuperMode()
         {
             ScriptForm terminal = this.OpenTerminal();
             bool superMode = AppSettings.SupperMode;
@@ -403,7 +403,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job12_AScriptRunsItsLinesOnceWithTheirDelays()
+        public void AScriptRunsItsLinesOnceWithTheirDelays()
         {
             ScriptForm terminal = this.OpenTerminal();
             try
@@ -424,7 +424,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job15_OptionsAreKeptOnOKOnly()
+        public void OptionsAreKeptOnOKOnly()
         {
             bool rps = AppSettings.RPSUnitMode;
             int mask = AppSettings.AlarmMask;
@@ -455,7 +455,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job15_TheCheckedProtocolBitsGoToEveryAxisAndTheTransmitDelay()
+        public void TheCheckedProtocolBitsGoToEveryAxisAndTheTransmitDelay()
         {
             int protocol = AppSettings.Protocol;
             try
@@ -487,7 +487,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job15_TheDisconnectionActionIsKeptWithItsOutputFlag()
+        public void TheDisconnectionActionIsKeptWithItsOutputFlag()
         {
             int option = AppSettings.DriveDisconnectionOption;
             try
@@ -531,7 +531,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job15_TheLanguageMenuSwitchesTheLanguageInUse()
+        public void TheLanguageMenuSwitchesTheLanguageInUse()
         {
             try
             {
@@ -551,7 +551,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job15_AboutShowsTheProgramVersion()
+        public void AboutShowsTheProgramVersion()
         {
             string version = null;
             this.window.OnDialog<AboutForm>(dialog =>
@@ -564,7 +564,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job15_HelpWithoutItsFileSaysSo()
+        public void HelpWithoutItsFileSaysSo()
         {
             string missing = AppSettings.GlobalLanguageHelper.GetMessage("HelpFileNotExists");
             Assert.Equal(new List<string> { missing }, this.window.Click("btnHelp_Click"));

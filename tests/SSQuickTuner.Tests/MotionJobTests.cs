@@ -90,7 +90,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job8_StoresAndLoadsTheProgramFile()
+        public void StoresAndLoadsTheProgramFile()
         {
             string path = Path.Combine(Path.GetTempPath(), "MotionJobTests.qprg");
             File.Delete(path);
@@ -106,7 +106,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job8_StoresTheShownSegmentAndLoadsItIntoTheShownSegment()
+        public void StoresTheShownSegmentAndLoadsItIntoTheShownSegment()
         {
             string path = Path.Combine(Path.GetTempPath(), "MotionJobTests.qseg");
             File.Delete(path);
@@ -122,7 +122,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job8_AssemblesTheProgramIntoTheDrive()
+        public void AssemblesTheProgramIntoTheDrive()
         {
             Assert.True(this.window.Connect());
             this.SetSegment(1, "VE5", "FL2000");
@@ -133,7 +133,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job8_SegmentButtonsDownloadAndUploadTheShownSegment()
+        public void SegmentButtonsDownloadAndUploadTheShownSegment()
         {
             Assert.True(this.window.Connect());
             this.SetSegment(6, "DI100", "FL");
@@ -147,7 +147,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job8_AssembleOfABadLineAnsweredNoLeavesTheDrive()
+        public void AssembleOfABadLineAnsweredNoLeavesTheDrive()
         {
             Assert.True(this.window.Connect());
             this.DriveSegment(1, "VE1");
@@ -157,7 +157,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job8_ClearEmptiesTheEditorAndTheDriveOnlyWhenConfirmed()
+        public void ClearEmptiesTheEditorAndTheDriveOnlyWhenConfirmed()
         {
             Assert.True(this.window.Connect());
             this.DriveSegment(1, "VE1");
@@ -173,7 +173,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job9_MovesADistanceWithTheValuesEntered()
+        public void MovesADistanceWithTheValuesEntered()
         {
             Assert.True(this.window.Connect());
             this.window.Ui(() =>
@@ -205,7 +205,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job9_GoesToThePositionWithTheValuesEntered()
+        public void GoesToThePositionWithTheValuesEntered()
         {
             Assert.True(this.window.Connect());
             this.window.Ui(() =>
@@ -226,7 +226,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job9_HomesTowardsTheDirectionOnTheSensorChosen()
+        public void HomesTowardsTheDirectionOnTheSensorChosen()
         {
             Assert.True(this.window.Connect());
             this.window.Ui(() =>
@@ -251,7 +251,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job9_HomingDoesNotStartWithoutASensorPolarity()
+        public void HomingDoesNotStartWithoutASensorPolarity()
         {
             Assert.True(this.window.Connect());
             this.window.Ui(() =>
@@ -267,7 +267,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job9_MovesToTheSensorChosen()
+        public void MovesToTheSensorChosen()
         {
             Assert.True(this.window.Connect());
             this.window.Ui(() =>
@@ -285,7 +285,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job9_HomingWithoutLimitModeStopsWhenTheWarningIsCancelled()
+        public void HomingWithoutLimitModeStopsWhenTheWarningIsCancelled()
         {
             Assert.True(this.window.Connect());
             this.window.Drive("DIST=1");
@@ -302,7 +302,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job9_JogsTheStoredDistanceInTheDirectionPressed()
+        public void JogsTheStoredDistanceInTheDirectionPressed()
         {
             Assert.True(this.window.Connect());
             TunerDataInfo tuner = AppSettings.AxisInfoList[AppSettings.CurrentSelectAxis - 1].OneAxisTunerData_NV0;
@@ -329,7 +329,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job9_SetsZeroOnlyWhenConfirmed()
+        public void SetsZeroOnlyWhenConfirmed()
         {
             Assert.True(this.window.Connect());
             this.window.Ui(() => this.window.Form.uc_SCLTerminal.AppendHistory("> ST\r\n%\r\n"));
@@ -342,7 +342,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job9_ProfileWindowMovesWithTheValuesEntered()
+        public void ProfileWindowMovesWithTheValuesEntered()
         {
             Assert.True(this.window.Connect());
             Assert.Empty(this.window.Click("btnProfile_Click"));
@@ -363,7 +363,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job9_AppliesTheLimitsAndTunesInsideThem()
+        public void AppliesTheLimitsAndTunesInsideThem()
         {
             Assert.True(this.window.Connect());
             ControlLoopStepServo loop = this.window.Field<ControlLoopStepServo>("twvqzgNMWj");
@@ -394,7 +394,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job9_StopAllEndsSampling()
+        public void StopAllEndsSampling()
         {
             Assert.True(this.window.Connect());
             this.window.Ui(() => AppState.IsSampling = true);
@@ -406,7 +406,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job10_SampleSendsTheSampleByteOfTheDirectionAndStartsTheMove()
+        public void SampleSendsTheSampleByteOfTheDirectionAndStartsTheMove()
         {
             Assert.True(this.window.Connect());
             this.window.Ui(() =>
@@ -430,7 +430,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job10_PlotsTheCaptureTheDriveHolds()
+        public void PlotsTheCaptureTheDriveHolds()
         {
             Assert.True(this.window.Connect());
             this.window.Ui(() =>
@@ -457,7 +457,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job10_SampleBetweenLimitsRefusesASpanShorterThanTheSafeRevolutions()
+        public void SampleBetweenLimitsRefusesASpanShorterThanTheSafeRevolutions()
         {
             Assert.True(this.window.Connect());
             OtherDataInfo drive = AppSettings.AxisInfoList[AppSettings.CurrentSelectAxis - 1].OneAxisDownloadData_NV0;
@@ -481,7 +481,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job10_SampleWithoutLimitsStopsWhenTheWarningIsAnsweredNo()
+        public void SampleWithoutLimitsStopsWhenTheWarningIsAnsweredNo()
         {
             Assert.True(this.window.Connect());
             ControlLoopStepServo loop = this.window.Field<ControlLoopStepServo>("twvqzgNMWj");
@@ -504,7 +504,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job10_UploadsTheTraceIntoTheEditor()
+        public void UploadsTheTraceIntoTheEditor()
         {
             Assert.True(this.window.Connect());
             this.DriveSegment(4, "FL300");
@@ -514,7 +514,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job10_SavesOpensAndPrintsTheTrace()
+        public void SavesOpensAndPrintsTheTrace()
         {
             string path = Path.Combine(Path.GetTempPath(), "MotionJobTests.trace.qprg");
             File.Delete(path);

@@ -14,8 +14,8 @@ namespace Tests
 {
     /// <summary>
     /// Program 1's settings jobs through the main window's own handlers, against the drive
-    /// stand-in: settings edited on the main pages (job 4), upload, download, lock and unlock (job 6) and
-    /// the configuration file (job 7).
+    /// stand-in: settings edited on the main pages, upload, download, lock and unlock and
+    /// the configuration file.
     /// </summary>
     [Collection("Drive")]
     public class SettingsJobTests
@@ -40,7 +40,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job4_ARunningModeChosenOnThePageIsHeldForTheDownload()
+        public void ARunningModeChosenOnThePageIsHeldForTheDownload()
         {
             Assert.True(this.window.Connect());
             RadioButtonList runningMode = this.window.Field<RadioButtonList>("zichWTGsBo");
@@ -50,7 +50,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job4_ElectronicGearingIsKeptEvenAndHeldForTheDownload()
+        public void ElectronicGearingIsKeptEvenAndHeldForTheDownload()
         {
             Assert.True(this.window.Connect());
             MyNumericUpDown gearing = this.window.Field<MyNumericUpDown>("nud_EG");
@@ -61,7 +61,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job4_AnAnalogOffsetEditedAfterTheUploadIsMarkedChanged()
+        public void AnAnalogOffsetEditedAfterTheUploadIsMarkedChanged()
         {
             Assert.True(this.window.Connect());
             Assert.Empty(this.window.Click("UploadFromDrive_Click"));
@@ -75,7 +75,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job6_UploadShowsWhatTheDriveHolds()
+        public void UploadShowsWhatTheDriveHolds()
         {
             Assert.True(this.window.Connect());
             try
@@ -96,7 +96,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job6_DownloadWithoutAMotorAsksForOneAndSendsNothing()
+        public void DownloadWithoutAMotorAsksForOneAndSendsNothing()
         {
             Assert.True(this.window.Connect());
             this.window.Ui(() => this.window.Field<Control>("ypNWTEKtZa").Text = string.Empty);
@@ -107,7 +107,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job6_DownloadSendsThePageAndIOSettingsToTheDrive()
+        public void DownloadSendsThePageAndIOSettingsToTheDrive()
         {
             Assert.True(this.window.Connect());
             this.window.Drive("RUNNING_MODE=3");
@@ -141,7 +141,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job6_AnUploadThenDownloadAllSendsBackWhatTheDriveHeld()
+        public void AnUploadThenDownloadAllSendsBackWhatTheDriveHeld()
         {
             Assert.True(this.window.Connect());
             string[] held = { "POSITION_FAULT=300", "STEPS_REV=20000", "EXTERNAL_ENCODER_RESOLUTION=4000", "MOTOR_FLAG=41" };
@@ -179,7 +179,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job6_UploadAndDownloadAreRefusedWhileSampling()
+        public void UploadAndDownloadAreRefusedWhileSampling()
         {
             Assert.True(this.window.Connect());
             AppState.IsSampling = true;
@@ -199,7 +199,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job6_LocksAndUnlocksTheDriveWithThePassword()
+        public void LocksAndUnlocksTheDriveWithThePassword()
         {
             Assert.True(this.window.Connect());
             try
@@ -223,7 +223,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job6_APasswordOfOtherThanFourCharactersIsRefused()
+        public void APasswordOfOtherThanFourCharactersIsRefused()
         {
             Assert.True(this.window.Connect());
             this.AnswerPassword("abc");
@@ -234,7 +234,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job6_DriveResetIsToldInTheTerminal()
+        public void DriveResetIsToldInTheTerminal()
         {
             Assert.True(this.window.Connect());
             Assert.Empty(this.window.Click("btnDriveReset_Click"));
@@ -243,7 +243,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job7_SavesTheSettingsWhereOpeningReadsThemBack()
+        public void SavesTheSettingsWhereOpeningReadsThemBack()
         {
             Assert.True(this.window.Connect());
             string path = Path.Combine(Path.GetTempPath(), "settings-" + Guid.NewGuid().ToString("N") + ".xml");

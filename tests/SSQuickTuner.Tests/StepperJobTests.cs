@@ -13,7 +13,7 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Program 1's jobs 3 and 6 for a step drive: the main window connected to a second stand-in
+    /// Program 1's motor choice and download for a step drive: the main window connected to a second stand-in
     /// that is the STF step drive (model 179, sub-model 16, identity letter 'P'), the motor chosen
     /// in MotorEditorForm, the waveform smoothing wizard run from it and the download. Each test
     /// goes back to the main stand-in when it ends.
@@ -98,7 +98,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job3_StepDriveTakesTheMotorChosenInTheMotorEditor()
+        public void StepDriveTakesTheMotorChosenInTheMotorEditor()
         {
             this.ConnectToStepDrive();
             Assert.Equal("STF-IP", this.window.Ui(() => this.window.Field<MyTextBox>("txt_DriveModel").Text));
@@ -113,7 +113,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job3_WaveformWizardFindsTheHarmonicOnTheDriveAndHandsItToTheEditor()
+        public void WaveformWizardFindsTheHarmonicOnTheDriveAndHandsItToTheEditor()
         {
             this.ConnectToStepDrive();
             double gain = -1;
@@ -154,7 +154,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job3_MotorEditorReopensOnTheChosenMotorAndCancelKeepsIt()
+        public void MotorEditorReopensOnTheChosenMotorAndCancelKeepsIt()
         {
             this.ConnectToStepDrive();
             this.ChooseTheMotor();
@@ -179,7 +179,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job3_CustomMotorIsKeptOnlyWithAName()
+        public void CustomMotorIsKeptOnlyWithAName()
         {
             this.ConnectToStepDrive();
             DialogResult withoutName = DialogResult.OK;
@@ -204,7 +204,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job3_MotorEditorOpensOnAStepModelChosenWithoutTheDrive()
+        public void MotorEditorOpensOnAStepModelChosenWithoutTheDrive()
         {
             this.window.OnDialog<DriveSelectForm>(dialog =>
             {
@@ -220,7 +220,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job6_DownloadAllSendsTheMotorChosenToTheStepDrive()
+        public void DownloadAllSendsTheMotorChosenToTheStepDrive()
         {
             string drive = DriveStandIn.Start("MV=0110179P", "MAX_CURRENT=1");
             this.ConnectTo(drive);
@@ -235,7 +235,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job3_WaveformWizardDoesNotStartOnADriveWhoseStepRateIsNoNumber()
+        public void WaveformWizardDoesNotStartOnADriveWhoseStepRateIsNoNumber()
         {
             this.ConnectTo(DriveStandIn.Start("MV=0110179P", "STEP_RATE=?"));
             double gain = -1;

@@ -11,8 +11,8 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Program 2's jobs (PLAN.md), each through the handler a click calls, against the drive
-    /// stand-in. Job 5 (configuration file) has no test: its XML skeleton and element names are
+    /// Program 2's jobs, each through the handler a click calls, against the drive
+    /// stand-in. The configuration file has no test: its XML skeleton and element names are
     /// hidden strings.
     /// </summary>
     [Collection("Drive")]
@@ -43,7 +43,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job1_StartShowsTheMainWindowAfterTheSplash()
+        public void StartShowsTheMainWindowAfterTheSplash()
         {
             Assert.Empty(this.main.StartDialogs);
             Assert.True(this.main.Ui(() => this.main.Form.Visible));
@@ -52,7 +52,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job2_ConnectsOverEthernetAndWritesTheIPTable()
+        public void ConnectsOverEthernetAndWritesTheIPTable()
         {
             Assert.True(this.main.Connect());
             Assert.Equal(this.main.Address, AppSettings.CurrentCommunicationWrapper.Address);
@@ -82,7 +82,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job3_ChoosesTheDriveModelAndTheMotor()
+        public void ChoosesTheDriveModelAndTheMotor()
         {
             this.main.OnDialog<DriveSelectForm>(dialog =>
             {
@@ -100,7 +100,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job4_UploadsFromAndDownloadsToTheDrive()
+        public void UploadsFromAndDownloadsToTheDrive()
         {
             Assert.True(this.main.Connect());
             try
@@ -126,7 +126,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job6_MovesAndStops()
+        public void MovesAndStops()
         {
             Assert.True(this.main.Connect());
             MotionSimulation2 motion = this.main.Field<MotionSimulation2>("qWgUjDyfww");
@@ -147,7 +147,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job7_MonitorsAlarmsAndResetsThem()
+        public void MonitorsAlarmsAndResetsThem()
         {
             Assert.True(this.main.Connect());
             Control alarm = this.main.Field<Control>("uw37K2MUpZ");
@@ -164,7 +164,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job8_DownloadsUploadsAndClearsTheQProgram()
+        public void DownloadsUploadsAndClearsTheQProgram()
         {
             Assert.True(this.main.Connect());
             QProgramEditor editor = this.main.Form.uc_QProgramEditor;
@@ -185,7 +185,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Job9_OpensOptionsAboutFirmwareSwitchesLanguageAndRestoresFactoryData()
+        public void OpensOptionsAboutFirmwareSwitchesLanguageAndRestoresFactoryData()
         {
             Assert.True(this.main.Connect());
             this.main.OnDialog<OptionForm>(dialog => DialogResult.OK);
