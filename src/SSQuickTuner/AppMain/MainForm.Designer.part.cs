@@ -668,7 +668,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// <summary>
         /// Creates the controls of the form, lays them out and wires their handlers.
         /// </summary>
-        private void mVekHYUep8()
+        private void InitializeComponent()
         {
             this.hgyqUqqDTT = new System.ComponentModel.Container();
             this.mnu_Main = new System.Windows.Forms.MenuStrip();

@@ -815,7 +815,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 m1nnls9Hum(null, null);
                 ei8n64esV7(null, null);
                 aP0nn4yXH2(null, null);
-                Sqtny3VTTE(null, null);
+                SetOutputOption4SyncColor8X4Y_STF(null, null);
                 GwIn7P62RZ(null, null);
                 Rygnkr7tVs(null, null);
                 DcGnPMN1N1(null, null);

@@ -333,7 +333,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             m1nnls9Hum(null, null);
             ei8n64esV7(null, null);
             aP0nn4yXH2(null, null);
-            Sqtny3VTTE(null, null);
+            SetOutputOption4SyncColor8X4Y_STF(null, null);
             DcGnPMN1N1(null, null);
             j1kn88yr3t(null, null);
             QBYnRN3SqF(null, null);
@@ -343,7 +343,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// Colours output 4 of the 8X4Y_STF panel by whether its choice matches the stored
         /// MOTION_OUTPUT4.
         /// </summary>
-        private void Sqtny3VTTE(object sender, System.EventArgs e)
+        private void SetOutputOption4SyncColor8X4Y_STF(object sender, System.EventArgs e)
         {
             if (WKthfm41Xm.OutputOption4 == null || WuGq2UbMPE)
             {

@@ -85,7 +85,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.DoubleBuffer | ControlStyles.OptimizedDoubleBuffer, true);
             this.UpdateStyles();
 
-            mVekHYUep8();
+            InitializeComponent();
             uc_CommunicationSettingsMSeries.USBOption = true;
         }
 

@@ -113,7 +113,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     AppSettings.CurrentCommunicationWrapper.DiscardInBuffer();
                     // When this call returns true, the segment is treated as already handled and
                     // the line-by-line send is skipped.
-                    if (G6dyPtRMRk(queue, commands))
+                    if (IsQueueAlreadyOnDrive(queue, commands))
                     {
                         continue;
                     }
@@ -436,7 +436,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// Tells whether the drive already holds these program lines, without their comments, in
         /// the given queue, so that the segment need not be sent again.
         /// </summary>
-        private bool G6dyPtRMRk(int queue, List<string> commands)
+        private bool IsQueueAlreadyOnDrive(int queue, List<string> commands)
         {
             List<string> driveLines = new List<string>();
             if (AppSettings.CurrentCommunicationWrapper.ExecuteQueueUpload(queue, ref driveLines, 300) != QueryUploadResponse.OK)

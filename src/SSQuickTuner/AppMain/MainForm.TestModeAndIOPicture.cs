@@ -29,7 +29,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// </summary>
         public void SwitchToQuickTunerMode()
         {
-            q0meCwEMt7();
+            ClearBufferAndTestModeFlag();
 
             string strInformation = string.Empty;
 
@@ -256,7 +256,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// <summary>
         /// Drops buffered replies and clears the test mode flag before the test mode is checked.
         /// </summary>
-        private void q0meCwEMt7()
+        private void ClearBufferAndTestModeFlag()
         {
             AppSettings.CurrentCommunicationWrapper.DiscardInBuffer();
             AppSettings.IsTM1234Mode = false;
