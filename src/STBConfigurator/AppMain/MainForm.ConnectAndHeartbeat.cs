@@ -33,7 +33,7 @@ namespace ELLATRO.STBConfigurator.AppMain
         /// </summary>
         /// <param name="showMessage"></param>
         /// <param name="configMotor_YN"></param>
-        private void BEtOF0AOhI(bool showMessage, bool configMotor_YN)
+        private void IdentifyConnectedDrive(bool showMessage, bool configMotor_YN)
         {
             // p10h9Hrj3c is checked and then set before any drive I/O, and it is cleared before
             // every later return. A call made while an update is already running returns at once.
@@ -311,10 +311,10 @@ namespace ELLATRO.STBConfigurator.AppMain
 
             return;
         }
-        private void ConnectSuccessAct(bool showMessage, bool configMotor_YN) { BEtOF0AOhI(showMessage, configMotor_YN); }
-        private void DataUploadFromMemoryOfDriveToPC(bool showMessage, bool configMotor_YN) { BEtOF0AOhI(showMessage, configMotor_YN); }
-        private void EnableAllControlsForDownloadOrUpload(bool showMessage, bool configMotor_YN) { BEtOF0AOhI(showMessage, configMotor_YN); }
-        private void InitializeTabPages(bool showMessage, bool configMotor_YN) { BEtOF0AOhI(showMessage, configMotor_YN); }
+        private void ConnectSuccessAct(bool showMessage, bool configMotor_YN) { IdentifyConnectedDrive(showMessage, configMotor_YN); }
+        private void DataUploadFromMemoryOfDriveToPC(bool showMessage, bool configMotor_YN) { IdentifyConnectedDrive(showMessage, configMotor_YN); }
+        private void EnableAllControlsForDownloadOrUpload(bool showMessage, bool configMotor_YN) { IdentifyConnectedDrive(showMessage, configMotor_YN); }
+        private void InitializeTabPages(bool showMessage, bool configMotor_YN) { IdentifyConnectedDrive(showMessage, configMotor_YN); }
 
         /// <summary>
         /// End all thread.
@@ -387,7 +387,7 @@ namespace ELLATRO.STBConfigurator.AppMain
         /// <summary>
         /// When loosing a comm, create a new thread to handle comm, otherwise, freeze the GUI.
         /// </summary>
-        private void jn50z42Jy0()
+        private void StartReconnectThread()
         {
             // If another caller holds the lock for more than two seconds, this call gives up
             // without starting a thread.

@@ -26,7 +26,7 @@ namespace ELLATRO.STBConfigurator.AppMain
 
         // 1.2.1 根据设备连接状态刷新按钮  2012-8-31
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void sgB0GEMMnP()
+        private void RefreshButtonsEnabledState()
         {
             // Sets which controls can be used from the connection and busy flags. Connection-only
             // buttons follow DriveIsConnected, and the panel-parameter button is the reverse of
@@ -118,12 +118,12 @@ namespace ELLATRO.STBConfigurator.AppMain
             // Set outside the busy branch, so Stop stays usable while a Q program is executing.
             this.btn_QProgram_Stop.Enabled = AppState.DriveIsConnected && AppState.IsExecutingQProgram;
         }
-        private void UpdateTuningWizardButtons() { sgB0GEMMnP(); }
-        private void EnableOrDisabledRelatedButton() { sgB0GEMMnP(); }
-        private void SetConnectionControls() { sgB0GEMMnP(); }
-        private void SetButtonEnableState() { sgB0GEMMnP(); }
-        private void UpdateMainFormControlsEnableStatus() { sgB0GEMMnP(); }
-        private void SetParameterEnableWhileExecutingProgram() { sgB0GEMMnP(); }
+        private void UpdateTuningWizardButtons() { RefreshButtonsEnabledState(); }
+        private void EnableOrDisabledRelatedButton() { RefreshButtonsEnabledState(); }
+        private void SetConnectionControls() { RefreshButtonsEnabledState(); }
+        private void SetButtonEnableState() { RefreshButtonsEnabledState(); }
+        private void UpdateMainFormControlsEnableStatus() { RefreshButtonsEnabledState(); }
+        private void SetParameterEnableWhileExecutingProgram() { RefreshButtonsEnabledState(); }
 
         /// <summary>
         /// Nothing to set: program 2 has no electronic gearing controls that depend on the run
@@ -133,8 +133,8 @@ namespace ELLATRO.STBConfigurator.AppMain
         {
         }
 
-        private void ChangeUIDisplayStatus() { sgB0GEMMnP(); }
-        private void CommunicationSettings_UpdateAvailability() { sgB0GEMMnP(); }
+        private void ChangeUIDisplayStatus() { RefreshButtonsEnabledState(); }
+        private void CommunicationSettings_UpdateAvailability() { RefreshButtonsEnabledState(); }
 
         // 1.2.1.0 EnableToolStripButtonsWhenConnected 2016.6.12
         [MethodImpl(MethodImplOptions.NoInlining)]

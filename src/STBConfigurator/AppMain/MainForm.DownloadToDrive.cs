@@ -24,7 +24,7 @@ namespace ELLATRO.STBConfigurator.AppMain
 	{
 		//This function used to send SCL command to drive
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private bool JZfOYXPKQj(ref string errMessage)
+		private bool DownloadOtherDataToDrive(ref string errMessage)
 		{
 			// Sends each configured field to the drive as an SCL command in property order.
 			// Returns false with errMessage set on the first failed command, and false with no
@@ -384,7 +384,7 @@ namespace ELLATRO.STBConfigurator.AppMain
 			}
 			return Result;
 		}
-		private bool DownSampleAndOtherConfiguration(ref string errMessage) { return JZfOYXPKQj(ref errMessage); }
+		private bool DownSampleAndOtherConfiguration(ref string errMessage) { return DownloadOtherDataToDrive(ref errMessage); }
 
 		/// <summary>
 		/// Checks segments 1 to 12 and asks before downloading an invalid program. Each non-empty

@@ -41,7 +41,7 @@ namespace ELLATRO.STBConfigurator.AppMain
         /// <summary>
         /// Update the values on Data Register Grid
         /// </summary>
-        private void WdyO7KyXLn()
+        private void UpdateDataRegisterGrid()
         {
             // Register names are used as keys so each register is read once, even if it appears on
             // several grid rows. The list keeps the order in which names first appear, and that

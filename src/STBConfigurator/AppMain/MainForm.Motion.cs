@@ -8,7 +8,7 @@ namespace ELLATRO.STBConfigurator.AppMain
 {
 	public partial class MainForm : Form
 	{
-		private void pGU0txHY5D()
+		private void RefreshAfterConnect()
 		{
 			// The flag is true for the whole refresh body and is cleared before the last call.
 			O1YhBFD3PE = true;
@@ -89,12 +89,12 @@ namespace ELLATRO.STBConfigurator.AppMain
 				DisplayOutputOption8X4Y_SS(otherConfigDataInfo2);
 			}
 			F3SUNFBTL9.Visible = true;
-			sgB0GEMMnP();
+			RefreshButtonsEnabledState();
 			lKH0lKktMw();
 			O1YhBFD3PE = false;
-			WdyO7KyXLn();
+			UpdateDataRegisterGrid();
 		}
-		private void processForGetMOTNAME() { pGU0txHY5D(); }
+		private void processForGetMOTNAME() { RefreshAfterConnect(); }
 		private void OffConnectedAct()
 		{
 			kavOnwBFSh(1000);
@@ -165,11 +165,11 @@ namespace ELLATRO.STBConfigurator.AppMain
 			zXa7G970Jr.Enabled = rb_PEFaultUsed.Checked;
 
 			NZb7aMbOWt.Text = string.Empty;
-			jn50z42Jy0();
+			StartReconnectThread();
 
-			AAIOg0G8Qo(false);
+			ShowDisconnectStatus(false);
 
-			sgB0GEMMnP();
+			RefreshButtonsEnabledState();
 			tmr_Main.Start();
 		}
 

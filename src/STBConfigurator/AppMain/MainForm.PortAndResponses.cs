@@ -396,7 +396,7 @@ namespace ELLATRO.STBConfigurator.AppMain
 				
 			}
 			// The reconnect thread looks for a drive on the link just opened; the timer connects once it answers.
-			jn50z42Jy0();
+			StartReconnectThread();
 			// Saved settings are applied whenever a link type is chosen, whether or not the open
 			// succeeded.
 			if (uc_CommunicationSettingsMSeries.CommunicationType != CommunicationSettingsLite.EnumCommunicationTypeEx.None)

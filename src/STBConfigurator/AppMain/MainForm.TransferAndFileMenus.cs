@@ -56,7 +56,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             }
 
             AppState.IsUploading = true;
-            sgB0GEMMnP();
+            RefreshButtonsEnabledState();
             tmr_Main.Stop();
             AppSettings.CurrentCommunicationWrapper.DiscardInBuffer();
             // The input buffer is discarded and "i0" is sent before reading, so that leftover
@@ -67,7 +67,7 @@ namespace ELLATRO.STBConfigurator.AppMain
 
             try
             {
-                BEtOF0AOhI(true, true);
+                IdentifyConnectedDrive(true, true);
                 // This return sits inside the try, so the finally block still runs. It ends the
                 // progress bar, clears IsUploading and starts tmr_Main again after the timer was
                 // already restarted here.
@@ -83,8 +83,8 @@ namespace ELLATRO.STBConfigurator.AppMain
                     return;
                 }
                 ubhOqw7xm1();
-                pGU0txHY5D();
-                lTlOB8LIvx(false);
+                RefreshAfterConnect();
+                UploadConfigurationFromDrive(false);
                 pb_ProgressBar.Position = pb_ProgressBar.PositionMax;
                 RefreshProgressBar(this);
                 // The change flags are cleared only when the whole upload finished. After an
@@ -108,7 +108,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                 ProgressBarHelper.End(this);
                 asoh2g1Bad = false;
                 AppState.IsUploading = false;
-                sgB0GEMMnP();
+                RefreshButtonsEnabledState();
                 tmr_Main.Start();
             }
         }
@@ -132,7 +132,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                 return;
             }
             AppState.IsUploading = true;
-            sgB0GEMMnP();
+            RefreshButtonsEnabledState();
             tmr_Main.Stop();
             AppSettings.CurrentCommunicationWrapper.DiscardInBuffer();
             CommunicationHelper.ExecuteSCLCommand("i0");
@@ -159,7 +159,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             {
                 ProgressBarHelper.End(this);
                 AppState.IsUploading = false;
-                sgB0GEMMnP();
+                RefreshButtonsEnabledState();
                 tmr_Main.Start();
             }
         }
@@ -414,7 +414,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             }
             //Other data forcebly
             AppSettings.DataSyn = false;
-            AAIOg0G8Qo(true);
+            ShowDisconnectStatus(true);
             AppState.DriveIsConnected = false;
             AppSettings.CurrentCommunicationWrapper.UseCheckSum = false;
             O1YhBFD3PE = false;
@@ -448,12 +448,12 @@ namespace ELLATRO.STBConfigurator.AppMain
             {
                 tmr_Main.Stop();
                 AppState.IsDownloading = true;
-                sgB0GEMMnP();
-                // The model numbers are captured before BEtOF0AOhI runs. The check below then
+                RefreshButtonsEnabledState();
+                // The model numbers are captured before IdentifyConnectedDrive runs. The check below then
                 // compares the drive now found with the model the current settings were made for.
                 int modelNoBeforeDownload = AppState.DriveModelNo;
                 int subModelNoBeforeDownload = AppState.DriveSubModelNo;
-                BEtOF0AOhI(false, false);
+                IdentifyConnectedDrive(false, false);
                 // A zero value is reported as no drive connected. The return still runs the
                 // finally block, which restarts the timer and turns the heartbeat back on.
                 if (c9bhL0RlT1 == 0)
@@ -498,7 +498,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                 //按照数据大小更新进度条
                 pb_ProgressBar.PositionMax = OtherDataForPD42InfoFieldCount;
                 msg = string.Empty;
-                if (!JZfOYXPKQj(ref msg))
+                if (!DownloadOtherDataToDrive(ref msg))
                 {
                     msg = "[Fail in OtherData Download]";
                     MessageBox.Show(Language.GetMessage(AppEnum.DefinedMessage.OtherDownloadFailed.ToString()) + "\r\n" + msg, Language.GetMessage(AppEnum.DefinedMessage.Info.ToString()), MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -595,7 +595,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                 asoh2g1Bad = false;
                 AppSettings.HeartBeatOff = false;
                 AppState.IsDownloading = false;
-                sgB0GEMMnP();
+                RefreshButtonsEnabledState();
                 tmr_Main.Start();
             }
         }
@@ -629,7 +629,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             uc_SCLTerminal.AppendHistory("\r\n");
 
             // An empty string is passed after the line break is added to the terminal history.
-            fSbOenEu8x("");
+            SetSCLTerminalCommand("");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -9,7 +9,7 @@ namespace ELLATRO.STBConfigurator.AppMain {
         #region Methods
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void AAIOg0G8Qo(bool resetConfigurationData)
+        private void ShowDisconnectStatus(bool resetConfigurationData)
         {
 
             //Clear control
@@ -86,7 +86,7 @@ namespace ELLATRO.STBConfigurator.AppMain {
 
         /// <summary>
         /// Shows the connected state: enables the upload, download, Q program and alarm reset
-        /// controls that AAIOg0G8Qo disables, and shows the configuration data when asked.
+        /// controls that ShowDisconnectStatus disables, and shows the configuration data when asked.
         /// </summary>
         /// <param name="resetConfigurationData">whether the configuration data is shown again</param>
         private void ShowConnectStatus(bool resetConfigurationData)
@@ -428,7 +428,7 @@ namespace ELLATRO.STBConfigurator.AppMain {
         /// on it.
         /// </summary>
         /// <param name="sclCommand">the text of the new command line</param>
-        private void fSbOenEu8x(string sclCommand)
+        private void SetSCLTerminalCommand(string sclCommand)
         {
             this.uc_SCLTerminal.Command = sclCommand;
             this.uc_SCLTerminal.SetFocusToCommand();

@@ -514,7 +514,7 @@ namespace ELLATRO.STBConfigurator.AppMain
 		/// shows the response text and resets the bar.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void lTlOB8LIvx(bool needUploadQProgram)
+		private void UploadConfigurationFromDrive(bool needUploadQProgram)
 		{
 			ProgressBarHelper.Zero(this);
 			int i = typeof(OtherDataInfo).GetProperties().Length;
@@ -602,8 +602,8 @@ namespace ELLATRO.STBConfigurator.AppMain
 				}
 			}
 		}
-		private void RequestForSaveOrNot(bool needUploadQProgram) { lTlOB8LIvx(needUploadQProgram); }
-		private void InitializeTunerMask(bool needUploadQProgram) { lTlOB8LIvx(needUploadQProgram); }
+		private void RequestForSaveOrNot(bool needUploadQProgram) { UploadConfigurationFromDrive(needUploadQProgram); }
+		private void InitializeTunerMask(bool needUploadQProgram) { UploadConfigurationFromDrive(needUploadQProgram); }
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public void UploadNotchFilter(ushort B1F, ushort B2F, ushort B3F, ushort A2F, ushort A3F)
 		{
