@@ -107,7 +107,7 @@ namespace Tests
         }
 
         [Fact]
-        public void DownloadSendsThePageAndIOSettingsToTheDrive()
+        public void DownloadAllStopsWhenTheTunerPartFails()
         {
             Assert.True(this.window.Connect());
             this.window.Drive("RUNNING_MODE=3");
@@ -141,7 +141,7 @@ namespace Tests
         }
 
         [Fact]
-        public void AnUploadThenDownloadAllSendsBackWhatTheDriveHeld()
+        public void AnUploadShowsWhatTheDriveHeldInTheBoxesDownloadAllReads()
         {
             Assert.True(this.window.Connect());
             string[] held = { "POSITION_FAULT=300", "STEPS_REV=20000", "EXTERNAL_ENCODER_RESOLUTION=4000", "MOTOR_FLAG=41" };
