@@ -148,9 +148,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     {
                         bool ignoreEventBackup = IgnoreEventOneTime;
                         IgnoreEventOneTime = true;
-                        // The write goes through the base input 1 enum. Only the numeric value
-                        // carries over, so the two enums must keep matching numbers.
-                        ioSettings3X1YInstance.InputOption1 = (InputOption3X1Y_1)inputOpt2;
+                        ioSettings3X1YInstance.InputOption1 = (InputOption3X1Y_1_103AForSSMOr102XForSS)inputOpt2;
                         inputOpt1 = (InputOption3X1Y_1_103AForSSMOr102XForSS)ioSettings3X1YInstance.InputOption1;
                         IgnoreEventOneTime = ignoreEventBackup;
                     }
@@ -196,7 +194,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         {
                             bool ignoreEventBackup = IgnoreEventOneTime;
                             IgnoreEventOneTime = true;
-                            ioSettings3X1YInstance.InputOption1 = (InputOption3X1Y_1)inputOpt2;
+                            ioSettings3X1YInstance.InputOption1 = (InputOption3X1Y_1_103AForSSMOr102XForSS)inputOpt2;
                             inputOpt1 = (InputOption3X1Y_1_103AForSSMOr102XForSS)ioSettings3X1YInstance.InputOption1;
                             IgnoreEventOneTime = ignoreEventBackup;
                         }
@@ -239,15 +237,14 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     // The same mirroring rule as above, applied to the 105A option sets.
                     var inputOpt2 = (InputOption3X1Y_2_105A)ioSettings3X1YInstance.InputOption2;
                     opt2 = (int)inputOpt2;
-                    // Input 1 follows input 2 by number, so the 105A and base input 1 enums must
-                    // share numeric values for this cast to stay in step.
+                    // Input 1 follows input 2 by number.
                     inputOpt1Value = (int)inputOpt2;
                     var inputOpt1 = (InputOption3X1Y_1_105A)ioSettings3X1YInstance.InputOption1;
                     if ((int)inputOpt1 != (int)inputOpt2)
                     {
                         bool ignoreEventBackup = IgnoreEventOneTime;
                         IgnoreEventOneTime = true;
-                        ioSettings3X1YInstance.InputOption1 = (InputOption3X1Y_1)inputOpt2;
+                        ioSettings3X1YInstance.InputOption1 = (InputOption3X1Y_1_105A)inputOpt2;
                         inputOpt1 = (InputOption3X1Y_1_105A)ioSettings3X1YInstance.InputOption1;
                         IgnoreEventOneTime = ignoreEventBackup;
                     }
@@ -291,7 +288,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         {
                             bool ignoreEventBackup = IgnoreEventOneTime;
                             IgnoreEventOneTime = true;
-                            ioSettings3X1YInstance.InputOption1 = (InputOption3X1Y_1)inputOpt2;
+                            ioSettings3X1YInstance.InputOption1 = (InputOption3X1Y_1_105A)inputOpt2;
                             inputOpt1 = (InputOption3X1Y_1_105A)ioSettings3X1YInstance.InputOption1;
                             IgnoreEventOneTime = ignoreEventBackup;
                         }
