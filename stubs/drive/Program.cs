@@ -18,6 +18,7 @@
 //                        mode 0, every sample 0)
 //   @nnRR <n><letter>    reads data register RL<letter>: "RR <n><letter>=value"
 //   WR_NAME=value / RD_NAME  program 2's parameters: stored, "OK" / "RD_NAME=value" (0 if never written)
+//   CANx=value           a row (x = A ... P) of the IP table of a drive with USB and Ethernet: stored, "OK"
 //   ADDR                 the RS-485 address as "!n"
 //   NAME:                the answer to NAME followed by the prompt '>'
 //   GV<n>                "%", a CR and the prompt '>'
@@ -370,6 +371,11 @@ namespace Drive
                 }
                 this.lockPassword = null;
                 return new List<string> { "%" };
+            }
+            if (name.Length == 4 && name.StartsWith("CAN") && value != null)
+            {
+                this.values[name] = value;
+                return new List<string> { "OK" };
             }
             if (name.StartsWith("WR_") && value != null)
             {

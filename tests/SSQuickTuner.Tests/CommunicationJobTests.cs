@@ -257,6 +257,37 @@ namespace Tests
         }
 
         [Fact]
+        public void IPTableOfADriveWithUsbAndEthernetIsWrittenToTheDrive()
+        {
+            try
+            {
+                ConnectToDriveWithUsbAndEthernet(this.window);
+                this.window.OnDialog<IPTableForUSBDriveForm>(dialog =>
+                {
+                    List<IPAddressControl> rows = MainWindow.Get<List<IPAddressControl>>(dialog, "m_ListIpAddressControl");
+                    for (int i = 1; i < 15; i++)
+                    {
+                        rows[i].Text = "10.0.1." + i;
+                    }
+
+                    MainWindow.Get<Button>(dialog, "IPTableForUSBDriveForm_SDO_Write").PerformClick();
+                    return DialogResult.Cancel;
+                });
+
+                Assert.Equal(new[] { "IPTableForUSBDriveForm" }, this.window.Click("toolStripMenuItem1_Click"));
+                SCLWrapper link = new SCLWrapper(EnumCommunicationType.UDP) { ExecuteTimeOut = 300 };
+                link.Open(DriveStandIn.Start("MV=0110179Q"));
+                Assert.Equal("CANB=" + 0x0A000101, link.ExecuteSCLCommandWithResponse("CANB"));
+                Assert.Equal("CANO=" + 0x0A00010E, link.ExecuteSCLCommandWithResponse("CANO"));
+                link.Close();
+            }
+            finally
+            {
+                this.window.Connect();
+            }
+        }
+
+        [Fact]
         public void FirmwareIsSentToTheDrive()
         {
             Assert.True(this.window.Connect());
