@@ -225,7 +225,7 @@ namespace Tests
         {
             Assert.True(this.window.Connect());
             IOSettings io = this.window.Field<IOSettings>("eY796WgfJk");
-            Assert.True(this.window.Ui(() => this.window.Field<InputOutputControlHelper>("leWq45YGb8").IOSettings8X4Y_SSVisible));
+            Assert.True(this.window.Ui(() => this.window.Field<InputOutputControlHelper>("ioLayoutHelper").IOSettings8X4Y_SSVisible));
             Assert.True(this.IOPageOpensOn(io));
             Assert.Equal(8, AppSettings.CurrentSelectedDriveModelInfo.DigitalInputCount_NR);
             Assert.Equal(typeof(AppEnum.InputOption8X4Y_SS_6), this.window.Ui(() => io.EnumInputOption6));
@@ -326,7 +326,7 @@ namespace Tests
             {
                 this.ConnectToStepDrive();
                 IOSettings io = this.window.Field<IOSettings>("WKthfm41Xm");
-                Assert.True(this.window.Ui(() => this.window.Field<InputOutputControlHelper>("leWq45YGb8").IOSettings8X4Y_STFVisible));
+                Assert.True(this.window.Ui(() => this.window.Field<InputOutputControlHelper>("ioLayoutHelper").IOSettings8X4Y_STFVisible));
                 Assert.True(this.IOPageOpensOn(io));
                 Assert.Equal(typeof(AppEnum.InputOption8X4Y_STF_1), this.window.Ui(() => io.EnumInputOption1));
 

@@ -23,7 +23,7 @@ namespace Tests
         {
             Assert.Empty(this.window.StartDialogs);
             Assert.True(this.window.Ui(() => this.window.Form.Visible && this.window.Form.Controls.Count > 0));
-            Assert.True(this.window.Field<Form>("trYqvl4EZ6").IsDisposed);
+            Assert.True(this.window.Field<Form>("splashForm").IsDisposed);
         }
 
         [Fact]

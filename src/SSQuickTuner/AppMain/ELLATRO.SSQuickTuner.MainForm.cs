@@ -27,7 +27,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             if (this.S6LpheLc8s.OutputOption1 == null || this.S6LpheLc8s.OutputOption2 == null || this.S6LpheLc8s.OutputOption3 == null)
                 return;
 
-            if (leWq45YGb8.IOSettings4X3Y_SSDCVisible)
+            if (ioLayoutHelper.IOSettings4X3Y_SSDCVisible)
             {
                 if (this.S6LpheLc8s.EnumOutputOption1 == typeof(OutputOption4X3Y_SSDC_1))
                 {
@@ -39,7 +39,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     // hidden.
                     S6LpheLc8s.TachOut1Visible = false;
 
-                    if (leWq45YGb8.IOSettings4X3Y_SSDCVisible)
+                    if (ioLayoutHelper.IOSettings4X3Y_SSDCVisible)
                     {
                         // The visibility is rebuilt from all three outputs, not just the one that
                         // changed. Any output set to a static position error keeps NXs9GD4mvi
@@ -80,9 +80,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 }
             }
 
-            // When WuGq2UbMPE is true, the captions and visibility above are still updated but the
+            // When fillingControlsFromCode is true, the captions and visibility above are still updated but the
             // sync colouring is skipped.
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
                 return;
 
             if (this.S6LpheLc8s.EnumOutputOption1 == typeof(OutputOption4X3Y_SSDC_1))
@@ -131,7 +131,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             if (this.S6LpheLc8s.OutputOption1 == null || this.S6LpheLc8s.OutputOption2 == null || this.S6LpheLc8s.OutputOption3 == null)
                 return;
 
-            if (leWq45YGb8.IOSettings4X3Y_SSDCVisible)
+            if (ioLayoutHelper.IOSettings4X3Y_SSDCVisible)
             {
                 if (this.S6LpheLc8s.EnumOutputOption2 == typeof(OutputOption4X3Y_SSDC_2))
                 {
@@ -141,7 +141,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
                     S6LpheLc8s.TachOut2Visible = false;
 
-                    if (leWq45YGb8.IOSettings4X3Y_SSDCVisible)
+                    if (ioLayoutHelper.IOSettings4X3Y_SSDCVisible)
                     {
                         this.NXs9GD4mvi.Visible = (oo1 == OutputOption4X3Y_SSDC_1.ClosedWhenInStaticPositionError
                             || oo1 == OutputOption4X3Y_SSDC_1.OpenWhenInStaticPositionError
@@ -180,7 +180,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 }
             }
 
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
                 return;
 
             if (this.S6LpheLc8s.EnumOutputOption2 == typeof(OutputOption4X3Y_SSDC_2))
@@ -227,7 +227,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             if (this.S6LpheLc8s.OutputOption1 == null || this.S6LpheLc8s.OutputOption2 == null || this.S6LpheLc8s.OutputOption3 == null)
                 return;
 
-            if (leWq45YGb8.IOSettings4X3Y_SSDCVisible)
+            if (ioLayoutHelper.IOSettings4X3Y_SSDCVisible)
             {
                 if (this.S6LpheLc8s.EnumOutputOption3 == typeof(OutputOption4X3Y_SSDC_3))
                 {
@@ -239,7 +239,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     // TachOut is selected.
                     S6LpheLc8s.TachOut3Visible = oo3 == OutputOption4X3Y_SSDC_3.TachOut;
 
-                    if (leWq45YGb8.IOSettings4X3Y_SSDCVisible)
+                    if (ioLayoutHelper.IOSettings4X3Y_SSDCVisible)
                     {
                         this.NXs9GD4mvi.Visible = (oo1 == OutputOption4X3Y_SSDC_1.ClosedWhenInStaticPositionError
                             || oo1 == OutputOption4X3Y_SSDC_1.OpenWhenInStaticPositionError
@@ -278,7 +278,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 }
             }
 
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
                 return;
 
             if (this.S6LpheLc8s.EnumOutputOption3 == typeof(OutputOption4X3Y_SSDC_3))
@@ -410,10 +410,10 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
         private void IOSettings4X3Y_IMotionCounts1_Changed(object sender, EventArgs e)
         {
-            // This returns early while WuGq2UbMPE is set. That includes the window below where the
+            // This returns early while fillingControlsFromCode is set. That includes the window below where the
             // three counts are assigned, so if those setters raise this handler again, the nested
             // call stops here instead of recursing.
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
                 return;
 
             if (AppSettings.CurrentAxisUIData.DYNAMIC_INPOSITION_COUNT == null)
@@ -428,12 +428,12 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
                 // The previous flag is saved and restored rather than cleared, so a caller that
                 // had already set it is not affected.
-                bool backupIsLoading = WuGq2UbMPE;
-                WuGq2UbMPE = true;
+                bool backupIsLoading = fillingControlsFromCode;
+                fillingControlsFromCode = true;
                 S6LpheLc8s.MotionCounts1 = motionCounts;
                 S6LpheLc8s.MotionCounts2 = motionCounts;
                 S6LpheLc8s.MotionCounts3 = motionCounts;
-                WuGq2UbMPE = backupIsLoading;
+                fillingControlsFromCode = backupIsLoading;
             }
 
             // This colouring runs even when the sender is null, comparing the current counts with

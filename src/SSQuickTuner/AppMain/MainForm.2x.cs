@@ -385,8 +385,8 @@ namespace ELLATRO.SSQuickTuner.AppMain
         protected void DisplayInputOption8X4Y_TSMX_12(OtherConfigDataInfo otherConfigDataInfo)
         {
             // The method returns without changing anything if either of the first two entries of
-            // O5NqpEahfV is zero.
-            if (this.O5NqpEahfV[0] == 0 || this.O5NqpEahfV[1] == 0) 
+            // driveInputNumbers is zero.
+            if (this.driveInputNumbers[0] == 0 || this.driveInputNumbers[1] == 0) 
                 return;
             switch (WorkMode)
             {

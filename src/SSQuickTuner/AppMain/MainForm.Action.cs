@@ -550,7 +550,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 // 3.0.11
                 AppState.OpenConfigFromSavedFile = false;
                 // 3.0.11-3 -fix info lost
-                b4kkYQ9ylV = false;
+                settingsNotSyncedWithDrive = false;
                 // IsUploading is cleared only on success. On an early return or an exception it
                 // keeps its previous value.
                 AppState.IsUploading = false;

@@ -78,7 +78,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             // This flag guards against re-entry. Assigning MotionCounts1 and MotionCounts2 below
             // can raise this same ValueChanged event again, and the early return stops that from
             // recursing.
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
             {
                 return;
             }
@@ -100,13 +100,13 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
                 // The flag's previous value is saved and put back afterwards, rather than simply
                 // cleared. That way an outer caller that already set the flag keeps it set.
-                var temp = WuGq2UbMPE;
+                var temp = fillingControlsFromCode;
 
-                WuGq2UbMPE = true;
+                fillingControlsFromCode = true;
                 sX5PTOhBs8.MotionCounts1 = motionCounts;
                 sX5PTOhBs8.MotionCounts2 = motionCounts;
 
-                WuGq2UbMPE = temp;
+                fillingControlsFromCode = temp;
             }
 
             // The colours are refreshed even when the sender is null. Both motion-count fields are
@@ -439,7 +439,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 {
                     AppSettings.TunerDataChanged = true;
 
-                    this.vAlqMpHLrg = true;
+                    this.motionInProgress = true;
                     PbwpAks8g4.AbsoluteMoveButtonEnable = false;
                     PbwpAks8g4.AbsoluteStopButtonEnable = true;
                     PbwpAks8g4.RelativeCWMoveButtonEnable = false;

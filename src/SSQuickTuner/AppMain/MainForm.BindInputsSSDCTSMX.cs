@@ -20,9 +20,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
     public partial class MainForm : BaseForm
     {
         /// <summary>
-        /// The drive's input pins, one entry an input; zero where the drive lacks it (O5NqpEahfV).
+        /// The drive's input pins, one entry an input; zero where the drive lacks it (driveInputNumbers).
         /// </summary>
-        private System.Collections.Generic.List<int> IOSwitchX14 => O5NqpEahfV;
+        private System.Collections.Generic.List<int> IOSwitchX14 => driveInputNumbers;
 
         /// <summary>
         /// Picks the option lists for inputs 1 and 2 on the 4-input board from the current work

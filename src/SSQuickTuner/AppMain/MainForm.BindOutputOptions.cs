@@ -292,17 +292,17 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
         }
         /// <summary>
-        /// Each of the first four entries of mNyqPRaslG controls one output. Zero removes the
+        /// Each of the first four entries of driveOutputNumbers controls one output. Zero removes the
         /// output's choice list, and any other value binds the TSMX list for it. An empty list
         /// leaves all four outputs as they were.
         /// </summary>
         public void BindOutputOption8X4Y_TSMX()
         {
-            if (mNyqPRaslG.Count > 0)
+            if (driveOutputNumbers.Count > 0)
             {
                 // For a zero entry, only the type is cleared. The previous name stays on the
                 // output.
-                if (mNyqPRaslG[0] == 0)
+                if (driveOutputNumbers[0] == 0)
                 {
                     this.UqBp4w8jOr.EnumOutputOption1 = null;
                 }
@@ -317,7 +317,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
                 // Indexes 1 to 3 are read whenever the count is above zero, so the list is
                 // expected to hold at least four entries.
-                if (mNyqPRaslG[1] == 0)
+                if (driveOutputNumbers[1] == 0)
                 {
                     this.UqBp4w8jOr.EnumOutputOption2 = null;
                 }
@@ -331,7 +331,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 }
 
                 // Output 3 uses a TSMX-specific label, and outputs 2 and 4 use the generic ones.
-                if (mNyqPRaslG[2] == 0)
+                if (driveOutputNumbers[2] == 0)
                 {
                     this.UqBp4w8jOr.EnumOutputOption3 = null;
                 }
@@ -345,7 +345,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 }
 
 
-                if (mNyqPRaslG[3] == 0)
+                if (driveOutputNumbers[3] == 0)
                 {
                     this.UqBp4w8jOr.EnumOutputOption4 = null;
                 }

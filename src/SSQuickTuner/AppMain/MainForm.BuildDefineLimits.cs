@@ -15,7 +15,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// <summary>
         /// The I/O layout flags, read to pick the panel that holds the limit inputs.
         /// </summary>
-        private InputOutputControlHelper IOBaseUC => leWq45YGb8;
+        private InputOutputControlHelper IOBaseUC => ioLayoutHelper;
 
         #region 构建控制器控制器 
         /// <summary>

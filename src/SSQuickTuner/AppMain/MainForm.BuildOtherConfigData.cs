@@ -50,7 +50,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     {
                         // The 3X2Y STF 4-axis layout on an R drive has its own set of operation
                         // mode codes: 7 and 2 here, 5 in SCL mode. Other layouts use 9, 8 and 10.
-                        if (leWq45YGb8.IOSettings3X2Y_STF4AxisVisible == true && AppSettings.CurrentSelectedDriveModelInfo.IsRDrive_YN == true)
+                        if (ioLayoutHelper.IOSettings3X2Y_STF4AxisVisible == true && AppSettings.CurrentSelectedDriveModelInfo.IsRDrive_YN == true)
                         {
                             otherConfigDataInfo.OPERATION_MODE.Value = 7;
                         }
@@ -61,7 +61,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     }
                     else
                     {
-                        if (leWq45YGb8.IOSettings3X2Y_STF4AxisVisible == true && AppSettings.CurrentSelectedDriveModelInfo.IsRDrive_YN == true)
+                        if (ioLayoutHelper.IOSettings3X2Y_STF4AxisVisible == true && AppSettings.CurrentSelectedDriveModelInfo.IsRDrive_YN == true)
                         {
                             otherConfigDataInfo.OPERATION_MODE.Value = 2;
                         }
@@ -86,7 +86,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                                     // layout is tested and then the chain still runs. A later
                                     // match can only write 10 again, except for the 3X2Y STF
                                     // 4-axis case, which writes 5.
-                                    if (leWq45YGb8.IOSettings3X1YVisible == true)
+                                    if (ioLayoutHelper.IOSettings3X1YVisible == true)
                                     {
                                         InputOption3X1Y_3ForSCLMode inputOption8_mode = (InputOption3X1Y_3ForSCLMode)(mmQ9TURfXN.InputOption3);
 
@@ -96,7 +96,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                                         }
                                     }
 
-                                    if (leWq45YGb8.IOSettings3X1Y_TSMX08_Visible == true)
+                                    if (ioLayoutHelper.IOSettings3X1Y_TSMX08_Visible == true)
                                     {
                                         InputOption3X1Y_3ForSCLMode inputOption6_mode = (InputOption3X1Y_3ForSCLMode)(x2npPp1tHQ.InputOption3);
 
@@ -105,7 +105,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                                             otherConfigDataInfo.OPERATION_MODE.Value = 10;
                                         }
                                     }
-                                    else if (leWq45YGb8.IOSettings4X2YVisible == true)
+                                    else if (ioLayoutHelper.IOSettings4X2YVisible == true)
                                     {
                                         InputOption4X2Y_3ForSCLMode inputOption6_mode = (InputOption4X2Y_3ForSCLMode)(Lwb94iBQiS.InputOption3);
 
@@ -114,7 +114,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                                             otherConfigDataInfo.OPERATION_MODE.Value = 10;
                                         }
                                     }
-                                    else if (leWq45YGb8.IOSettings4X3YVisible == true)
+                                    else if (ioLayoutHelper.IOSettings4X3YVisible == true)
                                     {
                                         InputOption4X3Y_3ForSCLMode inputOption8_mode = (InputOption4X3Y_3ForSCLMode)(jx99ePMqMR.InputOption3);
 
@@ -123,7 +123,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                                             otherConfigDataInfo.OPERATION_MODE.Value = 10;
                                         }
                                     }
-                                    else if (leWq45YGb8.IOSettings5X3YVisible == true)
+                                    else if (ioLayoutHelper.IOSettings5X3YVisible == true)
                                     {
                                         InputOption5X3YTXM34Series_3ForSCLMode inputOption8_mode = (InputOption5X3YTXM34Series_3ForSCLMode)(Ax29IZ1hk6.InputOption3);
 
@@ -132,7 +132,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                                             otherConfigDataInfo.OPERATION_MODE.Value = 10;
                                         }
                                     }
-                                    else if (leWq45YGb8.IOSettings6X3YVisible == true)
+                                    else if (ioLayoutHelper.IOSettings6X3YVisible == true)
                                     {
                                         InputOption6X3Y_3ForSCLMode inputOption10_mode = (InputOption6X3Y_3ForSCLMode)(bf1ho2bMgy.InputOption3);
 
@@ -141,7 +141,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                                             otherConfigDataInfo.OPERATION_MODE.Value = 10;
                                         }
                                     }
-                                    else if (leWq45YGb8.IOSettings8X4YVisible == true)
+                                    else if (ioLayoutHelper.IOSettings8X4YVisible == true)
                                     {
                                         InputOption8X4Y_3ForSCLMode inputOption8_mode = (InputOption8X4Y_3ForSCLMode)(McwWzIJWOU.InputOption3);
 
@@ -150,7 +150,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                                             otherConfigDataInfo.OPERATION_MODE.Value = 10;
                                         }
                                     }
-                                    else if (leWq45YGb8.IOSettings6X2Y_SSVisible == true)
+                                    else if (ioLayoutHelper.IOSettings6X2Y_SSVisible == true)
                                     {
                                         InputOption6X2Y_SS_5ForSCLMode inputOption10_mode = (InputOption6X2Y_SS_5ForSCLMode)(lIO9rNDayY.InputOption5);
 
@@ -159,7 +159,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                                             otherConfigDataInfo.OPERATION_MODE.Value = 10;
                                         }
                                     }
-                                    else if (leWq45YGb8.IOSettings8X4Y_SSVisible == true)
+                                    else if (ioLayoutHelper.IOSettings8X4Y_SSVisible == true)
                                     {
                                         InputOption8X4Y_SS_5ForSCLMode inputOption10_mode = (InputOption8X4Y_SS_5ForSCLMode)(eY796WgfJk.InputOption5);
 
@@ -168,7 +168,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                                             otherConfigDataInfo.OPERATION_MODE.Value = 10;
                                         }
                                     }
-                                    else if (leWq45YGb8.IOSettings8X4Y_SSDCVisible == true)
+                                    else if (ioLayoutHelper.IOSettings8X4Y_SSDCVisible == true)
                                     {
                                         InputOption8X4Y_SSDC_5_ForSCLMode inputOption10_mode = (InputOption8X4Y_SSDC_5_ForSCLMode)(vnT9nHMEOt.InputOption5);
 
@@ -177,7 +177,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                                             otherConfigDataInfo.OPERATION_MODE.Value = 10;
                                         }
                                     }
-                                    else if (leWq45YGb8.IOSettings4X3Y_SSDCVisible == true)
+                                    else if (ioLayoutHelper.IOSettings4X3Y_SSDCVisible == true)
                                     {
                                         InputOption4X3Y_SSDC_3_ForSCLMode inputOption8_mode = (InputOption4X3Y_SSDC_3_ForSCLMode)(S6LpheLc8s.InputOption3);
 
@@ -186,7 +186,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                                             otherConfigDataInfo.OPERATION_MODE.Value = 10;
                                         }
                                     }
-                                    else if (leWq45YGb8.IOSettings8X4Y_TSMX_Visible == true)
+                                    else if (ioLayoutHelper.IOSettings8X4Y_TSMX_Visible == true)
                                     {
                                         InputOption8X4Y_TSMX_3_ForSCLMode inputOption10_mode = (InputOption8X4Y_TSMX_3_ForSCLMode)(UqBp4w8jOr.InputOption3);
 
@@ -195,7 +195,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                                             otherConfigDataInfo.OPERATION_MODE.Value = 10;
                                         }
                                     }
-                                    else if (leWq45YGb8.IOSettings8X4Y_ForNewTXM34_Visible == true)
+                                    else if (ioLayoutHelper.IOSettings8X4Y_ForNewTXM34_Visible == true)
                                     {
                                         InputOption5X3Y_ForNewTXM34_3_ForSCLMode inputOption10_mode = (InputOption5X3Y_ForNewTXM34_3_ForSCLMode)(gGkp61slNx.InputOption3);
 
@@ -204,7 +204,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                                             otherConfigDataInfo.OPERATION_MODE.Value = 10;
                                         }
                                     }
-                                    else if (leWq45YGb8.IOSettings8X4Y_STFVisible == true)
+                                    else if (ioLayoutHelper.IOSettings8X4Y_STFVisible == true)
                                     {
                                         InputOption8X4Y_STF_5ForSCLMode inputOption10_mode = (InputOption8X4Y_STF_5ForSCLMode)(WKthfm41Xm.InputOption5);
 
@@ -213,7 +213,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                                             otherConfigDataInfo.OPERATION_MODE.Value = 10;
                                         }
                                     }
-                                    else if (leWq45YGb8.IOSettings5X2Y_STFVisible == true)
+                                    else if (ioLayoutHelper.IOSettings5X2Y_STFVisible == true)
                                     {
                                         // The 5X2Y layout reads its option as the 8X4Y STF enum.
                                         // This only works while the two enums share the numeric
@@ -225,7 +225,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                                             otherConfigDataInfo.OPERATION_MODE.Value = 10;
                                         }
                                     }
-                                    else if (leWq45YGb8.IOSettings3X2Y_STF4AxisVisible == true)
+                                    else if (ioLayoutHelper.IOSettings3X2Y_STF4AxisVisible == true)
                                     {
                                         // Off an R drive this layout leaves the mode at 8 from
                                         // above, even when the input is not-used/servo-off.
@@ -239,10 +239,10 @@ namespace ELLATRO.SSQuickTuner.AppMain
                                             }
                                         }
                                     }
-                                    else if (leWq45YGb8.IOSettings8X4Y_SSDC_SimpleIOVisible == true)
+                                    else if (ioLayoutHelper.IOSettings8X4Y_SSDC_SimpleIOVisible == true)
                                     {
                                     }
-                                    else if (leWq45YGb8.IOSettings3X1Y_STF6X_SX_Visible == true)
+                                    else if (ioLayoutHelper.IOSettings3X1Y_STF6X_SX_Visible == true)
                                     {
                                         InputOption8X4Y_STF_5ForSCLMode inputOption10_mode = (InputOption8X4Y_STF_5ForSCLMode)(HMdPqftgKf.InputOption5);
 
@@ -321,11 +321,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 // mode writes no I/O configuration at all.
                 if (workMode == WorkModeForAll.PositionTable)
                 {
-                    if (leWq45YGb8.IOSettings8X4Y_PTVisible == true)
+                    if (ioLayoutHelper.IOSettings8X4Y_PTVisible == true)
                     {
                         Build8X4Y_PTIOConfigurationToOtherConfigDataInfo(ref otherConfigDataInfo);
                     }
-                    else if (leWq45YGb8.IOSettings8X4Y_SS_PTVisible == true)
+                    else if (ioLayoutHelper.IOSettings8X4Y_SS_PTVisible == true)
                     {
                         Build8X4Y_SS_PTIOConfigurationToOtherConfigDataInfo(ref otherConfigDataInfo);
                     }
@@ -335,107 +335,107 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     // Only the first visible I/O layout is built, so the order of these checks
                     // decides the winner if more than one flag is true. If none is visible, the
                     // no-I/O configuration is written.
-                    if (leWq45YGb8.IOSettings2X1Y_STFVisible == true)
+                    if (ioLayoutHelper.IOSettings2X1Y_STFVisible == true)
                     {
                         Build2X1Y_STF_IO_ConfigurationToOtherConfigDataInfo(ref otherConfigDataInfo);
                     }
-                    else if (leWq45YGb8.IOSettings3X1YVisible == true)
+                    else if (ioLayoutHelper.IOSettings3X1YVisible == true)
                     {
                         Build3X1YIOConfigurationToOtherConfigDataInfo(ref otherConfigDataInfo);
                     }
-                    else if (leWq45YGb8.IOSettings3X1Y_TSMX08_Visible == true)
+                    else if (ioLayoutHelper.IOSettings3X1Y_TSMX08_Visible == true)
                     {
                         Build3X1Y_TSMX08_IO_ConfigurationToOtherConfigDataInfo(ref otherConfigDataInfo);
                     }
-                    else if (leWq45YGb8.IOSettings3X2Y_TSMX08_STD_Visible == true)
+                    else if (ioLayoutHelper.IOSettings3X2Y_TSMX08_STD_Visible == true)
                     {
                         Build3X2Y_TSMX08_STD_IO_ConfigurationToOtherConfigDataInfo(ref otherConfigDataInfo);
                     }
-                    else if (leWq45YGb8.IOSettings4X2YVisible == true)
+                    else if (ioLayoutHelper.IOSettings4X2YVisible == true)
                     {
                         Build4X2YIOConfigurationToOtherConfigDataInfo(ref otherConfigDataInfo);
                     }
-                    else if (leWq45YGb8.IOSettings4X2Y_CSM_Visible == true)
+                    else if (ioLayoutHelper.IOSettings4X2Y_CSM_Visible == true)
                     {
                         Build4X2Y_CSM_IOConfigurationToOtherConfigDataInfo(ref otherConfigDataInfo);
                     }
-                    else if (leWq45YGb8.IOSettings4X3YVisible == true)
+                    else if (ioLayoutHelper.IOSettings4X3YVisible == true)
                     {
                         Build4X3YIOConfigurationToOtherConfigDataInfo(ref otherConfigDataInfo);
                     }
-                    else if (leWq45YGb8.IOSettings5X3YVisible == true)
+                    else if (ioLayoutHelper.IOSettings5X3YVisible == true)
                     {
                         Build5X3YIOConfigurationToOtherConfigDataInfo(ref otherConfigDataInfo);
                     }
-                    else if (leWq45YGb8.IOSettings8X4Y_ForNewTXM34_Visible == true)
+                    else if (ioLayoutHelper.IOSettings8X4Y_ForNewTXM34_Visible == true)
                     {
                         Build5X3Y_ForNewTXM34X_IOConfigurationToOtherConfigDataInfo(ref otherConfigDataInfo);
                     }
-                    else if (leWq45YGb8.IOSettings8X4YVisible == true)
+                    else if (ioLayoutHelper.IOSettings8X4YVisible == true)
                     {
                         Build8X4YIOConfigurationToOtherConfigDataInfo(ref otherConfigDataInfo);
                     }
-                    else if (leWq45YGb8.IOSettings6X2Y_SSVisible == true)
+                    else if (ioLayoutHelper.IOSettings6X2Y_SSVisible == true)
                     {
                         Build6X2Y_SSIOConfigurationToOtherConfigDataInfo(ref otherConfigDataInfo);
                     }
-                    else if (leWq45YGb8.IOSettings6X3YVisible == true)
+                    else if (ioLayoutHelper.IOSettings6X3YVisible == true)
                     {
                         Build6X3YIOConfigurationToOtherConfigDataInfo(ref otherConfigDataInfo);
                     }
-                    else if (leWq45YGb8.IOSettings8X4Y_SSVisible == true)
+                    else if (ioLayoutHelper.IOSettings8X4Y_SSVisible == true)
                     {
                         Build8X4Y_SSIOConfigurationToOtherConfigDataInfo(ref otherConfigDataInfo);
                     }
-                    else if (leWq45YGb8.IOSettings8X4Y_SSDCVisible == true)
+                    else if (ioLayoutHelper.IOSettings8X4Y_SSDCVisible == true)
                     {
                         Build8X4Y_SSDC_IO_ConfigurationToOtherConfigDataInfo(ref otherConfigDataInfo);
                     }
-                    else if (leWq45YGb8.IOSettings8X4Y_TSMX_Visible == true)
+                    else if (ioLayoutHelper.IOSettings8X4Y_TSMX_Visible == true)
                     {
                         Build8X4Y_TSMX_IO_ConfigurationToOtherConfigDataInfo(ref otherConfigDataInfo);
                     }
-                    else if (leWq45YGb8.IOSettings8X4Y_SSDC_SimpleIOVisible == true)
+                    else if (ioLayoutHelper.IOSettings8X4Y_SSDC_SimpleIOVisible == true)
                     {
                         Build8X4Y_SSDC_SimpleIO_ConfigurationToOtherConfigDataInfo(ref otherConfigDataInfo);
                     }
-                    else if (leWq45YGb8.IOSettings8X4Y_SSDCNano_Visible == true)
+                    else if (ioLayoutHelper.IOSettings8X4Y_SSDCNano_Visible == true)
                     {
                         Build8X4Y_SSDCNano_IO_ConfigurationToOtherConfigDataInfo(ref otherConfigDataInfo);
                     }
-                    else if (leWq45YGb8.IOSettings5X2Y_SSDCJ_Visible == true)
+                    else if (ioLayoutHelper.IOSettings5X2Y_SSDCJ_Visible == true)
                     {
                         Build5X2Y_SSDCH_J_IO_ConfigurationToOtherConfigDataInfo(ref otherConfigDataInfo);
                     }
-                    else if (leWq45YGb8.IOSettings5X3Y_SSDC4Axis_Visible == true)
+                    else if (ioLayoutHelper.IOSettings5X3Y_SSDC4Axis_Visible == true)
                     {
                         Build5X3Y_SSDC4Axis_IO_ConfigurationToOtherConfigDataInfo(ref otherConfigDataInfo);
                     }
-                    else if (leWq45YGb8.IOSettings8X4Y_STFVisible == true)
+                    else if (ioLayoutHelper.IOSettings8X4Y_STFVisible == true)
                     {
                         Build8X4Y_STF_IO_ConfigurationToOtherConfigDataInfo(ref otherConfigDataInfo);
                     }
-                    else if (leWq45YGb8.IOSettings5X2Y_STFVisible == true)
+                    else if (ioLayoutHelper.IOSettings5X2Y_STFVisible == true)
                     {
                         Build5X2Y_STF_IO_ConfigurationToOtherConfigDataInfo(ref otherConfigDataInfo);
                     }
-                    else if (leWq45YGb8.IOSettings5X3Y_STF4AxisVisible == true)
+                    else if (ioLayoutHelper.IOSettings5X3Y_STF4AxisVisible == true)
                     {
                         Build5X3Y_STF4Axis_IO_ConfigurationToOtherConfigDataInfo(ref otherConfigDataInfo);
                     }
-                    else if (leWq45YGb8.IOSettings3X2Y_STF4AxisVisible == true)
+                    else if (ioLayoutHelper.IOSettings3X2Y_STF4AxisVisible == true)
                     {
                         Build3X2Y_STF4Axis_IO_ConfigurationToOtherConfigDataInfo(ref otherConfigDataInfo);
                     }
-                    else if (leWq45YGb8.IOSettings4X3Y_SSDCVisible == true)
+                    else if (ioLayoutHelper.IOSettings4X3Y_SSDCVisible == true)
                     {
                         Build4X3Y_SSDC_IO_ConfigurationToOtherConfigDataInfo(ref otherConfigDataInfo);
                     }
-                    else if (leWq45YGb8.IOSettings2X0Y_TSMX17_MY_Visible == true)
+                    else if (ioLayoutHelper.IOSettings2X0Y_TSMX17_MY_Visible == true)
                     {
                         Build2X0Y_TSM17X_MY_IO_ConfigurationToOtherConfigDataInfo(ref otherConfigDataInfo);
                     }
-                    else if (leWq45YGb8.IOSettings3X0Y_TSMX24_MY_Visible == true)
+                    else if (ioLayoutHelper.IOSettings3X0Y_TSMX24_MY_Visible == true)
                     {
                         Build3X0Y_TSM24X_MY_IO_ConfigurationToOtherConfigDataInfo(ref otherConfigDataInfo);
                     }
@@ -597,27 +597,27 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
                 // Only STF layouts are checked for stepper drives. If none is visible, no I/O
                 // configuration is written and nothing falls back to the no-I/O builder.
-                if (leWq45YGb8.IOSettings8X4Y_STFVisible == true)
+                if (ioLayoutHelper.IOSettings8X4Y_STFVisible == true)
                 {
                     Build8X4Y_STF_IO_ConfigurationToOtherConfigDataInfo(ref otherConfigDataInfo);
                 }
-                else if (leWq45YGb8.IOSettings5X2Y_STFVisible == true)
+                else if (ioLayoutHelper.IOSettings5X2Y_STFVisible == true)
                 {
                     Build5X2Y_STF_IO_ConfigurationToOtherConfigDataInfo(ref otherConfigDataInfo);
                 }
-                else if (leWq45YGb8.IOSettings5X3Y_STF4AxisVisible == true)
+                else if (ioLayoutHelper.IOSettings5X3Y_STF4AxisVisible == true)
                 {
                     Build5X3Y_STF4Axis_IO_ConfigurationToOtherConfigDataInfo(ref otherConfigDataInfo);
                 }
-                else if (leWq45YGb8.IOSettings3X2Y_STF4AxisVisible == true)
+                else if (ioLayoutHelper.IOSettings3X2Y_STF4AxisVisible == true)
                 {
                     Build3X2Y_STF4Axis_IO_ConfigurationToOtherConfigDataInfo(ref otherConfigDataInfo);
                 }
-                else if (leWq45YGb8.IOSettings2X1Y_STFVisible == true)
+                else if (ioLayoutHelper.IOSettings2X1Y_STFVisible == true)
                 {
                     Build2X1Y_STF_IO_ConfigurationToOtherConfigDataInfo(ref otherConfigDataInfo);
                 }
-                else if (leWq45YGb8.IOSettings3X1Y_STF6X_SX_Visible == true)
+                else if (ioLayoutHelper.IOSettings3X1Y_STF6X_SX_Visible == true)
                 {
                     Build3X1Y_STF_6X_SX_IO_ConfigurationToOtherConfigDataInfo(ref otherConfigDataInfo);
                 }

@@ -158,17 +158,17 @@ namespace ELLATRO.SSQuickTuner.AppMain
             AppState.IsSampling = false;
             // The parsed per-axis data is cloned into the axis list, so later edits do not change
             // the loaded copies. Tuner data is copied only for servo drives and only when present.
-            if (XuiqFWcIBR.Count > 0)
+            if (parsedAxisInfoList.Count > 0)
             {
                 for (int i = 0; i < AppSettings.CurrentSelectedDriveModelInfo.AxisNumber_NR; i++)
                 {
-                    AppSettings.AxisInfoList[i].OneAxisUIData = XuiqFWcIBR[i].OneAxisUIData.Clone() as OtherConfigDataInfo;
-                    AppSettings.AxisInfoList[i].OneAxisDownloadData = XuiqFWcIBR[i].OneAxisDownloadData.Clone() as OtherDataInfo;
+                    AppSettings.AxisInfoList[i].OneAxisUIData = parsedAxisInfoList[i].OneAxisUIData.Clone() as OtherConfigDataInfo;
+                    AppSettings.AxisInfoList[i].OneAxisDownloadData = parsedAxisInfoList[i].OneAxisDownloadData.Clone() as OtherDataInfo;
                     if (!AppSettings.CurrentSelectedDriveModelInfo.StepDrive_YN)
                     {
-                        if (XuiqFWcIBR[i].OneAxisTunerData != null)
+                        if (parsedAxisInfoList[i].OneAxisTunerData != null)
                         {
-                            AppSettings.AxisInfoList[i].OneAxisTunerData = XuiqFWcIBR[i].OneAxisTunerData.Clone() as TunerDataInfo;
+                            AppSettings.AxisInfoList[i].OneAxisTunerData = parsedAxisInfoList[i].OneAxisTunerData.Clone() as TunerDataInfo;
                         }
                     }
                 }
@@ -184,7 +184,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.RefreshConfigurationView(true);
             AppState.DriveIsConnected = false;
             AppSettings.CurrentCommunicationWrapper.UseCheckSum = false;
-            WuGq2UbMPE = false;
+            fillingControlsFromCode = false;
             this.OpenPort();
             this.tmr_Main.Start();
         }
@@ -236,13 +236,13 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 {
                     // The print state is reset before each job, because the print handler works
                     // through these lines across pages.
-                    this.q85qRIxD23 = 0;
+                    this.printLineIndex = 0;
 
                     List<string> lines1 = this.GetEmptyFunctionDriverLines();
                     List<string> lines2 = this.uc_QProgramEditor.GetPrintLines();
-                    this.GKyq0mUq7M.Clear();
-                    this.GKyq0mUq7M.AddRange(lines1);
-                    this.GKyq0mUq7M.AddRange(lines2);
+                    this.printLines.Clear();
+                    this.printLines.AddRange(lines1);
+                    this.printLines.AddRange(lines2);
                     this.XhBqsUv7bK.Print();
                     return;
                 }
@@ -560,7 +560,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// </summary>
         private void ClearConfigurationData()
         {
-            this.XuiqFWcIBR.Clear();
+            this.parsedAxisInfoList.Clear();
         }
 
         /// <summary>

@@ -20,7 +20,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
         #region uc_CommunicationSettingsMSeries
         private void OnIPAddressChanged(object sender, EventArgs e)
         {
-            if (this.WuGq2UbMPE)
+            if (this.fillingControlsFromCode)
                 return;
             if (AppSettings.CurrentCommunicationWrapper == null || this.uc_CommunicationSettingsMSeries.CommunicationType != CommunicationSettingsLite.EnumCommunicationTypeEx.Ethernet)
                 return;
@@ -105,7 +105,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
         }
         private void OnUSBPathChanged(object sender, EventArgs e)
         {
-            if (this.WuGq2UbMPE)
+            if (this.fillingControlsFromCode)
                 return;
             if (AppSettings.CurrentCommunicationWrapper == null || this.uc_CommunicationSettingsMSeries.CommunicationType != CommunicationSettingsLite.EnumCommunicationTypeEx.USB)
                 return;
@@ -163,7 +163,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
         private void OnRS485AddressChanged(object sender, EventArgs e)
         {
-            if (this.WuGq2UbMPE)
+            if (this.fillingControlsFromCode)
                 return;
             // 避免 Recursive 執行
             if (this.uc_CommunicationSettingsMSeries.RS485Address.Length > 0)
@@ -368,7 +368,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     ProgressBarHelper.End(this);
                     this.SwitchLanguage();
 
-                    this.b4kkYQ9ylV = false;
+                    this.settingsNotSyncedWithDrive = false;
                     AppState.IsUploading = false;
                     this.EnableDriveButtons(AppState.DriveIsConnected);
                     this.SwitchLanguage();

@@ -1025,7 +1025,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// <summary>
         /// Tells which input and output panels the drive model uses.
         /// </summary>
-        private InputOutputControlHelper globalUcVisibleSetting => leWq45YGb8;
+        private InputOutputControlHelper globalUcVisibleSetting => ioLayoutHelper;
 
         #endregion
     }

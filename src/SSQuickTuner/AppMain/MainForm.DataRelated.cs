@@ -28,24 +28,24 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 return false;
             }
             // Validation runs before anything is written, so a rejected selection leaves
-            // otherConfigDataInfo untouched. A nonzero entry in O5NqpEahfV means that input slot
+            // otherConfigDataInfo untouched. A nonzero entry in driveInputNumbers means that input slot
             // needs both its enum type and its value set. Any missing pair makes the whole build
             // return false.
-            if (O5NqpEahfV[0] != 0 && (UqBp4w8jOr.EnumInputOption1 == null || UqBp4w8jOr.InputOption1 == null)) { return false; }
-            if (O5NqpEahfV[1] != 0 && (UqBp4w8jOr.EnumInputOption2 == null || UqBp4w8jOr.InputOption2 == null)) { return false; }
-            if (O5NqpEahfV[2] != 0 && (UqBp4w8jOr.EnumInputOption3 == null || UqBp4w8jOr.InputOption3 == null)) { return false; }
-            if (O5NqpEahfV[3] != 0 && (UqBp4w8jOr.EnumInputOption4 == null || UqBp4w8jOr.InputOption4 == null)) { return false; }
-            if (O5NqpEahfV[4] != 0 && (UqBp4w8jOr.EnumInputOption5 == null || UqBp4w8jOr.InputOption5 == null)) { return false; }
-            if (O5NqpEahfV[5] != 0 && (UqBp4w8jOr.EnumInputOption6 == null || UqBp4w8jOr.InputOption6 == null)) { return false; }
-            if (O5NqpEahfV[6] != 0 && (UqBp4w8jOr.EnumInputOption7 == null || UqBp4w8jOr.InputOption7 == null)) { return false; }
-            if (O5NqpEahfV[7] != 0 && (UqBp4w8jOr.EnumInputOption8 == null || UqBp4w8jOr.InputOption8 == null)) { return false; }
+            if (driveInputNumbers[0] != 0 && (UqBp4w8jOr.EnumInputOption1 == null || UqBp4w8jOr.InputOption1 == null)) { return false; }
+            if (driveInputNumbers[1] != 0 && (UqBp4w8jOr.EnumInputOption2 == null || UqBp4w8jOr.InputOption2 == null)) { return false; }
+            if (driveInputNumbers[2] != 0 && (UqBp4w8jOr.EnumInputOption3 == null || UqBp4w8jOr.InputOption3 == null)) { return false; }
+            if (driveInputNumbers[3] != 0 && (UqBp4w8jOr.EnumInputOption4 == null || UqBp4w8jOr.InputOption4 == null)) { return false; }
+            if (driveInputNumbers[4] != 0 && (UqBp4w8jOr.EnumInputOption5 == null || UqBp4w8jOr.InputOption5 == null)) { return false; }
+            if (driveInputNumbers[5] != 0 && (UqBp4w8jOr.EnumInputOption6 == null || UqBp4w8jOr.InputOption6 == null)) { return false; }
+            if (driveInputNumbers[6] != 0 && (UqBp4w8jOr.EnumInputOption7 == null || UqBp4w8jOr.InputOption7 == null)) { return false; }
+            if (driveInputNumbers[7] != 0 && (UqBp4w8jOr.EnumInputOption8 == null || UqBp4w8jOr.InputOption8 == null)) { return false; }
 
-            // The same rule applies to the four output slots, keyed by mNyqPRaslG. It must pass
+            // The same rule applies to the four output slots, keyed by driveOutputNumbers. It must pass
             // before any output field below is assigned.
-            if (mNyqPRaslG[0] != 0 && (UqBp4w8jOr.EnumOutputOption1 == null || UqBp4w8jOr.OutputOption1 == null)) { return false; }
-            if (mNyqPRaslG[1] != 0 && (UqBp4w8jOr.EnumOutputOption2 == null || UqBp4w8jOr.OutputOption2 == null)) { return false; }
-            if (mNyqPRaslG[2] != 0 && (UqBp4w8jOr.EnumOutputOption3 == null || UqBp4w8jOr.OutputOption3 == null)) { return false; }
-            if (mNyqPRaslG[3] != 0 && (UqBp4w8jOr.EnumOutputOption4 == null || UqBp4w8jOr.OutputOption4 == null)) { return false; }
+            if (driveOutputNumbers[0] != 0 && (UqBp4w8jOr.EnumOutputOption1 == null || UqBp4w8jOr.OutputOption1 == null)) { return false; }
+            if (driveOutputNumbers[1] != 0 && (UqBp4w8jOr.EnumOutputOption2 == null || UqBp4w8jOr.OutputOption2 == null)) { return false; }
+            if (driveOutputNumbers[2] != 0 && (UqBp4w8jOr.EnumOutputOption3 == null || UqBp4w8jOr.OutputOption3 == null)) { return false; }
+            if (driveOutputNumbers[3] != 0 && (UqBp4w8jOr.EnumOutputOption4 == null || UqBp4w8jOr.OutputOption4 == null)) { return false; }
 
             AppEnum.WorkModeForAll _WorkMode = WorkMode;
 
@@ -67,7 +67,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             // Alarm reset takes the user's input 4 choice only when slot 3 is active on a
             // non-EtherCAT drive. In every other case it falls back to 3.
-            if (O5NqpEahfV.Count > 0 && O5NqpEahfV[3] != 0)
+            if (driveInputNumbers.Count > 0 && driveInputNumbers[3] != 0)
             {
                 if (AppSettings.CurrentSelectedDriveModelInfo.IsEtherCat_YN)
                 {
@@ -494,7 +494,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             // Outputs 3 and 4 are assigned only when the list has that slot and the slot is
             // active. Otherwise MOTION_OUTPUT3 and MOTION_OUTPUT4 keep their previous values.
-            if (mNyqPRaslG.Count > 2 && mNyqPRaslG[2] != 0)
+            if (driveOutputNumbers.Count > 2 && driveOutputNumbers[2] != 0)
             {
                 if (UqBp4w8jOr.EnumOutputOption3 == typeof(AppEnum.OutputOption8X4Y_TSMX_3))
                 {
@@ -538,7 +538,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 }
 
             }
-            if (mNyqPRaslG.Count > 3 && mNyqPRaslG[3] != 0)
+            if (driveOutputNumbers.Count > 3 && driveOutputNumbers[3] != 0)
             {
                 // Output 4 offers no tach out or timing choices. Only the position error codes or
                 // 3 are possible here.

@@ -670,7 +670,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// </summary>
         private void InitializeComponent()
         {
-            this.hgyqUqqDTT = new System.ComponentModel.Container();
+            this.components = new System.ComponentModel.Container();
             this.mnu_Main = new System.Windows.Forms.MenuStrip();
             this.mnu_File = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmi_OpenConfiguration = new System.Windows.Forms.ToolStripMenuItem();
@@ -1130,7 +1130,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             this.pb_ProgressBar = new ELLATRO.WinControl.XpProgressBar();
             this.VvJpnxlQ4A = new System.Windows.Forms.TabPage();
             this.XhBqsUv7bK = new System.Drawing.Printing.PrintDocument();
-            this.tmr_Main = new System.Windows.Forms.Timer(this.hgyqUqqDTT);
+            this.tmr_Main = new System.Windows.Forms.Timer(this.components);
             this.ioSettings8X4Y = this.eY796WgfJk;
             this.uc_8x4Y_SS_IO_Setting = this.eY796WgfJk;
             this.ioSettings8X4YSS2 = this.eY796WgfJk;

@@ -37,11 +37,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// </summary>
         private bool isAbsoluteEncoderUIHidden;
 
-        private InputOutputControlHelper ioControlHelper => this.leWq45YGb8;
-        private bool isRefreshingUI { get => this.WuGq2UbMPE; set => this.WuGq2UbMPE = value; }
-        private List<int> inputAvailableFlags => this.O5NqpEahfV;
-        private List<int> outputAvailableFlags => this.mNyqPRaslG;
-        private List<AxisInfomation> tmpAxisArray => this.XuiqFWcIBR;
+        private InputOutputControlHelper ioControlHelper => this.ioLayoutHelper;
+        private bool isRefreshingUI { get => this.fillingControlsFromCode; set => this.fillingControlsFromCode = value; }
+        private List<int> inputAvailableFlags => this.driveInputNumbers;
+        private List<int> outputAvailableFlags => this.driveOutputNumbers;
+        private List<AxisInfomation> tmpAxisArray => this.parsedAxisInfoList;
 
         /// <summary>
         /// The I/O settings panels, one per input/output layout, each named after its layout

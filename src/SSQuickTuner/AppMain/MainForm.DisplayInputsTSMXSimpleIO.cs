@@ -40,7 +40,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             UqBp4w8jOr.InputOption2 = InputOption8X4Y_TSMX_2.NotUsed;
         }
         /// <summary>
-        /// Fills inputs 3 and 4 from the stored settings. Each group is skipped unless O5NqpEahfV
+        /// Fills inputs 3 and 4 from the stored settings. Each group is skipped unless driveInputNumbers
         /// is long enough and its entry for that input is non-zero.
         /// </summary>
         protected void DisplayInputOption8X4Y_TSMX_34(OtherConfigDataInfo otherConfigDataInfo)
@@ -50,9 +50,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
             #region OperationMode
             // Count > 2 guards the read of index 2. A shorter list leaves input 3 as it was, with
             // no exception.
-            if (O5NqpEahfV.Count > 2)
+            if (driveInputNumbers.Count > 2)
             {
-                if (O5NqpEahfV[2] != 0)
+                if (driveInputNumbers[2] != 0)
                 {
                     if (AppSettings.CurrentSelectedDriveModelInfo.IsEtherCat_YN)
                     {
@@ -160,9 +160,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
             #region ServoEnable
             // Count > 3 guards index 3. An EtherCAT drive leaves input 4 as set by the
             // DEFINE_LIMITS branch above.
-            if (O5NqpEahfV.Count > 3)
+            if (driveInputNumbers.Count > 3)
             {
-                if (O5NqpEahfV[3] != 0)
+                if (driveInputNumbers[3] != 0)
                 {
                     if (AppSettings.CurrentSelectedDriveModelInfo.IsEtherCat_YN)
                     {
@@ -183,7 +183,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             #endregion
         }
         /// <summary>
-        /// Resets inputs 5 and 6 to NotUsed, but only when their entries in O5NqpEahfV are non-zero
+        /// Resets inputs 5 and 6 to NotUsed, but only when their entries in driveInputNumbers are non-zero
         /// and the standard list types are active.
         /// </summary>
         protected void DisplayInputOption8X4Y_TSMX_56(OtherConfigDataInfo otherConfigDataInfo)
@@ -191,9 +191,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
             WorkModeForAll workMode = this.WorkMode;
 
             #region InputOption5
-            if (O5NqpEahfV.Count > 4)
+            if (driveInputNumbers.Count > 4)
             {
-                if (O5NqpEahfV[4] != 0)
+                if (driveInputNumbers[4] != 0)
                 {
                     if (UqBp4w8jOr.EnumInputOption5 == typeof(InputOption8X4Y_TSMX_5))
                     {
@@ -204,9 +204,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
             #endregion
 
             #region InputOption6
-            if (O5NqpEahfV.Count > 5)
+            if (driveInputNumbers.Count > 5)
             {
-                if (O5NqpEahfV[5] != 0)
+                if (driveInputNumbers[5] != 0)
                 {
                     if (UqBp4w8jOr.EnumInputOption6 == typeof(InputOption8X4Y_TSMX_6))
                     {
@@ -218,16 +218,16 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
         }
         /// <summary>
-        /// Inputs 7 and 8 are handled as a pair. Both entries in O5NqpEahfV must be non-zero, and
+        /// Inputs 7 and 8 are handled as a pair. Both entries in driveInputNumbers must be non-zero, and
         /// Count &gt; 7 guards index 7.
         /// </summary>
         protected void DisplayInputOption8X4Y_TSMX_78(OtherConfigDataInfo otherConfigDataInfo)
         {
             WorkModeForAll workMode = this.WorkMode;
             #region
-            if (O5NqpEahfV.Count > 7)
+            if (driveInputNumbers.Count > 7)
             {
-                if (O5NqpEahfV[6] != 0 && O5NqpEahfV[7] != 0)
+                if (driveInputNumbers[6] != 0 && driveInputNumbers[7] != 0)
                 {
                     if (AppSettings.CurrentSelectedDriveModelInfo.IsEtherCat_YN)
                     {

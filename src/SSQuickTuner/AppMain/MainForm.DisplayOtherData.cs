@@ -73,72 +73,72 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         // runs, and the I/O controls may be left partly filled.
                         try
                         {
-                            if (leWq45YGb8.IOSettings3X1YVisible)
+                            if (ioLayoutHelper.IOSettings3X1YVisible)
                             {
                                 DisplayInputOption3X1Y(otherConfigDataInfo);
                                 DisplayOutputOption3X1Y(otherConfigDataInfo);
                             }
-                            else if (leWq45YGb8.IOSettings3X1Y_TSMX08_Visible)
+                            else if (ioLayoutHelper.IOSettings3X1Y_TSMX08_Visible)
                             {
                                 DisplayInputOption3X1Y_TSMX08(otherConfigDataInfo);
                                 DisplayOutputOption3X1Y_TSMX08(otherConfigDataInfo);
                             }
-                            else if (leWq45YGb8.IOSettings3X2Y_TSMX08_STD_Visible)
+                            else if (ioLayoutHelper.IOSettings3X2Y_TSMX08_STD_Visible)
                             {
                                 DisplayInputOption3X2Y_TSMX08_STD(otherConfigDataInfo);
                                 DisplayOutputOption3X2Y_TSMX08_STD(otherConfigDataInfo);
                             }
-                            else if (leWq45YGb8.IOSettings4X2YVisible)
+                            else if (ioLayoutHelper.IOSettings4X2YVisible)
                             {
                                 DisplayInputOption4X2Y(otherConfigDataInfo);
                                 DisplayOutputOption4X2Y(otherConfigDataInfo);
                             }
-                            else if (leWq45YGb8.IOSettings4X2Y_CSM_Visible)
+                            else if (ioLayoutHelper.IOSettings4X2Y_CSM_Visible)
                             {
                                 DisplayInputOption4X2Y_CSM(otherConfigDataInfo);
                                 DisplayOutputOption4X2Y_CSM(otherConfigDataInfo);
                             }
-                            else if (leWq45YGb8.IOSettings4X3YVisible)
+                            else if (ioLayoutHelper.IOSettings4X3YVisible)
                             {
                                 DisplayInputOption4X3Y(otherConfigDataInfo);
                                 DisplayOutputOption4X3Y(otherConfigDataInfo);
                             }
-                            else if (leWq45YGb8.IOSettings5X3YVisible)
+                            else if (ioLayoutHelper.IOSettings5X3YVisible)
                             {
                                 DisplayInputOption5X3Y(otherConfigDataInfo);
                                 DisplayOutputOption5X3Y(otherConfigDataInfo);
                             }
-                            else if (leWq45YGb8.IOSettings6X3YVisible)
+                            else if (ioLayoutHelper.IOSettings6X3YVisible)
                             {
                                 DisplayInputOption6X3Y(otherConfigDataInfo);
                                 DisplayOutputOption6X3Y(otherConfigDataInfo);
                             }
-                            else if (leWq45YGb8.IOSettings8X4YVisible)
+                            else if (ioLayoutHelper.IOSettings8X4YVisible)
                             {
                                 DisplayInputOption8X4Y(otherConfigDataInfo);
                                 DisplayOutputOption8X4Y(otherConfigDataInfo);
                             }
-                            else if (leWq45YGb8.IOSettings6X2Y_SSVisible)
+                            else if (ioLayoutHelper.IOSettings6X2Y_SSVisible)
                             {
                                 DisplayInputOption6X2Y_SS(otherConfigDataInfo);
                                 DisplayOutputOption6X2Y_SS(otherConfigDataInfo);
                             }
-                            else if (leWq45YGb8.IOSettings8X4Y_SSVisible)
+                            else if (ioLayoutHelper.IOSettings8X4Y_SSVisible)
                             {
                                 DisplayInputOption8X4Y_SS(otherConfigDataInfo);
                                 DisplayOutputOption8X4Y_SS(otherConfigDataInfo);
                             }
-                            else if (leWq45YGb8.IOSettings8X4Y_SSDCVisible)
+                            else if (ioLayoutHelper.IOSettings8X4Y_SSDCVisible)
                             {
                                 DisplayInputOption8X4Y_SSDC(otherConfigDataInfo);
                                 DisplayOutputOption8X4Y_SSDC(otherConfigDataInfo);
                             }
-                            else if (leWq45YGb8.IOSettings8X4Y_TSMX_Visible)
+                            else if (ioLayoutHelper.IOSettings8X4Y_TSMX_Visible)
                             {
                                 DisplayInputOption8X4Y_TSMX(otherConfigDataInfo);
                                 DisplayOutputOption8X4Y_TSMX(otherConfigDataInfo);
                             }
-                            else if (leWq45YGb8.IOSettings8X4Y_ForNewTXM34_Visible)
+                            else if (ioLayoutHelper.IOSettings8X4Y_ForNewTXM34_Visible)
                             {
                                 // The 8X4Y_ForNewTXM34 visibility flag selects the
                                 // 5X3Y_ForNewTXM34 display methods, so the flag name and the
@@ -146,12 +146,12 @@ namespace ELLATRO.SSQuickTuner.AppMain
                                 DisplayInputOption5X3Y_ForNewTXM34(otherConfigDataInfo);
                                 DisplayOutputOption5X3Y_ForNewTXM34(otherConfigDataInfo);
                             }
-                            else if (leWq45YGb8.IOSettings8X4Y_SSDC_SimpleIOVisible)
+                            else if (ioLayoutHelper.IOSettings8X4Y_SSDC_SimpleIOVisible)
                             {
                                 DisplayInputOption8X4Y_SSDC_SimpleIO(otherConfigDataInfo);
                                 DisplayOutputOption8X4Y_SSDC_SimpleIO(otherConfigDataInfo);
                             }
-                            else if (leWq45YGb8.IOSettings5X2Y_SSDCJ_Visible)
+                            else if (ioLayoutHelper.IOSettings5X2Y_SSDCJ_Visible)
                             {
                                 // The input and output methods for this layout carry different
                                 // suffixes, _34578 and _IO. The same pattern appears in the 4-axis
@@ -159,23 +159,23 @@ namespace ELLATRO.SSQuickTuner.AppMain
                                 DisplayInputOption5X2Y_SSDCH_J_34578(otherConfigDataInfo);
                                 DisplayOutputOption5X2Y_SSDCH_J_IO(otherConfigDataInfo);
                             }
-                            else if (leWq45YGb8.IOSettings5X3Y_SSDC4Axis_Visible)
+                            else if (ioLayoutHelper.IOSettings5X3Y_SSDC4Axis_Visible)
                             {
                                 DisplayInputOption5X3Y_SSDC4Axis_34578(otherConfigDataInfo);
                                 DisplayOutputOption5X3Y_SSDC4Axis_IO(otherConfigDataInfo);
                             }
-                            else if (leWq45YGb8.IOSettings4X3Y_SSDCVisible)
+                            else if (ioLayoutHelper.IOSettings4X3Y_SSDCVisible)
                             {
                                 DisplayInputOption4X3Y_SSDC(otherConfigDataInfo);
                                 DisplayOutputOption4X3Y_SSDC(otherConfigDataInfo);
                             }
-                            else if (leWq45YGb8.IOSettings2X0Y_TSMX17_MY_Visible)
+                            else if (ioLayoutHelper.IOSettings2X0Y_TSMX17_MY_Visible)
                             {
                                 // These last two layouts have inputs only, so no output option is
                                 // displayed for them.
                                 DisplayInputOption2X0Y_TSM17X_MY(otherConfigDataInfo);
                             }
-                            else if (leWq45YGb8.IOSettings3X0Y_TSMX24_MY_Visible)
+                            else if (ioLayoutHelper.IOSettings3X0Y_TSMX24_MY_Visible)
                             {
                                 DisplayInputOption3X0Y_TSM24X_MY(otherConfigDataInfo);
                             }
@@ -192,7 +192,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 #endregion
                 // This flag is cleared before the handler calls below, so every one of them runs
                 // with it false.
-                WuGq2UbMPE = false;
+                fillingControlsFromCode = false;
 
                 // Each handler is called with a null sender and null event args. Any handler added
                 // to this list must therefore not read either argument.
@@ -715,32 +715,32 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         // chain is filled. If none is visible, no I/O option is shown.
                         try
                         {
-                            if (leWq45YGb8.IOSettings8X4Y_STFVisible)
+                            if (ioLayoutHelper.IOSettings8X4Y_STFVisible)
                             {
                                 DisplayInputOption8X4Y_STF(otherConfigDataInfo);
                                 DisplayOutputOption8X4Y_STF(otherConfigDataInfo);
                             }
-                            else if (leWq45YGb8.IOSettings5X2Y_STFVisible)
+                            else if (ioLayoutHelper.IOSettings5X2Y_STFVisible)
                             {
                                 DisplayInputOption5X2Y_STF(otherConfigDataInfo);
                                 DisplayOutputOption5X2Y_STF(otherConfigDataInfo);
                             }
-                            else if (leWq45YGb8.IOSettings5X3Y_STF4AxisVisible)
+                            else if (ioLayoutHelper.IOSettings5X3Y_STF4AxisVisible)
                             {
                                 DisplayInputOption5X3Y_STF4Axis(otherConfigDataInfo);
                                 DisplayOutputOption5X3Y_STF4Axis(otherConfigDataInfo);
                             }
-                            else if (leWq45YGb8.IOSettings3X2Y_STF4AxisVisible)
+                            else if (ioLayoutHelper.IOSettings3X2Y_STF4AxisVisible)
                             {
                                 DisplayInputOption3X2Y_STF4Axis(otherConfigDataInfo);
                                 DisplayOutputOption3X2Y_STF4Axis(otherConfigDataInfo);
                             }
-                            else if (leWq45YGb8.IOSettings2X1Y_STFVisible)
+                            else if (ioLayoutHelper.IOSettings2X1Y_STFVisible)
                             {
                                 DisplayInputOption2X1Y_STF(otherConfigDataInfo);
                                 DisplayOutputOption2X1Y_STF(otherConfigDataInfo);
                             }
-                            else if (leWq45YGb8.IOSettings3X1Y_STF6X_SX_Visible)
+                            else if (ioLayoutHelper.IOSettings3X1Y_STF6X_SX_Visible)
                             {
                                 DisplayInputOption3X1Y_STF_6X_SX(otherConfigDataInfo);
                                 DisplayOutputOption3X1Y_STF_6X_SX(otherConfigDataInfo);
@@ -758,7 +758,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
                 // The flag is cleared on this path too, before the handlers run, matching the
                 // servo branch.
-                WuGq2UbMPE = false;
+                fillingControlsFromCode = false;
 
                 ro44XwFiPs(null, null);
                 BIL7pIJVf1(null, null);

@@ -345,7 +345,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// </summary>
         private void SetOutputOption4SyncColor8X4Y_STF(object sender, System.EventArgs e)
         {
-            if (WKthfm41Xm.OutputOption4 == null || WuGq2UbMPE)
+            if (WKthfm41Xm.OutputOption4 == null || fillingControlsFromCode)
             {
                 return;
             }

@@ -425,7 +425,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
         {
             // The shared line counter keeps the position across PrintPage calls for the same
             // document; btnPrint_Click resets it and loads the lines before printing.
-            PrintData(GKyq0mUq7M, ref q85qRIxD23, e);
+            PrintData(printLines, ref printLineIndex, e);
         }
     }
 }

@@ -719,9 +719,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// Input, output and limit input numbers of the selected model, kept in the lists the
         /// status display reads.
         /// </summary>
-        private System.Collections.Generic.List<int> inputIndexList => O5NqpEahfV;
-        private System.Collections.Generic.List<int> outputIndexList => mNyqPRaslG;
-        private System.Collections.Generic.List<int> limitInputList => WC1q8449Ts;
+        private System.Collections.Generic.List<int> inputIndexList => driveInputNumbers;
+        private System.Collections.Generic.List<int> outputIndexList => driveOutputNumbers;
+        private System.Collections.Generic.List<int> limitInputList => limitInputNumbers;
 
         /// <summary>
         /// False once a model lookup has failed.

@@ -46,9 +46,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
         private void uc_ControlModeEtherCAT_DataFormatChanged(object sender, EventArgs e)
         {
-            // Skips the update while WuGq2UbMPE is set, so changes made by code do not act as
+            // Skips the update while fillingControlsFromCode is set, so changes made by code do not act as
             // operator edits.
-            if (WuGq2UbMPE == true)
+            if (fillingControlsFromCode == true)
                 return;
 
             string dataFormat = string.Empty;
@@ -82,7 +82,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
         private void uc_ControlModeSCL_DataFormatChanged(object sender, EventArgs e)
         {
-            if (WuGq2UbMPE == true)
+            if (fillingControlsFromCode == true)
                 return;
 
             string dataFormat = string.Empty;
@@ -114,8 +114,8 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     // Resets the print page counter and reloads the script before Print(). The
                     // PrintPage handler reads both, so a second print starts again from the first
                     // page.
-                    q85qRIxD23 = 0;
-                    GKyq0mUq7M = ReadScriptFile();
+                    printLineIndex = 0;
+                    printLines = ReadScriptFile();
                     this.XhBqsUv7bK.Print();
                 }
                 catch (Exception ex)
@@ -250,18 +250,18 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
         private void drivecfg_AutoExecuteQProgramChanged(object sender, EventArgs e)
         {
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
                 return;
 
             if (qVUWfjF3s4.AutoExecuteQProgram != kyG9Ha2EnA.Checked)
             {
                 // The flag is set while both settings are assigned, so the control's own changed
                 // event returns early. The SCL handler is then called once with null arguments.
-                bool old = WuGq2UbMPE;
-                WuGq2UbMPE = true;
+                bool old = fillingControlsFromCode;
+                fillingControlsFromCode = true;
                 AppSettings.PowerupAutoExecuteQProgram = qVUWfjF3s4.AutoExecuteQProgram = kyG9Ha2EnA.Checked;
 
-                WuGq2UbMPE = old;
+                fillingControlsFromCode = old;
                 uc_ControlModeSCL_AutoExecuteQProgramCheckedChanged(null, null);
             }
         }
@@ -315,9 +315,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         AppSettings.CurrentCommunicationWrapper.Close();
                         this.Enabled = false;
                         Process.Start(instalPath);
-                        rd1qo7ttIk.Tick += new EventHandler(resetControlBoardTimer_Tick);
-                        rd1qo7ttIk.Interval = 1000;
-                        rd1qo7ttIk.Start();
+                        externalProgramTimer.Tick += new EventHandler(resetControlBoardTimer_Tick);
+                        externalProgramTimer.Interval = 1000;
+                        externalProgramTimer.Start();
                     }
                     else
                     {
@@ -388,39 +388,39 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 #region [ Show IOSetting ]
                 // Only the first visible IO layout gets the count. Each layout has its own control
                 // and slot number, and with no layout visible, nothing is updated.
-                if (leWq45YGb8.IOSettings3X1YVisible)
+                if (ioLayoutHelper.IOSettings3X1YVisible)
                     mmQ9TURfXN.InPositionCounts1 = posErrorRange;
-                else if (leWq45YGb8.IOSettings3X1Y_TSMX08_Visible)
+                else if (ioLayoutHelper.IOSettings3X1Y_TSMX08_Visible)
                     x2npPp1tHQ.InPositionCounts1 = posErrorRange;
-                else if (leWq45YGb8.IOSettings3X2Y_TSMX08_STD_Visible)
+                else if (ioLayoutHelper.IOSettings3X2Y_TSMX08_STD_Visible)
                     sX5PTOhBs8.InPositionCounts1 = posErrorRange;
-                else if (leWq45YGb8.IOSettings4X2YVisible)
+                else if (ioLayoutHelper.IOSettings4X2YVisible)
                     Lwb94iBQiS.InPositionCounts2 = posErrorRange;
-                else if (leWq45YGb8.IOSettings4X2Y_CSM_Visible)
+                else if (ioLayoutHelper.IOSettings4X2Y_CSM_Visible)
                     nnxpp41R6K.InPositionCounts2 = posErrorRange;
-                else if (leWq45YGb8.IOSettings4X3YVisible)
+                else if (ioLayoutHelper.IOSettings4X3YVisible)
                     jx99ePMqMR.InPositionCounts3 = posErrorRange;
-                else if (leWq45YGb8.IOSettings5X3YVisible)
+                else if (ioLayoutHelper.IOSettings5X3YVisible)
                     Ax29IZ1hk6.InPositionCounts4 = posErrorRange;
-                else if (leWq45YGb8.IOSettings6X3YVisible)
+                else if (ioLayoutHelper.IOSettings6X3YVisible)
                     bf1ho2bMgy.InPositionCounts2 = posErrorRange;
-                else if (leWq45YGb8.IOSettings8X4YVisible)
+                else if (ioLayoutHelper.IOSettings8X4YVisible)
                     McwWzIJWOU.InPositionCounts4 = posErrorRange;
-                else if (leWq45YGb8.IOSettings6X2Y_SSVisible)
+                else if (ioLayoutHelper.IOSettings6X2Y_SSVisible)
                     lIO9rNDayY.InPositionCounts1 = posErrorRange;
-                else if (leWq45YGb8.IOSettings8X4Y_SSVisible)
+                else if (ioLayoutHelper.IOSettings8X4Y_SSVisible)
                     eY796WgfJk.InPositionCounts1 = posErrorRange;
-                else if (leWq45YGb8.IOSettings8X4Y_SSDCVisible)
+                else if (ioLayoutHelper.IOSettings8X4Y_SSDCVisible)
                     vnT9nHMEOt.InPositionCounts1 = posErrorRange;
-                else if (leWq45YGb8.IOSettings4X3Y_SSDCVisible)
+                else if (ioLayoutHelper.IOSettings4X3Y_SSDCVisible)
                     S6LpheLc8s.InPositionCounts1 = posErrorRange;
-                else if (leWq45YGb8.IOSettings8X4Y_TSMX_Visible)
+                else if (ioLayoutHelper.IOSettings8X4Y_TSMX_Visible)
                     UqBp4w8jOr.InPositionCounts1 = posErrorRange;
-                else if (leWq45YGb8.IOSettings8X4Y_ForNewTXM34_Visible)
+                else if (ioLayoutHelper.IOSettings8X4Y_ForNewTXM34_Visible)
                     gGkp61slNx.InPositionCounts1 = posErrorRange;
-                else if (leWq45YGb8.IOSettings8X4Y_SSDC_SimpleIOVisible)
+                else if (ioLayoutHelper.IOSettings8X4Y_SSDC_SimpleIOVisible)
                     rZMhQ1203v.InPositionCounts1 = posErrorRange;
-                else if (leWq45YGb8.IOSettings5X2Y_SSDCJ_Visible)
+                else if (ioLayoutHelper.IOSettings5X2Y_SSDCJ_Visible)
                     PuiplWf7qj.InPositionCounts1 = posErrorRange;
                 #endregion
                 AppSettings.InPositionCount = frmIPSt.InPositionCount_PE;
@@ -634,7 +634,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// </summary>
         private void resetControlBoardTimer_Tick(object sender, EventArgs e)
         {
-            rd1qo7ttIk.Stop();
+            externalProgramTimer.Stop();
             this.Enabled = true;
             AppSettings.HeartBeatOff = false;
             OpenPort();

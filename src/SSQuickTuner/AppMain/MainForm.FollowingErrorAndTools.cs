@@ -55,7 +55,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// </summary>
         private void ClearData()
         {
-            this.GsdkD26pIY.Clear();
+            this.receivedResponseBytes.Clear();
         }
 
         private void Load_DriveFWRevision() => this.DisplayFirmwareRev();
@@ -90,12 +90,12 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     // leave two subscriptions firing on each tick. The Xplore launcher's handler
                     // on this shared timer is detached too, so the port stays closed while the
                     // tool runs.
-                    this.rd1qo7ttIk.Tick -= this.resetControlBoardTimer_Tick;
-                    this.rd1qo7ttIk.Tick -= this.tmrSSprog_Tick;
-                    this.rd1qo7ttIk.Tick += this.tmrSSprog_Tick;
+                    this.externalProgramTimer.Tick -= this.resetControlBoardTimer_Tick;
+                    this.externalProgramTimer.Tick -= this.tmrSSprog_Tick;
+                    this.externalProgramTimer.Tick += this.tmrSSprog_Tick;
                     // The process list is polled once per second.
-                    this.rd1qo7ttIk.Interval = 1000;
-                    this.rd1qo7ttIk.Start();
+                    this.externalProgramTimer.Interval = 1000;
+                    this.externalProgramTimer.Start();
                 }
                 else
                 {
@@ -112,7 +112,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 this.dis();
             }
             // This runs on every path, including a missing executable or an exception.
-            this.WuGq2UbMPE = false;
+            this.fillingControlsFromCode = false;
         }
 
         private void tmrSSprog_Tick(object sender, EventArgs e)
@@ -130,7 +130,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 // tick handler.
                 this.BeginInvoke(new SetProcessControl(this.dis));
 
-                this.rd1qo7ttIk.Stop();
+                this.externalProgramTimer.Stop();
             }
         }
 
@@ -148,7 +148,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             {
                 this.BeginInvoke(new SetProcessControl(this.dis));
 
-                this.eTFqSWK9pL.Stop();
+                this.babyPowerupTimer.Stop();
             }
         }
 
@@ -230,7 +230,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             int? oMode = AppSettings.CurrentAxisUIData.OPERATION_MODE?.Value;
             // When the 4-axis 3X2Y STF input/output layout is shown, Modbus is forced on and the
             // checkbox is locked.
-            if (this.leWq45YGb8.IOSettings3X2Y_STF4AxisVisible)
+            if (this.ioLayoutHelper.IOSettings3X2Y_STF4AxisVisible)
             {
                 this.chk_UseModbus.Checked = true;
                 this.chk_UseModbus.Enabled = false;
@@ -315,7 +315,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             {
                 return;
             }
-            if (this.leWq45YGb8.IOSettings2X1Y_STFVisible)
+            if (this.ioLayoutHelper.IOSettings2X1Y_STFVisible)
             {
                 int limitIndex = 0;
                 if (this.zm8peiDXRH.EnumInputOption1 == typeof(InputOption2X1Y_STF_1))
@@ -333,11 +333,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         // handler that write triggers returns at the flag check. Restoring the
                         // saved value, instead of writing false, keeps a true set by an outer
                         // caller in place.
-                        var temp = this.WuGq2UbMPE;
-                        this.WuGq2UbMPE = true;
+                        var temp = this.fillingControlsFromCode;
+                        this.fillingControlsFromCode = true;
                         this.zm8peiDXRH.InputOption2 = (InputOption2X1Y_STF_2)input2x1y_stf_;
                         input2x1y_stf_2 = (InputOption2X1Y_STF_2)this.zm8peiDXRH.InputOption2;
-                        this.WuGq2UbMPE = temp;
+                        this.fillingControlsFromCode = temp;
                     }
                     limitIndex = (int)input2x1y_stf_;
                     LimitDescriptionHelper.SetLimitDescription(this, limitIndex, 1, 2);
@@ -345,7 +345,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
             // While the flag is set, the options are being changed by code rather than by the
             // user, so the coloring step is skipped.
-            if (this.WuGq2UbMPE)
+            if (this.fillingControlsFromCode)
             {
                 return;
             }
@@ -369,7 +369,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             {
                 return;
             }
-            if (this.leWq45YGb8.IOSettings2X1Y_STFVisible)
+            if (this.ioLayoutHelper.IOSettings2X1Y_STFVisible)
             {
                 int limitIndex = 0;
                 if (
@@ -383,17 +383,17 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     {
                         // This mirrors the option-1 handler: option 1 is set to option 2's value
                         // while the flag blocks re-entry.
-                        var temp = this.WuGq2UbMPE;
-                        this.WuGq2UbMPE = true;
+                        var temp = this.fillingControlsFromCode;
+                        this.fillingControlsFromCode = true;
                         this.zm8peiDXRH.InputOption1 = (InputOption2X1Y_STF_1)input2x1y_stf_2;
                         input2x1y_stf_ = (InputOption2X1Y_STF_1)this.zm8peiDXRH.InputOption1;
-                        this.WuGq2UbMPE = temp;
+                        this.fillingControlsFromCode = temp;
                     }
                     limitIndex = (int)input2x1y_stf_;
                     LimitDescriptionHelper.SetLimitDescription(this, limitIndex, 1, 2);
                 }
             }
-            if (this.WuGq2UbMPE)
+            if (this.fillingControlsFromCode)
             {
                 return;
             }
@@ -464,7 +464,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             // The enabled state follows the radio button even while the flag is set. Only the
             // recoloring is skipped.
             this.nud_FC_PEFault.Enabled = this.rb_FC_PEFaultUsed.Checked;
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
                 return;
 
             this.FC_MaxPositionErrorThreshold_ValueChanged(null, null);

@@ -732,7 +732,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 		/// <summary>
 		/// Whether a drive check is running on the port.
 		/// </summary>
-		private bool IsCommandRunning => C4RqjnuOxx;
+		private bool IsCommandRunning => isCheckingDrive;
 
 		/// <summary>
 		/// 开启串口对话框。

@@ -16,9 +16,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
         private bool FJ2ersnCvY(string method, bool isBasicFunction) => FiltrateActionByName(method, isBasicFunction);
         private bool IsExecuteSCLCommand(string method, bool isBasicFunction) => FiltrateActionByName(method, isBasicFunction);
         private bool CheckIfSCLCommandCanExecuted(string method, bool isBasicFunction) => FiltrateActionByName(method, isBasicFunction);
-        private InputOutputControlHelper m_IOSettings => leWq45YGb8;
-        private System.Collections.Generic.List<int> TargetDevie_DInNumberFlags => O5NqpEahfV;
-        private System.Collections.Generic.List<int> TargetDevie_DOutNumberFlags => mNyqPRaslG;
+        private InputOutputControlHelper m_IOSettings => ioLayoutHelper;
+        private System.Collections.Generic.List<int> TargetDevie_DInNumberFlags => driveInputNumbers;
+        private System.Collections.Generic.List<int> TargetDevie_DOutNumberFlags => driveOutputNumbers;
 
         /// <summary>
         /// Decides whether the parameter or function named by method is shown for the connected

@@ -144,11 +144,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
         {
             // Reentrancy guard: a second call while a check is running returns at once; every exit
             // path below clears the flag again.
-            if (C4RqjnuOxx)
+            if (isCheckingDrive)
             {
                 return;
             }
-            C4RqjnuOxx = true;
+            isCheckingDrive = true;
             try
             {
                 int usDriveModelFlagCode = 0;
@@ -179,7 +179,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     AppState.DriveIsConnected = false;
                     AppSettings.CurrentConnectedDriveModelInfo = null;
                     NullConfigForm();
-                    C4RqjnuOxx = false;
+                    isCheckingDrive = false;
                     return;
                 }
                 List<byte> RecvBuff = new List<byte>(ELLATRO.Comm.Core.Utility.String2ByteArray(RecvStr));
@@ -252,7 +252,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     AppState.DriveIsConnected = false;
                     AppSettings.CurrentConnectedDriveModelInfo = null;
                     NullConfigForm();
-                    C4RqjnuOxx = false;
+                    isCheckingDrive = false;
                     return;
                 }
                 AppSettings.CurrentConnectedDriveModelInfo = AppSettings.CurrentSelectedDriveModelInfo;
@@ -388,11 +388,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     }
                 }
 
-                C4RqjnuOxx = false;
+                isCheckingDrive = false;
             }
             catch (Exception ex)
             {
-                C4RqjnuOxx = false;
+                isCheckingDrive = false;
                 MessageBox.Show("Error 300 : " + ex.Message + ex.StackTrace);
             }
         }

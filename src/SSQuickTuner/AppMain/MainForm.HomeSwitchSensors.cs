@@ -16,14 +16,14 @@ namespace ELLATRO.SSQuickTuner.AppMain
     public partial class MainForm : BaseForm
     {
         /// <summary>
-        /// The I/O layout helper (the one held in leWq45YGb8).
+        /// The I/O layout helper (the one held in ioLayoutHelper).
         /// </summary>
-        private InputOutputControlHelper ioSettingsVisibility => leWq45YGb8;
+        private InputOutputControlHelper ioSettingsVisibility => ioLayoutHelper;
 
         /// <summary>
-        /// True while the form is filled by code (the WuGq2UbMPE flag).
+        /// True while the form is filled by code (the fillingControlsFromCode flag).
         /// </summary>
-        private bool bool_InitializingControls => WuGq2UbMPE;
+        private bool bool_InitializingControls => fillingControlsFromCode;
 
         #region UI Event
 

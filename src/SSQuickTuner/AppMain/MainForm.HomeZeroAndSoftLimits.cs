@@ -311,7 +311,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             WorkModeForAll workmode = this.WorkMode;
             // The X7 label depends on the work mode, and in position mode on the digital signal
             // type. Any other mode or signal type falls back to general purpose.
-            if (this.leWq45YGb8.IOSettings8X4Y_SSDC_SimpleIOVisible)
+            if (this.ioLayoutHelper.IOSettings8X4Y_SSDC_SimpleIOVisible)
             {
                 if (workmode == WorkModeForAll.Velocity)
                 {
@@ -367,7 +367,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
 
             // Labels are still updated when this flag is set. Only the sync colouring is skipped.
-            if (this.WuGq2UbMPE)
+            if (this.fillingControlsFromCode)
             {
                 return;
             }
@@ -396,7 +396,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 return;
             }
             WorkModeForAll workmode = this.WorkMode;
-            if (this.leWq45YGb8.IOSettings8X4Y_SSDC_SimpleIOVisible)
+            if (this.ioLayoutHelper.IOSettings8X4Y_SSDC_SimpleIOVisible)
             {
                 // The torque-mode enum type is tested before the work mode, so it takes precedence
                 // for the X8 label.
@@ -460,7 +460,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 }
             }
 
-            if (this.WuGq2UbMPE)
+            if (this.fillingControlsFromCode)
             {
                 return;
             }

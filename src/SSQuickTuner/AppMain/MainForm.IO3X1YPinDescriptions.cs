@@ -331,6 +331,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// <summary>
         /// Tells which I/O layout the selected drive uses.
         /// </summary>
-        private InputOutputControlHelper ioSettingHelper => leWq45YGb8;
+        private InputOutputControlHelper ioSettingHelper => ioLayoutHelper;
     }
 }

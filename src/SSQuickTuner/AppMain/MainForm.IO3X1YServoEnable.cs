@@ -34,7 +34,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             WorkModeForAll workMode = WorkMode;
 
             //################################################# 界面右下角的状态栏
-            if (leWq45YGb8.IOSettings3X1YVisible)
+            if (ioLayoutHelper.IOSettings3X1YVisible)
             {
                 switch (workMode)
                 {
@@ -126,7 +126,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             //#################################################
 
             //################################################# 当值改变时，变色
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
             {
                 return;
             }

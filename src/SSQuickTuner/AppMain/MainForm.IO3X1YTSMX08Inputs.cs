@@ -17,7 +17,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 return;
             }
             // Labels and colours only apply when the 3-input/1-output settings panel is shown.
-            if (!this.leWq45YGb8.IOSettings3X1Y_TSMX08_Visible)
+            if (!this.ioLayoutHelper.IOSettings3X1Y_TSMX08_Visible)
             {
                 return;
             }
@@ -98,8 +98,8 @@ namespace ELLATRO.SSQuickTuner.AppMain
                             // handlers that the write sets off see a programmatic change and skip
                             // their own sync work; the old flag value is restored afterwards so a
                             // nested call does not clear an outer one.
-                            bool wuGq2UbMPE = this.WuGq2UbMPE;
-                            this.WuGq2UbMPE = true;
+                            bool wuGq2UbMPE = this.fillingControlsFromCode;
+                            this.fillingControlsFromCode = true;
                             // Input 2 is forced to the same limit choice as input 1. The value is
                             // cast through the InputOption3X1Y_2_105A type, so the two enums must share
                             // numeric values for the copy to mean the same limit.
@@ -108,7 +108,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                             // colour below compares what the control actually holds after the
                             // write.
                             num7 = (AppEnum.InputOption3X1Y_2_105A) this.x2npPp1tHQ.InputOption2;
-                            this.WuGq2UbMPE = wuGq2UbMPE;
+                            this.fillingControlsFromCode = wuGq2UbMPE;
                         }
                         CommonUI.LimitDescriptionHelper.SetLimit2Description(this, num, 2);
                         num5 = (int) num7;
@@ -134,7 +134,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             {
                 return;
             }
-            if (!this.leWq45YGb8.IOSettings3X1Y_TSMX08_Visible)
+            if (!this.ioLayoutHelper.IOSettings3X1Y_TSMX08_Visible)
             {
                 return;
             }
@@ -198,13 +198,13 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         // Same guard as in SetInput1Description. Writing InputOption1 here would
                         // otherwise fire SetInput1Description, which would copy the value back
                         // into input 2 and start its own sync.
-                        bool wuGq2UbMPE = this.WuGq2UbMPE;
-                        this.WuGq2UbMPE = true;
+                        bool wuGq2UbMPE = this.fillingControlsFromCode;
+                        this.fillingControlsFromCode = true;
                         // Copies input 2's limit choice into input 1, cast by numeric value, so
                         // both inputs always show the same limit setting.
                         this.x2npPp1tHQ.InputOption1 = (Enum) ((AppEnum.InputOption3X1Y_1_105A) a);
                         num7 = (AppEnum.InputOption3X1Y_1_105A) this.x2npPp1tHQ.InputOption1;
-                        this.WuGq2UbMPE = wuGq2UbMPE;
+                        this.fillingControlsFromCode = wuGq2UbMPE;
                     }
                     // One call labels both inputs 1 and 2 from the shared limit value, because
                     // both now hold the same choice.
@@ -229,7 +229,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             AppEnum.WorkModeForAll workMode = this.WorkMode;
             // Labels change only while the 3-input panel is visible, but the colour and visibility
             // logic below runs either way.
-            if (this.leWq45YGb8.IOSettings3X1Y_TSMX08_Visible)
+            if (this.ioLayoutHelper.IOSettings3X1Y_TSMX08_Visible)
             {
                 if (workMode == AppEnum.WorkModeForAll.Velocity)
                 {
@@ -296,7 +296,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
             // Skip the colour and visibility update while another handler is writing option
             // values, so a half-updated state is not coloured against the drive.
-            if (!this.WuGq2UbMPE)
+            if (!this.fillingControlsFromCode)
             {
                 int num;
                 int num2;

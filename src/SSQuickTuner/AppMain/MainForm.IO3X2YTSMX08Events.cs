@@ -44,7 +44,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             #region for IO List Status Box
             //Input3
-            if (leWq45YGb8.IOSettings3X2Y_TSMX08_STD_Visible)
+            if (ioLayoutHelper.IOSettings3X2Y_TSMX08_STD_Visible)
             {                
                 if (workMode == WorkModeForAll.Velocity)
                 {
@@ -108,7 +108,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                    
             }
             #endregion
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
             {
                 return;
             }
@@ -279,7 +279,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             if (sX5PTOhBs8.EnumOutputOption1 == null || sX5PTOhBs8.EnumOutputOption2 == null)
                 return;
             #region for IO List Status Box
-            if (leWq45YGb8.IOSettings3X2Y_TSMX08_STD_Visible)
+            if (ioLayoutHelper.IOSettings3X2Y_TSMX08_STD_Visible)
             {
                 if (sX5PTOhBs8.OutputOption1 == null || sX5PTOhBs8.OutputOption2 == null)
                     return;
@@ -331,7 +331,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 }
             }
             #endregion
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
             {
                 return;
             }
@@ -415,7 +415,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 return;
 
             #region for IO List Status Box
-            if (leWq45YGb8.IOSettings3X2Y_TSMX08_STD_Visible)
+            if (ioLayoutHelper.IOSettings3X2Y_TSMX08_STD_Visible)
             {
 
                 // As in the output 1 handler, both option values must be set before the casts.
@@ -473,7 +473,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
 
             #endregion
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
             {
                 return;
             }

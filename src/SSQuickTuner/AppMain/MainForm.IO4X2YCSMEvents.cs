@@ -23,8 +23,8 @@ namespace ELLATRO.SSQuickTuner.AppMain
 {
     public partial class MainForm : BaseForm
     {
-        private InputOutputControlHelper inputOutput => this.leWq45YGb8;
-        private bool setUIData_Off => this.WuGq2UbMPE;
+        private InputOutputControlHelper inputOutput => this.ioLayoutHelper;
+        private bool setUIData_Off => this.fillingControlsFromCode;
 
         #region events
 

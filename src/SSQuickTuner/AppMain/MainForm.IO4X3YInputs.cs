@@ -32,7 +32,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 		{
 			// Nothing is done until both options hold a value and the panel is shown. This covers
 			// events raised while the controls are still being filled.
-			if (jx99ePMqMR.InputOption1 == null || jx99ePMqMR.InputOption2 == null || !leWq45YGb8.IOSettings4X3YVisible)
+			if (jx99ePMqMR.InputOption1 == null || jx99ePMqMR.InputOption2 == null || !ioLayoutHelper.IOSettings4X3YVisible)
 			{
 				return;
 			}
@@ -109,13 +109,13 @@ namespace ELLATRO.SSQuickTuner.AppMain
 						// while the flag is true. The previous value is restored rather than
 						// cleared, so a nested change does not reset a flag an outer caller still
 						// relies on.
-						bool value3 = WuGq2UbMPE;
-						WuGq2UbMPE = true;
+						bool value3 = fillingControlsFromCode;
+						fillingControlsFromCode = true;
 						jx99ePMqMR.InputOption1 = (Enum)(InputOption4X3Y_1)inputOption4X3Y_;
 						// Option 1 is read back after the set, so the colour below reflects what
 						// the control actually holds.
 						inputOption4X3Y_2 = (InputOption4X3Y_1)jx99ePMqMR.InputOption1;
-						WuGq2UbMPE = value3;
+						fillingControlsFromCode = value3;
 					}
 					// Sets the limit description for inputs 1 and 2 from the value shared by both
 					// options.
@@ -133,11 +133,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
 				InputOption4X3Y_1_103AForSSMOr102XForSS inputOption4X3Y_1_103AForSSMOr102XForSS = (InputOption4X3Y_1_103AForSSMOr102XForSS)jx99ePMqMR.InputOption1;
 				if ((int)inputOption4X3Y_1_103AForSSMOr102XForSS != (int)inputOption4X3Y_2_103AForSSMOr102XForSS2)
 				{
-					bool value4 = WuGq2UbMPE;
-					WuGq2UbMPE = true;
+					bool value4 = fillingControlsFromCode;
+					fillingControlsFromCode = true;
 					jx99ePMqMR.InputOption1 = (Enum)(InputOption4X3Y_1)inputOption4X3Y_2_103AForSSMOr102XForSS2;
 					inputOption4X3Y_1_103AForSSMOr102XForSS = (InputOption4X3Y_1_103AForSSMOr102XForSS)jx99ePMqMR.InputOption1;
-					WuGq2UbMPE = value4;
+					fillingControlsFromCode = value4;
 				}
 				LimitDescriptionHelper.SetLimitDescription(this, num, 1, 2);
 				num3 = (int)inputOption4X3Y_1_103AForSSMOr102XForSS;
@@ -156,11 +156,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
 					InputOption4X3Y_1_103AForSSMOr102XForSS inputOption4X3Y_1_103AForSSMOr102XForSS2 = (InputOption4X3Y_1_103AForSSMOr102XForSS)jx99ePMqMR.InputOption1;
 					if (inputOption4X3Y_1_103AForSSMOr102XForSS2 != InputOption4X3Y_1_103AForSSMOr102XForSS.NotUsed)
 					{
-						bool value5 = WuGq2UbMPE;
-						WuGq2UbMPE = true;
+						bool value5 = fillingControlsFromCode;
+						fillingControlsFromCode = true;
 						jx99ePMqMR.InputOption1 = (Enum)InputOption4X3Y_1_103AForSSMOr102XForSS.NotUsed;
 						inputOption4X3Y_1_103AForSSMOr102XForSS2 = (InputOption4X3Y_1_103AForSSMOr102XForSS)jx99ePMqMR.InputOption1;
-						WuGq2UbMPE = value5;
+						fillingControlsFromCode = value5;
 					}
 					num3 = (int)inputOption4X3Y_1_103AForSSMOr102XForSS2;
 					uc_InputStatus.SetItemText(0, string.Format("{0}", InputOutputDescription.GeneralPurpose));
@@ -172,11 +172,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
 					InputOption4X3Y_1_103AForSSMOr102XForSS inputOption4X3Y_1_103AForSSMOr102XForSS3 = (InputOption4X3Y_1_103AForSSMOr102XForSS)jx99ePMqMR.InputOption1;
 					if ((int)inputOption4X3Y_1_103AForSSMOr102XForSS3 != (int)inputOption4X3Y_2ForAnalogTorqueMode_103AForSSMOr102XForSS)
 					{
-						bool value6 = WuGq2UbMPE;
-						WuGq2UbMPE = true;
+						bool value6 = fillingControlsFromCode;
+						fillingControlsFromCode = true;
 						jx99ePMqMR.InputOption1 = (Enum)(InputOption4X3Y_1)inputOption4X3Y_2ForAnalogTorqueMode_103AForSSMOr102XForSS;
 						inputOption4X3Y_1_103AForSSMOr102XForSS3 = (InputOption4X3Y_1_103AForSSMOr102XForSS)jx99ePMqMR.InputOption1;
-						WuGq2UbMPE = value6;
+						fillingControlsFromCode = value6;
 					}
 					num3 = (int)inputOption4X3Y_1_103AForSSMOr102XForSS3;
 					LimitDescriptionHelper.SetLimitDescription(this, num, 1, 2);
@@ -208,11 +208,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
 				InputOption4X3Y_1_105A inputOption4X3Y_1_105A2 = (InputOption4X3Y_1_105A)jx99ePMqMR.InputOption1;
 				if ((int)inputOption4X3Y_1_105A2 != (int)inputOption4X3Y_2_105A)
 				{
-					bool value7 = WuGq2UbMPE;
-					WuGq2UbMPE = true;
+					bool value7 = fillingControlsFromCode;
+					fillingControlsFromCode = true;
 					jx99ePMqMR.InputOption1 = (Enum)(InputOption4X3Y_1)inputOption4X3Y_2_105A;
 					inputOption4X3Y_1_105A2 = (InputOption4X3Y_1_105A)jx99ePMqMR.InputOption1;
-					WuGq2UbMPE = value7;
+					fillingControlsFromCode = value7;
 				}
 				LimitDescriptionHelper.SetLimitDescription(this, num, 1, 2);
 				num3 = (int)inputOption4X3Y_1_105A2;
@@ -235,11 +235,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
 					InputOption4X3Y_1_105A inputOption4X3Y_1_105A3 = (InputOption4X3Y_1_105A)jx99ePMqMR.InputOption1;
 					if (inputOption4X3Y_1_105A3 != InputOption4X3Y_1_105A.NotUsed)
 					{
-						bool value8 = WuGq2UbMPE;
-						WuGq2UbMPE = true;
+						bool value8 = fillingControlsFromCode;
+						fillingControlsFromCode = true;
 						jx99ePMqMR.InputOption1 = (Enum)InputOption4X3Y_1_105A.NotUsed;
 						inputOption4X3Y_1_105A3 = (InputOption4X3Y_1_105A)jx99ePMqMR.InputOption1;
-						WuGq2UbMPE = value8;
+						fillingControlsFromCode = value8;
 					}
 					num3 = (int)inputOption4X3Y_1_105A3;
 					uc_InputStatus.SetItemText(0, string.Format("{0}", InputOutputDescription.GeneralPurpose));
@@ -251,11 +251,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
 					InputOption4X3Y_1_105A inputOption4X3Y_1_105A4 = (InputOption4X3Y_1_105A)jx99ePMqMR.InputOption1;
 					if ((int)inputOption4X3Y_1_105A4 != (int)inputOption4X3Y_2ForAnalogTorqueMode_105A)
 					{
-						bool value9 = WuGq2UbMPE;
-						WuGq2UbMPE = true;
+						bool value9 = fillingControlsFromCode;
+						fillingControlsFromCode = true;
 						jx99ePMqMR.InputOption1 = (Enum)(InputOption4X3Y_1)inputOption4X3Y_2ForAnalogTorqueMode_105A;
 						inputOption4X3Y_1_105A4 = (InputOption4X3Y_1_105A)jx99ePMqMR.InputOption1;
-						WuGq2UbMPE = value9;
+						fillingControlsFromCode = value9;
 					}
 					num3 = (int)inputOption4X3Y_1_105A4;
 					LimitDescriptionHelper.SetLimitDescription(this, num, 1, 2);
@@ -288,7 +288,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 				return;
 			}
 			WorkModeForAll workMode = WorkMode;
-			if (leWq45YGb8.IOSettings4X3YVisible)
+			if (ioLayoutHelper.IOSettings4X3YVisible)
 			{
 				// In SCL mode without auto-executed Q programs, option 3 uses the SCL enum. That
 				// enum has two not-used variants, servo off and servo on, and both leave input 2
@@ -315,7 +315,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 			}
 			// The label is updated even during a programmatic change, but recolouring is skipped
 			// while the flag is raised.
-			if (WuGq2UbMPE)
+			if (fillingControlsFromCode)
 			{
 				return;
 			}

@@ -36,7 +36,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             // Does nothing until both options exist and the 4X3Y settings panel is shown, since
             // every branch below casts these options.
             if (IOSettings4X3YDelegate.InputOption1 == null || IOSettings4X3YDelegate.InputOption2 == null ||
-                  !leWq45YGb8.IOSettings4X3YVisible)
+                  !ioLayoutHelper.IOSettings4X3YVisible)
             {
                 return;
             }

@@ -25,7 +25,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
         private Boolean isDisplayModbusParameters;
 
-        private InputOutputControlHelper inputOutputControlHelper => leWq45YGb8;
+        private InputOutputControlHelper inputOutputControlHelper => ioLayoutHelper;
         #endregion
 
         private IOSettings4X3Y uc_IOSettings;

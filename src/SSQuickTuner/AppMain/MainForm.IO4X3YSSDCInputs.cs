@@ -10,14 +10,14 @@ namespace ELLATRO.SSQuickTuner.AppMain
     public partial class MainForm : BaseForm
     {
         /// <summary>
-        /// The I/O layout helper (the one held in leWq45YGb8).
+        /// The I/O layout helper (the one held in ioLayoutHelper).
         /// </summary>
-        private InputOutputControlHelper vm_InputOutputControlHelper => leWq45YGb8;
+        private InputOutputControlHelper vm_InputOutputControlHelper => ioLayoutHelper;
 
         /// <summary>
-        /// Set while the form is filled by code (the WuGq2UbMPE flag).
+        /// Set while the form is filled by code (the fillingControlsFromCode flag).
         /// </summary>
-        private bool blockUpdateStatusAndDataSyncColor_FlagForcibly { get => WuGq2UbMPE; set => WuGq2UbMPE = value; }
+        private bool blockUpdateStatusAndDataSyncColor_FlagForcibly { get => fillingControlsFromCode; set => fillingControlsFromCode = value; }
 
         private void TachOut_UpdateDataSyncColor(object sender, EventArgs e)
         {

@@ -38,7 +38,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             if (!DriveModelHelper.DriveIsTXM34Series(AppSettings.CurrentSelectedDriveModelInfo.ModelNo_ID))
             {
-                if (this.leWq45YGb8.IOSettings5X3YVisible)
+                if (this.ioLayoutHelper.IOSettings5X3YVisible)
                 {
                     if ((AppEnum.InputOption5X3Y_3)Ax29IZ1hk6.InputOption4 == AppEnum.InputOption5X3Y_3.NotUsed)
                     {
@@ -52,7 +52,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
                 // Labels are refreshed even during a guarded update. Only the colouring is
                 // skipped.
-                if (WuGq2UbMPE) return;
+                if (fillingControlsFromCode) return;
 
                 // This maps ALARM_RESET onto the option value it should match. 1 gives 1, 0 or 2
                 // gives 2, and 3 or more gives 3. For example, ALARM_RESET = 0 expects option 2.
@@ -126,23 +126,23 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         // The flag is saved and restored rather than cleared. If this runs inside
                         // another guarded update, the outer update still sees the flag set when
                         // this returns.
-                        bool ifOld = WuGq2UbMPE;
+                        bool ifOld = fillingControlsFromCode;
                         // Setting the flag before assigning InputOption5 makes the input 5
                         // handler, raised by that assignment, skip its colouring. The colouring is
                         // done once, here, after both inputs agree.
-                        WuGq2UbMPE = true;
+                        fillingControlsFromCode = true;
                         Ax29IZ1hk6.InputOption5 = (AppEnum.InputOption5X3YTXM34Series_5)input4;
                         // The value is read back from the control instead of reusing the cast
                         // input4. The colouring below then uses whatever the control actually
                         // holds.
                         input5 = (AppEnum.InputOption5X3YTXM34Series_5)Ax29IZ1hk6.InputOption5;
-                        WuGq2UbMPE = ifOld;
+                        fillingControlsFromCode = ifOld;
                     }
 
                     // This is checked after the sync step so that a call made from the other
                     // input's handler still relabels and syncs, but leaves colouring to the outer
                     // call.
-                    if (WuGq2UbMPE)
+                    if (fillingControlsFromCode)
                     { return; }
 
                     currentValue = (int)input4;
@@ -173,12 +173,12 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             if (!DriveModelHelper.DriveIsTXM34Series(AppSettings.CurrentSelectedDriveModelInfo.ModelNo_ID))
             {
-                if (this.leWq45YGb8.IOSettings5X3YVisible)
+                if (this.ioLayoutHelper.IOSettings5X3YVisible)
                 {
                     this.uc_InputStatus.SetItemText(4, string.Format("Input{0}", AppConst.InputOutputDescription.GeneralPurpose));
                 }
                 // Colouring is skipped while another update holds the flag.
-                if (WuGq2UbMPE) return;
+                if (fillingControlsFromCode) return;
 
                 // Outside TXM34, input 5 is always compared with option 3.
                 corSet = 3;
@@ -231,11 +231,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         // This mirrors the input 4 handler. The flag is raised while input 4 is
                         // written, so its handler does not colour the controls partway through,
                         // and the flag is then restored to its earlier value.
-                        bool ifOld = WuGq2UbMPE;
-                        WuGq2UbMPE = true;
+                        bool ifOld = fillingControlsFromCode;
+                        fillingControlsFromCode = true;
                         Ax29IZ1hk6.InputOption4 = (AppEnum.InputOption5X3YTXM34Series_4)input5;
                         input4 = (AppEnum.InputOption5X3YTXM34Series_4)Ax29IZ1hk6.InputOption5;
-                        WuGq2UbMPE = ifOld;
+                        fillingControlsFromCode = ifOld;
                     }
 
                     //更新数据同步颜色
@@ -286,7 +286,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     return;
                 }
 
-                if (this.leWq45YGb8.IOSettings5X3YVisible)
+                if (this.ioLayoutHelper.IOSettings5X3YVisible)
                 {
                     if ((AppEnum.OutputOption5X3Y_1)Ax29IZ1hk6.OutputOption1 == AppEnum.OutputOption5X3Y_1.NotUsed)
                     {
@@ -305,7 +305,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
                 // During a guarded update, labels and visibility still change but the colouring is
                 // skipped.
-                if (WuGq2UbMPE) return;
+                if (fillingControlsFromCode) return;
 
                 int corSet = AppSettings.CurrentAxisUIData.ALARM_OUTPUT.Value;
 

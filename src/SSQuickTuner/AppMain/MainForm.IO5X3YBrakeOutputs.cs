@@ -32,7 +32,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             // handled in the else branch.
             if (!DriveModelHelper.DriveIsTXM34Series(AppSettings.CurrentSelectedDriveModelInfo.ModelNo_ID))
             {
-                if (leWq45YGb8.IOSettings5X3YVisible)
+                if (ioLayoutHelper.IOSettings5X3YVisible)
                 {
                     // The enum type differs by drive model, so the value is cast according to the
                     // type the control reports.
@@ -86,7 +86,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
                 // The labels and panels above still refresh when this flag is set; only the sync
                 // colouring is skipped.
-                if (WuGq2UbMPE)
+                if (fillingControlsFromCode)
                 {
                     return;
                 }
@@ -225,13 +225,13 @@ namespace ELLATRO.SSQuickTuner.AppMain
             if (!DriveModelHelper.DriveIsTXM34Series(AppSettings.CurrentSelectedDriveModelInfo.ModelNo_ID))
             {
                 AppEnum.OutputOption5X3Y_3 output = (AppEnum.OutputOption5X3Y_3)Ax29IZ1hk6.OutputOption3;
-                if (leWq45YGb8.IOSettings5X3YVisible)
+                if (ioLayoutHelper.IOSettings5X3YVisible)
                 {
                     // The brake timing panel is shown only while output 3 releases a brake.
                     if (output == AppEnum.OutputOption5X3Y_3.ClosedToReleaseBrake ||
                         output == AppEnum.OutputOption5X3Y_3.OpenToReleaseBrake)
                     {
-                        if (leWq45YGb8.IOSettings5X3YVisible)
+                        if (ioLayoutHelper.IOSettings5X3YVisible)
                         {
                             aDO9zbFWpC.Visible = true;
                         }
@@ -240,7 +240,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     }
                     else
                     {
-                        if (leWq45YGb8.IOSettings5X3YVisible)
+                        if (ioLayoutHelper.IOSettings5X3YVisible)
                         {
                             aDO9zbFWpC.Visible = false;
                         }
@@ -253,7 +253,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 Ax29IZ1hk6.TachOut3Visible = false;
                 // As for output 2, the panels and label are already updated before the colour step
                 // is skipped.
-                if (WuGq2UbMPE)
+                if (fillingControlsFromCode)
                 {
                     return;
                 }

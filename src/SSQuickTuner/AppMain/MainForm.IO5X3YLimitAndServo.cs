@@ -25,7 +25,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 		{
 			// Nothing is relabelled or recoloured unless both input option controls exist and the
 			// 5X3Y I/O settings are visible.
-			if (this.Ax29IZ1hk6.InputOption1 == null || this.Ax29IZ1hk6.InputOption2 == null || !this.leWq45YGb8.IOSettings5X3YVisible)
+			if (this.Ax29IZ1hk6.InputOption1 == null || this.Ax29IZ1hk6.InputOption2 == null || !this.ioLayoutHelper.IOSettings5X3YVisible)
 			{
 				return;
 			}
@@ -86,20 +86,20 @@ namespace ELLATRO.SSQuickTuner.AppMain
 							// num is taken from the second option, so the limit description
 							// follows the second option even after the first has been overwritten.
 							num = (int)inputOption5X3Y_;
-							// The first input option is forced to match the second. WuGq2UbMPE is
+							// The first input option is forced to match the second. fillingControlsFromCode is
 							// saved, set to true for the assignment, then restored to its earlier
 							// value rather than cleared, so a caller that had already set it still
 							// sees it set afterwards.
 							if (inputOption5X3Y_2 != (InputOption5X3Y_1)inputOption5X3Y_)
 							{
-								bool isInOptionSelectedIndexChange = this.WuGq2UbMPE;
-								this.WuGq2UbMPE = true;
+								bool isInOptionSelectedIndexChange = this.fillingControlsFromCode;
+								this.fillingControlsFromCode = true;
 								this.Ax29IZ1hk6.InputOption1 = (InputOption5X3Y_1)inputOption5X3Y_;
 								// The first option is read back after the assignment so that its
 								// colour reflects the value the control actually holds, not the
 								// value that was written.
 								inputOption5X3Y_2 = (InputOption5X3Y_1)this.Ax29IZ1hk6.InputOption1;
-								this.WuGq2UbMPE = isInOptionSelectedIndexChange;
+								this.fillingControlsFromCode = isInOptionSelectedIndexChange;
 							}
 							LimitDescriptionHelper.SetLimitDescription(this, num, 1, 2);
 							num2 = (int)inputOption5X3Y_2;
@@ -115,11 +115,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
 						InputOption5X3Y_1_103AForSSMOr102XForSS inputOption5X3Y_1_103AForSSMOr102XForSS = (InputOption5X3Y_1_103AForSSMOr102XForSS)this.Ax29IZ1hk6.InputOption1;
 						if (inputOption5X3Y_1_103AForSSMOr102XForSS != (InputOption5X3Y_1_103AForSSMOr102XForSS)inputOption5X3Y_2_103AForSSMOr102XForSS)
 						{
-							bool isInOptionSelectedIndexChange2 = this.WuGq2UbMPE;
-							this.WuGq2UbMPE = true;
+							bool isInOptionSelectedIndexChange2 = this.fillingControlsFromCode;
+							this.fillingControlsFromCode = true;
 							this.Ax29IZ1hk6.InputOption1 = (InputOption5X3Y_1)inputOption5X3Y_2_103AForSSMOr102XForSS;
 							inputOption5X3Y_1_103AForSSMOr102XForSS = (InputOption5X3Y_1_103AForSSMOr102XForSS)this.Ax29IZ1hk6.InputOption1;
-							this.WuGq2UbMPE = isInOptionSelectedIndexChange2;
+							this.fillingControlsFromCode = isInOptionSelectedIndexChange2;
 						}
 						LimitDescriptionHelper.SetLimitDescription(this, num, 1, 2);
 						num2 = (int)inputOption5X3Y_1_103AForSSMOr102XForSS;
@@ -134,11 +134,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
 						InputOption5X3Y_1_105A inputOption5X3Y_1_105A = (InputOption5X3Y_1_105A)this.Ax29IZ1hk6.InputOption1;
 						if (inputOption5X3Y_1_105A != (InputOption5X3Y_1_105A)inputOption5X3Y_2_105A)
 						{
-							bool isInOptionSelectedIndexChange3 = this.WuGq2UbMPE;
-							this.WuGq2UbMPE = true;
+							bool isInOptionSelectedIndexChange3 = this.fillingControlsFromCode;
+							this.fillingControlsFromCode = true;
 							this.Ax29IZ1hk6.InputOption1 = (InputOption5X3Y_1)inputOption5X3Y_2_105A;
 							inputOption5X3Y_1_105A = (InputOption5X3Y_1_105A)this.Ax29IZ1hk6.InputOption1;
-							this.WuGq2UbMPE = isInOptionSelectedIndexChange3;
+							this.fillingControlsFromCode = isInOptionSelectedIndexChange3;
 						}
 						LimitDescriptionHelper.SetLimitDescription(this, num, 1, 2);
 						num2 = (int)inputOption5X3Y_1_105A;
@@ -149,7 +149,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 			}
 			else
 			{
-				if (this.leWq45YGb8.IOSettings5X3YVisible)
+				if (this.ioLayoutHelper.IOSettings5X3YVisible)
 				{
 					if (workMode == WorkModeForAll.Torque && AppSettings.CurrentSelectedDriveModelInfo.AnalogInputCount_NR > 0 && torqueControlType == TorqueControlType.Analog)
 					{
@@ -196,9 +196,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
 						this.uc_InputStatus.SetItemText(1, string.Format(ResManager.GetControlsText_ForceEngText(123972), AppConst.InputOutputDescription.GeneralPurpose));
 					}
 				}
-				// On the TXM34 series the label above is still updated while WuGq2UbMPE is set;
+				// On the TXM34 series the label above is still updated while fillingControlsFromCode is set;
 				// only the colouring is skipped.
-				if (this.WuGq2UbMPE)
+				if (this.fillingControlsFromCode)
 				{
 					return;
 				}
@@ -245,7 +245,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 			int iinputOption3BackColorDataSyncColor = 0;
 			if (!DriveModelHelper.DriveIsTXM34Series(AppSettings.CurrentSelectedDriveModelInfo.ModelNo_ID))
 			{
-				if (this.leWq45YGb8.IOSettings5X3YVisible)
+				if (this.ioLayoutHelper.IOSettings5X3YVisible)
 				{
 					if ((InputOption5X3Y_3)this.Ax29IZ1hk6.InputOption3 == InputOption5X3Y_3.NotUsed)
 					{
@@ -256,9 +256,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
 						this.uc_InputStatus.SetItemText(2, string.Format(ResManager.GetControlsText_ForceEngText(235762), AppConst.InputOutputDescription.ServoOn));
 					}
 				}
-				// The label is still set while WuGq2UbMPE is true; only the colour comparison is
+				// The label is still set while fillingControlsFromCode is true; only the colour comparison is
 				// skipped.
-				if (this.WuGq2UbMPE)
+				if (this.fillingControlsFromCode)
 				{
 					return;
 				}
@@ -456,7 +456,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 					iinputOption3BackColorDataSyncColor = (int)inputOption5X3YTXM34Series_;
 				}
 				// All TXM34 branches reach this line with position and the option value set; there
-				// is no early exit after the WuGq2UbMPE check for this series.
+				// is no early exit after the fillingControlsFromCode check for this series.
 				DataSyncHelper.SetControlDataSyncColor(this.Ax29IZ1hk6.IInputOption3BackColor, iinputOption3BackColorDataSyncColor, position, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
 			}
 		}

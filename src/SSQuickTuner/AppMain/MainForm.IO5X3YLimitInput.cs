@@ -115,7 +115,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
         {
             // if either value is null, just pass
             if (Ax29IZ1hk6.InputOption1 == null || Ax29IZ1hk6.InputOption2 == null
-                || !leWq45YGb8.IOSettings5X3YVisible)
+                || !ioLayoutHelper.IOSettings5X3YVisible)
             {
                 return;
             }
@@ -197,15 +197,15 @@ namespace ELLATRO.SSQuickTuner.AppMain
                             InputOption5X3Y_2 inputOption2Value = (InputOption5X3Y_2)Ax29IZ1hk6.InputOption2;
                             if ((int)inputOption1 != (int)inputOption2Value)
                             {
-                                // Keep the current value of WuGq2UbMPE so it can be put back after
+                                // Keep the current value of fillingControlsFromCode so it can be put back after
                                 // the forced write below; a nested or outer sync state is not
                                 // lost.
-                                bool IsSyncValueChanged = WuGq2UbMPE;
+                                bool IsSyncValueChanged = fillingControlsFromCode;
                                 // Set the flag while InputOption2 is rewritten, because the
                                 // assignment can raise this handler again; the TXM34 branch
                                 // returns early when the flag is set, so the re-entry does not
                                 // recolour.
-                                WuGq2UbMPE = true;
+                                fillingControlsFromCode = true;
                                 // Input 2 is forced to the same numeric value as Input 1, so the
                                 // two selectors always agree in this path. Example: Input 1 at 3
                                 // and Input 2 at 1 leaves both at 3.
@@ -216,7 +216,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                                 inputOption2Value = (InputOption5X3Y_2)Ax29IZ1hk6.InputOption2;
                                 // Restore the saved flag value rather than false, so an outer
                                 // caller that had it set still sees it set.
-                                WuGq2UbMPE = IsSyncValueChanged;
+                                fillingControlsFromCode = IsSyncValueChanged;
                             }
                         }
                         // Relabel the limit inputs from Input 1's value once Input 2 has been
@@ -253,13 +253,13 @@ namespace ELLATRO.SSQuickTuner.AppMain
                             {
                                 // Same save, set and restore pattern as the standard branch, so
                                 // the forced write to Input 2 is marked as a sync change.
-                                bool IsSyncValueChanged = WuGq2UbMPE;
-                                WuGq2UbMPE = true;
+                                bool IsSyncValueChanged = fillingControlsFromCode;
+                                fillingControlsFromCode = true;
                                 // Input 2 is given Input 1's value by numeric cast between the two
                                 // SS enum types; this relies on both enums sharing numeric values.
                                 Ax29IZ1hk6.InputOption2 = (InputOption5X3Y_2_103AForSSMOr102XForSS)inputOption1ForSS;
                                 inputOption2ForSS = (InputOption5X3Y_2_103AForSSMOr102XForSS)Ax29IZ1hk6.InputOption2;
-                                WuGq2UbMPE = IsSyncValueChanged;
+                                fillingControlsFromCode = IsSyncValueChanged;
                             }
                             inputOption2 = (int)inputOption2ForSS;
 
@@ -286,14 +286,14 @@ namespace ELLATRO.SSQuickTuner.AppMain
                             {
                                 // Same save, set and restore pattern around the forced write to
                                 // Input 2.
-                                bool IsSyncValueChanged = WuGq2UbMPE;
-                                WuGq2UbMPE = true;
+                                bool IsSyncValueChanged = fillingControlsFromCode;
+                                fillingControlsFromCode = true;
                                 // The value is cast to InputOption5X3Y_2 here, while the read-back
                                 // below casts to InputOption5X3Y_2_105A; both go through the same
                                 // integer value.
                                 Ax29IZ1hk6.InputOption2 = (InputOption5X3Y_2)inputOption1;
                                 inputOption2For105A = (InputOption5X3Y_2_105A)Ax29IZ1hk6.InputOption2;
-                                WuGq2UbMPE = IsSyncValueChanged;
+                                fillingControlsFromCode = IsSyncValueChanged;
                             }
                             LimitDescriptionHelper.SetLimit2Description(this, option1ForDefaultValue, 2);
                             // Taken after the forced sync, so the colour check below compares the
@@ -350,7 +350,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 }
                 // When the change came from the forced sync of Input 2, the labels are still
                 // updated above but the selector colouring is skipped.
-                if (WuGq2UbMPE)
+                if (fillingControlsFromCode)
                 {
                     return;
                 }

@@ -42,7 +42,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             #region IO Settings
             // Labels and visibility are updated only while the 6X2Y SS panel is shown. The
             // colouring below still runs when the panel is hidden.
-            if (leWq45YGb8.IOSettings6X2Y_SSVisible)
+            if (ioLayoutHelper.IOSettings6X2Y_SSVisible)
             {
                 // EnumOutputOption2 decides which enum the boxed options belong to. Casting to the
                 // other enum would give wrong comparisons, because each enum has its own member
@@ -54,7 +54,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     // Only output 2 drives TachOut2Visible and MotionOut2Visible. Output 1 is read
                     // here but not compared.
                     lIO9rNDayY.TachOut2Visible = outputOption2 == OutputOption6X2Y_SS_2.TachOut;
-                    if (leWq45YGb8.IOSettings6X2Y_SSVisible) NXs9GD4mvi.Visible = false;
+                    if (ioLayoutHelper.IOSettings6X2Y_SSVisible) NXs9GD4mvi.Visible = false;
                     // In this enum the in-position choices show the motion-count fields. In the
                     // other enum the dynamic position error choices do.
                     lIO9rNDayY.MotionOut2Visible = outputOption2 == OutputOption6X2Y_SS_2.ClosedWhenInPosition || outputOption2 == OutputOption6X2Y_SS_2.OpenWhenInPosition;
@@ -93,7 +93,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         OutputOption6X2Y_SS_2_103AForSSMOr102XForSS.TachOut;
                     // NXs9GD4mvi is shown when either output uses a static position error choice.
                     // So changing output 2 can also show or hide it because of output 1.
-                    if (leWq45YGb8.IOSettings6X2Y_SSVisible)
+                    if (ioLayoutHelper.IOSettings6X2Y_SSVisible)
                         NXs9GD4mvi.Visible = sybOutputOption6X2Y_SS_1_AForSSM_OR102 ==
                                              OutputOption6X2Y_SS_1_103AForSSMOr102XForSS.ClosedWhenInStaticPositionError ||
                                              sybOutputOption6X2Y_SS_1_AForSSM_OR102 ==
@@ -133,9 +133,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 }
             }
             #endregion IO Settings
-            // While WuGq2UbMPE is set, the labels above are still refreshed but the sync colour is
+            // While fillingControlsFromCode is set, the labels above are still refreshed but the sync colour is
             // left unchanged.
-            if (WuGq2UbMPE) return;
+            if (fillingControlsFromCode) return;
             #region IO Settings
             // MOTION_OUTPUT2 holds the drive's raw code. The code is first turned into this enum's
             // numbering, so it can be compared with the selected option's integer value.
@@ -268,7 +268,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             #region Set Status Text
             // Item 0 of uc_InputStatus is input 1. Labels change only while the 8X4Y SS panel is
             // shown.
-            if (leWq45YGb8.IOSettings8X4Y_SSVisible)
+            if (ioLayoutHelper.IOSettings8X4Y_SSVisible)
             {
                 if (workModeForAll == ELLATRO.SSQuickTuner.Common.AppEnum.WorkModeForAll.Velocity)
                 {
@@ -371,7 +371,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
             #endregion
             // During guarded updates only the labels refresh. The colour is left as it was.
-            if (WuGq2UbMPE) return;
+            if (fillingControlsFromCode) return;
             #region Set data sync Color
             if (workModeForAll == ELLATRO.SSQuickTuner.Common.AppEnum.WorkModeForAll.Velocity)
             {

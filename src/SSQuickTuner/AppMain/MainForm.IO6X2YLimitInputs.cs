@@ -31,7 +31,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             var workMode = this.WorkMode;
 
             // Input status labels are only rewritten while the SS settings panel is shown.
-            if (this.leWq45YGb8.IOSettings6X2Y_SSVisible)
+            if (this.ioLayoutHelper.IOSettings6X2Y_SSVisible)
             {
                 // The enum type of option 2 decides the label. The analog torque variant labels
                 // input 2 as direction only when it is in use; otherwise it is general purpose.
@@ -91,7 +91,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             // During a programmatic update the flag is set. The labels are already current, so
             // returning here avoids recolouring against the stored value halfway through a sync.
-            if (this.WuGq2UbMPE)
+            if (this.fillingControlsFromCode)
             {
                 return;
             }
@@ -160,7 +160,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 return;
             }
 
-            if (this.leWq45YGb8.IOSettings6X2Y_SSVisible)
+            if (this.ioLayoutHelper.IOSettings6X2Y_SSVisible)
             {
                 // This stays 0 only when the option enum type is none of the handled ones. In that
                 // case no description is set.
@@ -174,13 +174,13 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
                     if ((int)input3 != (int)input4)
                     {
-                        // WuGq2UbMPE is raised while option 4 is overwritten. If that assignment
+                        // fillingControlsFromCode is raised while option 4 is overwritten. If that assignment
                         // raises the option-4 handler, that handler finds both options already
                         // equal and the flag set. It then neither mirrors back nor recolours, so
                         // the two handlers cannot ping-pong. The previous value is restored rather
                         // than cleared, so an outer suppression stays in force.
-                        bool oldValue = this.WuGq2UbMPE;
-                        this.WuGq2UbMPE = true;
+                        bool oldValue = this.fillingControlsFromCode;
+                        this.fillingControlsFromCode = true;
 
                         // The two inputs use different enum types that share numeric values.
                         // Mirroring therefore goes through the integer value: option 4 takes the
@@ -190,7 +190,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         // holds.
                         input4 = (InputOption6X2Y_SS_4)this.lIO9rNDayY.InputOption4;
 
-                        this.WuGq2UbMPE = oldValue;
+                        this.fillingControlsFromCode = oldValue;
                     }
 
                     // After mirroring, both options hold the same number, so option 3 alone gives
@@ -206,13 +206,13 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
                     if ((int)input3 != (int)input4)
                     {
-                        bool oldValue = this.WuGq2UbMPE;
-                        this.WuGq2UbMPE = true;
+                        bool oldValue = this.fillingControlsFromCode;
+                        this.fillingControlsFromCode = true;
 
                         this.lIO9rNDayY.InputOption4 = (InputOption6X2Y_SS_4_103AForSSMOr102XForSS)input3;
                         input4 = (InputOption6X2Y_SS_4_103AForSSMOr102XForSS)this.lIO9rNDayY.InputOption4;
 
-                        this.WuGq2UbMPE = oldValue;
+                        this.fillingControlsFromCode = oldValue;
                     }
 
                     originalEnabledLimit = (int)input3;
@@ -226,13 +226,13 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
                     if ((int)input3 != (int)input4)
                     {
-                        bool oldValue = this.WuGq2UbMPE;
-                        this.WuGq2UbMPE = true;
+                        bool oldValue = this.fillingControlsFromCode;
+                        this.fillingControlsFromCode = true;
 
                         this.lIO9rNDayY.InputOption4 = (InputOption6X2Y_SS_4_105A)input3;
                         input4 = (InputOption6X2Y_SS_4_105A)this.lIO9rNDayY.InputOption4;
 
-                        this.WuGq2UbMPE = oldValue;
+                        this.fillingControlsFromCode = oldValue;
                     }
 
                     originalEnabledLimit = (int)input3;
@@ -243,7 +243,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             // Labels and limit descriptions above are refreshed even during suppressed updates.
             // Only the match colouring below is skipped.
-            if (this.WuGq2UbMPE)
+            if (this.fillingControlsFromCode)
             {
                 return;
             }
@@ -288,7 +288,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 return;
             }
 
-            if (this.leWq45YGb8.IOSettings6X2Y_SSVisible)
+            if (this.ioLayoutHelper.IOSettings6X2Y_SSVisible)
             {
                 int originalEnabledLimit = 0;
                 // Each case dispatches on the option 4 enum type. The matching option 3 type is
@@ -304,13 +304,13 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         // overwritten with option 4's number under the same suppression flag.
                         // Option 3 is then re-read, so the description uses the synchronised
                         // value.
-                        bool oldValue = this.WuGq2UbMPE;
-                        this.WuGq2UbMPE = true;
+                        bool oldValue = this.fillingControlsFromCode;
+                        this.fillingControlsFromCode = true;
 
                         this.lIO9rNDayY.InputOption3 = (InputOption6X2Y_SS_3)input4;
                         input3 = (InputOption6X2Y_SS_3)this.lIO9rNDayY.InputOption3;
 
-                        this.WuGq2UbMPE = oldValue;
+                        this.fillingControlsFromCode = oldValue;
                     }
 
                     // input3 was re-read after the write, so it equals option 4 here.
@@ -325,13 +325,13 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
                     if ((int)input3 != (int)input4)
                     {
-                        bool oldValue = this.WuGq2UbMPE;
-                        this.WuGq2UbMPE = true;
+                        bool oldValue = this.fillingControlsFromCode;
+                        this.fillingControlsFromCode = true;
 
                         this.lIO9rNDayY.InputOption3 = (InputOption6X2Y_SS_3_103AForSSMOr102XForSS)input4;
                         input3 = (InputOption6X2Y_SS_3_103AForSSMOr102XForSS)this.lIO9rNDayY.InputOption3;
 
-                        this.WuGq2UbMPE = oldValue;
+                        this.fillingControlsFromCode = oldValue;
                     }
 
                     originalEnabledLimit = (int)input3;
@@ -345,13 +345,13 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
                     if ((int)input3 != (int)input4)
                     {
-                        bool oldValue = this.WuGq2UbMPE;
-                        this.WuGq2UbMPE = true;
+                        bool oldValue = this.fillingControlsFromCode;
+                        this.fillingControlsFromCode = true;
 
                         this.lIO9rNDayY.InputOption3 = (InputOption6X2Y_SS_3_105A)input4;
                         input3 = (InputOption6X2Y_SS_3_105A)this.lIO9rNDayY.InputOption3;
 
-                        this.WuGq2UbMPE = oldValue;
+                        this.fillingControlsFromCode = oldValue;
                     }
 
                     originalEnabledLimit = (int)input3;
@@ -362,7 +362,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             // Colouring is skipped while a sync is in progress, for the same reason as in the
             // option-3 handler.
-            if (this.WuGq2UbMPE)
+            if (this.fillingControlsFromCode)
             {
                 return;
             }

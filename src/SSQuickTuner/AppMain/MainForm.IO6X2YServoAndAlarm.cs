@@ -316,7 +316,7 @@ namespace ELLATRO.SSQuickTuner.AppMain {
         /// <summary>
         /// Tells which I/O layout the selected drive uses.
         /// </summary>
-        private InputOutputControlHelper _myInputOutputControlHelper => leWq45YGb8;
+        private InputOutputControlHelper _myInputOutputControlHelper => ioLayoutHelper;
 
         /// <summary>
         /// The status text of input 5; {0} is the input's function.

@@ -73,7 +73,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             // mode.
             AppEnum.WorkModeForAll workmode = WorkMode;
 
-            if (this.leWq45YGb8.IOSettings6X3YVisible)
+            if (this.ioLayoutHelper.IOSettings6X3YVisible)
             {
                 if (workmode == AppEnum.WorkModeForAll.Velocity)
                 {
@@ -118,9 +118,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 }
             }
 
-            // Descriptions above are refreshed even while WuGq2UbMPE is set. Only the sync
+            // Descriptions above are refreshed even while fillingControlsFromCode is set. Only the sync
             // colouring is skipped.
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
             {
                 return;
             }
@@ -155,7 +155,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             AppEnum.WorkModeForAll workmode = WorkMode;
             AppEnum.TorqueControlType tct = (AppEnum.TorqueControlType)lrtWspfZAC.TorqueControlType;
 
-            if (this.leWq45YGb8.IOSettings6X3YVisible)
+            if (this.ioLayoutHelper.IOSettings6X3YVisible)
             {
                 // The analog torque description applies only when the drive model reports at least
                 // one analog input. Otherwise torque mode falls to the general-purpose text in the
@@ -208,9 +208,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 }
             }
 
-            // Descriptions above are refreshed even while WuGq2UbMPE is set. Only the sync
+            // Descriptions above are refreshed even while fillingControlsFromCode is set. Only the sync
             // colouring is skipped.
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
             {
                 return;
             }
@@ -263,7 +263,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
             AppEnum.WorkModeForAll workmode = WorkMode;
 
-            if (this.leWq45YGb8.IOSettings6X3YVisible)
+            if (this.ioLayoutHelper.IOSettings6X3YVisible)
             {
                 // The SCL description applies only while kyG9Ha2EnA is unchecked. Otherwise SCL
                 // mode uses the generic InputOption6X3Y_3 reading in the last branch.
@@ -305,15 +305,15 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 }
             }
 
-            // Descriptions above are refreshed even while WuGq2UbMPE is set. Only the sync
+            // Descriptions above are refreshed even while fillingControlsFromCode is set. Only the sync
             // colouring is skipped.
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
             {
                 return;
             }
 
             // Visibility is reset before the mode branches, so only the velocity branch can turn
-            // it back on. When WuGq2UbMPE returns above, the visibility is left as it was.
+            // it back on. When fillingControlsFromCode returns above, the visibility is left as it was.
             bf1ho2bMgy.ChangeSpeed3Visible = false;
             int item_color = 0;
             int item_data = 0;
@@ -413,7 +413,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 return;
             }
             AppEnum.WorkModeForAll workmode = WorkMode;
-            if (this.leWq45YGb8.IOSettings6X3YVisible)
+            if (this.ioLayoutHelper.IOSettings6X3YVisible)
             {
                 AppEnum.InputOption6X3Y_4 item = (AppEnum.InputOption6X3Y_4)bf1ho2bMgy.InputOption4;
                 if (item == AppEnum.InputOption6X3Y_4.NotUsed)
@@ -425,9 +425,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     uc_InputStatus.SetItemText(3, string.Format(Localization.GetString("ReverseInput4", AppSettings.CurrentLanguage), AppConst.InputOutputDescription.ResetAlarm));
                 }
             }
-            // Descriptions above are refreshed even while WuGq2UbMPE is set. Only the sync
+            // Descriptions above are refreshed even while fillingControlsFromCode is set. Only the sync
             // colouring is skipped.
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
             {
                 return;
             }
@@ -458,7 +458,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             {
                 return;
             }
-            if (this.leWq45YGb8.IOSettings6X3YVisible)
+            if (this.ioLayoutHelper.IOSettings6X3YVisible)
             {
                 int isColor = 0;
                 if (bf1ho2bMgy.EnumInputOption7 == typeof(AppEnum.InputOption6X3Y_7))
@@ -473,15 +473,15 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         // The previous value is saved and restored rather than cleared, so that a
                         // suppression already in force from an outer caller stays in force after
                         // this block. If setting InputOption8 raises its change event and
-                        // re-enters this handler, the WuGq2UbMPE check below returns early and
+                        // re-enters this handler, the fillingControlsFromCode check below returns early and
                         // skips the sync colouring for that nested call.
-                        bool temp = WuGq2UbMPE;
-                        WuGq2UbMPE = true;
+                        bool temp = fillingControlsFromCode;
+                        fillingControlsFromCode = true;
                         bf1ho2bMgy.InputOption8 = item7;
                         // item8 is re-read from the control after the assignment, so it holds
                         // whatever the control accepted.
                         item8 = (AppEnum.InputOption6X3Y_8)bf1ho2bMgy.InputOption8;
-                        WuGq2UbMPE = temp;
+                        fillingControlsFromCode = temp;
                     }
                     // The shared value of options 7 and 8 drives the limit description for inputs
                     // 7 and 8.
@@ -491,12 +491,12 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
                 }//end if (bf1ho2bMgy.EnumInputOption7 == typeof(AppEnum.InputOption6X3Y_7))
 
-            }//end if (leWq45YGb8.IOSettings6X3YVisible)
+            }//end if (ioLayoutHelper.IOSettings6X3YVisible)
 
 
-            // Descriptions above are refreshed even while WuGq2UbMPE is set. Only the sync
+            // Descriptions above are refreshed even while fillingControlsFromCode is set. Only the sync
             // colouring is skipped.
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
             {
                 return;
             }

@@ -23,7 +23,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
 
             // update input status
-            if (this.leWq45YGb8.IOSettings6X3YVisible)
+            if (this.ioLayoutHelper.IOSettings6X3YVisible)
             {
                 // Both casts assume the controls hold the first-type input enums. The checks on
                 // the visible view are not re-checked here against EnumInputOption8, unlike the
@@ -60,7 +60,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
 
             // sync control setting
-            if (WuGq2UbMPE) 
+            if (fillingControlsFromCode) 
             {
                 // While the guard is set, only labels and visibility are refreshed. Colour sync
                 // and option linking are skipped, so programmatic updates do not recurse or
@@ -80,10 +80,10 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 if ((int)option7 != (int)option8)
                 {
                     // disable event handler
-                    bool orginVal = WuGq2UbMPE;
+                    bool orginVal = fillingControlsFromCode;
                     // Setting the guard first stops the assignment below from re-entering this
                     // handler, which would otherwise run the sync again.
-                    WuGq2UbMPE = true;
+                    fillingControlsFromCode = true;
 
                     // sync option 7 as option 8
                     this.bf1ho2bMgy.InputOption7 = (Enum)(AppEnum.InputOption6X3Y_7)option8;
@@ -93,7 +93,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     option7 = (AppEnum.InputOption6X3Y_7)this.bf1ho2bMgy.InputOption7;
 
                     // restore event handler
-                    WuGq2UbMPE = orginVal;
+                    fillingControlsFromCode = orginVal;
                 }
 
                 // replace the color set logic in IOSettings.ConfigView to support tuning view
@@ -131,7 +131,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
 
             // update output status, box visible
-            if (this.leWq45YGb8.IOSettings6X3YVisible)
+            if (this.ioLayoutHelper.IOSettings6X3YVisible)
             {
                 // Out type were changed when mode were changed 11/30/2015
                 if (this.bf1ho2bMgy.EnumOutputOption1 == typeof(AppEnum.OutputOption6X3Y_1))
@@ -184,7 +184,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
 
             // sync control setting
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
             {
                 return;
             }
@@ -244,7 +244,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
 
             // update output status, box visible
-            if (this.leWq45YGb8.IOSettings6X3YVisible)
+            if (this.ioLayoutHelper.IOSettings6X3YVisible)
             {
                 // Out type were changed when mode were changed 11/30/2015
                 if (this.bf1ho2bMgy.EnumOutputOption2 == typeof(AppEnum.OutputOption6X3Y_2))
@@ -255,7 +255,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
                     // rule for visible control
                     this.bf1ho2bMgy.TachOut2Visible = false;
-                    if (this.leWq45YGb8.IOSettings6X3YVisible)
+                    if (this.ioLayoutHelper.IOSettings6X3YVisible)
                     {
                         this.NXs9GD4mvi.Visible = option1 == AppEnum.OutputOption6X3Y_1.ClosedWhenInStaticPositionError ||
                             option1 == AppEnum.OutputOption6X3Y_1.OpenWhenInStaticPositionError ||
@@ -298,7 +298,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
 
             // sync control setting
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
             {
                 return;
             }
@@ -358,7 +358,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
 
             // update output status, box visible
-            if (this.leWq45YGb8.IOSettings6X3YVisible)
+            if (this.ioLayoutHelper.IOSettings6X3YVisible)
             {
                 // Out type were changed when mode were changed 11/30/2015
                 if (this.bf1ho2bMgy.EnumOutputOption3 == typeof(AppEnum.OutputOption6X3Y_3))
@@ -369,7 +369,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
                     // rule for visible control
                     this.bf1ho2bMgy.TachOut3Visible = option3 == AppEnum.OutputOption6X3Y_3.TachOut;
-                    if (this.leWq45YGb8.IOSettings6X3YVisible)
+                    if (this.ioLayoutHelper.IOSettings6X3YVisible)
                     {
                         this.NXs9GD4mvi.Visible = option1 == AppEnum.OutputOption6X3Y_1.ClosedWhenInStaticPositionError ||
                             option1 == AppEnum.OutputOption6X3Y_1.OpenWhenInStaticPositionError ||
@@ -413,7 +413,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
 
             // sync control setting
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
             {
                 return;
             }
@@ -465,7 +465,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// <param name="e">event arguments</param>
         private void IOSettings_MotionCountsChanged(object sender, EventArgs e)
         {
-            if (this.WuGq2UbMPE)
+            if (this.fillingControlsFromCode)
             {
                 return;
             }
@@ -477,16 +477,16 @@ namespace ELLATRO.SSQuickTuner.AppMain
             if (ioSettings != null)
             {
                 int count = ioSettings.MotionCounts;
-                bool orginVal = this.WuGq2UbMPE;
+                bool orginVal = this.fillingControlsFromCode;
                 // Guard the copy so setting the three counts does not re-raise this handler for
                 // each one.
-                this.WuGq2UbMPE = true;
+                this.fillingControlsFromCode = true;
                 // All three outputs share one motion count. Whichever editor changed last is
                 // copied to the other two.
                 this.bf1ho2bMgy.MotionCounts1 = count;
                 this.bf1ho2bMgy.MotionCounts2 = count;
                 this.bf1ho2bMgy.MotionCounts3 = count;
-                this.WuGq2UbMPE = orginVal;
+                this.fillingControlsFromCode = orginVal;
             }
             // Each count is coloured against the same stored DYNAMIC_INPOSITION_COUNT value. This
             // runs even when the sender is null, using whatever counts are already shown.

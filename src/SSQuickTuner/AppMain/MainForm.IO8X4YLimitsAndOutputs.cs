@@ -23,7 +23,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
         /// <summary>
         /// Refreshes inputs X7 and X8 whenever the X8 option changes. The status labels are always
-        /// refreshed. The value copy and sync colouring are skipped while WuGq2UbMPE is set.
+        /// refreshed. The value copy and sync colouring are skipped while fillingControlsFromCode is set.
         /// </summary>
         private void XLButton_IN8_CasueEventNotify(object sender, EventArgs e)
         {
@@ -36,7 +36,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             // Status labels are only rewritten when the 8X4Y IO layout is shown. The sync logic
             // further down runs either way.
-            if (leWq45YGb8.IOSettings8X4YVisible)
+            if (ioLayoutHelper.IOSettings8X4YVisible)
             {
                 // EnumInputOption8 tells which enum family the drive model uses. Each branch casts
                 // to that family's types, so a mismatched cast would throw.
@@ -114,7 +114,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             // While this flag is set, labels update but values are not copied and colours are not
             // recomputed. This lets a programmatic change refresh the display without feeding back
             // into the sync.
-            if (WuGq2UbMPE == true)
+            if (fillingControlsFromCode == true)
             {
                 return;
             }
@@ -131,13 +131,13 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     // The flag is raised around the write so any handler that checks it does not
                     // re-enter the sync path. The previous state is restored rather than cleared,
                     // so an outer caller that had set it keeps it set.
-                    bool oldState = WuGq2UbMPE;
-                    WuGq2UbMPE = true;
+                    bool oldState = fillingControlsFromCode;
+                    fillingControlsFromCode = true;
                     McwWzIJWOU.InputOption7 = (InputOption8X4Y_7)inputOption8;
                     // The value is re-read after assignment so the colour reflects what the
                     // control actually holds.
                     inputOption7 = (InputOption8X4Y_7)McwWzIJWOU.InputOption7;
-                    WuGq2UbMPE = oldState;
+                    fillingControlsFromCode = oldState;
                 }
 
                 // Both controls are compared against the same drive value, DEFINE_LIMITS, because
@@ -152,11 +152,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 InputOption8X4Y_8_103AForSSMOr102XForSS inputOption8 = (InputOption8X4Y_8_103AForSSMOr102XForSS)McwWzIJWOU.InputOption8;
                 if ((int)inputOption7 != (int)inputOption8)
                 {
-                    bool oldState = WuGq2UbMPE;
-                    WuGq2UbMPE = true;
+                    bool oldState = fillingControlsFromCode;
+                    fillingControlsFromCode = true;
                     McwWzIJWOU.InputOption7 = (InputOption8X4Y_7_103AForSSMOr102XForSS)inputOption8;
                     inputOption7 = (InputOption8X4Y_7_103AForSSMOr102XForSS)McwWzIJWOU.InputOption7;
-                    WuGq2UbMPE = oldState;
+                    fillingControlsFromCode = oldState;
                 }
 
                 DataSyncHelper.SetControlDataSyncColor(McwWzIJWOU.IInputOption7BackColor, (int)inputOption7, AppSettings.CurrentAxisUIData.DEFINE_LIMITS.Value, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
@@ -168,11 +168,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 InputOption8X4Y_8_105A inputOption8 = (InputOption8X4Y_8_105A)McwWzIJWOU.InputOption8;
                 if ((int)inputOption7 != (int)inputOption8)
                 {
-                    bool oldState = WuGq2UbMPE;
-                    WuGq2UbMPE = true;
+                    bool oldState = fillingControlsFromCode;
+                    fillingControlsFromCode = true;
                     McwWzIJWOU.InputOption7 = (InputOption8X4Y_7_105A)inputOption8;
                     inputOption7 = (InputOption8X4Y_7_105A)McwWzIJWOU.InputOption7;
-                    WuGq2UbMPE = oldState;
+                    fillingControlsFromCode = oldState;
                 }
 
                 DataSyncHelper.SetControlDataSyncColor(McwWzIJWOU.IInputOption7BackColor, (int)inputOption7, AppSettings.CurrentAxisUIData.DEFINE_LIMITS.Value, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
@@ -207,7 +207,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 return;
             }
 
-            if (leWq45YGb8.IOSettings8X4YVisible)
+            if (ioLayoutHelper.IOSettings8X4YVisible)
             {
                 if ((OutputOption8X4Y_1)McwWzIJWOU.OutputOption1 == OutputOption8X4Y_1.NotUsed)
                 {
@@ -224,7 +224,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             McwWzIJWOU.MotionOut1Visible = false;
             McwWzIJWOU.TachOut1Visible = false;
 
-            if (WuGq2UbMPE == true)
+            if (fillingControlsFromCode == true)
             {
                 return;
             }
@@ -246,7 +246,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 return;
             }
 
-            if (leWq45YGb8.IOSettings8X4YVisible)
+            if (ioLayoutHelper.IOSettings8X4YVisible)
             {
                 if (McwWzIJWOU.EnumOutputOption2 == typeof(OutputOption8X4Y_2))
                 {
@@ -289,7 +289,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 
             }
 
-            if (WuGq2UbMPE == true)
+            if (fillingControlsFromCode == true)
             {
                 return;
             }
@@ -344,7 +344,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             // OutputOption8X4Y_3 even when the 8X4Y layout is hidden.
             OutputOption8X4Y_3 outputOption3 = (OutputOption8X4Y_3)McwWzIJWOU.OutputOption3;
 
-            if (leWq45YGb8.IOSettings8X4YVisible)
+            if (ioLayoutHelper.IOSettings8X4YVisible)
             {
                 if (outputOption3 == OutputOption8X4Y_3.NotUsed)
                 {
@@ -356,7 +356,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 }
             }
 
-            if (leWq45YGb8.IOSettings8X4YVisible)
+            if (ioLayoutHelper.IOSettings8X4YVisible)
             {
                 // The brake panel is shown only for the two brake-release functions. When the
                 // layout is hidden, the panel's visibility is left unchanged.
@@ -367,7 +367,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             McwWzIJWOU.MotionOut3Visible = false;
             McwWzIJWOU.TachOut3Visible = false;
             
-            if (WuGq2UbMPE == true)
+            if (fillingControlsFromCode == true)
             {
                 return;
             }

@@ -23,14 +23,14 @@ namespace ELLATRO.SSQuickTuner.AppMain
     public partial class MainForm : BaseForm
     {
         /// <summary>
-        /// The I/O layout helper (the one held in leWq45YGb8).
+        /// The I/O layout helper (the one held in ioLayoutHelper).
         /// </summary>
-        private InputOutputControlHelper IOControlManager => leWq45YGb8;
+        private InputOutputControlHelper IOControlManager => ioLayoutHelper;
 
         /// <summary>
-        /// Set while the form is filled by code (the WuGq2UbMPE flag).
+        /// Set while the form is filled by code (the fillingControlsFromCode flag).
         /// </summary>
-        private bool InitializingStatus { get => WuGq2UbMPE; set => WuGq2UbMPE = value; }
+        private bool InitializingStatus { get => fillingControlsFromCode; set => fillingControlsFromCode = value; }
 
         #region IO
         /// <summary>

@@ -36,9 +36,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
     public partial class MainForm : BaseForm
     {
         /// <summary>
-        /// Set while the form is filled by code (the WuGq2UbMPE flag).
+        /// Set while the form is filled by code (the fillingControlsFromCode flag).
         /// </summary>
-        private bool UpdateControl { get => WuGq2UbMPE; set => WuGq2UbMPE = value; }
+        private bool UpdateControl { get => fillingControlsFromCode; set => fillingControlsFromCode = value; }
 
         private void InPositionCounts1_ValueChanged(object sender, EventArgs e)
         {

@@ -21,14 +21,14 @@ namespace ELLATRO.SSQuickTuner.AppMain
     public partial class MainForm : BaseForm
     {
         /// <summary>
-        /// The I/O layout helper (the one held in leWq45YGb8).
+        /// The I/O layout helper (the one held in ioLayoutHelper).
         /// </summary>
-        private InputOutputControlHelper _inputOutputControlHelper => leWq45YGb8;
+        private InputOutputControlHelper _inputOutputControlHelper => ioLayoutHelper;
 
         /// <summary>
-        /// True while the form is filled by code (the WuGq2UbMPE flag).
+        /// True while the form is filled by code (the fillingControlsFromCode flag).
         /// </summary>
-        private bool isLoadingAxisStatus => WuGq2UbMPE;
+        private bool isLoadingAxisStatus => fillingControlsFromCode;
 
 
         #region  绑定底下八个输入输出框

@@ -26,9 +26,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
     public partial class MainForm : BaseForm
     {
         /// <summary>
-        /// True while the form is filled by code (the WuGq2UbMPE flag).
+        /// True while the form is filled by code (the fillingControlsFromCode flag).
         /// </summary>
-        private bool isChangingIODisplay => WuGq2UbMPE;
+        private bool isChangingIODisplay => fillingControlsFromCode;
 
         /// <summary>
         /// Handler for input 5's option. It first relabels status line 4 and may reset the home

@@ -19,9 +19,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
     public partial class MainForm
     {
         /// <summary>
-        /// Set while the form is filled by code (the WuGq2UbMPE flag).
+        /// Set while the form is filled by code (the fillingControlsFromCode flag).
         /// </summary>
-        private bool _updateUIInfo { get => WuGq2UbMPE; set => WuGq2UbMPE = value; }
+        private bool _updateUIInfo { get => fillingControlsFromCode; set => fillingControlsFromCode = value; }
 
         /// <summary>
         /// This handler refreshes output 2: status row 1, the OUT2 label, MotionOut2 and the brake

@@ -14,9 +14,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
     public partial class MainForm : BaseForm
     {
         /// <summary>
-        /// Set while the form is filled by code (the WuGq2UbMPE flag).
+        /// Set while the form is filled by code (the fillingControlsFromCode flag).
         /// </summary>
-        private bool _isFirstTimeToSetIO8X4Y_3_4 { get => WuGq2UbMPE; set => WuGq2UbMPE = value; }
+        private bool _isFirstTimeToSetIO8X4Y_3_4 { get => fillingControlsFromCode; set => fillingControlsFromCode = value; }
 
         /// <summary>
         /// handle IOSettings Input3, Input 4  

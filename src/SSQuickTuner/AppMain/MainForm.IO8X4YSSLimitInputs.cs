@@ -33,7 +33,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             int CONTROL_MODE_value = 0; //제어모드
             // Input 1 is relabelled only when the 8X4Y_SS I/O settings are visible. The colouring
             // further down runs either way.
-            if (this.leWq45YGb8.IOSettings8X4Y_SSVisible)
+            if (this.ioLayoutHelper.IOSettings8X4Y_SSVisible)
             {
                 //우선 입력 Mode를 결정 
                 if (eY796WgfJk.EnumInputOption2 == typeof(AppEnum.InputOption8X4Y_SS_2ForAnalogTorqueMode))
@@ -105,7 +105,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
 
             //************************************************数据同步相关
-            if (this.WuGq2UbMPE)
+            if (this.fillingControlsFromCode)
                 return;
 
             if (eY796WgfJk.EnumInputOption2 == typeof(AppEnum.InputOption8X4Y_SS_2ForAnalogTorqueMode))
@@ -176,7 +176,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 return;
             }
             //*********************更新极限时进位显示
-            if (this.leWq45YGb8.IOSettings8X4Y_SSVisible)
+            if (this.ioLayoutHelper.IOSettings8X4Y_SSVisible)
             {
                 int intlimitvalue = 0;
                 if (eY796WgfJk.EnumInputOption3 == typeof(AppEnum.InputOption8X4Y_SS_3))
@@ -191,13 +191,13 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         // this assignment triggers skips its data-sync step. It is then restored
                         // to its earlier value instead of being cleared, which keeps an outer
                         // suppression in effect.
-                        bool flag = this.WuGq2UbMPE;
-                        this.WuGq2UbMPE = true;
+                        bool flag = this.fillingControlsFromCode;
+                        this.fillingControlsFromCode = true;
                         // The conversion is by numeric value, so the input 3 and input 4 enums
                         // must keep matching numbering.
                         eY796WgfJk.InputOption4 = (AppEnum.InputOption8X4Y_SS_4)inputOption8X4YSS3;
                         inputOption8X4YSS4 = (AppEnum.InputOption8X4Y_SS_4)eY796WgfJk.InputOption4;
-                        this.WuGq2UbMPE = flag;
+                        this.fillingControlsFromCode = flag;
                     }
                     intlimitvalue = (int)inputOption8X4YSS3;
                     ELLATRO.SSQuickTuner.AppMain.CommonUI.LimitDescriptionHelper.SetLimitDescription(this, intlimitvalue, 3, 4);
@@ -208,11 +208,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     AppEnum.InputOption8X4Y_SS_4_103AForSSMOr102XForSS inputOption8X4YSS4 = (AppEnum.InputOption8X4Y_SS_4_103AForSSMOr102XForSS)eY796WgfJk.InputOption4;
                     if ((int)inputOption8X4YSS3 != (int)inputOption8X4YSS4)
                     {
-                        bool num = WuGq2UbMPE;
-                        WuGq2UbMPE = true;
+                        bool num = fillingControlsFromCode;
+                        fillingControlsFromCode = true;
                         eY796WgfJk.InputOption4 = (AppEnum.InputOption8X4Y_SS_4_103AForSSMOr102XForSS)inputOption8X4YSS3;
                         inputOption8X4YSS4 = (AppEnum.InputOption8X4Y_SS_4_103AForSSMOr102XForSS)eY796WgfJk.InputOption4;
-                        WuGq2UbMPE = num;
+                        fillingControlsFromCode = num;
                     }
 
                     intlimitvalue = (int)inputOption8X4YSS3;
@@ -224,11 +224,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     AppEnum.InputOption8X4Y_SS_4_105A inputOption8X4YSS4 = (AppEnum.InputOption8X4Y_SS_4_105A)eY796WgfJk.InputOption4;
                     if ((int)inputOption8X4YSS3 != (int)inputOption8X4YSS4)
                     {
-                        bool flag = WuGq2UbMPE;
-                        WuGq2UbMPE = true;
+                        bool flag = fillingControlsFromCode;
+                        fillingControlsFromCode = true;
                         eY796WgfJk.InputOption4 = (AppEnum.InputOption8X4Y_SS_4_105A)inputOption8X4YSS3;
                         inputOption8X4YSS4 = (AppEnum.InputOption8X4Y_SS_4_105A)eY796WgfJk.InputOption4;
-                        WuGq2UbMPE = flag;
+                        fillingControlsFromCode = flag;
                     }
                     intlimitvalue = (int)inputOption8X4YSS3;
                     ELLATRO.SSQuickTuner.AppMain.CommonUI.LimitDescriptionHelper.SetLimitDescription(this, intlimitvalue, 3, 4);
@@ -263,7 +263,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
             //***********************************数据同步处理
 
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
                 return;
 
             if (eY796WgfJk.EnumInputOption3 == typeof(AppEnum.InputOption8X4Y_SS_3))

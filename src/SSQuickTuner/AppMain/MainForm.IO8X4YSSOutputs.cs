@@ -31,14 +31,14 @@ namespace ELLATRO.SSQuickTuner.AppMain
 			{
 				return;
 			}
-			if (leWq45YGb8.IOSettings8X4Y_SSVisible)
+			if (ioLayoutHelper.IOSettings8X4Y_SSVisible)
 			{
 				Type enumOutputOption = eY796WgfJk.EnumOutputOption1;
 				if (enumOutputOption == typeof(OutputOption8X4Y_SS_1))
 				{
 					OutputOption8X4Y_SS_1 option = (OutputOption8X4Y_SS_1)eY796WgfJk.OutputOption1;
 					eY796WgfJk.TachOut1Visible = false;
-					if (leWq45YGb8.IOSettings8X4Y_SSVisible)
+					if (ioLayoutHelper.IOSettings8X4Y_SSVisible)
 					{
 						// The first enum family has no static position error option, so this panel
 						// is always hidden for it.
@@ -73,7 +73,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 					OutputOption8X4Y_SS_3_103AForSSMOr102XForSS option3 = (OutputOption8X4Y_SS_3_103AForSSMOr102XForSS)eY796WgfJk.OutputOption3;
 					OutputOption8X4Y_SS_4_103AForSSMOr102XForSS option4 = (OutputOption8X4Y_SS_4_103AForSSMOr102XForSS)eY796WgfJk.OutputOption4;
 					eY796WgfJk.TachOut1Visible = false;
-					if (leWq45YGb8.IOSettings8X4Y_SSVisible)
+					if (ioLayoutHelper.IOSettings8X4Y_SSVisible)
 					{
 						// This panel serves all four outputs, so its visibility is recomputed from
 						// every output whenever one changes. Looking only at output 1 would hide
@@ -107,7 +107,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 			}
 			// When this flag is set, the labels and panels above are still updated, but the
 			// selector's sync colour is left untouched.
-			if (WuGq2UbMPE)
+			if (fillingControlsFromCode)
 			{
 				return;
 			}
@@ -145,7 +145,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 			{
 				return;
 			}
-			if (leWq45YGb8.IOSettings8X4Y_SSVisible)
+			if (ioLayoutHelper.IOSettings8X4Y_SSVisible)
 			{
 				Type enumOutputOption = eY796WgfJk.EnumOutputOption2;
 				if (enumOutputOption == typeof(OutputOption8X4Y_SS_2))
@@ -154,7 +154,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 					// The tach panel follows output 2 alone. Output 1's handler always hides its
 					// own tach panel.
 					eY796WgfJk.TachOut2Visible = (option == OutputOption8X4Y_SS_2.TachOut);
-					if (leWq45YGb8.IOSettings8X4Y_SSVisible)
+					if (ioLayoutHelper.IOSettings8X4Y_SSVisible)
 					{
 						NXs9GD4mvi.Visible = false;
 					}
@@ -189,7 +189,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 					OutputOption8X4Y_SS_3_103AForSSMOr102XForSS option3 = (OutputOption8X4Y_SS_3_103AForSSMOr102XForSS)eY796WgfJk.OutputOption3;
 					OutputOption8X4Y_SS_4_103AForSSMOr102XForSS option4 = (OutputOption8X4Y_SS_4_103AForSSMOr102XForSS)eY796WgfJk.OutputOption4;
 					eY796WgfJk.TachOut2Visible = (option2 == OutputOption8X4Y_SS_2_103AForSSMOr102XForSS.TachOut);
-					if (leWq45YGb8.IOSettings8X4Y_SSVisible)
+					if (ioLayoutHelper.IOSettings8X4Y_SSVisible)
 					{
 						// Recomputed from all four outputs for the same reason as in the output 1
 						// handler, so changing output 2 cannot hide the panel while another output
@@ -224,7 +224,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 			}
 			// Same early return as in the output 1 handler. Labels and panels have already been
 			// updated when it fires.
-			if (WuGq2UbMPE)
+			if (fillingControlsFromCode)
 			{
 				return;
 			}

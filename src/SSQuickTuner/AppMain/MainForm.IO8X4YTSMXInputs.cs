@@ -30,7 +30,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             #region =============== 通用型运行模式的状态 ===============
             // Labels are only rewritten while the TSMX layout is shown. The colouring below runs
             // either way.
-            if (leWq45YGb8.IOSettings8X4Y_TSMX_Visible)
+            if (ioLayoutHelper.IOSettings8X4Y_TSMX_Visible)
             {
                 if (workMode == AppEnum.WorkModeForAll.Velocity)
                 {
@@ -86,7 +86,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             // While controls are being set in code, colouring is skipped so the colours reflect
             // only settled values.
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
             {
                 return;
             }
@@ -122,7 +122,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
             AppEnum.WorkModeForAll workMode = WorkMode;
 
-            if (leWq45YGb8.IOSettings8X4Y_TSMX_Visible)
+            if (ioLayoutHelper.IOSettings8X4Y_TSMX_Visible)
             {
                 // The analog-torque option type takes precedence over the work mode, so the torque
                 // labels win even when the work mode is velocity or position.
@@ -177,7 +177,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 }
             }
 
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
             {
                 return;
             }
@@ -226,7 +226,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
 
             #region =============== 界面状态显示 ===============
-            if (leWq45YGb8.IOSettings8X4Y_TSMX_Visible)
+            if (ioLayoutHelper.IOSettings8X4Y_TSMX_Visible)
             {
                 if (AppSettings.CurrentSelectedDriveModelInfo.IsEtherCat_YN)
                 {
@@ -250,20 +250,20 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         if (input01 != (AppEnum.InputOption8X4Y_TSMX_7)input08)
                         {
                             //当前是否在设置控件状态
-                            bool isInner = this.WuGq2UbMPE;
+                            bool isInner = this.fillingControlsFromCode;
                             // Raise the "setting control state" flag before writing the partner
                             // limit. If that write raises the partner's change handler, the
                             // handler still relabels but returns before colouring. The earlier
                             // flag value is saved and restored, not cleared, so an outer caller
                             // that already set the flag keeps it.
-                            this.WuGq2UbMPE = true;
+                            this.fillingControlsFromCode = true;
 
                             UqBp4w8jOr.InputOption8 = (AppEnum.InputOption8X4Y_TSMX_8)input01;
                             // Read the value back from the control after writing it, so the label
                             // and colours use what the control actually holds.
                             input08 = (AppEnum.InputOption8X4Y_TSMX_8)UqBp4w8jOr.InputOption8;
 
-                            this.WuGq2UbMPE = isInner;
+                            this.fillingControlsFromCode = isInner;
                         }
 
                         //限位判断的概念，必须相同时才有意义，显示限位判断的概念
@@ -278,7 +278,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             #region =============== 界面颜色 ===============
 
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
             {
                 return;
             }
@@ -312,15 +312,15 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
         private void IOSettings8X4Y_InputOption8Changed(object sender, EventArgs e)
         {
-            if (leWq45YGb8.IOSettings8X4Y_TSMX_Visible)
+            if (ioLayoutHelper.IOSettings8X4Y_TSMX_Visible)
             {
-                // Both limit inputs must hold a value, and both O5NqpEahfV[6] and O5NqpEahfV[7]
+                // Both limit inputs must hold a value, and both driveInputNumbers[6] and driveInputNumbers[7]
                 // must be non-zero, or nothing is relabelled or recoloured. Unlike the input 7
                 // handler, all of this handler's work, colouring included, runs only while the
                 // TSMX panel is visible.
                 if ( UqBp4w8jOr.InputOption7 == null ||
                          UqBp4w8jOr.InputOption8 == null ||
-                    0 == O5NqpEahfV[6] || 0 == O5NqpEahfV[7])
+                    0 == driveInputNumbers[6] || 0 == driveInputNumbers[7])
                 {
                     return;
                 }
@@ -377,15 +377,15 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         if (input01 != (AppEnum.InputOption8X4Y_TSMX_7)input08)
                         {
                             //当前是否在设置控件状态
-                            bool isInner = this.WuGq2UbMPE;
+                            bool isInner = this.fillingControlsFromCode;
                             // Same guard as in the input 7 handler, mirrored: here input 7 is
                             // forced to match input 8.
-                            this.WuGq2UbMPE = true;
+                            this.fillingControlsFromCode = true;
 
                             UqBp4w8jOr.InputOption7 = (AppEnum.InputOption8X4Y_TSMX_7)input08;
                             input01 = (AppEnum.InputOption8X4Y_TSMX_7)UqBp4w8jOr.InputOption7;
 
-                            this.WuGq2UbMPE = isInner;
+                            this.fillingControlsFromCode = isInner;
                         }
 
                         //限位判断的概念，必须相同时才有意义，显示限位判断的概念
@@ -399,7 +399,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
                 #region =============== 界面颜色 ===============
 
-                if (WuGq2UbMPE)
+                if (fillingControlsFromCode)
                 {
                     return;
                 }

@@ -16,19 +16,19 @@ namespace ELLATRO.SSQuickTuner.AppMain
     public partial class MainForm : BaseForm
     {
         /// <summary>
-        /// The I/O layout helper (the one held in leWq45YGb8).
+        /// The I/O layout helper (the one held in ioLayoutHelper).
         /// </summary>
-        private InputOutputControlHelper isInputOutputVisible => leWq45YGb8;
+        private InputOutputControlHelper isInputOutputVisible => ioLayoutHelper;
 
         /// <summary>
-        /// True while the form is filled by code (the WuGq2UbMPE flag).
+        /// True while the form is filled by code (the fillingControlsFromCode flag).
         /// </summary>
-        private bool suppress8X4YEvents => WuGq2UbMPE;
+        private bool suppress8X4YEvents => fillingControlsFromCode;
 
         /// <summary>
-        /// The drive's output pins, one entry an output; zero where the drive lacks it (mNyqPRaslG).
+        /// The drive's output pins, one entry an output; zero where the drive lacks it (driveOutputNumbers).
         /// </summary>
-        private System.Collections.Generic.List<int> outputPinCountList => mNyqPRaslG;
+        private System.Collections.Generic.List<int> outputPinCountList => driveOutputNumbers;
 
         //-----   For IOSettings8X4Y_TSMX_Visible
         private void IOutputOption1BackColor_SelectedIndexChanged(object sender, EventArgs e)

@@ -69,7 +69,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
         {
             // Returns while another update of the output data is running, so the fan-out below
             // does not recurse through the other outputs' change events.
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
                 return;
 
             if (AppSettings.AxisInfoList.Count == 0)
@@ -90,15 +90,15 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 // already inside an update leaves it set when this one returns. While it is set,
                 // the writes to the other three outputs re-enter this handler and stop at the
                 // first check, which keeps them from firing the copy again.
-                bool oldIsOutputDataChanging = WuGq2UbMPE;
-                WuGq2UbMPE = true;
+                bool oldIsOutputDataChanging = fillingControlsFromCode;
+                fillingControlsFromCode = true;
                 // One motion-count choice applies to all four outputs, so whichever output
                 // changed, its value is copied to all of them, including itself.
                 eY796WgfJk.MotionCounts1 = checkedIndex;
                 eY796WgfJk.MotionCounts2 = checkedIndex;
                 eY796WgfJk.MotionCounts3 = checkedIndex;
                 eY796WgfJk.MotionCounts4 = checkedIndex;
-                WuGq2UbMPE = oldIsOutputDataChanging;
+                fillingControlsFromCode = oldIsOutputDataChanging;
             }
 
             // Each output is coloured against the same drive value, so after the copy the four
@@ -234,7 +234,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 return;
 
             AppEnum.WorkModeForAll controlMode = WorkMode;
-            if (leWq45YGb8.IOSettings8X4Y_SSDCVisible)
+            if (ioLayoutHelper.IOSettings8X4Y_SSDCVisible)
             {
                 if (controlMode == AppEnum.WorkModeForAll.Velocity)
                 {
@@ -300,7 +300,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             // The label and homing updates above still run while output data is being changed, and
             // only the colouring is skipped.
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
                 return;
 
             if (controlMode == AppEnum.WorkModeForAll.Velocity)
@@ -343,7 +343,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             AppEnum.WorkModeForAll controlMode = WorkMode;
 
-            if (leWq45YGb8.IOSettings8X4Y_SSDCVisible)
+            if (ioLayoutHelper.IOSettings8X4Y_SSDCVisible)
             {
                 // The option type in use decides the branch before the control mode does. When the
                 // analog-torque enum is active, X2 is either general purpose or a direction input.
@@ -412,7 +412,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 }
             }
 
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
                 return;
 
             int controlModeColorIndex = 0;

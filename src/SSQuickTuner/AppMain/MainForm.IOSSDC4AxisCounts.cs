@@ -32,7 +32,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             // Linking IN3 with IN4 and setting the labels happens only when the 5X2Y SSDCJ IO
             // layout is visible. The colour update further down runs for both enum types no matter
             // which layout is shown.
-            if (leWq45YGb8.IOSettings5X2Y_SSDCJ_Visible)
+            if (ioLayoutHelper.IOSettings5X2Y_SSDCJ_Visible)
             {
                 int visibleIndex = 0;
                 // The InputOption3 control can be bound to one of two enum types, and each branch
@@ -45,8 +45,8 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
                     if ((int)inputOption_3 != (int)inputOption_4)
                     {
-                        bool flag = WuGq2UbMPE;
-                        WuGq2UbMPE = true;
+                        bool flag = fillingControlsFromCode;
+                        fillingControlsFromCode = true;
 
                         // Force IN4 to the same numeric value as IN3 so the pair always carries
                         // one shared limit setting. The flag is raised first so any handler that
@@ -55,7 +55,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         PuiplWf7qj.InputOption4 = (Enum)(ELLATRO.SSQuickTuner.Common.AppEnum.InputOption8X4Y_SSDC_4_WithDL40)(inputOption_3);
                         inputOption_4 = (ELLATRO.SSQuickTuner.Common.AppEnum.InputOption8X4Y_SSDC_4_WithDL40)(PuiplWf7qj.InputOption4);
 
-                        WuGq2UbMPE = flag;
+                        fillingControlsFromCode = flag;
                     }
 
                     // The IN3 value is used as the index that picks which limit description to
@@ -110,13 +110,13 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
                     if ((int)inputOption_3 != (int)inputOption_4)
                     {
-                        bool flag = WuGq2UbMPE;
-                        WuGq2UbMPE = true;
+                        bool flag = fillingControlsFromCode;
+                        fillingControlsFromCode = true;
 
                         PuiplWf7qj.InputOption4 = (Enum)(ELLATRO.SSQuickTuner.Common.AppEnum.InputOption8X4Y_SSDC_4)(inputOption_3);
                         inputOption_4 = (ELLATRO.SSQuickTuner.Common.AppEnum.InputOption8X4Y_SSDC_4)(PuiplWf7qj.InputOption4);
 
-                        WuGq2UbMPE = flag;
+                        fillingControlsFromCode = flag;
                     }
                     visibleIndex = (int)inputOption_3;
                     //  设置弹出框上的IN3, IN4两个标签
@@ -158,7 +158,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             // While the flag is raised this method has done only the pairing and labels above, and
             // it stops here without recolouring or storing anything. This is what stops the write
             // to IN4 from leading back into the colour and store steps below.
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
             {
                 return;
             }
@@ -237,7 +237,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             // The method returns at once while a linked update is in progress. This covers the
             // writes to MotionCounts1 and MotionCounts3 below, which could otherwise come back
             // into this handler.
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
             {
                 return;
             }
@@ -261,14 +261,14 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 int MotionCounts = AppSettings.AxisInfoList[AppSettings.CurrentSelectAxis - 1].OneAxisUIData.DYNAMIC_INPOSITION_COUNT.Value = options.MotionCounts;
 
                 // 改为只显示1和3.
-                bool flag = WuGq2UbMPE;
-                WuGq2UbMPE = true;
+                bool flag = fillingControlsFromCode;
+                fillingControlsFromCode = true;
 
                 // Only outputs 1 and 3 are kept in step here.
                 BvlPnLMNaF.MotionCounts1 = (MotionCounts);
                 BvlPnLMNaF.MotionCounts3 = (MotionCounts);
 
-                WuGq2UbMPE = flag;
+                fillingControlsFromCode = flag;
             }
 
             // Colouring runs even when sender is null, comparing the shown counts with the value

@@ -37,7 +37,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             #region check limit setting
 
-            if (leWq45YGb8.IOSettings5X3Y_SSDC4Axis_Visible)
+            if (ioLayoutHelper.IOSettings5X3Y_SSDC4Axis_Visible)
             {
                 int nSelectIndex = 0;
 
@@ -54,14 +54,14 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         // handler returns before its OK/NG step and does not write DEFINE_LIMITS a
                         // second time. Restoring rather than clearing keeps a raised flag raised
                         // when this handler itself runs inside such a guarded write.
-                        bool isDataChange = WuGq2UbMPE;
-                        WuGq2UbMPE = true;
+                        bool isDataChange = fillingControlsFromCode;
+                        fillingControlsFromCode = true;
                         BvlPnLMNaF.InputOption4 = (SSQuickTuner.Common.AppEnum.InputOption8X4Y_SSDC_4_WithDL40)inputOption3;
 
                         // Read the option back from the control so that the value used below is
                         // what the control actually holds.
                         inputOption4 = (SSQuickTuner.Common.AppEnum.InputOption8X4Y_SSDC_4_WithDL40)BvlPnLMNaF.InputOption4;
-                        WuGq2UbMPE = isDataChange;
+                        fillingControlsFromCode = isDataChange;
                     }
                     nSelectIndex = (int)inputOption3;
 
@@ -103,9 +103,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
             #endregion
 
-            // While WuGq2UbMPE is true, only labels and pairing are updated. Colouring and writing
+            // While fillingControlsFromCode is true, only labels and pairing are updated. Colouring and writing
             // back to AxisInfoList are skipped.
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
             {
                 return;
             }
@@ -142,7 +142,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             #region Check IO setting
 
-            if (leWq45YGb8.IOSettings5X3Y_SSDC4Axis_Visible)
+            if (ioLayoutHelper.IOSettings5X3Y_SSDC4Axis_Visible)
             {
                 int nSelectIndex = 0;
                 if (BvlPnLMNaF.EnumInputOption4 == typeof(SSQuickTuner.Common.AppEnum.InputOption8X4Y_SSDC_4_WithDL40))
@@ -153,13 +153,13 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     // raise and restore of the flag.
                     if ((int)inputOption3 != (int)inputOption4)
                     {
-                        bool isDataChange = WuGq2UbMPE;
-                        WuGq2UbMPE = true;
+                        bool isDataChange = fillingControlsFromCode;
+                        fillingControlsFromCode = true;
                         BvlPnLMNaF.InputOption3 = (SSQuickTuner.Common.AppEnum.InputOption8X4Y_SSDC_3_WithDL40)inputOption4;
                         // Read X3 back from the control so the label index below uses the stored
                         // value.
                         inputOption3 = (SSQuickTuner.Common.AppEnum.InputOption8X4Y_SSDC_3_WithDL40)BvlPnLMNaF.InputOption3;
-                        WuGq2UbMPE = isDataChange;
+                        fillingControlsFromCode = isDataChange;
                     }
                     nSelectIndex = (int)inputOption3;
                     LimitDescriptionHelper.SetLimitDescription(this, nSelectIndex, 3, 4);
@@ -199,7 +199,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 // In this handler the flag check and the OK/NG step sit inside the
                 // IOSettings5X3Y_SSDC4Axis_Visible block. When that is false, nothing is coloured
                 // or stored here, unlike the X3 handler.
-                if (WuGq2UbMPE)
+                if (fillingControlsFromCode)
                 {
                     return;
                 }
@@ -245,7 +245,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             #region check limit setting
 
-            if (leWq45YGb8.IOSettings5X3Y_SSDC4Axis_Visible)
+            if (ioLayoutHelper.IOSettings5X3Y_SSDC4Axis_Visible)
             {
                 if (workMode == ELLATRO.SSQuickTuner.Common.AppEnum.WorkModeForAll.EtherCat)
                 {
@@ -285,7 +285,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
             #endregion
 
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
             {
                 return;
             }
@@ -344,7 +344,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 return;
             }
 
-            if (leWq45YGb8.IOSettings5X3Y_SSDC4Axis_Visible)
+            if (ioLayoutHelper.IOSettings5X3Y_SSDC4Axis_Visible)
             {
                 if (AppSettings.CurrentSelectedDriveModelInfo.IsEtherCat_YN)
                 {
@@ -359,7 +359,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 }
             }
 
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
             {
                 return;
             }
@@ -388,7 +388,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             #region check limit setting
 
-            if (leWq45YGb8.IOSettings5X3Y_SSDC4Axis_Visible)
+            if (ioLayoutHelper.IOSettings5X3Y_SSDC4Axis_Visible)
             {
                 // Whatever the work mode, X8 is cast to the EtherCAT emergency-stop enum.
                 ELLATRO.SSQuickTuner.Common.AppEnum.InputOption8X4Y_SSDC_8_ForEtherCAT_WithEmgStop inputOption8 = (SSQuickTuner.Common.AppEnum.InputOption8X4Y_SSDC_8_ForEtherCAT_WithEmgStop)BvlPnLMNaF.InputOption8;
@@ -417,7 +417,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
             #endregion
 
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
             {
                 return;
             }

@@ -15,7 +15,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             // the dropdowns are populated, would throw, so the handler exits early.
             if (this.BvlPnLMNaF.OutputOption1 == null || this.BvlPnLMNaF.OutputOption2 == null) return;
 
-            if (leWq45YGb8.IOSettings5X3Y_SSDC4Axis_Visible)// parameters for SSDC4Axis.
+            if (ioLayoutHelper.IOSettings5X3Y_SSDC4Axis_Visible)// parameters for SSDC4Axis.
             {
                 if (BvlPnLMNaF.EnumOutputOption1 == typeof(AppEnum.OutputOption8X4Y_SSDC_1))
                 {
@@ -66,7 +66,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             // The flag stops here, after the panels and labels are refreshed, so the display stays
             // current even when colouring and storing are skipped.
-            if (WuGq2UbMPE) return;
+            if (fillingControlsFromCode) return;
 
             // Warning: Check if the value should be changed in SetValueToUIFromAxisInfoList.
             if (BvlPnLMNaF.EnumOutputOption1 == typeof(AppEnum.OutputOption8X4Y_SSDC_1))
@@ -170,7 +170,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             // either dropdown is still empty.
             if (this.BvlPnLMNaF.OutputOption1 == null || this.BvlPnLMNaF.OutputOption2 == null) return;
 
-            if (leWq45YGb8.IOSettings5X3Y_SSDC4Axis_Visible)// parameters for SSDC4Axis.
+            if (ioLayoutHelper.IOSettings5X3Y_SSDC4Axis_Visible)// parameters for SSDC4Axis.
             {
                 if (BvlPnLMNaF.EnumOutputOption2 == typeof(AppEnum.OutputOption8X4Y_SSDC_2_ForSSDC4Axis))
                 {
@@ -209,7 +209,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             // The visual update above has already run before this early exit; colouring and saving
             // come after it.
-            if (WuGq2UbMPE) return;
+            if (fillingControlsFromCode) return;
 
             // Warning: Check if the value should be changed in SetValueToUIFromAxisInfoList.
             if (BvlPnLMNaF.EnumOutputOption2 == typeof(AppEnum.OutputOption8X4Y_SSDC_2_ForSSDC4Axis))
@@ -270,7 +270,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             if (this.BvlPnLMNaF.OutputOption1 == null || this.BvlPnLMNaF.OutputOption2 == null || this.BvlPnLMNaF.OutputOption3 == null) return;
 
 
-            if (leWq45YGb8.IOSettings5X3Y_SSDC4Axis_Visible)// parameters for SSDC4Axis.
+            if (ioLayoutHelper.IOSettings5X3Y_SSDC4Axis_Visible)// parameters for SSDC4Axis.
             {
                 if (BvlPnLMNaF.EnumOutputOption3 == typeof(AppEnum.OutputOption8X4Y_SSDC_3))
                 {
@@ -280,7 +280,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     // The tach settings are shown only when output 3 is TachOut, because their
                     // value is what gets stored for that choice.
                     this.BvlPnLMNaF.TachOut3Visible = (output_3 == AppEnum.OutputOption8X4Y_SSDC_3.TachOut);
-                    if (leWq45YGb8.IOSettings5X3Y_SSDC4Axis_Visible)
+                    if (ioLayoutHelper.IOSettings5X3Y_SSDC4Axis_Visible)
                     {
                         // Here the static-position-error panel is shown when either output 1 or
                         // output 3 uses a static position-error mode.
@@ -320,7 +320,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             // The visual update above has already run before this early exit; colouring and saving
             // come after it.
-            if (WuGq2UbMPE) return;
+            if (fillingControlsFromCode) return;
 
             // Warning: Check if the value should be changed in SetValueToUIFromAxisInfoList.
             if (BvlPnLMNaF.EnumOutputOption3 == typeof(AppEnum.OutputOption8X4Y_SSDC_3))

@@ -22,14 +22,14 @@ namespace ELLATRO.SSQuickTuner.AppMain
 	public partial class MainForm : BaseForm
 	{
 		/// <summary>
-		/// The I/O layout helper (the one held in leWq45YGb8).
+		/// The I/O layout helper (the one held in ioLayoutHelper).
 		/// </summary>
-		private InputOutputControlHelper globalVariables => leWq45YGb8;
+		private InputOutputControlHelper globalVariables => ioLayoutHelper;
 
 		/// <summary>
-		/// Set while the form is filled by code (the WuGq2UbMPE flag).
+		/// Set while the form is filled by code (the fillingControlsFromCode flag).
 		/// </summary>
-		private bool isSettingSpeedModeInt { get => WuGq2UbMPE; set => WuGq2UbMPE = value; }
+		private bool isSettingSpeedModeInt { get => fillingControlsFromCode; set => fillingControlsFromCode = value; }
 
 		/// <summary>
 		/// Keeps inputs 3 and 4 on the same function: input 3 always ends up with input 4's numeric

@@ -18,7 +18,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
     /// </summary>
     public partial class MainForm : BaseForm
     {
-        private InputOutputControlHelper _ioControlHelper => this.leWq45YGb8;
+        private InputOutputControlHelper _ioControlHelper => this.ioLayoutHelper;
 
         /// <summary>
         /// Set while the motion counts are copied across the four outputs.

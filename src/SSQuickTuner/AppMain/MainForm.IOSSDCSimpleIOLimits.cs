@@ -29,7 +29,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 return;
             }
             // Skips all work while the simple I/O panel is hidden.
-            if (!leWq45YGb8.IOSettings8X4Y_SSDC_SimpleIOVisible)
+            if (!ioLayoutHelper.IOSettings8X4Y_SSDC_SimpleIOVisible)
             {
                 return;
             }
@@ -45,11 +45,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 {
                     // Saves the current flag value and restores it afterwards, rather than
                     // clearing it, so that an outer sync that is still running keeps its flag set.
-                    bool isCalledFromInputControlTwiceFlag = this.WuGq2UbMPE;
+                    bool isCalledFromInputControlTwiceFlag = this.fillingControlsFromCode;
                     // While this flag is set, this handler stops before the colouring step. If
                     // setting input 4 raises its own change handler, that nested call skips
                     // colouring and this outer call does it once at the end.
-                    this.WuGq2UbMPE = true;
+                    this.fillingControlsFromCode = true;
                     // The two option types are paired by their integer value, so an input 3 choice
                     // maps to the input 4 choice with the same number. Keep both enums numbered
                     // the same or this pairing breaks.
@@ -57,7 +57,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     // Reads the value back from the control, so the later steps use the value it
                     // actually holds.
                     inputOption4 = (InputOption8X4Y_SSDC_4_WithDL40)this.rZMhQ1203v.InputOption4;
-                    this.WuGq2UbMPE = isCalledFromInputControlTwiceFlag;
+                    this.fillingControlsFromCode = isCalledFromInputControlTwiceFlag;
                 }
                 comboBox3SelectedIndex = (int)inputOption3;
                 // The index comes from the input 3 value after the sync, and the descriptions
@@ -95,11 +95,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 InputOption8X4Y_SSDC_4 inputOption4 = (InputOption8X4Y_SSDC_4)this.rZMhQ1203v.InputOption4;
                 if ((int)inputOption3 != (int)inputOption4)
                 {
-                    bool isCalledFromInputControlTwiceFlag = this.WuGq2UbMPE;
-                    this.WuGq2UbMPE = true;
+                    bool isCalledFromInputControlTwiceFlag = this.fillingControlsFromCode;
+                    this.fillingControlsFromCode = true;
                     this.rZMhQ1203v.InputOption4 = (InputOption8X4Y_SSDC_4)inputOption3;
                     inputOption4 = (InputOption8X4Y_SSDC_4)this.rZMhQ1203v.InputOption4;
-                    this.WuGq2UbMPE = isCalledFromInputControlTwiceFlag;
+                    this.fillingControlsFromCode = isCalledFromInputControlTwiceFlag;
                 }
                 comboBox3SelectedIndex = (int)inputOption3;
                 ELLATRO.SSQuickTuner.AppMain.CommonUI.LimitDescriptionHelper.SetLimitDescription(this, comboBox3SelectedIndex, 3, 4);
@@ -127,7 +127,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             
             // Only the outermost call colours the fields, so a nested call made during a sync does
             // not colour them early.
-            if (this.WuGq2UbMPE) return;
+            if (this.fillingControlsFromCode) return;
             if (rZMhQ1203v.EnumInputOption3 == typeof(InputOption8X4Y_SSDC_3_WithDL40))
             {
                 InputOption8X4Y_SSDC_3_WithDL40 inputOption3 = (InputOption8X4Y_SSDC_3_WithDL40)this.rZMhQ1203v.InputOption3;
@@ -161,7 +161,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             {
                 return;
             }
-            if (!leWq45YGb8.IOSettings8X4Y_SSDC_SimpleIOVisible)
+            if (!ioLayoutHelper.IOSettings8X4Y_SSDC_SimpleIOVisible)
             {
                 return;
             }
@@ -177,12 +177,12 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 {
                     // Same save, set and restore pattern as in the input 3 handler. The colouring
                     // step is skipped only while an outer sync is still running.
-                    bool isCalledFromInputControlTwiceFlag = this.WuGq2UbMPE;
-                    this.WuGq2UbMPE = true;
+                    bool isCalledFromInputControlTwiceFlag = this.fillingControlsFromCode;
+                    this.fillingControlsFromCode = true;
                     // Pairs the two inputs by integer value, the same way as the input 3 handler.
                     this.rZMhQ1203v.InputOption3 = (InputOption8X4Y_SSDC_3_WithDL40)inputOption4;
                     inputOption3 = (InputOption8X4Y_SSDC_3_WithDL40)this.rZMhQ1203v.InputOption3;
-                    this.WuGq2UbMPE = isCalledFromInputControlTwiceFlag;
+                    this.fillingControlsFromCode = isCalledFromInputControlTwiceFlag;
                 }
                 // Input 3 now holds input 4's number, so the description index stays the same
                 // whichever input changed.
@@ -219,11 +219,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 InputOption8X4Y_SSDC_4 inputOption4 = (InputOption8X4Y_SSDC_4)this.rZMhQ1203v.InputOption4;
                 if ((int)inputOption3 != (int)inputOption4)
                 {
-                    bool isCalledFromInputControlTwiceFlag = this.WuGq2UbMPE;
-                    this.WuGq2UbMPE = true;
+                    bool isCalledFromInputControlTwiceFlag = this.fillingControlsFromCode;
+                    this.fillingControlsFromCode = true;
                     this.rZMhQ1203v.InputOption3 = (InputOption8X4Y_SSDC_3)inputOption4;
                     inputOption3 = (InputOption8X4Y_SSDC_3)this.rZMhQ1203v.InputOption3;
-                    this.WuGq2UbMPE = isCalledFromInputControlTwiceFlag;
+                    this.fillingControlsFromCode = isCalledFromInputControlTwiceFlag;
                 }
                 comboBox3SelectedIndex = (int)inputOption3;
                 ELLATRO.SSQuickTuner.AppMain.CommonUI.LimitDescriptionHelper.SetLimitDescription(this, comboBox3SelectedIndex, 3, 4);
@@ -250,7 +250,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
 
             // Colours the fields only when no sync is in progress.
-            if (this.WuGq2UbMPE) return;
+            if (this.fillingControlsFromCode) return;
             if (rZMhQ1203v.EnumInputOption4 == typeof(InputOption8X4Y_SSDC_4_WithDL40))
             {
                 InputOption8X4Y_SSDC_3_WithDL40 inputOption3 = (InputOption8X4Y_SSDC_3_WithDL40)this.rZMhQ1203v.InputOption3;

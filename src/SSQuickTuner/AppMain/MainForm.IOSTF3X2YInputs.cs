@@ -20,14 +20,14 @@ namespace ELLATRO.SSQuickTuner.AppMain
     public partial class MainForm : BaseForm
     {
         /// <summary>
-        /// The I/O layout helper (the one held in leWq45YGb8).
+        /// The I/O layout helper (the one held in ioLayoutHelper).
         /// </summary>
-        private InputOutputControlHelper m_InputOutputControlHelper => leWq45YGb8;
+        private InputOutputControlHelper m_InputOutputControlHelper => ioLayoutHelper;
 
         /// <summary>
-        /// Set while the form is filled by code (the WuGq2UbMPE flag).
+        /// Set while the form is filled by code (the fillingControlsFromCode flag).
         /// </summary>
-        private bool m_SetInput3OptionState { get => WuGq2UbMPE; set => WuGq2UbMPE = value; }
+        private bool m_SetInput3OptionState { get => fillingControlsFromCode; set => fillingControlsFromCode = value; }
 
         #region IO Handle
 

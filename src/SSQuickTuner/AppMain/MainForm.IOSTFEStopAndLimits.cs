@@ -22,14 +22,14 @@ namespace ELLATRO.SSQuickTuner.AppMain
     public partial class MainForm : BaseForm
     {
         /// <summary>
-        /// The I/O layout helper (the one held in leWq45YGb8).
+        /// The I/O layout helper (the one held in ioLayoutHelper).
         /// </summary>
-        private InputOutputControlHelper m_objCtrlHelper => leWq45YGb8;
+        private InputOutputControlHelper m_objCtrlHelper => ioLayoutHelper;
 
         /// <summary>
-        /// Set while the form is filled by code (the WuGq2UbMPE flag).
+        /// Set while the form is filled by code (the fillingControlsFromCode flag).
         /// </summary>
-        private bool bIgnoreSTFInputOptionEvent { get => WuGq2UbMPE; set => WuGq2UbMPE = value; }
+        private bool bIgnoreSTFInputOptionEvent { get => fillingControlsFromCode; set => fillingControlsFromCode = value; }
 
         #region Draw STF inputs and outputs
 

@@ -21,14 +21,14 @@ namespace ELLATRO.SSQuickTuner.AppMain
     public partial class MainForm : BaseForm 
     {
         /// <summary>
-        /// The I/O layout helper (the one held in leWq45YGb8).
+        /// The I/O layout helper (the one held in ioLayoutHelper).
         /// </summary>
-        private InputOutputControlHelper m_inputOutputControlHelper => leWq45YGb8;
+        private InputOutputControlHelper m_inputOutputControlHelper => ioLayoutHelper;
 
         /// <summary>
-        /// Set while the form is filled by code (the WuGq2UbMPE flag).
+        /// Set while the form is filled by code (the fillingControlsFromCode flag).
         /// </summary>
-        private bool m_handlingInputOptionSTFSensor { get => WuGq2UbMPE; set => WuGq2UbMPE = value; }
+        private bool m_handlingInputOptionSTFSensor { get => fillingControlsFromCode; set => fillingControlsFromCode = value; }
 
         /// <summary>
         /// The text of the home switch choice that names no sensor yet (the first one).

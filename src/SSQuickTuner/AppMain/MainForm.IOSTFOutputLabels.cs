@@ -27,9 +27,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
             AppEnum.WorkModeForAll mode = this.WorkMode;
 
             // Input 8 means touch probe or emergency stop only on EtherCAT drives; the label is
-            // set before the early return at the WuGq2UbMPE check so it stays current even when
+            // set before the early return at the fillingControlsFromCode check so it stays current even when
             // colouring is skipped.
-            if(this.leWq45YGb8.IOSettings8X4Y_STFVisible)
+            if(this.ioLayoutHelper.IOSettings8X4Y_STFVisible)
             {
                 if (AppSettings.CurrentSelectedDriveModelInfo.IsEtherCat_YN)
                 {
@@ -64,8 +64,8 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     this.uc_InputStatus.SetItemText(7, string.Format(StatusSignalPCWindow.SignalTextFormat, InputOutputDescription.GeneralPurpose));
                 }
             }
-            // When WuGq2UbMPE is true, labels are refreshed but no option is coloured.
-            if (this.WuGq2UbMPE) return;
+            // When fillingControlsFromCode is true, labels are refreshed but no option is coloured.
+            if (this.fillingControlsFromCode) return;
             int v1=0, v2=0;
             // The colour compares the chosen option (v2) with the stored EMERGENCY_STOP value
             // (v1), so those two values must use the same numbering.
@@ -105,7 +105,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
         {
             if (this.zm8peiDXRH.OutputOption1 == null) return;
 
-            if(this.leWq45YGb8.IOSettings2X1Y_STFVisible)
+            if(this.ioLayoutHelper.IOSettings2X1Y_STFVisible)
             {
                 if(this.zm8peiDXRH.EnumOutputOption1 == typeof(AppEnum.OutputOption2X1Y_STF_1))
                 {
@@ -126,7 +126,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             // Maps the stored BRAKE_OUTPUT to an OutputOption2X1Y_STF_1 number: 2 gives 2, 1 gives
             // 1, and any other value gives 3. For example, a stored 0 becomes 3.
-            if (this.WuGq2UbMPE) return;
+            if (this.fillingControlsFromCode) return;
             if (this.zm8peiDXRH.EnumOutputOption1 == typeof(AppEnum.OutputOption2X1Y_STF_1))
             {
                 AppEnum.OutputOption2X1Y_STF_1 state = (AppEnum.OutputOption2X1Y_STF_1)this.zm8peiDXRH.OutputOption1;
@@ -149,13 +149,13 @@ namespace ELLATRO.SSQuickTuner.AppMain
             if (this.OsAp5NK76l.OutputOption1 == null ||
                 this.OsAp5NK76l.OutputOption2 == null) return;
             
-            if(this.leWq45YGb8.IOSettings5X2Y_STFVisible)
+            if(this.ioLayoutHelper.IOSettings5X2Y_STFVisible)
             {
                 if(this.OsAp5NK76l.EnumOutputOption1 == typeof(AppEnum.OutputOption8X4Y_STF_1))
                 {
                     AppEnum.OutputOption8X4Y_STF_1 state = (AppEnum.OutputOption8X4Y_STF_1)this.OsAp5NK76l.OutputOption1;
                     this.OsAp5NK76l.TachOut1Visible = false;
-                    if(this.leWq45YGb8.IOSettings5X2Y_STFVisible)
+                    if(this.ioLayoutHelper.IOSettings5X2Y_STFVisible)
                         this.NXs9GD4mvi.Visible = false;
                     if (state == AppEnum.OutputOption8X4Y_STF_1.ClosedWhenMoving || state == AppEnum.OutputOption8X4Y_STF_1.OpenWhenMoving)
                     {
@@ -172,7 +172,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 }
             }
 
-            if (this.WuGq2UbMPE) return;
+            if (this.fillingControlsFromCode) return;
             if (this.OsAp5NK76l.EnumOutputOption1 == typeof(AppEnum.OutputOption8X4Y_STF_1))
             {
                 // Builds an OutputOption8X4Y_STF_1 number from two stored fields. MOTION_OUTPUT1
@@ -199,13 +199,13 @@ namespace ELLATRO.SSQuickTuner.AppMain
             if (this.jwEpV6jmu5.OutputOption1 == null ||
                 this.jwEpV6jmu5.OutputOption2 == null) return;
 
-            if(this.leWq45YGb8.IOSettings5X3Y_STF4AxisVisible)
+            if(this.ioLayoutHelper.IOSettings5X3Y_STF4AxisVisible)
             {
                 if(this.jwEpV6jmu5.EnumOutputOption1 == typeof(AppEnum.OutputOption8X4Y_STF_1))
                 {
                     AppEnum.OutputOption8X4Y_STF_1 state = (AppEnum.OutputOption8X4Y_STF_1)this.jwEpV6jmu5.OutputOption1;
                     this.jwEpV6jmu5.TachOut1Visible = false;
-                    if(this.leWq45YGb8.IOSettings5X3Y_STF4AxisVisible)
+                    if(this.ioLayoutHelper.IOSettings5X3Y_STF4AxisVisible)
                         this.NXs9GD4mvi.Visible = false;
                     if (state == AppEnum.OutputOption8X4Y_STF_1.ClosedWhenMoving || state == AppEnum.OutputOption8X4Y_STF_1.OpenWhenMoving)
                     {
@@ -222,7 +222,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 }
             }
 
-            if (this.WuGq2UbMPE) return;
+            if (this.fillingControlsFromCode) return;
             if (this.jwEpV6jmu5.EnumOutputOption1 == typeof(AppEnum.OutputOption8X4Y_STF_1))
             {
                 AppEnum.OutputOption8X4Y_STF_1 state = (AppEnum.OutputOption8X4Y_STF_1)this.jwEpV6jmu5.OutputOption1;
@@ -284,13 +284,13 @@ namespace ELLATRO.SSQuickTuner.AppMain
             if (this.xmnP6THOxD.OutputOption1 == null ||
                 this.xmnP6THOxD.OutputOption2 == null) return;
 
-            if(this.leWq45YGb8.IOSettings3X2Y_STF4AxisVisible)
+            if(this.ioLayoutHelper.IOSettings3X2Y_STF4AxisVisible)
             {
                 if(this.xmnP6THOxD.EnumOutputOption1 == typeof(AppEnum.OutputOption8X4Y_STF_1))
                 {
                     AppEnum.OutputOption8X4Y_STF_1 state = (AppEnum.OutputOption8X4Y_STF_1)this.xmnP6THOxD.OutputOption1;
                     this.xmnP6THOxD.TachOut1Visible = false;
-                    if(this.leWq45YGb8.IOSettings3X2Y_STF4AxisVisible)
+                    if(this.ioLayoutHelper.IOSettings3X2Y_STF4AxisVisible)
                         this.NXs9GD4mvi.Visible = false;
                     if (state == AppEnum.OutputOption8X4Y_STF_1.ClosedWhenMoving || state == AppEnum.OutputOption8X4Y_STF_1.OpenWhenMoving)
                     {
@@ -307,7 +307,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 }
             }
 
-            if (this.WuGq2UbMPE) return;
+            if (this.fillingControlsFromCode) return;
             if (this.xmnP6THOxD.EnumOutputOption1 == typeof(AppEnum.OutputOption8X4Y_STF_1))
             {
                 AppEnum.OutputOption8X4Y_STF_1 state = (AppEnum.OutputOption8X4Y_STF_1)this.xmnP6THOxD.OutputOption1;
@@ -362,7 +362,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             if (this.OsAp5NK76l.OutputOption1 == null ||
                 this.OsAp5NK76l.OutputOption2 == null) return;
 
-            if(this.leWq45YGb8.IOSettings5X2Y_STFVisible)
+            if(this.ioLayoutHelper.IOSettings5X2Y_STFVisible)
             {
                 if(this.OsAp5NK76l.EnumOutputOption2 == typeof(AppEnum.OutputOption8X4Y_STF_2))
                 {
@@ -385,7 +385,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 }
             }
 
-            if (this.WuGq2UbMPE) return;
+            if (this.fillingControlsFromCode) return;
             if (this.OsAp5NK76l.EnumOutputOption2 == typeof(AppEnum.OutputOption8X4Y_STF_2))
             {
                 // MOTION_OUTPUT2 takes priority over BRAKE_OUTPUT. Motion 2 gives 5 and motion 1

@@ -39,7 +39,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             // Captions and the brake group follow the selection whenever this board layout is
             // shown, even when the stored codes are left untouched further down.
-            if (leWq45YGb8.IOSettings5X3Y_STF4AxisVisible)
+            if (ioLayoutHelper.IOSettings5X3Y_STF4AxisVisible)
             {
                 if (jwEpV6jmu5.EnumOutputOption2 == typeof(OutputOption8X4Y_STF4Axis_2))
                 {
@@ -68,7 +68,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             // While this flag is set, only captions and visibility are refreshed; axis data and
             // the changed-field colour are left as they are.
-            if (WuGq2UbMPE == true) return;
+            if (fillingControlsFromCode == true) return;
 
             if (jwEpV6jmu5.EnumOutputOption2 == typeof(OutputOption8X4Y_STF4Axis_2))
             {
@@ -146,7 +146,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             #region 根据当前设备改变状态栏文本
 
-            if (leWq45YGb8.IOSettings3X2Y_STF4AxisVisible)
+            if (ioLayoutHelper.IOSettings3X2Y_STF4AxisVisible)
             {
                 if (xmnP6THOxD.EnumOutputOption2 == typeof(OutputOption8X4Y_STF4Axis_2))
                 {
@@ -170,7 +170,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             #endregion
 
             // As above, when this flag is set only the display is refreshed.
-            if (WuGq2UbMPE == true) return;
+            if (fillingControlsFromCode == true) return;
 
             if (xmnP6THOxD.EnumOutputOption2 == typeof(OutputOption8X4Y_STF4Axis_2))
             {
@@ -236,7 +236,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             #region 根据当前设备改变状态栏文本
 
-            if (leWq45YGb8.IOSettings5X3Y_STF4AxisVisible)
+            if (ioLayoutHelper.IOSettings5X3Y_STF4AxisVisible)
             {
                 if (jwEpV6jmu5.EnumOutputOption3 == typeof(OutputOption8X4Y_STF_3))
                 {
@@ -272,7 +272,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             #endregion
 
-            if (WuGq2UbMPE == true) return;
+            if (fillingControlsFromCode == true) return;
 
             if (jwEpV6jmu5.EnumOutputOption3 == typeof(OutputOption8X4Y_STF_3))
             {
@@ -362,7 +362,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             #region 根据当前设备改变状态栏文本
 
-            if (leWq45YGb8.IOSettings8X4Y_STFVisible)
+            if (ioLayoutHelper.IOSettings8X4Y_STFVisible)
             {
                 if (WKthfm41Xm.EnumOutputOption1 == typeof(OutputOption8X4Y_STF_1))
                 {
@@ -372,7 +372,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
                     // The outer check already requires this layout, so the group is hidden
                     // whenever output 1 is handled here.
-                    if (leWq45YGb8.IOSettings8X4Y_STFVisible)
+                    if (ioLayoutHelper.IOSettings8X4Y_STFVisible)
                     {
                         NXs9GD4mvi.Visible = false;
                     }
@@ -397,7 +397,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             #endregion
 
             // As in the other handlers, this flag stops everything past the caption refresh.
-            if (WuGq2UbMPE == true) return;
+            if (fillingControlsFromCode == true) return;
 
             if (WKthfm41Xm.EnumOutputOption1 == typeof(OutputOption8X4Y_STF_1))
             {
@@ -452,7 +452,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             #region 根据当前设备改变状态栏文本
 
-            if (leWq45YGb8.IOSettings8X4Y_STFVisible)
+            if (ioLayoutHelper.IOSettings8X4Y_STFVisible)
             {
                 if (WKthfm41Xm.EnumOutputOption2 == typeof(OutputOption8X4Y_STF_2))
                 {
@@ -485,7 +485,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             #endregion
 
-            if (WuGq2UbMPE == true) return;
+            if (fillingControlsFromCode == true) return;
 
             if (WKthfm41Xm.EnumOutputOption2 == typeof(OutputOption8X4Y_STF_2))
             {
@@ -537,7 +537,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             #region 根据当前设备改变状态栏文本
 
-            if (leWq45YGb8.IOSettings8X4Y_STFVisible)
+            if (ioLayoutHelper.IOSettings8X4Y_STFVisible)
             {
                 if (WKthfm41Xm.EnumOutputOption3 == typeof(OutputOption8X4Y_STF_3))
                 {
@@ -570,7 +570,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             #endregion
 
-            if (WuGq2UbMPE == true) return;
+            if (fillingControlsFromCode == true) return;
 
             if (WKthfm41Xm.EnumOutputOption3 == typeof(OutputOption8X4Y_STF_3))
             {

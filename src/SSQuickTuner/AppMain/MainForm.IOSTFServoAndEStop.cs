@@ -23,7 +23,7 @@ namespace ELLATRO.SSQuickTuner.AppMain {
             WorkModeForAll workMode = this.WorkMode;
             int driveValue;
             int controlValue;
-            if (leWq45YGb8.IOSettings5X2Y_STFVisible) {
+            if (ioLayoutHelper.IOSettings5X2Y_STFVisible) {
                 // In SCL mode with kyG9Ha2EnA unchecked, the value is read as the SCL enum. Both
                 // NotUsed members, servo off and servo on, are shown as general purpose. Every
                 // other value is shown as servo on.
@@ -107,7 +107,7 @@ namespace ELLATRO.SSQuickTuner.AppMain {
             }
             // The label and home switch updates above always run. This flag only skips the sync
             // colouring, so those updates must stay above this check.
-            if (WuGq2UbMPE) {
+            if (fillingControlsFromCode) {
                 return;
             }
             // These are reset here because the branches below assign them only on some paths.
@@ -213,7 +213,7 @@ namespace ELLATRO.SSQuickTuner.AppMain {
             WorkModeForAll workMode = this.WorkMode;
             int driveValue;
             int controlValue;
-            if (leWq45YGb8.IOSettings5X3Y_STF4AxisVisible) {
+            if (ioLayoutHelper.IOSettings5X3Y_STF4AxisVisible) {
                 if (workMode == WorkModeForAll.SCL && !kyG9Ha2EnA.Checked) {
                     InputOption8X4Y_STF_5ForSCLMode sclOption = ((InputOption8X4Y_STF_5ForSCLMode)(jwEpV6jmu5.InputOption5));
                     if (((sclOption == InputOption8X4Y_STF_5ForSCLMode.NotUsedServoOff) 
@@ -256,7 +256,7 @@ namespace ELLATRO.SSQuickTuner.AppMain {
                     }
                 }
             }
-            if (WuGq2UbMPE) {
+            if (fillingControlsFromCode) {
                 return;
             }
             driveValue = 0;
@@ -322,7 +322,7 @@ namespace ELLATRO.SSQuickTuner.AppMain {
             if (OsAp5NK76l.InputOption7 == null) {
                 return;
             }
-            if (this.leWq45YGb8.IOSettings5X2Y_STFVisible) {
+            if (this.ioLayoutHelper.IOSettings5X2Y_STFVisible) {
                 if (AppSettings.CurrentSelectedDriveModelInfo.IsEtherCat_YN) {
                     this.uc_InputStatus.SetItemText(6, string.Format(OVUGnGXQXq3WcGBlXX.F4OAoMIr7D9dUX9b8B.lltbWHgpfI(61116), AppConst.InputOutputDescription.TouchProb));
                 }
@@ -330,7 +330,7 @@ namespace ELLATRO.SSQuickTuner.AppMain {
                     this.uc_InputStatus.SetItemText(6, string.Format(OVUGnGXQXq3WcGBlXX.F4OAoMIr7D9dUX9b8B.lltbWHgpfI(61116), AppConst.InputOutputDescription.GeneralPurpose));
                 }
             }
-            if (WuGq2UbMPE) {
+            if (fillingControlsFromCode) {
                 return;
             }
             DataSyncHelper.SetControlDataSyncColor(OsAp5NK76l.IInputOption7BackColor, 1, 1, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
@@ -340,7 +340,7 @@ namespace ELLATRO.SSQuickTuner.AppMain {
             if (jwEpV6jmu5.InputOption7 == null) {
                 return;
             }
-            if (this.leWq45YGb8.IOSettings5X3Y_STF4AxisVisible) {
+            if (this.ioLayoutHelper.IOSettings5X3Y_STF4AxisVisible) {
                 if (AppSettings.CurrentSelectedDriveModelInfo.IsEtherCat_YN) {
                     this.uc_InputStatus.SetItemText(6, string.Format(OVUGnGXQXq3WcGBlXX.F4OAoMIr7D9dUX9b8B.lltbWHgpfI(61116), AppConst.InputOutputDescription.TouchProb));
                 }
@@ -348,7 +348,7 @@ namespace ELLATRO.SSQuickTuner.AppMain {
                     this.uc_InputStatus.SetItemText(6, string.Format(OVUGnGXQXq3WcGBlXX.F4OAoMIr7D9dUX9b8B.lltbWHgpfI(61116), AppConst.InputOutputDescription.GeneralPurpose));
                 }
             }
-            if (WuGq2UbMPE) {
+            if (fillingControlsFromCode) {
                 return;
             }
             DataSyncHelper.SetControlDataSyncColor(jwEpV6jmu5.IInputOption7BackColor, 1, 1, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
@@ -364,7 +364,7 @@ namespace ELLATRO.SSQuickTuner.AppMain {
                         && AppSettings.CurrentSelectedDriveModelInfo.IsRDrive_YN)) {
                 return;
             }
-            if (this.leWq45YGb8.IOSettings3X2Y_STF4AxisVisible) {
+            if (this.ioLayoutHelper.IOSettings3X2Y_STF4AxisVisible) {
                 if (AppSettings.CurrentSelectedDriveModelInfo.IsEtherCat_YN) {
                     this.uc_InputStatus.SetItemText(6, string.Format(OVUGnGXQXq3WcGBlXX.F4OAoMIr7D9dUX9b8B.lltbWHgpfI(61116), AppConst.InputOutputDescription.TouchProb));
                 }
@@ -372,7 +372,7 @@ namespace ELLATRO.SSQuickTuner.AppMain {
                     this.uc_InputStatus.SetItemText(6, string.Format(OVUGnGXQXq3WcGBlXX.F4OAoMIr7D9dUX9b8B.lltbWHgpfI(61116), AppConst.InputOutputDescription.GeneralPurpose));
                 }
             }
-            if (WuGq2UbMPE) {
+            if (fillingControlsFromCode) {
                 return;
             }
             DataSyncHelper.SetControlDataSyncColor(xmnP6THOxD.IInputOption7BackColor, 1, 1, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
@@ -389,7 +389,7 @@ namespace ELLATRO.SSQuickTuner.AppMain {
             WorkModeForAll workMode = this.WorkMode;
             int driveValue;
             int controlValue;
-            if (leWq45YGb8.IOSettings5X2Y_STFVisible) {
+            if (ioLayoutHelper.IOSettings5X2Y_STFVisible) {
                 if (AppSettings.CurrentSelectedDriveModelInfo.IsEtherCat_YN) {
                     if (AppSettings.CurrentSelectedDriveModelInfo.SupportUSB_YN) {
                         InputOption8X4Y_STF_8ForEtherCAT_WithEmgStop etherCatOption = ((InputOption8X4Y_STF_8ForEtherCAT_WithEmgStop)(OsAp5NK76l.InputOption8));
@@ -426,7 +426,7 @@ namespace ELLATRO.SSQuickTuner.AppMain {
                     }
                 }
             }
-            if (WuGq2UbMPE) {
+            if (fillingControlsFromCode) {
                 return;
             }
             driveValue = 0;

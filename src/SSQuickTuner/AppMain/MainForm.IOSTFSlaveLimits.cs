@@ -39,7 +39,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
             
 
-            if (leWq45YGb8.IOSettings5X2Y_STFVisible)
+            if (ioLayoutHelper.IOSettings5X2Y_STFVisible)
             {
                 int INP1 = 0;
                 if (OsAp5NK76l.EnumInputOption4 == typeof(InputOption8X4Y_STF_4_WithDL40))
@@ -52,13 +52,13 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     // event when the two already match.
                     if ((int)option3Val != (int)option4Val)
                     {
-                        // WuGq2UbMPE is the suppression flag for these change events. It is set
+                        // fillingControlsFromCode is the suppression flag for these change events. It is set
                         // while InputOption3 is written here, so the change event that this write
                         // raises returns at the guard near the end without recolouring. The
                         // previous value is put back rather than false, so an outer caller that
                         // was already suppressing keeps its suppression.
-                        bool wasIgnoring2 = WuGq2UbMPE;
-                        WuGq2UbMPE = true;
+                        bool wasIgnoring2 = fillingControlsFromCode;
+                        fillingControlsFromCode = true;
 
                         // InputOption3 is made to follow InputOption4 through the underlying
                         // integer. This relies on the _3 and _4 enum types giving the same numbers
@@ -69,7 +69,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         // control actually accepted.
                         option3Val = (InputOption8X4Y_STF_3_WithDL40)OsAp5NK76l.InputOption3;
 
-                        WuGq2UbMPE = wasIgnoring2;
+                        fillingControlsFromCode = wasIgnoring2;
                     }
 
                     INP1 = (int)option3Val;
@@ -124,13 +124,13 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
                     if ((int)option3Val != (int)option4Val)
                     {
-                        bool wasIgnoring2 = WuGq2UbMPE;
-                        WuGq2UbMPE = true;
+                        bool wasIgnoring2 = fillingControlsFromCode;
+                        fillingControlsFromCode = true;
 
                         OsAp5NK76l.InputOption3 = (InputOption8X4Y_STF_3)option4Val;
                         option3Val = (InputOption8X4Y_STF_3)OsAp5NK76l.InputOption3;
 
-                        WuGq2UbMPE = wasIgnoring2;
+                        fillingControlsFromCode = wasIgnoring2;
                     }
 
                     INP1 = (int)option3Val;
@@ -164,7 +164,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             // During a programmatic change the event stops here. Sync colours are not
             // recalculated, and in the 4A handler the stored limit setting is not written.
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
             {
                 return;
             }
@@ -243,7 +243,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             // The controls are only synced while the 4-axis STF IO panel is visible. Edit tracking
             // below still runs when the panel is hidden.
-            if (leWq45YGb8.IOSettings5X3Y_STF4AxisVisible)
+            if (ioLayoutHelper.IOSettings5X3Y_STF4AxisVisible)
             {
                 int INP1 = 0;
 
@@ -257,13 +257,13 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     {
                         // The flag is set and then restored so that the InputOption3 write below
                         // does not retrigger tracking or storing.
-                        bool wasIgnoring2 = WuGq2UbMPE;
-                        WuGq2UbMPE = true;
+                        bool wasIgnoring2 = fillingControlsFromCode;
+                        fillingControlsFromCode = true;
 
                         jwEpV6jmu5.InputOption3 = (InputOption8X4Y_STF_3_WithDL40)option4Val;
                         option3Val = (InputOption8X4Y_STF_3_WithDL40)jwEpV6jmu5.InputOption3;
 
-                        WuGq2UbMPE = wasIgnoring2;
+                        fillingControlsFromCode = wasIgnoring2;
                     }
 
                     INP1 = (int)option3Val;
@@ -313,13 +313,13 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
                     if ((int)option3Val != (int)option4Val)
                     {
-                        bool wasIgnoring2 = WuGq2UbMPE;
-                        WuGq2UbMPE = true;
+                        bool wasIgnoring2 = fillingControlsFromCode;
+                        fillingControlsFromCode = true;
 
                         jwEpV6jmu5.InputOption3 = (InputOption8X4Y_STF_3)option4Val;
                         option3Val = (InputOption8X4Y_STF_3)jwEpV6jmu5.InputOption3;
 
-                        WuGq2UbMPE = wasIgnoring2;
+                        fillingControlsFromCode = wasIgnoring2;
                     }
 
                     INP1 = (int)option3Val;
@@ -353,7 +353,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             // Programmatic updates stop here, so only real edits reach the colouring and storing
             // below.
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
             {
                 return;
             }

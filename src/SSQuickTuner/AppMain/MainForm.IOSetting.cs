@@ -16,15 +16,15 @@ namespace ELLATRO.SSQuickTuner.AppMain
     {
         private void DataSynColorHelper_InputOption3_CurrentItemSelectChanged(object sender, EventArgs e)
         {
-            if (leWq45YGb8.IOSettings8X4Y_TSMX_Visible)
+            if (ioLayoutHelper.IOSettings8X4Y_TSMX_Visible)
             {
                 // The handler quits if either option is still unset or if element 2 or 3 of
-                // O5NqpEahfV is zero. The casts below assume both options hold values of the
+                // driveInputNumbers is zero. The casts below assume both options hold values of the
                 // expected enum types.
                 if ((UqBp4w8jOr.InputOption3 == null)
-                || (O5NqpEahfV[2] == 0)
+                || (driveInputNumbers[2] == 0)
                 || (UqBp4w8jOr.InputOption4 == null)
-                || (O5NqpEahfV[3] == 0))
+                || (driveInputNumbers[3] == 0))
                 {
                     return;
                 }
@@ -52,8 +52,8 @@ namespace ELLATRO.SSQuickTuner.AppMain
                             // sees the flag set and returns before it recolours anything.
                             // Restoring the saved value instead of clearing it keeps an outer
                             // caller's setting when this handler is itself nested.
-                            bool oldTriggerValue = WuGq2UbMPE;
-                            WuGq2UbMPE = true;
+                            bool oldTriggerValue = fillingControlsFromCode;
+                            fillingControlsFromCode = true;
                             // Inputs 3 and 4 on EtherCAT drives share one limit setting, so option
                             // 4 is forced to option 3's integer value. The two enums are matched
                             // only by number. For example, if option 3 is 5, option 4 becomes 5
@@ -64,7 +64,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                             // assigned if the control does not take it.
                             dataType2 = (InputOption8X4Y_TSMX_4_EC)
                        (object)UqBp4w8jOr.InputOption4;
-                            WuGq2UbMPE = oldTriggerValue;
+                            fillingControlsFromCode = oldTriggerValue;
                         }
 
                         cmbHomeSwitchSensorsDataSyncColorTemp = (int)dataType1;
@@ -177,7 +177,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 // Steps up to here update labels and text even during a programmatic sync.
                 // Colouring is skipped while the flag is set, so a value forced by the paired
                 // handler is coloured once, by the outer call, not half-way through.
-                if (WuGq2UbMPE)
+                if (fillingControlsFromCode)
                 {
                     return;
                 }
@@ -358,13 +358,13 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     // This mirrors the input 3 handler. Option 3 is forced to option 4's integer
                     // value, with the same flag kept set while writing so that a nested option 3
                     // handler skips its colouring.
-                    bool oldValue = WuGq2UbMPE;
-                    WuGq2UbMPE = true;
+                    bool oldValue = fillingControlsFromCode;
+                    fillingControlsFromCode = true;
                     UqBp4w8jOr.InputOption3 = (Enum)(InputOption8X4Y_TSMX_3_EC)temp2;
                     // Option 3 is read back so that the limit description and the sensor check
                     // below use the control's value.
                     temp = (InputOption8X4Y_TSMX_3_EC)(object)UqBp4w8jOr.InputOption3;
-                    WuGq2UbMPE = oldValue;
+                    fillingControlsFromCode = oldValue;
                 }
                 dataType1 = (int)temp;
 
@@ -405,7 +405,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
               (object)UqBp4w8jOr.InputOption4;
                 // On non-EtherCAT drives, the status label changes only when the IO settings view
                 // is visible. Colouring below still runs when it is not.
-                if (leWq45YGb8.IOSettings8X4Y_TSMX_Visible)
+                if (ioLayoutHelper.IOSettings8X4Y_TSMX_Visible)
                 {
                     if (dataType2Temp == InputOption8X4Y_TSMX_4.NotUsed)
                     {
@@ -428,7 +428,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             // Same rule as the input 3 handler: labels are updated, but colour stays unchanged
             // while the flag is set.
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
             {
                 return;
             }
@@ -507,7 +507,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 return;
             }
 
-            if (leWq45YGb8.IOSettings8X4Y_TSMX_Visible)
+            if (ioLayoutHelper.IOSettings8X4Y_TSMX_Visible)
             {
                 uc_InputStatus.SetItemText(
                 4,
@@ -517,7 +517,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             // The flag check comes after the label update, so the status text stays current even
             // when colouring is skipped.
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
             {
                 return;
             }
@@ -540,7 +540,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 return;
             }
 
-            if (leWq45YGb8.IOSettings8X4Y_TSMX_Visible)
+            if (ioLayoutHelper.IOSettings8X4Y_TSMX_Visible)
             {
                 uc_InputStatus.SetItemText(
                 5,
@@ -548,7 +548,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 ConstString.StatusListInputItemText, InputOutputDescription.GeneralPurpose));
             }
 
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
             {
                 return;
             }

@@ -119,7 +119,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 return;
             }
 
-            if (leWq45YGb8.IOSettings8X4Y_ForNewTXM34_Visible)
+            if (ioLayoutHelper.IOSettings8X4Y_ForNewTXM34_Visible)
             {
                 if (gGkp61slNx.EnumInputOption7 == typeof(InputOption5X3Y_ForNewTXM34_7))
                 {
@@ -130,15 +130,15 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     // differ.
                     if ((int)option7 != (int)option8)
                     {
-                        bool previousUpdating = WuGq2UbMPE;
-                        WuGq2UbMPE = true;
+                        bool previousUpdating = fillingControlsFromCode;
+                        fillingControlsFromCode = true;
                         // Assigning InputOption8 raises its own change handler; the flag is set
                         // around the assignment so that handler skips its colouring step while
                         // inputs 7 and 8 are being forced to match. The previous flag value is
                         // restored rather than cleared, so a flag already set by a caller
                         // survives.
                         gGkp61slNx.InputOption8 = (InputOption5X3Y_ForNewTXM34_8)option7;
-                        WuGq2UbMPE = previousUpdating;
+                        fillingControlsFromCode = previousUpdating;
                     }
                     int limitValue = (int)option7;
                     LimitDescriptionHelper.SetLimitDescription(this, limitValue, 7, 8);
@@ -147,7 +147,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             // Colouring is skipped while another handler is mid-update; that handler, or a later
             // event, recolours once the pair is consistent.
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
             {
                 return;
             }
@@ -169,7 +169,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             {
                 return;
             }
-            if (!leWq45YGb8.IOSettings8X4Y_ForNewTXM34_Visible)
+            if (!ioLayoutHelper.IOSettings8X4Y_ForNewTXM34_Visible)
             {
                 return;
             }
@@ -180,21 +180,21 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 InputOption5X3Y_ForNewTXM34_8 option8 = (InputOption5X3Y_ForNewTXM34_8)gGkp61slNx.InputOption8;
                 if ((int)option7 != (int)option8)
                 {
-                    bool previousUpdating = WuGq2UbMPE;
-                    WuGq2UbMPE = true;
+                    bool previousUpdating = fillingControlsFromCode;
+                    fillingControlsFromCode = true;
                     // Mirror of the input 7 handler: input 7 is forced to input 8's value, with
                     // the flag set so the input 7 handler does not recolour mid-update.
                     gGkp61slNx.InputOption7 = (InputOption5X3Y_ForNewTXM34_7)option8;
                     // Re-read after the assignment so the limit description below is built from
                     // the value the control now holds, not the stale local.
                     option7 = (InputOption5X3Y_ForNewTXM34_7)gGkp61slNx.InputOption7;
-                    WuGq2UbMPE = previousUpdating;
+                    fillingControlsFromCode = previousUpdating;
                 }
                 int limitValue = (int)option7;
                 LimitDescriptionHelper.SetLimitDescription(this, limitValue, 7, 8);
             }
 
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
             {
                 return;
             }
@@ -258,7 +258,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             // This handler returns at once while the flag is set, and it sets the flag itself
             // while copying the count to the three outputs. That stops each assignment from
             // re-entering this handler.
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
             {
                 return;
             }
@@ -270,12 +270,12 @@ namespace ELLATRO.SSQuickTuner.AppMain
             if (options != null)
             {
                 int counts = options.MotionCounts;
-                bool previousUpdating = WuGq2UbMPE;
-                WuGq2UbMPE = true;
+                bool previousUpdating = fillingControlsFromCode;
+                fillingControlsFromCode = true;
                 gGkp61slNx.MotionCounts1 = counts;
                 gGkp61slNx.MotionCounts2 = counts;
                 gGkp61slNx.MotionCounts3 = counts;
-                WuGq2UbMPE = previousUpdating;
+                fillingControlsFromCode = previousUpdating;
             }
             // Unlike the in-position handler, colouring runs even when the sender is null, using
             // whatever the three fields already hold.
@@ -306,7 +306,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             WorkModeForAll mode = WorkMode;
             // Only item 0's label depends on this section's visibility. The colouring further down
             // runs whenever the flag is clear.
-            if (leWq45YGb8.IOSettings8X4YVisible)
+            if (ioLayoutHelper.IOSettings8X4YVisible)
             {
                 if (mode == WorkModeForAll.Velocity)
                 {
@@ -351,7 +351,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 }
             }
 
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
             {
                 return;
             }

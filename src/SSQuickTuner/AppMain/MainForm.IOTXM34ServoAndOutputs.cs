@@ -470,6 +470,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// <summary>
         /// Tells which I/O layout the selected drive uses.
         /// </summary>
-        private InputOutputControlHelper inputControlHelper => leWq45YGb8;
+        private InputOutputControlHelper inputControlHelper => ioLayoutHelper;
     }
 }

@@ -516,9 +516,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         mXYW2gR97i.Direction = EnumDirectionMinimum.AlternateCW;
                 }
             }
-            // While WuGq2UbMPE is set, the direction type is still switched but nothing is
+            // While fillingControlsFromCode is set, the direction type is still switched but nothing is
             // downloaded.
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
                 return;
             // Only calls with a real sender trigger the NV0 download.
             if (sender != null)

@@ -82,7 +82,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
       if (HMdPqftgKf.OutputOption3 == null)
         return;
 
-      if (leWq45YGb8.IOSettings3X1Y_STF6X_SX_Visible)
+      if (ioLayoutHelper.IOSettings3X1Y_STF6X_SX_Visible)
       {
         if (HMdPqftgKf.EnumOutputOption3 == typeof(OutputOption8X4Y_STF_3))
         {
@@ -111,7 +111,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
       }
 
       // This flag skips only the colour check. The status text above has already been updated.
-      if (WuGq2UbMPE)
+      if (fillingControlsFromCode)
         return;
 
       if (HMdPqftgKf.EnumOutputOption3 == typeof(OutputOption8X4Y_STF_3))
@@ -169,7 +169,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
       if (HMdPqftgKf.InputOption1 == null || HMdPqftgKf.InputOption2 == null)
         return;
 
-      if (!leWq45YGb8.IOSettings3X1Y_STF6X_SX_Visible)
+      if (!ioLayoutHelper.IOSettings3X1Y_STF6X_SX_Visible)
         return;
 
       WorkModeForAll _workModeForAll = WorkMode;
@@ -222,7 +222,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
       if (HMdPqftgKf.InputOption1 == null || HMdPqftgKf.InputOption2 == null)
         return;
 
-      if (!leWq45YGb8.IOSettings3X1Y_STF6X_SX_Visible)
+      if (!ioLayoutHelper.IOSettings3X1Y_STF6X_SX_Visible)
         return;
 
       WorkModeForAll _workModeForAll = WorkMode;
@@ -277,7 +277,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
       WorkModeForAll _workModeFormAll = WorkMode;
 
-      if (leWq45YGb8.IOSettings3X1Y_STF6X_SX_Visible)
+      if (ioLayoutHelper.IOSettings3X1Y_STF6X_SX_Visible)
       {
         // In SCL mode with the box unchecked, input 5 uses the SCL enum. Every other case uses the
         // plain enum, and the same condition decides the cast again below.
@@ -310,7 +310,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
       }
 
       // This flag skips only the colour check. The input 5 label above is already set.
-      if (WuGq2UbMPE)
+      if (fillingControlsFromCode)
         return;
 
       int currSelectedIndex = 0;

@@ -603,17 +603,17 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// Set while the settings on screen may differ from the drive's; cleared after an upload
         /// or a download.
         /// </summary>
-        private bool isAsynchronous { get => b4kkYQ9ylV; set => b4kkYQ9ylV = value; }
+        private bool isAsynchronous { get => settingsNotSyncedWithDrive; set => settingsNotSyncedWithDrive = value; }
 
         /// <summary>
         /// The move time kept while the tuner data is shown again.
         /// </summary>
-        private int oldMoveTime { get => AT7q6yrv19; set => AT7q6yrv19 = value; }
+        private int oldMoveTime { get => savedMoveTime; set => savedMoveTime = value; }
 
         /// <summary>
         /// Tells which input and output panels the drive model uses.
         /// </summary>
-        private InputOutputControlHelper uc_PT => leWq45YGb8;
+        private InputOutputControlHelper uc_PT => ioLayoutHelper;
 
         /// <summary>
         /// Sends the tuner data of every axis; false with errorMessage set on failure.

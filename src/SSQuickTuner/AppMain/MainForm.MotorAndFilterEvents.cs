@@ -155,11 +155,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         // duplicate rows, leave the gains as they were.
                         if (dr.Length == 1)
                         {
-                            bool flag = WuGq2UbMPE;
+                            bool flag = fillingControlsFromCode;
                             // The flag is cleared while the refresh handlers below run, so they
                             // update and color their controls. The earlier value is put back
                             // afterwards.
-                            WuGq2UbMPE = false;
+                            fillingControlsFromCode = false;
                             if (AppSettings.InFullClosedLoopMode)
                             {
                                 twvqzgNMWj.FC_VelocityGain = Convert.ToInt32(dr[0]["FVELOCITY_GAIN"]);
@@ -195,7 +195,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                             Wolcbgpmqf(null, null);
                             HWLc1v57s0(null, null);
                             ftrcV7bRck(null, null);
-                            WuGq2UbMPE = flag;
+                            fillingControlsFromCode = flag;
                         }
                     }
 
@@ -344,7 +344,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
         private void MaxCurrentChangeList(object sender, EventArgs e)
         {
             // Changes made by code while the flag is set do not recolor the control.
-            if (WuGq2UbMPE || AppSettings.CurrentAxisUIData == null)
+            if (fillingControlsFromCode || AppSettings.CurrentAxisUIData == null)
             {
                 return;
             }
@@ -361,7 +361,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
         }
         private void PeakCurrentChangeList(object sender, EventArgs e)
         {
-            if (WuGq2UbMPE || AppSettings.CurrentAxisUIData == null)
+            if (fillingControlsFromCode || AppSettings.CurrentAxisUIData == null)
             {
                 return;
             }
@@ -383,7 +383,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
         }
         private void PEFaultFilterChanged(object sender, EventArgs e)
         {
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
             {
                 return;
             }
@@ -403,13 +403,13 @@ namespace ELLATRO.SSQuickTuner.AppMain
             // back into an int; the control's minimum has to keep the value above zero.
             fFreCurr1 = (int)Math.Round((1400.0 / (72090.0 / fFreCurr1 - 2.2)));//算出滤波器有效的值来
 
-            //直接修改会导致在WuGq2UbMPE=false的情况下会触发PEFaultFilterChanged函数，需要使其在修改前WuGq2UbMPE=true
-            var tempFlag = WuGq2UbMPE;
-            // Raising WuGq2UbMPE while writing the snapped value back keeps this handler from
+            //直接修改会导致在fillingControlsFromCode=false的情况下会触发PEFaultFilterChanged函数，需要使其在修改前fillingControlsFromCode=true
+            var tempFlag = fillingControlsFromCode;
+            // Raising fillingControlsFromCode while writing the snapped value back keeps this handler from
             // running again on its own change. The old flag is then put back, not forced to false.
-            WuGq2UbMPE = true;
+            fillingControlsFromCode = true;
             S6p9lu0AiS.Value = fFreCurr1;
-            WuGq2UbMPE = tempFlag;
+            fillingControlsFromCode = tempFlag;
 
             DataSyncHelper.SetControlDataSyncColor(
                 S6p9lu0AiS,
@@ -464,7 +464,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// <param name="e"></param>
         private void CommondFilterChange(object sender, EventArgs e)
         {
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
             {
                 return;
             }
@@ -474,10 +474,10 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 // - 2)/3, rounded half up. For example, t = 1.0 gives (80 - 2)/3 = 26, and the box
                 // is rewritten as (3*26 + 2)/80 = 1.0.
                 int iDelayCnt = (int)((80 * IuO9XGsLcf.Value - 2) / 3 + 0.5);//计算出输入滤波窗口值
-                var tempFlag = WuGq2UbMPE;
-                WuGq2UbMPE = true;
+                var tempFlag = fillingControlsFromCode;
+                fillingControlsFromCode = true;
                 IuO9XGsLcf.Value = Math.Round((3 * iDelayCnt + 2) / (double)80, 3);
-                WuGq2UbMPE = tempFlag;
+                fillingControlsFromCode = tempFlag;
             }
             else if ((AppSettings.CurrentSelectedDriveModelInfo != null) && (AppSettings.CurrentSelectedDriveModelInfo.Series_TX.Equals("DC/2PE") || AppSettings.CurrentSelectedDriveModelInfo.AbsoluteEncoder_YN))
             {
@@ -485,10 +485,10 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 // truncating and adds the 1 back on the way out. For example, t = 0.5 gives (50 -
                 // 1)/3 - 0.5 ≈ 15.83, truncated to 15, and the box becomes (3*16 + 1)/100 = 0.49.
                 int iDelayCnt = (int)((100 * IuO9XGsLcf.Value - 1) / 3 - 0.5);//计算出输入滤波窗口值
-                var tempFlag = WuGq2UbMPE;
-                WuGq2UbMPE = true;
+                var tempFlag = fillingControlsFromCode;
+                fillingControlsFromCode = true;
                 IuO9XGsLcf.Value = (3 * (iDelayCnt + 1) + 1) / (double)100;
-                WuGq2UbMPE = tempFlag;
+                fillingControlsFromCode = tempFlag;
             }
             else
             {
@@ -496,10 +496,10 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 // - 1)/3 - 0.5 ≈ 19.17, truncated to 19, and the box becomes (3*20 + 1)/60 ≈
                 // 1.017.
                 int iDelayCnt = (int)((60 * IuO9XGsLcf.Value - 1) / 3 - 0.5);//计算出输入滤波窗口值
-                var tempFlag = WuGq2UbMPE;
-                WuGq2UbMPE = true;
+                var tempFlag = fillingControlsFromCode;
+                fillingControlsFromCode = true;
                 IuO9XGsLcf.Value = (3 * (iDelayCnt + 1) + 1) / (double)60;
-                WuGq2UbMPE = tempFlag;
+                fillingControlsFromCode = tempFlag;
             }
 
             // Shows the matching frequency for the snapped filter time: 1000/(2t). For example, t
@@ -536,7 +536,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
         {
             // While the flag is set, the value was written by code, so only the sync color is
             // refreshed and the value is not snapped again.
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
             {
                 DataSyncHelper.SetControlDataSyncColor(
                 OX4hjVMtZw,
@@ -566,8 +566,8 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     // 40000/402 ≈ 99.50.
                     fFreCurr = Convert.ToInt32(((40000.0 / (OX4hjVMtZw.Value)) - 2) / 10);
                 }
-                var tempFlag = WuGq2UbMPE;
-                WuGq2UbMPE = true;
+                var tempFlag = fillingControlsFromCode;
+                fillingControlsFromCode = true;
 
                 if (AppSettings.CurrentSelectedDriveModelInfo.StepDrive_YN)
                 {
@@ -578,7 +578,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     OX4hjVMtZw.Value = 40000.0 / (10 * fFreCurr + 2);
                 }
 
-                WuGq2UbMPE = tempFlag;
+                fillingControlsFromCode = tempFlag;
 
                 DataSyncHelper.SetControlDataSyncColor(
                 OX4hjVMtZw,
@@ -598,7 +598,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// <param name="e"></param>
         private void nud_RAWFilter_UpArrowPressed(object sender, EventArgs e)
         {
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
             {
                 return;
             }
@@ -633,10 +633,10 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         dToP = 40000.0 / (10 * fFreCurr + 2);
                     }
                 } while (dToP - currentValue <= 0.0001);
-                var tempFlag = WuGq2UbMPE;
-                WuGq2UbMPE = true;
+                var tempFlag = fillingControlsFromCode;
+                fillingControlsFromCode = true;
                 OX4hjVMtZw.Value = dToP;
-                WuGq2UbMPE = tempFlag;
+                fillingControlsFromCode = tempFlag;
             }
         }
 

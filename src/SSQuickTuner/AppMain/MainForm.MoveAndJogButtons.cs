@@ -108,7 +108,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 // Both flags mark that the tuning data has changed. This happens only when every
                 // step above has succeeded.
                 AppSettings.TunerDataChanged = true;
-                vAlqMpHLrg = true;
+                motionInProgress = true;
             }
             catch (Exception ex)
             {
@@ -198,7 +198,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     return;
                 }
                 AppSettings.TunerDataChanged = true;
-                vAlqMpHLrg = true;
+                motionInProgress = true;
             }
             catch (Exception ex)
             {
@@ -277,7 +277,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     return;
                 }
                 AppSettings.TunerDataChanged = true;
-                vAlqMpHLrg = true;
+                motionInProgress = true;
 
             }
             catch (Exception ex)
@@ -353,7 +353,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     return;
                 }
                 AppSettings.TunerDataChanged = true;
-                vAlqMpHLrg = true;
+                motionInProgress = true;
             }
             catch (Exception ex)
             {
@@ -475,7 +475,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 }
 
                 AppSettings.TunerDataChanged = true;
-                vAlqMpHLrg = true;
+                motionInProgress = true;
             }
             catch (Exception ex)
             {
@@ -546,7 +546,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     return;
                 }
 
-                // This save sets only OtherDataChanged and leaves TunerDataChanged and vAlqMpHLrg
+                // This save sets only OtherDataChanged and leaves TunerDataChanged and motionInProgress
                 // as they were.
                 AppSettings.OtherDataChanged = true;
             }

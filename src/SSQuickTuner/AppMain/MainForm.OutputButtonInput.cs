@@ -229,7 +229,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// <summary>
         /// Tells which I/O layout the selected drive uses.
         /// </summary>
-        private InputOutputControlHelper IoHelper => leWq45YGb8;
+        private InputOutputControlHelper IoHelper => ioLayoutHelper;
 
         /// <summary>
         /// The values edited through the output buttons of the I/O settings, output N at [N-1].

@@ -58,8 +58,8 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 // Save the current value of the flag and force it to true while the header and the
                 // drive model are applied. It is put back right after SetDriveModelNo. If an
                 // exception is thrown in between, the catch block does not put it back.
-                bool previousSwitchDriverInternal = WuGq2UbMPE;
-                WuGq2UbMPE = true;
+                bool previousSwitchDriverInternal = fillingControlsFromCode;
+                fillingControlsFromCode = true;
                 node = root.SelectSingleNode("/DESP/CONFIGURATION_HEADER/RS485_ADDRESS");
                 if (node != null)
                 {
@@ -193,7 +193,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 // AxisNumber_NR, StepDrive_YN and the other model fields from
                 // CurrentSelectedDriveModelInfo.
                 this.SetDriveModelNo(partNumberModelNoValue, partNumberSubModelNoValue, true);
-                WuGq2UbMPE = previousSwitchDriverInternal;
+                fillingControlsFromCode = previousSwitchDriverInternal;
                 // Other settings are reset after the model changes, so values from a previous file
                 // do not mix with the ones parsed below.
                 ResetExceptDriveModelNo116();
@@ -217,13 +217,13 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 node = root.SelectSingleNode("/DESP/CONFIGURATION_CONTENT/COMMON_DATA/NO_LOAD_SPEED");
                 if (node != null)
                 {
-                    this.SSGqTm3orW = Convert.ToString(node.InnerText);
+                    this.noLoadSpeedText = Convert.ToString(node.InnerText);
                 }
                 #endregion
 
                 //clear the old empty
-                if (this.XuiqFWcIBR.Count > 0)
-                    this.XuiqFWcIBR.Clear();
+                if (this.parsedAxisInfoList.Count > 0)
+                    this.parsedAxisInfoList.Clear();
 
                 // The per-axis Q program list is cleared once before the loop, and then one entry
                 // is added per axis on multi-axis Q drives.
@@ -441,7 +441,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     nAxisInfo.OneAxisUIData = ConfigurationFileHelper.ConvertOtherDataInfoToOtherConfigDataInfo(theOtherConfigurationDataInfo, AppSettings.CurrentSelectedDriveModelInfo.StepDrive_YN);
                     #endregion
 
-                    XuiqFWcIBR.Add(nAxisInfo);
+                    parsedAxisInfoList.Add(nAxisInfo);
 
                     // Step drives skip the position table entirely, so the lists from earlier runs
                     // stay as they were.
@@ -734,7 +734,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
         {
             this.mXYW2gR97i.SampleParameters1 = AppEnum.SamplingParameters.ActualSpeed;
             this.mXYW2gR97i.SampleParameters2 = AppEnum.SamplingParameters.TargetSpeed;
-            this.SSGqTm3orW = string.Empty;
+            this.noLoadSpeedText = string.Empty;
         }
     }
 }

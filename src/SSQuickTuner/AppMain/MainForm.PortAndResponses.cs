@@ -34,23 +34,23 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// </summary>
         public MainForm()
         {
-            GsdkD26pIY = new List<byte>();
-            XHEkda2j9v = false;
-            wvdk3tgBu5 = false;
-            snikGq0xZw = true;
-            b4kkYQ9ylV = true;
-            WuGq2UbMPE = false;
-            IbdqXCwcJ2 = true;
-            vAlqMpHLrg = false;
-            C4RqjnuOxx = false;
-            UhJqITL5GD = true;
+            receivedResponseBytes = new List<byte>();
+            driveFoundByReconnect = false;
+            powerUpPacketHandled = false;
+            driveDiscoveryIdle = true;
+            settingsNotSyncedWithDrive = true;
+            fillingControlsFromCode = false;
+            isFormLoading = true;
+            motionInProgress = false;
+            isCheckingDrive = false;
+            applyDefaultSampleChannels = true;
             pOTqrbCdvK = false;
-            Vk6qeurx8l = UserControls.CommunicationSettingsLite.EnumCommunicationTypeEx.SerialPort;
-            leWq45YGb8 = new ELLATRO.SSQuickTuner.BLL.InputOutputControlHelper();
-            SSGqTm3orW = string.Empty;
+            initialCommunicationType = UserControls.CommunicationSettingsLite.EnumCommunicationTypeEx.SerialPort;
+            ioLayoutHelper = new ELLATRO.SSQuickTuner.BLL.InputOutputControlHelper();
+            noLoadSpeedText = string.Empty;
             Q7Zq5tHBgc = 15000;
-            myOqlU8ReP = 700;
-            AT7q6yrv19 = 300;
+            currentIntegratorGain = 700;
+            savedMoveTime = 300;
             OuvqnJR7Fh = false;
             RfGqyGBCyo = new int[2];
             HY2q7uYnQG = new int[2];
@@ -58,28 +58,28 @@ namespace ELLATRO.SSQuickTuner.AppMain
             ROJqkIwPOd = false;
             nqZqqOKREE = 5;
             aRNqW2yutu = 5;
-            O5NqpEahfV = new List<int>();
-            mNyqPRaslG = new List<int>();
-            WC1q8449Ts = new List<int>();
-            q85qRIxD23 = 0;
-            GKyq0mUq7M = new List<string>();
+            driveInputNumbers = new List<int>();
+            driveOutputNumbers = new List<int>();
+            limitInputNumbers = new List<int>();
+            printLineIndex = 0;
+            printLines = new List<string>();
             uc_QProgramEditor = new QProgramEditor();
             m_ReconnectThreadStopped = false;
-            gQpqiq49mu = new int[8];
+            inputFilterValues = new int[8];
             iUXqCvAm5a = ELLATRO.SSQuickTuner.Common.AppEnum.WorkModeForAll.SCL;
             OJFqAuEVIr = false;
-            XuiqFWcIBR = new List<ELLATRO.SSQuickTuner.Model.AxisInfomation>();
-            ESXqKFRWi8 = null;
+            parsedAxisInfoList = new List<ELLATRO.SSQuickTuner.Model.AxisInfomation>();
+            receiveBufferTimestamp = null;
             zxkqgoAhgP = false;
-            rd1qo7ttIk = new System.Windows.Forms.Timer();
-            eTFqSWK9pL = new System.Windows.Forms.Timer();
-            hgyqUqqDTT = null;
+            externalProgramTimer = new System.Windows.Forms.Timer();
+            babyPowerupTimer = new System.Windows.Forms.Timer();
+            components = null;
 
             // The splash form is shown and repainted before the rest of the initialisation, so
             // that it is visible while the form is being set up.
-            trYqvl4EZ6 = new SplashForm();
-            trYqvl4EZ6.Show();
-            trYqvl4EZ6.Refresh();
+            splashForm = new SplashForm();
+            splashForm.Show();
+            splashForm.Refresh();
 
             // Double buffering reduces flicker while the form and its controls are redrawn.
             this.SetStyle(ControlStyles.AllPaintingInWmPaint | ControlStyles.DoubleBuffer | ControlStyles.OptimizedDoubleBuffer, true);
@@ -277,7 +277,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             byte[] crc16CheckSum = new byte[2];
 
             // Fewer than 10 bytes can never hold a complete packet.
-            if (GsdkD26pIY.Count < 10)
+            if (receivedResponseBytes.Count < 10)
             {
                 return false;
             }
@@ -289,7 +289,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
                 // With 12 or more bytes, the longer packet form is assumed. With 10 or 11 bytes,
                 // the shorter form is assumed.
-                if (GsdkD26pIY.Count >= 12)
+                if (receivedResponseBytes.Count >= 12)
                 {
                     packLength = 12;
                 }
@@ -301,59 +301,59 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 // A first byte of 255 or 240 marks a header. The second byte selects the checksum:
                 // 200 is a one-byte CRC8 in the last position, and 201 and 202 are a two-byte
                 // CRC16.
-                if (GsdkD26pIY[0] == 255 || GsdkD26pIY[0] == 240)
+                if (receivedResponseBytes[0] == 255 || receivedResponseBytes[0] == 240)
                 {
-                    if (GsdkD26pIY[1] == 200)
+                    if (receivedResponseBytes[1] == 200)
                     {
-                        crc8CheckSum = ELLATRO.CRC.CRC8.CalculateCRC(GsdkD26pIY.ToArray(), 0, packLength - 1);
+                        crc8CheckSum = ELLATRO.CRC.CRC8.CalculateCRC(receivedResponseBytes.ToArray(), 0, packLength - 1);
                     }
                     else
                     {
                         // The CRC16 covers everything except the last two bytes. For a 12-byte
                         // packet that is bytes 0 to 9, checked against bytes 10 and 11.
-                        crc16CheckSum = ELLATRO.CRC.CRC16.CalculateCRC(GsdkD26pIY.ToArray(), 0, packLength - 2);
+                        crc16CheckSum = ELLATRO.CRC.CRC16.CalculateCRC(receivedResponseBytes.ToArray(), 0, packLength - 2);
                     }
                 }
 
-                if (GsdkD26pIY[0] == 255)
+                if (receivedResponseBytes[0] == 255)
                 {
-                    if (GsdkD26pIY[1] == 200)
+                    if (receivedResponseBytes[1] == 200)
                     {
-                        return GsdkD26pIY[packLength - 1] == crc8CheckSum;
+                        return receivedResponseBytes[packLength - 1] == crc8CheckSum;
                     }
-                    else if (GsdkD26pIY[1] == 201)
+                    else if (receivedResponseBytes[1] == 201)
                     {
                         // For type 201, the CRC16 bytes appear in the order the calculator returns
                         // them.
-                        return (GsdkD26pIY[packLength - 2] == crc16CheckSum[0])
-                            && (GsdkD26pIY[packLength - 1] == crc16CheckSum[1]);
+                        return (receivedResponseBytes[packLength - 2] == crc16CheckSum[0])
+                            && (receivedResponseBytes[packLength - 1] == crc16CheckSum[1]);
                     }
-                    else if (GsdkD26pIY[1] == 202)
+                    else if (receivedResponseBytes[1] == 202)
                     {
                         // Type 202 carries the same CRC16 with its two bytes swapped.
-                        return (GsdkD26pIY[packLength - 2] == crc16CheckSum[1])
-                            && (GsdkD26pIY[packLength - 1] == crc16CheckSum[0]);
+                        return (receivedResponseBytes[packLength - 2] == crc16CheckSum[1])
+                            && (receivedResponseBytes[packLength - 1] == crc16CheckSum[0]);
                     }
                     else
                     {
                         return false;
                     }
                 }
-                else if (GsdkD26pIY[0] == 240)
+                else if (receivedResponseBytes[0] == 240)
                 {
-                    if (GsdkD26pIY[1] == 200)
+                    if (receivedResponseBytes[1] == 200)
                     {
-                        return GsdkD26pIY[packLength - 1] == crc8CheckSum;
+                        return receivedResponseBytes[packLength - 1] == crc8CheckSum;
                     }
-                    else if (GsdkD26pIY[1] == 201)
+                    else if (receivedResponseBytes[1] == 201)
                     {
-                        return (GsdkD26pIY[packLength - 2] == crc16CheckSum[0])
-                            && (GsdkD26pIY[packLength - 1] == crc16CheckSum[1]);
+                        return (receivedResponseBytes[packLength - 2] == crc16CheckSum[0])
+                            && (receivedResponseBytes[packLength - 1] == crc16CheckSum[1]);
                     }
-                    else if (GsdkD26pIY[1] == 202)
+                    else if (receivedResponseBytes[1] == 202)
                     {
-                        return (GsdkD26pIY[packLength - 2] == crc16CheckSum[1])
-                            && (GsdkD26pIY[packLength - 1] == crc16CheckSum[0]);
+                        return (receivedResponseBytes[packLength - 2] == crc16CheckSum[1])
+                            && (receivedResponseBytes[packLength - 1] == crc16CheckSum[0]);
                     }
                     else
                     {
@@ -379,35 +379,35 @@ namespace ELLATRO.SSQuickTuner.AppMain
             {
                 // The first call after the timestamp is cleared starts an empty buffer, so that no
                 // bytes from earlier are joined to this reply.
-                if (ESXqKFRWi8.HasValue == false)
+                if (receiveBufferTimestamp.HasValue == false)
                 {
-                    GsdkD26pIY.Clear();
-                    ESXqKFRWi8 = DateTime.Now;
+                    receivedResponseBytes.Clear();
+                    receiveBufferTimestamp = DateTime.Now;
                 }
 
                 // If more than 500 ms pass since the last header byte, the collected bytes are
                 // dropped. A reply that is split across reads must arrive within that window.
-                if (DateTime.Now.Subtract(ESXqKFRWi8.Value).TotalMilliseconds > 500d)
+                if (DateTime.Now.Subtract(receiveBufferTimestamp.Value).TotalMilliseconds > 500d)
                 {
-                    GsdkD26pIY.Clear();
+                    receivedResponseBytes.Clear();
                 }
 
-                GsdkD26pIY.AddRange(bytes);
+                receivedResponseBytes.AddRange(bytes);
 
-                if (GsdkD26pIY.Count > 0)
+                if (receivedResponseBytes.Count > 0)
                 {
                     // The timestamp moves forward only while the buffer starts at a header, so a
                     // buffer of stray bytes expires after 500 ms.
-                    if ((GsdkD26pIY[0] == 255) || (GsdkD26pIY[0] == 240))
+                    if ((receivedResponseBytes[0] == 255) || (receivedResponseBytes[0] == 240))
                     {
-                        ESXqKFRWi8 = DateTime.Now;
+                        receiveBufferTimestamp = DateTime.Now;
                     }
                 }
 
                 // A short reply of 3 to 9 bytes starting with 255 is handled as an identification
                 // reply. The firmware level is taken from byte 1 here, while a full packet gives
                 // it at byte 4.
-                if ((GsdkD26pIY.Count >= 3) && (GsdkD26pIY.Count < 10) && (GsdkD26pIY[0] == 255))
+                if ((receivedResponseBytes.Count >= 3) && (receivedResponseBytes.Count < 10) && (receivedResponseBytes[0] == 255))
                 {
                     // The main timer is stopped and the loop waits before the CAN settings are
                     // written, so that periodic polling does not mix its traffic with these
@@ -423,8 +423,8 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
                     // A value of 5 or more sets IsLaterThan105A, and 6 or more sets
                     // IsLaterThan106A as well. For example, 6 sets both flags and 4 sets neither.
-                    AppSettings.IsLaterThan105A = GsdkD26pIY[1] >= 5;
-                    AppSettings.IsLaterThan106A = GsdkD26pIY[1] >= 6;
+                    AppSettings.IsLaterThan105A = receivedResponseBytes[1] >= 5;
+                    AppSettings.IsLaterThan106A = receivedResponseBytes[1] >= 6;
 
                     DriveModels driveModels = new DriveModels();
                     string errorMessage = string.Empty;
@@ -457,13 +457,13 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         System.Threading.Thread.Sleep(200);
                     }
 
-                    wvdk3tgBu5 = true;
-                    XHEkda2j9v = false;
+                    powerUpPacketHandled = true;
+                    driveFoundByReconnect = false;
                     // The driver buffer, the collected bytes and the caller's list are all
                     // emptied. Because the list that was passed in is cleared as well, the caller
                     // must not rely on its contents afterwards.
                     AppSettings.CurrentCommunicationWrapper.DiscardInBuffer();
-                    GsdkD26pIY.Clear();
+                    receivedResponseBytes.Clear();
                     bytes.Clear();
                     // Polling restarts with Interval set to 100 before Start and then to 400 after
                     // Start.
@@ -474,11 +474,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
                 // Works only on buffers that hold at least a full short packet. Leading bytes that
                 // are not headers are dropped one at a time.
-                while (GsdkD26pIY.Count >= 10)
+                while (receivedResponseBytes.Count >= 10)
                 {
-                    if ((GsdkD26pIY[0] != 255) && (GsdkD26pIY[0] != 240))
+                    if ((receivedResponseBytes[0] != 255) && (receivedResponseBytes[0] != 240))
                     {
-                        GsdkD26pIY.RemoveAt(0);
+                        receivedResponseBytes.RemoveAt(0);
                         continue;
                     }
 
@@ -497,8 +497,8 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     System.Threading.Thread.Sleep(200);
 
                     // In a full packet, the firmware level is taken from byte 4.
-                    AppSettings.IsLaterThan105A = GsdkD26pIY[4] >= 5;
-                    AppSettings.IsLaterThan106A = GsdkD26pIY[4] >= 6;
+                    AppSettings.IsLaterThan105A = receivedResponseBytes[4] >= 5;
+                    AppSettings.IsLaterThan106A = receivedResponseBytes[4] >= 6;
 
                     DriveModels driveModels = new DriveModels();
                     string errorMessage = string.Empty;
@@ -529,17 +529,17 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         System.Threading.Thread.Sleep(200);
                     }
 
-                    wvdk3tgBu5 = true;
-                    XHEkda2j9v = false;
+                    powerUpPacketHandled = true;
+                    driveFoundByReconnect = false;
                     AppSettings.CurrentCommunicationWrapper.DiscardInBuffer();
-                    GsdkD26pIY.Clear();
+                    receivedResponseBytes.Clear();
                     bytes.Clear();
                     tmr_Main.Interval = 100;
                     tmr_Main.Start();
                     tmr_Main.Interval = 400;
 
                     // After a packet has been handled, the buffer is empty, so the loop ends.
-                    GsdkD26pIY.Clear();
+                    receivedResponseBytes.Clear();
                 }
             }
         }
@@ -566,7 +566,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
         public void OpenPort()
         {
             // Returns without doing anything while either of these two flags is set.
-            if (WuGq2UbMPE == true || IbdqXCwcJ2 == true)
+            if (fillingControlsFromCode == true || isFormLoading == true)
             {
                 return;
             }

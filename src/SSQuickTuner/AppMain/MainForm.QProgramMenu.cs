@@ -217,16 +217,16 @@ namespace ELLATRO.SSQuickTuner.AppMain {
                 // Per-axis data is copied as clones so later edits in the UI do not change the
                 // loaded source objects. This loop assumes the source list holds at least
                 // AxisNumber_NR entries.
-                if (XuiqFWcIBR.Count > 0) {
+                if (parsedAxisInfoList.Count > 0) {
                     for (int i = 0; i < AppSettings.CurrentSelectedDriveModelInfo.AxisNumber_NR; i++) {
-                        AppSettings.AxisInfoList[i].OneAxisUIData = XuiqFWcIBR[i].OneAxisUIData.Clone() as OtherConfigDataInfo;
-                        AppSettings.AxisInfoList[i].OneAxisDownloadData = XuiqFWcIBR[i].OneAxisDownloadData.Clone() as OtherDataInfo;
+                        AppSettings.AxisInfoList[i].OneAxisUIData = parsedAxisInfoList[i].OneAxisUIData.Clone() as OtherConfigDataInfo;
+                        AppSettings.AxisInfoList[i].OneAxisDownloadData = parsedAxisInfoList[i].OneAxisDownloadData.Clone() as OtherDataInfo;
 
                         if (!AppSettings.CurrentSelectedDriveModelInfo.StepDrive_YN) {
                             // Tuner data exists only for non-step drives and may be null in the
                             // file, in which case the current tuner data is kept.
-                            if (XuiqFWcIBR[i].OneAxisTunerData != null) {
-                                AppSettings.AxisInfoList[i].OneAxisTunerData = XuiqFWcIBR[i].OneAxisTunerData.Clone() as TunerDataInfo;
+                            if (parsedAxisInfoList[i].OneAxisTunerData != null) {
+                                AppSettings.AxisInfoList[i].OneAxisTunerData = parsedAxisInfoList[i].OneAxisTunerData.Clone() as TunerDataInfo;
                             }
                         }
                     }
@@ -245,7 +245,7 @@ namespace ELLATRO.SSQuickTuner.AppMain {
                 RefreshUIForDriveConnectStatusChanged(true);
                 AppState.DriveIsConnected = false;
                 AppSettings.CurrentCommunicationWrapper.UseCheckSum = false;
-                WuGq2UbMPE = false;
+                fillingControlsFromCode = false;
                 OpenPort();
 
                 tmr_Main.Start();
@@ -366,7 +366,7 @@ namespace ELLATRO.SSQuickTuner.AppMain {
                     ProgressBarHelper.Zero(this);
                     return;
                 }
-                b4kkYQ9ylV = false;
+                settingsNotSyncedWithDrive = false;
 
                 AppSettings.DataSyn = true;
 
@@ -423,9 +423,9 @@ namespace ELLATRO.SSQuickTuner.AppMain {
 
                 // MoveTime is saved and restored around DisplayTunerData so redisplaying tuner
                 // data does not overwrite the value set in the control.
-                AT7q6yrv19 = mXYW2gR97i.MoveTime;
+                savedMoveTime = mXYW2gR97i.MoveTime;
                 DisplayTunerData(AppSettings.AxisInfoList[AppSettings.CurrentSelectAxis - 1].OneAxisTunerData);
-                mXYW2gR97i.MoveTime = AT7q6yrv19;
+                mXYW2gR97i.MoveTime = savedMoveTime;
 
                 AppSettings.CurrentCommunicationWrapper.DiscardInBuffer();
 
@@ -476,7 +476,7 @@ namespace ELLATRO.SSQuickTuner.AppMain {
                     AppSettings.TunerDataChanged = false;
                     AppSettings.OtherDataChanged = false;
                 }
-                b4kkYQ9ylV = false;
+                settingsNotSyncedWithDrive = false;
                 AppSettings.HeartBeatOff = false;
                 AppState.IsDownloading = false;
                 TimerIsIdle();
@@ -496,7 +496,7 @@ namespace ELLATRO.SSQuickTuner.AppMain {
 
             AppSettings.CurrentCommunicationWrapper.USBAutoConnect = false;
             AppSettings.HeartBeatOff = false;
-            WuGq2UbMPE = false;
+            fillingControlsFromCode = false;
 
             // The port is reopened after the dialog closes; OpenPort restarts tmr_Main, stopped
             // above.

@@ -207,8 +207,8 @@ namespace ELLATRO.SSQuickTuner.AppMain
                                         AppSettings.DriveRS485Address = strVerRet.Substring(0, 1);
                                     }
                                     AppSettings.CurrentCommunicationWrapper.RS485Address = AppSettings.DriveRS485Address;
-                                    XHEkda2j9v = true;
-                                    wvdk3tgBu5 = false;
+                                    driveFoundByReconnect = true;
+                                    powerUpPacketHandled = false;
                                     break;
                                 }
                                 //移动线程睡眠时间
@@ -314,8 +314,8 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         // are swallowed so this check still runs.
                         if (Regex.IsMatch(strVerRet, AppConst.RegexForFirmwareVersionNumber) == true)
                         {
-                            XHEkda2j9v = true;
-                            wvdk3tgBu5 = false;
+                            driveFoundByReconnect = true;
+                            powerUpPacketHandled = false;
                             return;
                         }
                     }
@@ -333,7 +333,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
         private void m_ReconnectThread_thReupdateUI()
         {
             // The flag is held true for the whole refresh and cleared before the final call.
-            WuGq2UbMPE = true;
+            fillingControlsFromCode = true;
 
             //如果是串口模式，则进行相应恢复
             if (uc_CommunicationSettingsMSeries.CommunicationType == CommunicationSettingsLite.EnumCommunicationTypeEx.SerialPort)
@@ -429,7 +429,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             cfGrgQA23o();
 
-            WuGq2UbMPE = false;
+            fillingControlsFromCode = false;
             yPXe2lmANY();
         }
 
@@ -492,8 +492,8 @@ namespace ELLATRO.SSQuickTuner.AppMain
             AppSettings.CurrentSelectAxis = 1;
 
             m_bTimerIsOn = false;
-            WuGq2UbMPE = false;
-            b4kkYQ9ylV = true;
+            fillingControlsFromCode = false;
+            settingsNotSyncedWithDrive = true;
             AppState.ServoIsOn = false;
 
             #region 更改锁内状态

@@ -20,7 +20,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
     /// <summary>
     /// The I/O layout flags, read by the report's input/output section.
     /// </summary>
-    private InputOutputControlHelper disabledTabPageConfigurationIO1 => leWq45YGb8;
+    private InputOutputControlHelper disabledTabPageConfigurationIO1 => ioLayoutHelper;
 
     // The tuning, sampling and SCL control mode panels the report reads.
     private ControlLoopStepServo positionProportionalGainControl1 => twvqzgNMWj;

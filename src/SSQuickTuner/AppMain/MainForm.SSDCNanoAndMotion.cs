@@ -227,7 +227,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 return;
             }
 
-            if (leWq45YGb8.IOSettings8X4Y_SSDCNano_Visible)
+            if (ioLayoutHelper.IOSettings8X4Y_SSDCNano_Visible)
             {
                 int limit = 0;
                 if (PCUP71Lj73.EnumInputOption3 == typeof(InputOption8X4Y_SSDC_3_WithDL40))
@@ -242,13 +242,13 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         // write skips its colour step. The earlier flag value is restored
                         // afterwards instead of being cleared, so an outer caller that set it
                         // keeps it set.
-                        var temp = WuGq2UbMPE;
-                        WuGq2UbMPE = true;
+                        var temp = fillingControlsFromCode;
+                        fillingControlsFromCode = true;
                         PCUP71Lj73.InputOption4 = (InputOption8X4Y_SSDC_4_WithDL40)option3;
                         // Reading option 4 back from the control means later steps use the value
                         // the control accepted.
                         option4 = (InputOption8X4Y_SSDC_4_WithDL40)PCUP71Lj73.InputOption4;
-                        WuGq2UbMPE = temp;
+                        fillingControlsFromCode = temp;
                     }
 
                     // After the mirroring step both options carry the same number, so option 3
@@ -294,7 +294,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
                 // When the change comes from the mirroring write in the other handler, colouring
                 // stops here. The outer handler recolours both inputs after the flag is restored.
-                if (WuGq2UbMPE)
+                if (fillingControlsFromCode)
                     return;
 
                 if (PCUP71Lj73.EnumInputOption3 == typeof(InputOption8X4Y_SSDC_3_WithDL40))
@@ -323,7 +323,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
 
 
-            if (leWq45YGb8.IOSettings8X4Y_SSDCNano_Visible)
+            if (ioLayoutHelper.IOSettings8X4Y_SSDCNano_Visible)
             {
                 if (PCUP71Lj73.EnumOutputOption1 == typeof(OutputOption8X4Y_SSDC_1))
                 {
@@ -332,7 +332,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     // Tach out is always hidden when this output option type is in use.
                     PCUP71Lj73.TachOut1Visible = false;
 
-                    if (leWq45YGb8.IOSettings8X4Y_SSDCNano_Visible)
+                    if (ioLayoutHelper.IOSettings8X4Y_SSDCNano_Visible)
                     {
                         // The static error field is only shown for the two static position error
                         // options.
@@ -368,7 +368,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             // The label and visibility updates above run even during a mirrored write. Only the
             // colouring is skipped.
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
                 return;
             if (PCUP71Lj73.EnumOutputOption1 == typeof(OutputOption8X4Y_SSDC_1))
             {
@@ -426,7 +426,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 return;
             }
 
-            if (leWq45YGb8.IOSettings8X4Y_SSDCNano_Visible)
+            if (ioLayoutHelper.IOSettings8X4Y_SSDCNano_Visible)
             {
                 int limit = 0;
                 if (PCUP71Lj73.EnumInputOption4 == typeof(InputOption8X4Y_SSDC_4_WithDL40))
@@ -439,11 +439,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         // This mirrors the rule in InputOption3_Changed with the roles swapped.
                         // Option 4 wins here, and option 3 is rewritten under the same flag save
                         // and restore.
-                        var temp = WuGq2UbMPE;
-                        WuGq2UbMPE = true;
+                        var temp = fillingControlsFromCode;
+                        fillingControlsFromCode = true;
                         PCUP71Lj73.InputOption3 = (InputOption8X4Y_SSDC_3_WithDL40)option4;
                         option3 = (InputOption8X4Y_SSDC_3_WithDL40)PCUP71Lj73.InputOption3;
-                        WuGq2UbMPE = temp;
+                        fillingControlsFromCode = temp;
                     }
 
                     limit = (int)option3;
@@ -486,7 +486,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
                 }
 
-                if (WuGq2UbMPE)
+                if (fillingControlsFromCode)
                     return;
 
                 if (PCUP71Lj73.EnumInputOption4 == typeof(InputOption8X4Y_SSDC_4_WithDL40))
@@ -513,7 +513,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
 
 
-            if (leWq45YGb8.IOSettings8X4Y_SSDCNano_Visible)
+            if (ioLayoutHelper.IOSettings8X4Y_SSDCNano_Visible)
             {
                 if (AppSettings.CurrentSelectedDriveModelInfo.IsEtherCat_YN)
                 {
@@ -527,7 +527,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 }
             }
 
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
                 return;
 
             // A value and reference of 1 and 1 always match, so input 7 is coloured as in sync

@@ -234,7 +234,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             // When this flag is set, sampling is refused until the configuration is downloaded,
             // and the controls, timer and state are put back as if nothing had started.
-            if (!b4kkYQ9ylV)
+            if (!settingsNotSyncedWithDrive)
             {
                 StartSampling(isSamplingStart);
             }

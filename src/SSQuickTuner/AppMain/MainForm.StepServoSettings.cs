@@ -49,7 +49,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            snikGq0xZw = false;
+            driveDiscoveryIdle = false;
             Thread.Sleep(100);
             bool heartFlag = AppSettings.HeartBeatOff;
             // The heartbeat is switched off for the whole scan so that it does not send over the
@@ -69,7 +69,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             if (hostIP.Length != 4)
             {
                 AppSettings.HeartBeatOff = heartFlag;
-                snikGq0xZw = true;
+                driveDiscoveryIdle = true;
                 return;
             }
             string BaseIP = string.Format("{0}.{1}.{2}", hostIP[0], hostIP[1], hostIP[2]);
@@ -108,7 +108,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     uc_CommunicationSettingsMSeries.IPAddress = curAddressIP;
                     bt_Connect_Click(null, null);
                     AppSettings.HeartBeatOff = heartFlag;
-                    snikGq0xZw = true;
+                    driveDiscoveryIdle = true;
                     return;
                 }
                 AppSettings.CurrentCommunicationWrapper.ClearErrorMessage();
@@ -169,7 +169,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         uc_CommunicationSettingsMSeries.IPAddress = AppSettings.CurrentCommunicationWrapper.Address;
                         bt_Connect_Click(null, null);
                         AppSettings.HeartBeatOff = heartFlag;
-                        snikGq0xZw = true;
+                        driveDiscoveryIdle = true;
                         return;
                     }
                     else if (dr == DialogResult.No)
@@ -225,7 +225,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             // The heartbeat setting saved before the scan is restored here.
             AppSettings.HeartBeatOff = heartFlag;
-            snikGq0xZw = true;
+            driveDiscoveryIdle = true;
         }
         #endregion
 
@@ -295,8 +295,8 @@ namespace ELLATRO.SSQuickTuner.AppMain
             // matches leave the gains as they are.
             if (slvp.Length == 1)
             {
-                bool bl = WuGq2UbMPE;
-                WuGq2UbMPE = false;
+                bool bl = fillingControlsFromCode;
+                fillingControlsFromCode = false;
                 // Gains from the table are skipped when the configuration came from a saved file,
                 // so the saved values are kept. The refresh calls below still run either way.
                 if (!AppState.OpenConfigFromSavedFile)
@@ -345,7 +345,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
             #endregion
 
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
             {
                 return;
             }
@@ -462,7 +462,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
         private void nud_IdleCurrent_ValueChanged(object sender, EventArgs e)
         {
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
             {
                 return;
             }
@@ -481,7 +481,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
         private void rb_JerkFilterNotUsed_CheckedChanged(object sender, EventArgs e)
         {
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
             {
                 return;
             }
@@ -492,7 +492,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
         private void nud_JerkFilter_ValueChanged(object sender, EventArgs e)
         {
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
             {
                 return;
             }

@@ -91,20 +91,20 @@ namespace ELLATRO.SSQuickTuner.AppMain
 				// DEFINE_LIMITS field; changing input 1 copies its value onto input 2.
 				if ((int)inputOption1 != (int)inputOption2)
 				{
-					bool previousState = WuGq2UbMPE;
+					bool previousState = fillingControlsFromCode;
 					// Raising the flag while input 2 is set keeps the handler this assignment
 					// fires from recolouring the fields; the earlier value is restored, not
 					// cleared, so nested calls keep the outer state.
-					WuGq2UbMPE = true;
+					fillingControlsFromCode = true;
 					PU9Py5Ai00.InputOption2 = (InputOption2X0Y_TSMX17_MY_4)inputOption1;
-					WuGq2UbMPE = previousState;
+					fillingControlsFromCode = previousState;
 				}
 				limit = (int)inputOption1;
 				LimitDescriptionHelper.SetLimitDescription(this, limit, 3, 4);
 			}
 			// Colouring is skipped while the other handler is writing its mirrored value, so the
 			// fields are coloured only once the pair is equal again.
-			if (!WuGq2UbMPE)
+			if (!fillingControlsFromCode)
 			{
 				if (PU9Py5Ai00.EnumInputOption1 == typeof(InputOption2X0Y_TSMX17_MY_3))
 				{
@@ -134,15 +134,15 @@ namespace ELLATRO.SSQuickTuner.AppMain
 				// input 1 so the pair stays equal.
 				if ((int)inputOption1 != (int)inputOption2)
 				{
-					bool previousState = WuGq2UbMPE;
-					WuGq2UbMPE = true;
+					bool previousState = fillingControlsFromCode;
+					fillingControlsFromCode = true;
 					PU9Py5Ai00.InputOption1 = (InputOption2X0Y_TSMX17_MY_3)inputOption2;
-					WuGq2UbMPE = previousState;
+					fillingControlsFromCode = previousState;
 				}
 				limit = (int)inputOption2;
 				LimitDescriptionHelper.SetLimitDescription(this, limit, 3, 4);
 			}
-			if (!WuGq2UbMPE)
+			if (!fillingControlsFromCode)
 			{
 				if (PU9Py5Ai00.EnumInputOption1 == typeof(InputOption2X0Y_TSMX17_MY_3))
 				{

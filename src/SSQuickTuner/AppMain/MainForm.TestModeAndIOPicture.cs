@@ -227,8 +227,8 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             //设置好该变量后，清除横向总线类的值或者界面。顺序先后不定，有区别嘛？
             m_bTimerIsOn = false;//禁止时钟监控
-            WuGq2UbMPE = false;
-            b4kkYQ9ylV = true;
+            fillingControlsFromCode = false;
+            settingsNotSyncedWithDrive = true;
             txt_FirmwareRev.Text = string.Empty;
 
             cfGrgQA23o();
@@ -282,7 +282,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// </summary>
         private void BindDigitalIOOfPicture()
         {
-            if (leWq45YGb8.IOSettings3X1YVisible) //对应SSM-6-X。SSM-4-X， SSQ, SSD都有
+            if (ioLayoutHelper.IOSettings3X1YVisible) //对应SSM-6-X。SSM-4-X， SSQ, SSD都有
             {
                 OtherConfigDataInfo tmInfo = new OtherConfigDataInfo(AppSettings.CurrentSelectedDriveModelInfo.StepDrive_YN);
 
@@ -298,7 +298,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             // This check stands alone and is not part of the chain below, so it can run together
             // with the 3X1Y block above and with one of the later layouts.
-            if (leWq45YGb8.IOSettings3X1Y_TSMX08_Visible)
+            if (ioLayoutHelper.IOSettings3X1Y_TSMX08_Visible)
             {
                 OtherConfigDataInfo tmInfo = new OtherConfigDataInfo(AppSettings.CurrentSelectedDriveModelInfo.StepDrive_YN);
                 //读取IO配置,比如IN1Definition...等，均存储在BASW中
@@ -313,7 +313,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             // Only one layout from here down runs, the first whose visibility flag is set; the
             // order of the checks therefore decides which layout wins when several flags are true.
-            if (leWq45YGb8.IOSettings3X2Y_TSMX08_STD_Visible)
+            if (ioLayoutHelper.IOSettings3X2Y_TSMX08_STD_Visible)
             {
                 OtherConfigDataInfo tmInfo = new OtherConfigDataInfo(AppSettings.CurrentSelectedDriveModelInfo.StepDrive_YN);
                 //读取IO配置,比如IN1Definition...等，均存储在BASW中
@@ -325,7 +325,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 //显示IO配置
                 DisplayInputOption3X2Y_TSMX08_STD(tmInfo);
             }
-            else if (leWq45YGb8.IOSettings4X3YVisible) //对应SSM-6-4X
+            else if (ioLayoutHelper.IOSettings4X3YVisible) //对应SSM-6-4X
             {
                 OtherConfigDataInfo tmInfo = new OtherConfigDataInfo(AppSettings.CurrentSelectedDriveModelInfo.StepDrive_YN);
 
@@ -338,7 +338,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 //显示IO配置
                 DisplayInputOption4X3Y(tmInfo);
             }
-            else if (leWq45YGb8.IOSettings4X2YVisible)
+            else if (ioLayoutHelper.IOSettings4X2YVisible)
             {
                 OtherConfigDataInfo tmInfo = new OtherConfigDataInfo(AppSettings.CurrentSelectedDriveModelInfo.StepDrive_YN);
 
@@ -351,11 +351,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 //显示IO配置
                 DisplayInputOption4X2Y(tmInfo);
             }
-            else if (leWq45YGb8.IOSettings4X2Y_CSM_Visible)
+            else if (ioLayoutHelper.IOSettings4X2Y_CSM_Visible)
             {
 
             }
-            else if (leWq45YGb8.IOSettings5X3YVisible)  //对应SSM-6-4XL
+            else if (ioLayoutHelper.IOSettings5X3YVisible)  //对应SSM-6-4XL
             {
                 OtherConfigDataInfo tmInfo = new OtherConfigDataInfo(AppSettings.CurrentSelectedDriveModelInfo.StepDrive_YN);
 
@@ -368,7 +368,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 //显示IO配置
                 DisplayInputOption5X3Y(tmInfo);
             }
-            else if (leWq45YGb8.IOSettings6X3YVisible)  //对应SSM-6-D,SSM-C, SSM-D
+            else if (ioLayoutHelper.IOSettings6X3YVisible)  //对应SSM-6-D,SSM-C, SSM-D
             {
                 OtherConfigDataInfo tmInfo = new OtherConfigDataInfo(AppSettings.CurrentSelectedDriveModelInfo.StepDrive_YN);
 
@@ -381,7 +381,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 //显示IO配置
                 DisplayInputOption6X3Y(tmInfo);
             }
-            else if (leWq45YGb8.IOSettings8X4YVisible)  //对应SSM-6-DL...和SSQ-C, SSM-CL, SSM-DL, SSM-EL
+            else if (ioLayoutHelper.IOSettings8X4YVisible)  //对应SSM-6-DL...和SSQ-C, SSM-CL, SSM-DL, SSM-EL
             {
                 OtherConfigDataInfo tmInfo = new OtherConfigDataInfo(AppSettings.CurrentSelectedDriveModelInfo.StepDrive_YN);
 
@@ -394,7 +394,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 //显示IO配置
                 DisplayInputOption8X4Y(tmInfo);
             }
-            else if (leWq45YGb8.IOSettings6X2Y_SSVisible)  //对应SS-2003及以前的型号
+            else if (ioLayoutHelper.IOSettings6X2Y_SSVisible)  //对应SS-2003及以前的型号
             {
                 OtherConfigDataInfo tmInfo = new OtherConfigDataInfo(AppSettings.CurrentSelectedDriveModelInfo.StepDrive_YN);
 
@@ -407,7 +407,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 //显示IO配置
                 DisplayInputOption6X2Y_SS(tmInfo);
             }
-            else if (leWq45YGb8.IOSettings8X4Y_SSVisible)  //对应SS-2004及以前的型号
+            else if (ioLayoutHelper.IOSettings8X4Y_SSVisible)  //对应SS-2004及以前的型号
             {
                 OtherConfigDataInfo tmInfo = new OtherConfigDataInfo(AppSettings.CurrentSelectedDriveModelInfo.StepDrive_YN);
 
@@ -420,7 +420,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 //显示IO配置
                 DisplayInputOption8X4Y_SS(tmInfo);
             }
-            else if (leWq45YGb8.IOSettings8X4Y_SSDCVisible) //对应BLMC-55A4及以前的型号
+            else if (ioLayoutHelper.IOSettings8X4Y_SSDCVisible) //对应BLMC-55A4及以前的型号
             {
                 OtherConfigDataInfo tmInfo = new OtherConfigDataInfo(AppSettings.CurrentSelectedDriveModelInfo.StepDrive_YN);
                 //读取IO配置
@@ -432,7 +432,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 //显示IO配置
                 DisplayInputOption8X4Y_SSDC(tmInfo);
             }
-            else if (leWq45YGb8.IOSettings4X3Y_SSDCVisible) //对应BLMC-55D8及以前的型号
+            else if (ioLayoutHelper.IOSettings4X3Y_SSDCVisible) //对应BLMC-55D8及以前的型号
             {
                 OtherConfigDataInfo tmInfo = new OtherConfigDataInfo(AppSettings.CurrentSelectedDriveModelInfo.StepDrive_YN);
                 //读取IO配置
@@ -444,7 +444,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 //显示IO配置
                 DisplayInputOption4X3Y_SSDC(tmInfo);
             }
-            else if (leWq45YGb8.IOSettings8X4Y_TSMX_Visible) //对应TSM-X-X-836-EC
+            else if (ioLayoutHelper.IOSettings8X4Y_TSMX_Visible) //对应TSM-X-X-836-EC
             {
                 OtherConfigDataInfo tmInfo = new OtherConfigDataInfo(AppSettings.CurrentSelectedDriveModelInfo.StepDrive_YN);
 
@@ -457,7 +457,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 //显示IO配置
                 DisplayInputOption8X4Y_TSMX(tmInfo);
             }
-            else if (leWq45YGb8.IOSettings8X4Y_SSDC_SimpleIOVisible) //对应STF0-X/SX
+            else if (ioLayoutHelper.IOSettings8X4Y_SSDC_SimpleIOVisible) //对应STF0-X/SX
             {
                 OtherConfigDataInfo tmInfo = new OtherConfigDataInfo(AppSettings.CurrentSelectedDriveModelInfo.StepDrive_YN);
 
@@ -470,7 +470,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 //显示IO配置
                 DisplayInputOption8X4Y_SSDC_SimpleIO(tmInfo);
             }
-            else if (leWq45YGb8.IOSettings8X4Y_ForNewTXM34_Visible) //新对应TXM(3/4)-X-X/-XL
+            else if (ioLayoutHelper.IOSettings8X4Y_ForNewTXM34_Visible) //新对应TXM(3/4)-X-X/-XL
             {
                 OtherConfigDataInfo tmInfo = new OtherConfigDataInfo(AppSettings.CurrentSelectedDriveModelInfo.StepDrive_YN);
 
@@ -483,7 +483,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 //显示IO配置
                 DisplayInputOption5X3Y_ForNewTXM34(tmInfo);
             }
-            else if (leWq45YGb8.IOSettings3X1Y_STF6X_SX_Visible) //对应STF6X-SX的专用IO
+            else if (ioLayoutHelper.IOSettings3X1Y_STF6X_SX_Visible) //对应STF6X-SX的专用IO
             {
                 OtherConfigDataInfo tmInfo = new OtherConfigDataInfo(AppSettings.CurrentSelectedDriveModelInfo.StepDrive_YN);
 

@@ -35,18 +35,18 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     YBBhn7WRcJ.Visible = true;
 
                     // The default sampling channels are set only the first time through; once
-                    // UhJqITL5GD is cleared, the user's channel choices are kept on later mode
+                    // applyDefaultSampleChannels is cleared, the user's channel choices are kept on later mode
                     // changes.
-                    if (UhJqITL5GD)
+                    if (applyDefaultSampleChannels)
                     {
                         mXYW2gR97i.SampleParameters1 =
                             AppEnum.SamplingParameters.ActualSpeed;
                         mXYW2gR97i.SampleParameters2 = AppEnum.SamplingParameters.VelocityError;
-                        UhJqITL5GD = false;
+                        applyDefaultSampleChannels = false;
                     }
                     // The flag is cleared here even when it was already false, so entering OM3
                     // once ends the first-time defaults for every mode.
-                    UhJqITL5GD = false;
+                    applyDefaultSampleChannels = false;
                 }
                 else
                 {
@@ -86,24 +86,24 @@ namespace ELLATRO.SSQuickTuner.AppMain
                             // velocity error.
                             mXYW2gR97i.VelocityLoop = true;
 
-                            if (UhJqITL5GD)
+                            if (applyDefaultSampleChannels)
                             {
                                 mXYW2gR97i.SampleParameters1 =
                                     AppEnum.SamplingParameters.ActualSpeed;
                                 mXYW2gR97i.SampleParameters2 = AppEnum.SamplingParameters.PositionError;
-                                UhJqITL5GD = false;
+                                applyDefaultSampleChannels = false;
                             }
                         }
                         else if (twvqzgNMWj.ControlLoop ==
                                  ControlLoopStepServo.EnumControlLoopStepServo.PLoop)
                         {
                             mXYW2gR97i.PositionLoop = true;
-                            if (UhJqITL5GD)
+                            if (applyDefaultSampleChannels)
                             {
                                 mXYW2gR97i.SampleParameters1 =
                                     AppEnum.SamplingParameters.ActualSpeed;
                                 mXYW2gR97i.SampleParameters2 = AppEnum.SamplingParameters.VelocityError;
-                                UhJqITL5GD = false;
+                                applyDefaultSampleChannels = false;
                             }
                         }
                     }
@@ -139,24 +139,24 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     {
                         mXYW2gR97i.VelocityLoop = true;
 
-                        if (UhJqITL5GD)
+                        if (applyDefaultSampleChannels)
                         {
                             mXYW2gR97i.SampleParameters1 =
                                 AppEnum.SamplingParameters.ActualSpeed;
                             mXYW2gR97i.SampleParameters2 = AppEnum.SamplingParameters.PositionError;
-                            UhJqITL5GD = false;
+                            applyDefaultSampleChannels = false;
                         }
                     }
                     else if (twvqzgNMWj.ControlLoop ==
                              ControlLoopStepServo.EnumControlLoopStepServo.PLoop)
                     {
                         mXYW2gR97i.PositionLoop = true;
-                        if (UhJqITL5GD)
+                        if (applyDefaultSampleChannels)
                         {
                             mXYW2gR97i.SampleParameters1 =
                                 AppEnum.SamplingParameters.ActualSpeed;
                             mXYW2gR97i.SampleParameters2 = AppEnum.SamplingParameters.VelocityError;
-                            UhJqITL5GD = false;
+                            applyDefaultSampleChannels = false;
                         }
                     }
                 }
@@ -328,9 +328,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// <span class="code-SummaryComment"></summary></span>
         private void OnNotchFrequencyChanged(object sender, EventArgs e)
         {
-            // While WuGq2UbMPE is set, the fields are being filled from code, so the handler does
+            // While fillingControlsFromCode is set, the fields are being filled from code, so the handler does
             // nothing at all, including recoloring.
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
                 return;
 
             int value = twvqzgNMWj.NotchFilterFrequency;
@@ -352,7 +352,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// <span class="code-SummaryComment"></summary></span>
         private void OnNotchBandwidthChanged(object sender, EventArgs e)
         {
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
                 return;
 
             int value = twvqzgNMWj.NotchFilterBandWidth;
@@ -372,7 +372,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// <span class="code-SummaryComment"></summary></span>
         private void OnNotchTypeChanged(object sender, EventArgs e)
         {
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
                 return;
 
             // The filter type passes 0 against 0, so this field is always colored as matching the
@@ -537,11 +537,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// <span class="code-SummaryComment"></summary></span>
         private void OnMoveTimeChanged(object sender, EventArgs e)
         {
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
                 return;
 
-            // The move time is compared against AT7q6yrv19 rather than a tuner field of the axis.
-            DataSyncHelper.SetControlDataSyncColor(mXYW2gR97i.IMoveTimeBackColor, mXYW2gR97i.MoveTime, AT7q6yrv19,
+            // The move time is compared against savedMoveTime rather than a tuner field of the axis.
+            DataSyncHelper.SetControlDataSyncColor(mXYW2gR97i.IMoveTimeBackColor, mXYW2gR97i.MoveTime, savedMoveTime,
                   AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
             if (sender != null)
             {
@@ -554,7 +554,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// <span class="code-SummaryComment"></summary></span>
         private void OnDistanceChanged(object sender, EventArgs e)
         {
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
                 return;
 
             TunerDataInfo tunerData =
@@ -581,16 +581,16 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// <span class="code-SummaryComment"></summary></span>
         private void OnJogSpeedChanged(object sender, EventArgs e)
         {
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
                 return;
 
             // The update flag is raised while the speed is pushed to UkNWmIEbAa, so change events
             // raised by that write return early at the flag check instead of running this handler
             // again; the previous flag value is restored afterwards rather than forced to false.
-            bool previousUpdating = WuGq2UbMPE;
-            WuGq2UbMPE = true;
+            bool previousUpdating = fillingControlsFromCode;
+            fillingControlsFromCode = true;
             UkNWmIEbAa.Speed = mXYW2gR97i.JogSpeed;
-            WuGq2UbMPE = previousUpdating;
+            fillingControlsFromCode = previousUpdating;
 
             DataSyncHelper.SetControlDataSyncColor(mXYW2gR97i.IJogSpeedBackColor, mXYW2gR97i.JogSpeed, AppSettings.AxisInfoList[AppSettings.CurrentSelectAxis - 1].OneAxisTunerData.VM_VELOCITY.Value,
                  AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
@@ -605,14 +605,14 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// <span class="code-SummaryComment"></summary></span>
         private void OnJogAccelDecelChanged(object sender, EventArgs e)
         {
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
                 return;
 
             // The flag stays raised while the adjusted value is written back into the editor, so
             // the change event fired by that write returns early instead of adjusting and
             // comparing a second time.
-            bool previousUpdating = WuGq2UbMPE;
-            WuGq2UbMPE = true;
+            bool previousUpdating = fillingControlsFromCode;
+            fillingControlsFromCode = true;
             // The adjusted acceleration is kept in a local so the same value is both shown in the
             // editor and handed to UkNWmIEbAa at the end of the method.
             double accel = AccelerationEditorHelper.AjustValue(mXYW2gR97i.JogAccelDecel);
@@ -620,7 +620,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             TunerDataInfo tunerData =
            AppSettings.AxisInfoList[AppSettings.CurrentSelectAxis - 1].OneAxisTunerData;
-            WuGq2UbMPE = previousUpdating;
+            fillingControlsFromCode = previousUpdating;
 
             double roundedAccel = Math.Round(mXYW2gR97i.JogAccelDecel, 3);
             // Both sides are rounded to three decimals and compared with a tolerance of 0.0012, so
@@ -652,7 +652,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// <span class="code-SummaryComment"></summary></span>
         private void OnMaxSpeedChanged(object sender, EventArgs e)
         {
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
                 return;
 
             DataSyncHelper.SetControlDataSyncColor(mXYW2gR97i.IMaxSpeedBackColor, mXYW2gR97i.MaxSpeed, AppSettings.AxisInfoList[AppSettings.CurrentSelectAxis - 1].OneAxisTunerData.P_TO_P_VELOCITY.Value,
@@ -668,7 +668,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// <span class="code-SummaryComment"></summary></span>
         private void OnMoveAccelDecelChanged(object sender, EventArgs e)
         {
-            if (WuGq2UbMPE)
+            if (fillingControlsFromCode)
                 return;
 
             TunerDataInfo tunerData =

@@ -292,9 +292,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// </summary>
         private void SetMaxCurrentAndMaxPeakCurrent()
         {
-            // Both a missing drive model and a set WuGq2UbMPE skip all current limits, which
+            // Both a missing drive model and a set fillingControlsFromCode skip all current limits, which
             // leaves the controls at their previous bounds.
-            if (AppSettings.CurrentSelectedDriveModelInfo == null || WuGq2UbMPE)
+            if (AppSettings.CurrentSelectedDriveModelInfo == null || fillingControlsFromCode)
             {
                 return;
             }
@@ -423,19 +423,19 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
 
             //Only display the supported number
-            for (int i = 0; i < this.O5NqpEahfV.Count; i++)
+            for (int i = 0; i < this.driveInputNumbers.Count; i++)
             {
                 // A zero entry marks an unsupported slot, so its position stays hidden; nonzero
                 // entries switch on the item at the same index.
-                if (O5NqpEahfV[i] != 0)
+                if (driveInputNumbers[i] != 0)
                 {
                     this.uc_InputStatus.SetItemVisible(i, true);
                 }
             }
 
-            for (int i = 0; i < this.mNyqPRaslG.Count; i++)
+            for (int i = 0; i < this.driveOutputNumbers.Count; i++)
             {
-                if (mNyqPRaslG[i] != 0)
+                if (driveOutputNumbers[i] != 0)
                 {
                     this.uc_OutputStatus.SetItemVisible(i, true);
                     this.xdyhugk0RQ.SetButtonVisible(i, true);
@@ -462,17 +462,17 @@ namespace ELLATRO.SSQuickTuner.AppMain
             if (this.PbwpAks8g4.HomeSensor.Items.Count > 0)
                 this.PbwpAks8g4.HomeSensor.Items.Clear();
 
-            for (int i = 0; i < O5NqpEahfV.Count; i++)
+            for (int i = 0; i < driveInputNumbers.Count; i++)
             {
-                if (O5NqpEahfV[i] == 0)
+                if (driveInputNumbers[i] == 0)
                 {
                     continue;
                 }
                 else
                 {
-                    this.PbwpAks8g4.Sensor.Items.Add(string.Format("INPUT {0}", O5NqpEahfV[i]));
-                    this.PbwpAks8g4.HomeSensor.Items.Add(string.Format("INPUT {0}", O5NqpEahfV[i]));
-                    this.XNvpUM0yob.Items.Add(string.Format("INPUT {0}", O5NqpEahfV[i]));
+                    this.PbwpAks8g4.Sensor.Items.Add(string.Format("INPUT {0}", driveInputNumbers[i]));
+                    this.PbwpAks8g4.HomeSensor.Items.Add(string.Format("INPUT {0}", driveInputNumbers[i]));
+                    this.XNvpUM0yob.Items.Add(string.Format("INPUT {0}", driveInputNumbers[i]));
                 }
             }
             if (this.PbwpAks8g4.Sensor.Items.Count > 0)
@@ -487,9 +487,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
             StringBuilder strLimitInput = new StringBuilder();
             // The limit text is built only when exactly two limit inputs exist, the first taken as
             // CW and the second as CCW; otherwise it is set empty.
-            if (this.WC1q8449Ts.Count > 0 && WC1q8449Ts.Count == 2)
+            if (this.limitInputNumbers.Count > 0 && limitInputNumbers.Count == 2)
             {
-                strLimitInput.Append(string.Format("CW:INPUT {0};CCW:INPUT {1}", WC1q8449Ts[0], WC1q8449Ts[1]));
+                strLimitInput.Append(string.Format("CW:INPUT {0};CCW:INPUT {1}", limitInputNumbers[0], limitInputNumbers[1]));
             }
             this.PbwpAks8g4.LimitInputText = strLimitInput.ToString();
 

@@ -323,7 +323,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 
                 // On CANopen the LGrhgGxeMW group stays hidden unless one of these two
                 // series-specific conditions holds.
-                if (string.Equals(AppSettings.CurrentSelectedDriveModelInfo.Series_TX, "TSM") && leWq45YGb8.IOSettings3X0Y_TSMX24_MY_Visible)
+                if (string.Equals(AppSettings.CurrentSelectedDriveModelInfo.Series_TX, "TSM") && ioLayoutHelper.IOSettings3X0Y_TSMX24_MY_Visible)
                 {
                     this.LGrhgGxeMW.Visible = true;
                     this.LGrhgGxeMW.Location = new System.Drawing.Point(320, 136);
@@ -590,7 +590,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 finally
                 {
                     ProgressBarHelper.End(this);
-                    this.b4kkYQ9ylV = false;
+                    this.settingsNotSyncedWithDrive = false;
                     AppState.IsUploading = false;
                     this.RefreshMenuState();
                     this.tmr_Main.Start();

@@ -24,21 +24,21 @@ namespace ELLATRO.SSQuickTuner.AppMain
     {
       
 
-        private List<byte> GsdkD26pIY;
-        private bool XHEkda2j9v;
-        private bool wvdk3tgBu5;
-        private bool snikGq0xZw;
-        private bool b4kkYQ9ylV;
+        private List<byte> receivedResponseBytes;
+        private bool driveFoundByReconnect;
+        private bool powerUpPacketHandled;
+        private bool driveDiscoveryIdle;
+        private bool settingsNotSyncedWithDrive;
         private DateTime m_LastCommunicationTime;
-        private bool WuGq2UbMPE;
-        private bool IbdqXCwcJ2;
-        private bool vAlqMpHLrg;
-        private bool C4RqjnuOxx;
-        private bool UhJqITL5GD;
+        private bool fillingControlsFromCode;
+        private bool isFormLoading;
+        private bool motionInProgress;
+        private bool isCheckingDrive;
+        private bool applyDefaultSampleChannels;
         private bool pOTqrbCdvK;
-        private UserControls.CommunicationSettingsLite.EnumCommunicationTypeEx Vk6qeurx8l;
-        private InputOutputControlHelper leWq45YGb8;
-        private string SSGqTm3orW;
+        private UserControls.CommunicationSettingsLite.EnumCommunicationTypeEx initialCommunicationType;
+        private InputOutputControlHelper ioLayoutHelper;
+        private string noLoadSpeedText;
         /// <summary>
         /// These static flags are shared by every MainForm instance. Setting one from one form
         /// affects all of them.
@@ -46,8 +46,8 @@ namespace ELLATRO.SSQuickTuner.AppMain
         public static bool m_bTimerIsOn;
         public static bool m_bStoppingTimer;
         private int Q7Zq5tHBgc;
-        private int myOqlU8ReP;
-        private int AT7q6yrv19;
+        private int currentIntegratorGain;
+        private int savedMoveTime;
         private bool OuvqnJR7Fh;
         private int[] RfGqyGBCyo;
         private int[] HY2q7uYnQG;
@@ -62,11 +62,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// instance.
         /// </summary>
         public static bool m_bStoppingHeartBeatThread;
-        private List<int> O5NqpEahfV;
-        private List<int> mNyqPRaslG;
-        private List<int> WC1q8449Ts;
-        private int q85qRIxD23;
-        private List<string> GKyq0mUq7M;
+        private List<int> driveInputNumbers;
+        private List<int> driveOutputNumbers;
+        private List<int> limitInputNumbers;
+        private int printLineIndex;
+        private List<string> printLines;
         public QProgramEditor uc_QProgramEditor;
 
         public static bool m_isSamplingStart;
@@ -78,8 +78,8 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// serializes all forms together, not just one.
         /// </summary>
         public static object m_ReconnectObject;
-        private int[] gQpqiq49mu;
-        private SplashForm trYqvl4EZ6;
+        private int[] inputFilterValues;
+        private SplashForm splashForm;
         private WorkModeForAll m_WorkMode;
         private WorkModeForAll iUXqCvAm5a { get => m_WorkMode; set => m_WorkMode = value; }
         /// <summary>
@@ -95,7 +95,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
         private Type m_ControlModeEnumType;
         private Type m_WorkModeEnumType;
         private bool OJFqAuEVIr;
-        private List<AxisInfomation> XuiqFWcIBR;
+        private List<AxisInfomation> parsedAxisInfoList;
         /// <summary>
         /// This is a power-up state byte. It is kept apart from POWER_UP_FW, so the two states can
         /// be compared as distinct values.
@@ -105,11 +105,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// <summary>
         /// This is nullable so that "no heartbeat yet" can be told apart from a real time.
         /// </summary>
-        private DateTime? ESXqKFRWi8;
+        private DateTime? receiveBufferTimestamp;
         private bool zxkqgoAhgP;
-        private System.Windows.Forms.Timer rd1qo7ttIk;
-        private System.Windows.Forms.Timer eTFqSWK9pL;
-        private IContainer hgyqUqqDTT;
+        private System.Windows.Forms.Timer externalProgramTimer;
+        private System.Windows.Forms.Timer babyPowerupTimer;
+        private IContainer components;
         private ToolStrip ts_Control;
         private ToolStripButton tsb_MAxisStart;
         private ToolStripButton tsb_MAxisStop;

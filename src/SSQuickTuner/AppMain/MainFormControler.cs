@@ -410,7 +410,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// <summary>
         /// The outputs the drive has, one entry an output; zero where it lacks one.
         /// </summary>
-        private System.Collections.Generic.List<int> mskiOs => mNyqPRaslG;
+        private System.Collections.Generic.List<int> mskiOs => driveOutputNumbers;
 
         /// <summary>
         /// Colours the brake delay of output 2 against the drive value.

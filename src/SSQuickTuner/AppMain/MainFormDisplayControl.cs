@@ -945,7 +945,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// <summary>
         /// The eight input filter values of the current axis.
         /// </summary>
-        private int[] inputFilters => gQpqiq49mu;
+        private int[] inputFilters => inputFilterValues;
 
         /// <summary>
         /// Lays out the position panel for the position control type shown.

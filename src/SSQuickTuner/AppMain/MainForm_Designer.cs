@@ -93,7 +93,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 {
                     return homeSwitchIndex;
                 }
-                if (AppSettings.CurrentSelectedDriveModelInfo.Series_TX.Equals("SCLe") && leWq45YGb8.IOSettings3X0Y_TSMX24_MY_Visible)
+                if (AppSettings.CurrentSelectedDriveModelInfo.Series_TX.Equals("SCLe") && ioLayoutHelper.IOSettings3X0Y_TSMX24_MY_Visible)
                 {
                     homeSwitchIndex = (int)Enum.Parse(typeof(AppEnum.HomeSwitchForSSDCSimpleIOEtherCAT), selectedObj.Text);
                 }
@@ -410,15 +410,15 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     }
                 }
             }
-            // gQpqiq49mu must hold at least eight entries. Indexes 0 to 7 map to filters 1 to 8.
-            otherConfigDataInfo.INPUT_FILTER1.Value = gQpqiq49mu[0];
-            otherConfigDataInfo.INPUT_FILTER2.Value = gQpqiq49mu[1];
-            otherConfigDataInfo.INPUT_FILTER3.Value = gQpqiq49mu[2];
-            otherConfigDataInfo.INPUT_FILTER4.Value = gQpqiq49mu[3];
-            otherConfigDataInfo.INPUT_FILTER5.Value = gQpqiq49mu[4];
-            otherConfigDataInfo.INPUT_FILTER6.Value = gQpqiq49mu[5];
-            otherConfigDataInfo.INPUT_FILTER7.Value = gQpqiq49mu[6];
-            otherConfigDataInfo.INPUT_FILTER8.Value = gQpqiq49mu[7];
+            // inputFilterValues must hold at least eight entries. Indexes 0 to 7 map to filters 1 to 8.
+            otherConfigDataInfo.INPUT_FILTER1.Value = inputFilterValues[0];
+            otherConfigDataInfo.INPUT_FILTER2.Value = inputFilterValues[1];
+            otherConfigDataInfo.INPUT_FILTER3.Value = inputFilterValues[2];
+            otherConfigDataInfo.INPUT_FILTER4.Value = inputFilterValues[3];
+            otherConfigDataInfo.INPUT_FILTER5.Value = inputFilterValues[4];
+            otherConfigDataInfo.INPUT_FILTER6.Value = inputFilterValues[5];
+            otherConfigDataInfo.INPUT_FILTER7.Value = inputFilterValues[6];
+            otherConfigDataInfo.INPUT_FILTER8.Value = inputFilterValues[7];
             otherConfigDataInfo.BRAKE_DELAY.Value = AppSettings.BrakeDelay;
             otherConfigDataInfo.BRAKE_ENGAGE.Value = AppSettings.BrakeEngage;
         }

@@ -622,12 +622,12 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// <summary>
         /// Tells which input and output panels the drive model uses.
         /// </summary>
-        private InputOutputControlHelper _inputOutputHelper => leWq45YGb8;
+        private InputOutputControlHelper _inputOutputHelper => ioLayoutHelper;
 
         /// <summary>
         /// Set while the form is filled from code; the handlers then update labels only.
         /// </summary>
-        private bool _isInitializing => WuGq2UbMPE;
+        private bool _isInitializing => fillingControlsFromCode;
 
         #endregion
     }

@@ -58,8 +58,8 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 }
 
                 //设置标志位
-                WuGq2UbMPE = true;
-                XHEkda2j9v = false;
+                fillingControlsFromCode = true;
+                driveFoundByReconnect = false;
 
                 //根据注册表中的记录初始化界面语言及各选项
                 if (AppSettings.Registery.IsRegeditKeyExist(OVUGnGXQXq3WcGBlXX.F4OAoMIr7D9dUX9b8B.lltbWHgpfI(54570)))
@@ -143,7 +143,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 // Setting the flag true before the registry block and false here brackets the
                 // restore. Code that watches this flag can then tell the values being loaded from
                 // saved preferences apart from changes the user makes.
-                WuGq2UbMPE = false;
+                fillingControlsFromCode = false;
 
                 //窗口位置和大小
                 Rectangle rec = Screen.GetWorkingArea(this);
@@ -327,7 +327,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 AppSettings.CurrentCommunicationWrapper.ReturnEmptyWhenCheckSumError = true; //当校验失败时，返回空字符串
                 AppSettings.CurrentCommunicationWrapper.OnDataReceived += new DataEventHandler(CurrentCommunicationWrapper_OnDataReceived);
 
-                wvdk3tgBu5 = false;
+                powerUpPacketHandled = false;
                 OuvqnJR7Fh = false;
                 InitializeVersionSelection();
 
@@ -399,16 +399,16 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     return;
                 }
 
-                Vk6qeurx8l = uc_CommunicationSettingsMSeries.CommunicationType;
+                initialCommunicationType = uc_CommunicationSettingsMSeries.CommunicationType;
 
-                IbdqXCwcJ2 = false;
+                isFormLoading = false;
 
                 OpenPort();
 
                 // This is closed and disposed once startup has succeeded, so it stays open if any
                 // earlier step exits or throws.
-                this.trYqvl4EZ6.Close();
-                this.trYqvl4EZ6.Dispose();
+                this.splashForm.Close();
+                this.splashForm.Dispose();
 
                 this.tmr_Main.Start();
 

@@ -11,7 +11,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
     {
      
       
-      if (WuGq2UbMPE)
+      if (fillingControlsFromCode)
       {
 
         return;
@@ -22,13 +22,13 @@ namespace ELLATRO.SSQuickTuner.AppMain
       if (_parent != null)
       {
         int _value = _parent.MotionCounts;
-        bool lastTimeIgnoreChanged = WuGq2UbMPE;
-                WuGq2UbMPE = true;
+        bool lastTimeIgnoreChanged = fillingControlsFromCode;
+                fillingControlsFromCode = true;
         PCUP71Lj73.MotionCounts1 = _value;
         PCUP71Lj73.MotionCounts2 = _value;
         PCUP71Lj73.MotionCounts3 = _value;
         PCUP71Lj73.MotionCounts4 = _value;
-                WuGq2UbMPE = lastTimeIgnoreChanged;
+                fillingControlsFromCode = lastTimeIgnoreChanged;
       }
       DataSyncHelper.SetControlDataSyncColor(PCUP71Lj73.IMotionCounts1BackColor, PCUP71Lj73.MotionCounts1, AppSettings.CurrentAxisUIData.DYNAMIC_INPOSITION_COUNT.Value, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, System.Drawing.Color.White);
       DataSyncHelper.SetControlDataSyncColor(PCUP71Lj73.IMotionCounts2BackColor, PCUP71Lj73.MotionCounts2, AppSettings.CurrentAxisUIData.DYNAMIC_INPOSITION_COUNT.Value, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, System.Drawing.Color.White);
@@ -74,10 +74,10 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
         if ((int)index1 != (int)index2)
         {
-          bool lastTimeIgnoreChanged = WuGq2UbMPE;
-                    WuGq2UbMPE = true;
+          bool lastTimeIgnoreChanged = fillingControlsFromCode;
+                    fillingControlsFromCode = true;
           lgsPcESkQh.InputOption2 = (AppEnum.InputOption2X0Y_TSMX17_MY_4)index1;
-                    WuGq2UbMPE = lastTimeIgnoreChanged;
+                    fillingControlsFromCode = lastTimeIgnoreChanged;
         }
 
 
@@ -107,7 +107,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
       }
 
-      if (WuGq2UbMPE)
+      if (fillingControlsFromCode)
       {
 
         return;
@@ -141,10 +141,10 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
         if ((int)index1 != (int)index2)
         {
-          bool lastTimeIgnoreChanged = WuGq2UbMPE;
-                    WuGq2UbMPE = true;
+          bool lastTimeIgnoreChanged = fillingControlsFromCode;
+                    fillingControlsFromCode = true;
           lgsPcESkQh.InputOption1 = (AppEnum.InputOption2X0Y_TSMX17_MY_3)index2;
-                    WuGq2UbMPE = lastTimeIgnoreChanged;
+                    fillingControlsFromCode = lastTimeIgnoreChanged;
         }
 
 
@@ -175,7 +175,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
       }
 
-      if (WuGq2UbMPE)
+      if (fillingControlsFromCode)
       {
 
         return;
@@ -203,7 +203,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
       AppEnum.InputOption3X0Y_TSMX24_MY_7 _generalPurposeInput = (AppEnum.InputOption3X0Y_TSMX24_MY_7)lgsPcESkQh.InputOption3;
       uc_InputStatus.SetItemText(6, System.String.Format("X7:{0}", AppConst.InputOutputDescription.GeneralPurpose));
 
-      if (WuGq2UbMPE)
+      if (fillingControlsFromCode)
       {
 
         return;
@@ -222,7 +222,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
     {
      
        
-      if (WuGq2UbMPE)
+      if (fillingControlsFromCode)
       {
         return;
       }
@@ -304,9 +304,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
      protected override void Dispose(bool disposing)
     {
-      if (disposing && (hgyqUqqDTT != null))
+      if (disposing && (components != null))
       {
-        hgyqUqqDTT.Dispose();
+        components.Dispose();
       }
       base.Dispose(disposing);
     }

@@ -568,7 +568,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// <summary>
         /// Set once a motion has been started; cleared when the drive stops moving.
         /// </summary>
-        private bool tprogOpenState { get => vAlqMpHLrg; set => vAlqMpHLrg = value; }
+        private bool tprogOpenState { get => motionInProgress; set => motionInProgress = value; }
 
         /// <summary>
         /// Sends one command through the terminal, which shows it and the reply; false when the

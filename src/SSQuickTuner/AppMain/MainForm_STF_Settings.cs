@@ -38,10 +38,10 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 return;
             }
 
-            // WuGq2UbMPE stays true while the current, filter, motor and related controls are
+            // fillingControlsFromCode stays true while the current, filter, motor and related controls are
             // filled, and is cleared again before the work mode is chosen. If one of the .Value
             // reads below throws, it stays true.
-            WuGq2UbMPE = true;
+            fillingControlsFromCode = true;
             // Each .Value read assumes the field was filled by the drive read. Only
             // IDLE_CURRENT_DELAY has a null check here, and it falls back to 0.5 when null.
             AppSettings.RunningCurrent = otherConfigDataInfo.MAX_CURRENT.Value;
@@ -116,7 +116,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             #region Integ Gain
 
-            myOqlU8ReP = otherConfigDataInfo.CURRENT_INTEG_GAIN.Value;
+            currentIntegratorGain = otherConfigDataInfo.CURRENT_INTEG_GAIN.Value;
 
             #endregion
 
@@ -164,7 +164,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 ypNWTEKtZa.Text = otherConfigDataInfo.CustomMotorName == null ? string.Empty
                                                                                : otherConfigDataInfo.CustomMotorName.Trim();
             }
-            WuGq2UbMPE = false;
+            fillingControlsFromCode = false;
             #endregion
 
             #region Operation Mode - STF - SCL
@@ -536,14 +536,14 @@ namespace ELLATRO.SSQuickTuner.AppMain
             // The input filters come from AppSettings.CurrentAxisUIData, not from
             // otherConfigDataInfo, so the current axis data must already be loaded before this
             // runs.
-            gQpqiq49mu[0] = AppSettings.CurrentAxisUIData.INPUT_FILTER1.Value;
-            gQpqiq49mu[1] = AppSettings.CurrentAxisUIData.INPUT_FILTER2.Value;
-            gQpqiq49mu[2] = AppSettings.CurrentAxisUIData.INPUT_FILTER3.Value;
-            gQpqiq49mu[3] = AppSettings.CurrentAxisUIData.INPUT_FILTER4.Value;
-            gQpqiq49mu[4] = AppSettings.CurrentAxisUIData.INPUT_FILTER5.Value;
-            gQpqiq49mu[5] = AppSettings.CurrentAxisUIData.INPUT_FILTER6.Value;
-            gQpqiq49mu[6] = AppSettings.CurrentAxisUIData.INPUT_FILTER7.Value;
-            gQpqiq49mu[7] = AppSettings.CurrentAxisUIData.INPUT_FILTER8.Value;
+            inputFilterValues[0] = AppSettings.CurrentAxisUIData.INPUT_FILTER1.Value;
+            inputFilterValues[1] = AppSettings.CurrentAxisUIData.INPUT_FILTER2.Value;
+            inputFilterValues[2] = AppSettings.CurrentAxisUIData.INPUT_FILTER3.Value;
+            inputFilterValues[3] = AppSettings.CurrentAxisUIData.INPUT_FILTER4.Value;
+            inputFilterValues[4] = AppSettings.CurrentAxisUIData.INPUT_FILTER5.Value;
+            inputFilterValues[5] = AppSettings.CurrentAxisUIData.INPUT_FILTER6.Value;
+            inputFilterValues[6] = AppSettings.CurrentAxisUIData.INPUT_FILTER7.Value;
+            inputFilterValues[7] = AppSettings.CurrentAxisUIData.INPUT_FILTER8.Value;
 
 
             #endregion

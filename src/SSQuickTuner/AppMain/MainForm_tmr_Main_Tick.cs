@@ -1276,17 +1276,17 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// <summary>
         /// Set by the reconnect thread once it has found the drive.
         /// </summary>
-        private bool m_isAutoReconnect { get => XHEkda2j9v; set => XHEkda2j9v = value; }
+        private bool m_isAutoReconnect { get => driveFoundByReconnect; set => driveFoundByReconnect = value; }
 
         /// <summary>
         /// Cleared whenever a reconnect is handled.
         /// </summary>
-        private bool m_reconnectPassSafetyCheck { get => wvdk3tgBu5; set => wvdk3tgBu5 = value; }
+        private bool m_reconnectPassSafetyCheck { get => powerUpPacketHandled; set => powerUpPacketHandled = value; }
 
         /// <summary>
         /// Set when a move, jog or homing starts; cleared once the drive stops moving.
         /// </summary>
-        private bool m_bJoggingOrFindingHome { get => vAlqMpHLrg; set => vAlqMpHLrg = value; }
+        private bool m_bJoggingOrFindingHome { get => motionInProgress; set => motionInProgress = value; }
 
         /// <summary>
         /// Waits the given time while the window keeps handling its messages.
