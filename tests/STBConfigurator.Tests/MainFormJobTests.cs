@@ -47,7 +47,7 @@ namespace Tests
         {
             Assert.Empty(this.main.StartDialogs);
             Assert.True(this.main.Ui(() => this.main.Form.Visible));
-            Assert.True(this.main.Field<Form>("aM5h4ZZglD").IsDisposed);
+            Assert.True(this.main.Field<Form>("splashForm").IsDisposed);
             Assert.NotEqual(string.Empty, this.main.Ui(() => this.main.Field<TextBox>("txt_DriveModel").Text));
         }
 

@@ -28,7 +28,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             }
 
             // If both flags are set, only the first branch runs.
-            if (fPWh5T3YMN)
+            if (is4X3YLayout)
             {
                 // All four option pairs must be set even though only one option is read. If any is
                 // null, DEFINE_LIMITS keeps its previous value.
@@ -46,7 +46,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                     otherConfigDataInfo.DEFINE_LIMITS.Value = (int)option1;
                 }
             }
-            else if (asshbEZaUV)
+            else if (is8X4YLayout)
             {
                 if (this.y5AUygSZid.EnumInputOption3 == null || this.y5AUygSZid.InputOption3 == null
                         || this.y5AUygSZid.EnumInputOption4 == null || this.y5AUygSZid.InputOption4 == null)
@@ -411,16 +411,16 @@ namespace ELLATRO.STBConfigurator.AppMain
             }
 
             //数字输入滤波
-            otherConfigDataInfo.INPUT_FILTER1.Value = CedhEg4cle[0];
+            otherConfigDataInfo.INPUT_FILTER1.Value = inputFilterValues[0];
             // Indexes 0 to 7 are read, so the array needs at least eight entries or an
             // IndexOutOfRangeException is thrown.
-            otherConfigDataInfo.INPUT_FILTER2.Value = CedhEg4cle[1];
-            otherConfigDataInfo.INPUT_FILTER3.Value = CedhEg4cle[2];
-            otherConfigDataInfo.INPUT_FILTER4.Value = CedhEg4cle[3];
-            otherConfigDataInfo.INPUT_FILTER5.Value = CedhEg4cle[4];
-            otherConfigDataInfo.INPUT_FILTER6.Value = CedhEg4cle[5];
-            otherConfigDataInfo.INPUT_FILTER7.Value = CedhEg4cle[6];
-            otherConfigDataInfo.INPUT_FILTER8.Value = CedhEg4cle[7];
+            otherConfigDataInfo.INPUT_FILTER2.Value = inputFilterValues[1];
+            otherConfigDataInfo.INPUT_FILTER3.Value = inputFilterValues[2];
+            otherConfigDataInfo.INPUT_FILTER4.Value = inputFilterValues[3];
+            otherConfigDataInfo.INPUT_FILTER5.Value = inputFilterValues[4];
+            otherConfigDataInfo.INPUT_FILTER6.Value = inputFilterValues[5];
+            otherConfigDataInfo.INPUT_FILTER7.Value = inputFilterValues[6];
+            otherConfigDataInfo.INPUT_FILTER8.Value = inputFilterValues[7];
 
             //brake_delay
             otherConfigDataInfo.BRAKE_DELAY.Value = AppSettings.BrakeDelay;

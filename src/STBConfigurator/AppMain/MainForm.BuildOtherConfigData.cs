@@ -462,11 +462,11 @@ namespace ELLATRO.STBConfigurator.AppMain
             var wordModeForAll = this.WorkMode;
 
             //輸入輸出
-            if (this.fPWh5T3YMN)
+            if (this.is4X3YLayout)
             {
                 Build4X3YIOConfigurationToOtherConfigDataInfo(ref otherConfigDataInfo);
             }
-            else if (this.asshbEZaUV)
+            else if (this.is8X4YLayout)
             {
                 // A false result here is not checked, and the build continues with the I/O fields
                 // as constructed.

@@ -109,7 +109,7 @@ namespace ELLATRO.STBConfigurator.AppMain
         {
             // Nothing happens while this flag is set, so a second click cannot open the port
             // twice.
-            if (Qn2hwVr2NU)
+            if (openPortSuppressed)
             {
                 return;
             }
@@ -119,7 +119,7 @@ namespace ELLATRO.STBConfigurator.AppMain
 
         private void uc_CommunicationSettingsMSeries_IPAddressChanged(object sender, EventArgs e)
         {
-            if (O1YhBFD3PE)
+            if (isUpdatingControls)
             {
                 return;
             }
@@ -202,7 +202,7 @@ namespace ELLATRO.STBConfigurator.AppMain
 
         private void uc_CommunicationSettingsMSeries_RS485AddressChange(object sender, EventArgs e)
         {
-            if (O1YhBFD3PE)
+            if (isUpdatingControls)
             {
                 return;
             }

@@ -35,13 +35,13 @@ namespace ELLATRO.STBConfigurator.AppMain
         /// <param name="configMotor_YN"></param>
         private void IdentifyConnectedDrive(bool showMessage, bool configMotor_YN)
         {
-            // p10h9Hrj3c is checked and then set before any drive I/O, and it is cleared before
+            // isIdentifyingDrive is checked and then set before any drive I/O, and it is cleared before
             // every later return. A call made while an update is already running returns at once.
-            if (p10h9Hrj3c) {
+            if (isIdentifyingDrive) {
                 return;
             }
 
-            p10h9Hrj3c = true;
+            isIdentifyingDrive = true;
 
             string fwRev = string.Empty;
             string readModelInfo = string.Empty;
@@ -60,7 +60,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                 AppSettings.CurrentConnectedDriveModelInfo = null;
 
                 ClearMainDrivePage();
-                p10h9Hrj3c = false;
+                isIdentifyingDrive = false;
                 return;
             }
 
@@ -73,14 +73,14 @@ namespace ELLATRO.STBConfigurator.AppMain
             fwRev  = readModelInfo.Substring(0, 4).Insert(1, "\\");
             // Characters 4 to 6 of the model string. For example, "PM12345-C" gives 345. If
             // parsing fails, TryParse sets the value to 0.
-            int.TryParse(readModelInfo.Substring(4, 3), out c9bhL0RlT1);
+            int.TryParse(readModelInfo.Substring(4, 3), out driveModelNumber);
 
             char c = readModelInfo[8];
             // Letters map to a 1-based number: 'A' gives 1 and 'C' gives 3. Any character below
             // 'A' would go negative, so it is clamped to 0.
-            LENhds0JWm = c - 'A' + 1;
-            if (LENhds0JWm < 0) {
-                LENhds0JWm = 0;
+            driveSubModelNumber = c - 'A' + 1;
+            if (driveSubModelNumber < 0) {
+                driveSubModelNumber = 0;
             }
 
             // Get extra info from ethernet interface, different MX-CAN or MX-Net
@@ -107,13 +107,13 @@ namespace ELLATRO.STBConfigurator.AppMain
                     AppSettings.ARMBuildID = (rcv[0] << 24) + (rcv[1] << 16) + (rcv[2] << 8) + rcv[3];
                     if (AppSettings.ARMBuildID >= 0x10000) { //For MX
                         string sqlcondition = string.Format("IPModelNo={0} and IPSubModelNo='{1}'"
-                                        , c9bhL0RlT1, LENhds0JWm);
+                                        , driveModelNumber, driveSubModelNumber);
                         DataRow[] rows = AppSettings.IPModelCompatibleRuleTable.Select(sqlcondition);
                         // Remapping happens only on exactly one matching row. Zero or several
                         // matches leave the numbers as they are.
                         if (rows != null && rows.Length == 1) {
-                            c9bhL0RlT1 = Convert.ToInt32(rows[0]["DriveModelNo"]);
-                            LENhds0JWm = Convert.ToInt32(rows[0]["DriveSubModelNo"]);
+                            driveModelNumber = Convert.ToInt32(rows[0]["DriveModelNo"]);
+                            driveSubModelNumber = Convert.ToInt32(rows[0]["DriveSubModelNo"]);
                         }
                     }            
                 }
@@ -122,13 +122,13 @@ namespace ELLATRO.STBConfigurator.AppMain
 
             //To handle the computation for DatabaseModelNo
             string sqlcondition1 = string.Format("DriveModelNo={0} and DriveSubModelNo='{1}'"
-                            , c9bhL0RlT1, LENhds0JWm);
+                            , driveModelNumber, driveSubModelNumber);
             DataRow[] rows1 = AppSettings.DrivePartnumberConvertRuleTable.Select(sqlcondition1);
             // As above, only a single matching row replaces the numbers.
             if (rows1 != null && rows1.Length == 1)
             {
-                c9bhL0RlT1 = Convert.ToInt32(rows1[0]["DatabaseModelNo"]);
-                LENhds0JWm = Convert.ToInt32(rows1[0]["DatabaseSubModelNo"]);
+                driveModelNumber = Convert.ToInt32(rows1[0]["DatabaseModelNo"]);
+                driveSubModelNumber = Convert.ToInt32(rows1[0]["DatabaseSubModelNo"]);
             }
 
             if (AppState.OpenConfigFromSavedFile && AppSettings.OpenProjectAs) {
@@ -143,8 +143,8 @@ namespace ELLATRO.STBConfigurator.AppMain
                         int modelNo = Convert.ToInt32(reductionRows[0]["DriveModelNo"]);
                         int subModelNo = Convert.ToInt32(reductionRows[0]["DriveSubModelNo"]);
 
-                        if (c9bhL0RlT1 == modelNo &&
-                            LENhds0JWm == subModelNo) {
+                        if (driveModelNumber == modelNo &&
+                            driveSubModelNumber == subModelNo) {
                             if (!AppSettings.ModelTypeHasTransfered) {
                                 string info = string.Format("Since project was created with drive of {0}, and applied to current drive as {1} and transfered all parameter setting.", partnumber, modelApplied);
                                 // The prompt appears until it is answered Yes once. Yes sets
@@ -153,13 +153,13 @@ namespace ELLATRO.STBConfigurator.AppMain
                                 // next time.
                                 if (MessageBox.Show(info, "Model Type", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes) {
                                     AppSettings.ModelTypeHasTransfered = true;
-                                    c9bhL0RlT1 = Convert.ToInt32(reductionRows[0]["DriveModelNo"]);
-                                    LENhds0JWm = Convert.ToInt32(reductionRows[0]["DriveSubModelNo"]);
+                                    driveModelNumber = Convert.ToInt32(reductionRows[0]["DriveModelNo"]);
+                                    driveSubModelNumber = Convert.ToInt32(reductionRows[0]["DriveSubModelNo"]);
                                 }
                             }
                             else {
-                                c9bhL0RlT1 = Convert.ToInt32(reductionRows[0]["DriveModelNo"]);
-                                LENhds0JWm = Convert.ToInt32(reductionRows[0]["DriveSubModelNo"]);
+                                driveModelNumber = Convert.ToInt32(reductionRows[0]["DriveModelNo"]);
+                                driveSubModelNumber = Convert.ToInt32(reductionRows[0]["DriveSubModelNo"]);
                             }
                         }
                     }
@@ -169,11 +169,11 @@ namespace ELLATRO.STBConfigurator.AppMain
             string msg = string.Empty;
 
             DriveModels driveModels = new DriveModels();
-            DriveModelsInfo driveInfo = driveModels.GetDriveModelsInfo(EnumDescription.GetFieldText(AppSettings.Company), c9bhL0RlT1, LENhds0JWm, ref msg);
+            DriveModelsInfo driveInfo = driveModels.GetDriveModelsInfo(EnumDescription.GetFieldText(AppSettings.Company), driveModelNumber, driveSubModelNumber, ref msg);
             // An unknown model returns here without touching AppState or clearing the page, unlike
             // the other failure paths in this method.
             if (driveInfo == null) {
-                p10h9Hrj3c = false;
+                isIdentifyingDrive = false;
                 return;
             }
 
@@ -271,23 +271,23 @@ namespace ELLATRO.STBConfigurator.AppMain
                 // Indexes are taken from the end of the split list. For "1|2|3|4" with a count of
                 // 2, the values 4 then 3 are added. The list must hold at least
                 // DigitalInputCount_NR entries, and empty entries are dropped before counting.
-                M5YhXrDRNS.Add(Convert.ToInt32(diArray[diArray.Length - i - 1]));
+                inputIndexMap.Add(Convert.ToInt32(diArray[diArray.Length - i - 1]));
             }
 
             string[] dOArray = driveInfo.OutputIndexArray_CD.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
             for (int i = 0; i < driveInfo.OutputCount_NR; i++) {
                 // Same reverse order as the inputs. OutputIndexArray_CD must hold at least
                 // OutputCount_NR entries.
-                uRPhm9puFW.Add(Convert.ToInt32(dOArray[dOArray.Length - i - 1]));
+                outputIndexMap.Add(Convert.ToInt32(dOArray[dOArray.Length - i - 1]));
             }
 
             // Set the current drive model info
-            if (!SetDriveModelNo(c9bhL0RlT1, LENhds0JWm, showMessage)) {
+            if (!SetDriveModelNo(driveModelNumber, driveSubModelNumber, showMessage)) {
                 AppState.DriveIsConnected = false;
                 AppSettings.CurrentConnectedDriveModelInfo = null;
 
                 ClearMainDrivePage();
-                p10h9Hrj3c = false;
+                isIdentifyingDrive = false;
                 return;
             }
 
@@ -307,7 +307,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             // Should disable connect button
             VFM7wubnF3.Enabled = false;
 
-            p10h9Hrj3c = false;
+            isIdentifyingDrive = false;
 
             return;
         }
@@ -323,14 +323,14 @@ namespace ELLATRO.STBConfigurator.AppMain
         private void StopThreads(int waitMilliseconds)
         {
             // If the reconnect thread is terminating, wait.
-            if (dGThCdDrMQ != null) {
+            if (reconnectThread != null) {
                 Stopwatch sw = Stopwatch.StartNew();
 
                 // The flag is set before waiting so that the reconnect thread's checks see it and
                 // return.
                 m_ReconnectThreadStopped = true;
 
-                while (dGThCdDrMQ.IsAlive) {
+                while (reconnectThread.IsAlive) {
                     if (sw.ElapsedMilliseconds > waitMilliseconds) {
                         break;
                     }
@@ -353,11 +353,11 @@ namespace ELLATRO.STBConfigurator.AppMain
         public void StartHeartBeatThread()
         {
             // Start the heartbeat communication check thread
-            XiXhHqx3og = new Thread(_HeartBeatThread);
-            XiXhHqx3og.Name = "HeartBeatThread";
+            heartBeatThread = new Thread(_HeartBeatThread);
+            heartBeatThread.Name = "HeartBeatThread";
             // A new Thread is a foreground thread by default. It keeps running, and keeps the
             // process alive, until m_bStoppingHeartBeatThread is set.
-            XiXhHqx3og.Start();             
+            heartBeatThread.Start();             
         }
 
         /// <summary>
@@ -401,13 +401,13 @@ namespace ELLATRO.STBConfigurator.AppMain
                 try {
                     // Any exception here, such as when no thread has been created yet, is
                     // swallowed so that a new thread is still started.
-                    dGThCdDrMQ.Abort();
+                    reconnectThread.Abort();
                 }
                 catch { }
 
-                dGThCdDrMQ = new Thread(ReconnectThreadProc);
-                dGThCdDrMQ.Name = "ReconnectThread";
-                dGThCdDrMQ.Start();
+                reconnectThread = new Thread(ReconnectThreadProc);
+                reconnectThread.Name = "ReconnectThread";
+                reconnectThread.Start();
             }
             catch (Exception) {
             }
@@ -545,8 +545,8 @@ namespace ELLATRO.STBConfigurator.AppMain
 
                             AppSettings.CurrentCommunicationWrapper.RS485Address = AppSettings.DriveRS485Address;
 
-                            lvBhahi3E7 = true;
-                            w0MhomXjbC = false;
+                            reconnectDriveFound = true;
+                            powerUpFrameReceived = false;
                             return;
                         }
 
@@ -603,8 +603,8 @@ namespace ELLATRO.STBConfigurator.AppMain
                     }
 
                     if (Regex.IsMatch(readstr, @"^\!\d+$")) {
-                        lvBhahi3E7 = true;
-                        w0MhomXjbC = false;
+                        reconnectDriveFound = true;
+                        powerUpFrameReceived = false;
                         return;
                     }
                 }

@@ -44,8 +44,8 @@ namespace ELLATRO.STBConfigurator.AppMain
             }
 
             // From here on, every return must restore HeartBeatOff to its saved value and set
-            // smth1CpeE7 back to true.
-            smth1CpeE7 = false;
+            // connectionMonitorEnabled back to true.
+            connectionMonitorEnabled = false;
             Thread.Sleep(100); // 等待其它线程完成
             bool originalHeartBeatOff = AppSettings.HeartBeatOff;
             AppSettings.HeartBeatOff = true; // 关闭心跳查询
@@ -63,7 +63,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             if (segments.Length != 4)
             {
                 AppSettings.HeartBeatOff = originalHeartBeatOff;
-                smth1CpeE7 = true;
+                connectionMonitorEnabled = true;
                 return;
             }
             else
@@ -107,7 +107,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                     uc_CommunicationSettingsMSeries.IPAddress = originalIpAddress;
                     DataChanged(null, null);
                     AppSettings.HeartBeatOff = originalHeartBeatOff;
-                    smth1CpeE7 = true;
+                    connectionMonitorEnabled = true;
                     return;
                 }
 
@@ -170,7 +170,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                     uc_CommunicationSettingsMSeries.IPAddress = AppSettings.CurrentCommunicationWrapper.Address;
                     DataChanged(null, null);
                     AppSettings.HeartBeatOff = originalHeartBeatOff;
-                    smth1CpeE7 = true;
+                    connectionMonitorEnabled = true;
                     return;
                 }
                 else if (resultOfDiscoveredDriveDialog == DialogResult.No)
@@ -219,7 +219,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                 DataChanged(null, null);
             }
             AppSettings.HeartBeatOff = originalHeartBeatOff;
-            smth1CpeE7 = true;
+            connectionMonitorEnabled = true;
         }
 
         private void JerkCountsChanged(object sender, EventArgs e)
@@ -234,7 +234,7 @@ namespace ELLATRO.STBConfigurator.AppMain
 
         public void nud_JerkFilter_ValueChanged(object sender, EventArgs e)
         {
-            if (O1YhBFD3PE)
+            if (isUpdatingControls)
             {
                 return; // No action.
             }
@@ -267,7 +267,7 @@ namespace ELLATRO.STBConfigurator.AppMain
 
         private void JerkFilterCheckedChanged(object sender, EventArgs e)
         {
-            if (O1YhBFD3PE)
+            if (isUpdatingControls)
             {
                 return; // No action.
             }
@@ -422,9 +422,9 @@ namespace ELLATRO.STBConfigurator.AppMain
                     Process.Start(applicationFileName);
 
                     // RebootSoftware runs once per second after the updater starts.
-                    opDhvoqywB.Tick += new EventHandler(RebootSoftware);
-                    opDhvoqywB.Interval = 1000;
-                    opDhvoqywB.Start();
+                    imageLoaderExitTimer.Tick += new EventHandler(RebootSoftware);
+                    imageLoaderExitTimer.Interval = 1000;
+                    imageLoaderExitTimer.Start();
                 }
                 else
                 {
@@ -443,7 +443,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                 UpdateMainFormControlsEnableStatus();
             }
             // This is reached on every path, including a missing file or an exception.
-            O1YhBFD3PE = false;
+            isUpdatingControls = false;
         }
 
         #endregion

@@ -196,12 +196,12 @@ namespace ELLATRO.STBConfigurator.AppMain
             {
                 // The first flag wins if both are set; if neither is set, no input or output
                 // options are shown.
-                if (fPWh5T3YMN)
+                if (is4X3YLayout)
                 {
                     DisplayInputOption4X3Y(otherConfigDataInfo);
                     DisplayOutputOption4X3Y(otherConfigDataInfo);
                 }
-                else if (asshbEZaUV)
+                else if (is8X4YLayout)
                 {
                     DisplayInputOption8X4Y_SS(otherConfigDataInfo);
                     DisplayOutputOption8X4Y_SS(otherConfigDataInfo);
@@ -247,7 +247,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             }
 
             //recall数据返回后，将其置否
-            O1YhBFD3PE = false;
+            isUpdatingControls = false;
 
             //以下所有方法的使用注意事项：包含recall标志或数据同步标志，一般情况下，需要调用一次以改变界面上
             //相关控件的显示颜色。其中包含是否由于数据联动导关的数据变化对应的函数调用，则必须将该调用放后面
@@ -357,7 +357,7 @@ namespace ELLATRO.STBConfigurator.AppMain
         {
             // The start index is passed by ref through a field, so it carries over from one page
             // event to the next.
-            PrintData(LYQhWRBVTd, ref LfchR7hwpy, e);
+            PrintData(printContent, ref printLineIndex, e);
         }
         #endregion
 

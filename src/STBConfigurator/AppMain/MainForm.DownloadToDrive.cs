@@ -236,13 +236,13 @@ namespace ELLATRO.STBConfigurator.AppMain
 											// The current value is saved, set while the address
 											// box changes, then restored so it is unchanged
 											// afterwards.
-											bool old_resetCommandAddress = this.O1YhBFD3PE;
-											this.O1YhBFD3PE = true;
+											bool old_resetCommandAddress = this.isUpdatingControls;
+											this.isUpdatingControls = true;
 											if (this.uc_CommunicationSettingsMSeries.RS485Address.Length > 0)
 											{
 												this.uc_CommunicationSettingsMSeries.RS485Address = resetAddress;
 											}
-											this.O1YhBFD3PE = old_resetCommandAddress;
+											this.isUpdatingControls = old_resetCommandAddress;
 											this.c3AqnlmUy0.RotarySwitchPosition = hardwareAddress % 16;
 											this.c3AqnlmUy0.CommandAddress = resetAddress;
 											// The LED shows the low four bits as one hex digit,
@@ -308,10 +308,10 @@ namespace ELLATRO.STBConfigurator.AppMain
 					{
 						if (this.uc_CommunicationSettingsMSeries.RS485Address.Length > 0)
 						{
-							bool old_resetCommandAddress = this.O1YhBFD3PE;
-							this.O1YhBFD3PE = true;
+							bool old_resetCommandAddress = this.isUpdatingControls;
+							this.isUpdatingControls = true;
 							this.uc_CommunicationSettingsMSeries.RS485Address = downloadSetBaudRateToTemporarily;
-							this.O1YhBFD3PE = old_resetCommandAddress;
+							this.isUpdatingControls = old_resetCommandAddress;
 						}
 						if (AppSettings.CurrentCommunicationWrapper.RS485Address.Length > 0)
 						{
@@ -325,14 +325,14 @@ namespace ELLATRO.STBConfigurator.AppMain
 						if ((drive_number >= 0) && (AppSettings.OtherDataInfo.ADDRESS.Value.Length > 0))
 						{
 							int hardwareAddress = new List<char>(AppConst.RS485AddressArray).IndexOf(AppSettings.OtherDataInfo.ADDRESS.Value[0]);
-							bool old_resetCommandAddress = this.O1YhBFD3PE;
-							this.O1YhBFD3PE = true;
+							bool old_resetCommandAddress = this.isUpdatingControls;
+							this.isUpdatingControls = true;
 							string resetAddress = AppConst.RS485AddressArray[drive_number * 16 + (hardwareAddress % 16)].ToString();
 							if (this.uc_CommunicationSettingsMSeries.RS485Address.Length > 0)
 							{
 								this.uc_CommunicationSettingsMSeries.RS485Address = resetAddress;
 							}
-							this.O1YhBFD3PE = old_resetCommandAddress;
+							this.isUpdatingControls = old_resetCommandAddress;
 							if (AppSettings.CurrentCommunicationWrapper.RS485Address.Length > 0)
 							{
 								AppSettings.CurrentCommunicationWrapper.RS485Address = resetAddress;

@@ -140,8 +140,8 @@ namespace ELLATRO.STBConfigurator.AppMain
 
             // The previous value of this flag is kept so that the changes below run with it set,
             // and it is put back at the end of the method.
-            var bLoadingData = this.O1YhBFD3PE;
-            this.O1YhBFD3PE = true;
+            var bLoadingData = this.isUpdatingControls;
+            this.isUpdatingControls = true;
 
             //驱动器之间切换，
             SettingsFromCurrentDriveModelAndWorkMode_Reset();
@@ -408,8 +408,8 @@ namespace ELLATRO.STBConfigurator.AppMain
             if (AppSettings.CurrentSelectedDriveModelInfo.DigitalInputCount_NR == 4
                 && AppSettings.CurrentSelectedDriveModelInfo.OutputCount_NR == 3)
             {
-                fPWh5T3YMN = true;
-                asshbEZaUV = false;
+                is4X3YLayout = true;
+                is8X4YLayout = false;
 
                 #region Show And Hind
 
@@ -423,8 +423,8 @@ namespace ELLATRO.STBConfigurator.AppMain
                 this.i2VqO9naUk.SetButtonVisible(2, true);
                 this.i2VqO9naUk.SetButtonVisible(3, false);
 
-                this.c5a7z8jDhx.Visible = fPWh5T3YMN;
-                this.y5AUygSZid.Visible = asshbEZaUV;
+                this.c5a7z8jDhx.Visible = is4X3YLayout;
+                this.y5AUygSZid.Visible = is8X4YLayout;
                 #endregion
 
                 var otherConfigDataInfo = new OtherConfigDataInfo();
@@ -506,10 +506,10 @@ namespace ELLATRO.STBConfigurator.AppMain
                 this.i2VqO9naUk.SetButtonVisible(2, true);
                 this.i2VqO9naUk.SetButtonVisible(3, true);
 
-                fPWh5T3YMN = false;
-                asshbEZaUV = true;
-                this.c5a7z8jDhx.Visible = fPWh5T3YMN;
-                this.y5AUygSZid.Visible = asshbEZaUV;
+                is4X3YLayout = false;
+                is8X4YLayout = true;
+                this.c5a7z8jDhx.Visible = is4X3YLayout;
+                this.y5AUygSZid.Visible = is8X4YLayout;
 
                 #endregion
 
@@ -717,7 +717,7 @@ namespace ELLATRO.STBConfigurator.AppMain
 
             // This restores the value saved at the start instead of forcing false. A call made
             // while the flag was already true leaves it true.
-            this.O1YhBFD3PE = bLoadingData;
+            this.isUpdatingControls = bLoadingData;
         }
         private void DynamicallyGenerateControls() { DriverModelSelectChanged(); }
         #endregion

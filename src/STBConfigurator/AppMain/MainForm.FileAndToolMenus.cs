@@ -200,7 +200,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             AppState.DriveIsConnected = false;
             AppSettings.CurrentCommunicationWrapper.UseCheckSum = false;
 
-            O1YhBFD3PE = false;
+            isUpdatingControls = false;
             this.OpenPort();
 
             tmr_Main.Start();
@@ -258,14 +258,14 @@ namespace ELLATRO.STBConfigurator.AppMain
                 {
                     // The print state is reset before Print so each job starts from the first line
                     // of the rebuilt content: title lines, then program lines.
-                    LfchR7hwpy = 0;
+                    printLineIndex = 0;
 
                     List<string> lstTitle = this.GetDriveSettingsTitle();
                     List<string> lstPrintContentTemp = uc_QProgramEditor.GetPrintLines();
 
-                    LYQhWRBVTd.Clear();
-                    LYQhWRBVTd.AddRange(lstTitle);
-                    LYQhWRBVTd.AddRange(lstPrintContentTemp);
+                    printContent.Clear();
+                    printContent.AddRange(lstTitle);
+                    printContent.AddRange(lstPrintContentTemp);
 
                     this.YUU7yL2L2Y.Print();
                 }

@@ -49,8 +49,8 @@ namespace ELLATRO.STBConfigurator.AppMain
 
                 // This flag is true only while the registry is read and is cleared at line 123.
                 // SetDriveDisconnected also clears it.
-                O1YhBFD3PE = true;
-                lvBhahi3E7 = false;
+                isUpdatingControls = true;
+                reconnectDriveFound = false;
 
                 //从注册表读取语言信息
                 if (AppSettings.Registery.IsRegeditKeyExist(juSj5tjhkMR6EjW3XR.Rydvcco66iJp9NGEA0.eOK2mrJMYx(17468)))
@@ -121,7 +121,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                     AppSettings.Registery.WriteRegeditKey(juSj5tjhkMR6EjW3XR.Rydvcco66iJp9NGEA0.eOK2mrJMYx(17752), AppSettings.DriveDisconnectionTime);
                 }
 
-                O1YhBFD3PE = false;
+                isUpdatingControls = false;
 
                 //根据屏幕工作区大小设置窗体宽度和位置
                 Rectangle workingArea = Screen.GetWorkingArea(this);
@@ -208,7 +208,7 @@ namespace ELLATRO.STBConfigurator.AppMain
 
                 AppSettings.CurrentOtherConfigDataInfo = ConfigurationFileHelper.ConvertOtherDataInfoToOtherConfigDataInfo(AppSettings.OtherDataInfo);
                 DisplayOtherData(AppSettings.CurrentOtherConfigDataInfo, true);
-                w0MhomXjbC = false;
+                powerUpFrameReceived = false;
 
                 LoadQProgrammerEditor();
                 ChangePasswordOrRPSUnitMode();
@@ -265,13 +265,13 @@ namespace ELLATRO.STBConfigurator.AppMain
                 }
 
                 // The communication type is captured before OpenPort uses it.
-                F5hhr0EVDH = uc_CommunicationSettingsMSeries.CommunicationType;
-                Qn2hwVr2NU = false;
+                selectedCommunicationType = uc_CommunicationSettingsMSeries.CommunicationType;
+                openPortSuppressed = false;
 
                 OpenPort();
 
-                aM5h4ZZglD.Close();
-                aM5h4ZZglD.Dispose();
+                splashForm.Close();
+                splashForm.Dispose();
 
                 // The timer and the heartbeat start only after every table loaded and the port was
                 // opened. Any early return or exception leaves them stopped.
@@ -309,9 +309,9 @@ namespace ELLATRO.STBConfigurator.AppMain
                 m_bStoppingHeartBeatThread = true;
                 // The flag is set before the abort, and both happen before the port is closed.
                 // Otherwise the heartbeat thread could still be writing to the port as it closes.
-                if (dGThCdDrMQ != null && dGThCdDrMQ.IsAlive)
+                if (reconnectThread != null && reconnectThread.IsAlive)
                 {
-                    dGThCdDrMQ.Abort();
+                    reconnectThread.Abort();
                 }
                 if (AppSettings.CurrentCommunicationWrapper.IsOpen && AppSettings.CurrentSelectedDriveModelInfo != null)
                 {
@@ -534,7 +534,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             AppSettings.DataSyn = false;
             m_bTimerIsOn = false;
 
-            O1YhBFD3PE = false;
+            isUpdatingControls = false;
             asoh2g1Bad = true;
 
             txt_FirmwareRev.Text = string.Empty;
@@ -542,7 +542,7 @@ namespace ELLATRO.STBConfigurator.AppMain
 
             // Only one I/O layout is rebuilt, chosen by the first of the two flags that is true.
             // The result of the build is not checked; the options are displayed either way.
-            if (fPWh5T3YMN)
+            if (is4X3YLayout)
             {
                 OtherConfigDataInfo otherConfigDataInfo = new OtherConfigDataInfo();
                 bool succeed = Build4X3YIOConfigurationToOtherConfigDataInfo(ref otherConfigDataInfo);
@@ -554,7 +554,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                 DisplayInputOption4X3Y(otherConfigDataInfo);
                 DisplayOutputOption4X3Y(otherConfigDataInfo);
             }
-            else if (asshbEZaUV)
+            else if (is8X4YLayout)
             {
                 OtherConfigDataInfo otherConfigDataInfo = new OtherConfigDataInfo();
                 bool succeed = Build8X4Y_SSIOConfigurationToOtherConfigDataInfo(ref otherConfigDataInfo);

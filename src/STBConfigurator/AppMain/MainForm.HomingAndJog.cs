@@ -138,7 +138,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             }
 
             // This flag is set only after every homing command was accepted.
-            tachVX27Wq = true;
+            homingInProgress = true;
 
             // Homing Buttons Contorl
             qWgUjDyfww.StopHomeButtonEnable = true;

@@ -26,7 +26,7 @@ namespace ELLATRO.STBConfigurator.AppMain
         {
             if (this.c5a7z8jDhx.OutputOption1 != null)
             {
-                if (this.fPWh5T3YMN)
+                if (this.is4X3YLayout)
                 {                    
                     if ((OutputOption4X3Y_1)this.c5a7z8jDhx.OutputOption1 == OutputOption4X3Y_1.NotUsed)
                     {
@@ -44,7 +44,7 @@ namespace ELLATRO.STBConfigurator.AppMain
 
                 // The status label above is still refreshed while the re-entry flag is set; only
                 // the drive sync colouring is skipped.
-                if (this.O1YhBFD3PE)
+                if (this.isUpdatingControls)
                 {
                     return;
                 } 
@@ -81,7 +81,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                 return;
             }
 
-            if (this.fPWh5T3YMN)
+            if (this.is4X3YLayout)
             {
                 // The casts below are valid only when the combo is bound to this enum type; other
                 // drive types use other enums and are left alone.
@@ -106,7 +106,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                     }
                 }
 
-                if (this.O1YhBFD3PE)
+                if (this.isUpdatingControls)
                 {
                     return;
                 }
@@ -135,7 +135,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                 return;
             }
 
-            if (this.fPWh5T3YMN)
+            if (this.is4X3YLayout)
             {
                 if (this.c5a7z8jDhx.EnumOutputOption3 == typeof(OutputOption4X3Y_3))
                 {
@@ -165,7 +165,7 @@ namespace ELLATRO.STBConfigurator.AppMain
              
             // Unlike options 1 and 2, this check runs even when the outer flag is off, so sync
             // colouring is skipped only by the re-entry flag.
-            if (this.O1YhBFD3PE)
+            if (this.isUpdatingControls)
             {
                 return;
             }
@@ -245,7 +245,7 @@ namespace ELLATRO.STBConfigurator.AppMain
         /// <param name="e"> Event information. </param>
         private void SetStatusOnUpload(object sender, EventArgs e)
         {
-            if (this.O1YhBFD3PE)
+            if (this.isUpdatingControls)
             {
             }
         }
@@ -295,7 +295,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             }
 
             WorkModeForAll workMode = this.WorkMode;
-            if (this.asshbEZaUV)
+            if (this.is8X4YLayout)
             {
                 InputOption8X4Y_SS_1 inputOption8X4Y1 = (InputOption8X4Y_SS_1)this.y5AUygSZid.InputOption1;
                 InputOption8X4Y_SS_2 inputOption8X4Y2 = (InputOption8X4Y_SS_2)this.y5AUygSZid.InputOption2;
@@ -305,8 +305,8 @@ namespace ELLATRO.STBConfigurator.AppMain
                 // integer values; mirroring relies on both enums sharing the same numbering.
                 if ((int)inputOption8X4Y1 != (int)inputOption8X4Y2)
                 {
-                    bool bPreSetStatus = this.O1YhBFD3PE;
-                    this.O1YhBFD3PE = true;
+                    bool bPreSetStatus = this.isUpdatingControls;
+                    this.isUpdatingControls = true;
 
                     // Writing the partner option while the re-entry flag is set lets the partner's
                     // change handler mirror the value back without reaching its sync-colour step;
@@ -315,7 +315,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                     this.y5AUygSZid.InputOption2 = (InputOption8X4Y_SS_2)inputOption8X4Y1;
                     inputOption8X4Y2 = (InputOption8X4Y_SS_2)this.y5AUygSZid.InputOption2;
 
-                    this.O1YhBFD3PE = bPreSetStatus;
+                    this.isUpdatingControls = bPreSetStatus;
                 }
 
                 if (inputOption8X4Y1 == InputOption8X4Y_SS_1.QuadratureAPulse)
@@ -348,7 +348,7 @@ namespace ELLATRO.STBConfigurator.AppMain
 
             }
 
-            if (this.O1YhBFD3PE)
+            if (this.isUpdatingControls)
             {
                 return;
             }
@@ -400,7 +400,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             }
 
             WorkModeForAll workMode = this.WorkMode;
-            if (this.asshbEZaUV)
+            if (this.is8X4YLayout)
             {
                 InputOption8X4Y_SS_1 inputOption8X4Y1 = (InputOption8X4Y_SS_1)this.y5AUygSZid.InputOption1;
                 InputOption8X4Y_SS_2 inputOption8X4Y2 = (InputOption8X4Y_SS_2)this.y5AUygSZid.InputOption2;
@@ -408,14 +408,14 @@ namespace ELLATRO.STBConfigurator.AppMain
                 #region Input Option settings.
                 if ((int)inputOption8X4Y1 != (int)inputOption8X4Y2)
                 {
-                    bool bPreSetStatus = this.O1YhBFD3PE;
-                    this.O1YhBFD3PE = true;
+                    bool bPreSetStatus = this.isUpdatingControls;
+                    this.isUpdatingControls = true;
                     // Same mirroring as the option 1 handler in the other direction: options 1 and
                     // 2 always end up holding the same underlying integer, and the flag keeps the
                     // two handlers from colouring each other's field mid-update.
                     this.y5AUygSZid.InputOption1 = (InputOption8X4Y_SS_1)inputOption8X4Y2;
                     inputOption8X4Y1 = (InputOption8X4Y_SS_1)this.y5AUygSZid.InputOption1;
-                    this.O1YhBFD3PE = bPreSetStatus;
+                    this.isUpdatingControls = bPreSetStatus;
                 }
 
                 if (inputOption8X4Y2 == InputOption8X4Y_SS_2.QuadratureBPulse)
@@ -447,7 +447,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                 }
             }
 
-            if (this.O1YhBFD3PE)
+            if (this.isUpdatingControls)
             {
                 return;
             }
@@ -495,7 +495,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                 return;
             }
 
-            if (this.asshbEZaUV)
+            if (this.is8X4YLayout)
             {
                 int inputOption8X4Y3Val = 0;
 
@@ -506,14 +506,14 @@ namespace ELLATRO.STBConfigurator.AppMain
 
                     if (inputOption8X4Y3 != (InputOption8X4Y_SS_3)inputOption8X4Y4)
                     {
-                        bool bPreSetStatus = this.O1YhBFD3PE;
-                        this.O1YhBFD3PE = true;
+                        bool bPreSetStatus = this.isUpdatingControls;
+                        this.isUpdatingControls = true;
                         // Input options 3 and 4 are kept equal by integer value; the flag is
                         // raised around the write so the handler fired by option 4 does not redo
                         // the sync colouring before this handler finishes.
                         this.y5AUygSZid.InputOption4 = (InputOption8X4Y_SS_4)inputOption8X4Y3;
                         inputOption8X4Y4 = (InputOption8X4Y_SS_4)this.y5AUygSZid.InputOption4;
-                        this.O1YhBFD3PE = bPreSetStatus;
+                        this.isUpdatingControls = bPreSetStatus;
                     }
 
                     inputOption8X4Y3Val = (int)inputOption8X4Y3;
@@ -545,7 +545,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                 }
             }
 
-            if (this.O1YhBFD3PE)
+            if (this.isUpdatingControls)
             {
                 return;
             }

@@ -56,7 +56,7 @@ namespace ELLATRO.STBConfigurator.AppMain
 
                 // Zero here means no drive is connected. The mismatch test below relies on this
                 // check having passed.
-                if (c9bhL0RlT1 == 0) {
+                if (driveModelNumber == 0) {
                     MessageBox.Show(Language.GetMessage(AppEnum.DefinedMessage.NoDriveConnected.ToString()), Language.GetMessage(AppEnum.DefinedMessage.Error.ToString()), MessageBoxButtons.OK, MessageBoxIcon.Error);
                     ProgressBarHelper.Zero(this);
                     return;
@@ -65,7 +65,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                 // The drive selected on screen must match the connected drive in both model and
                 // sub model. Otherwise the read values would be shown against the wrong model's
                 // layout.
-                if (c9bhL0RlT1 != 0 && (currentDriveModelNo != c9bhL0RlT1 || currentDriveSubModelNo != LENhds0JWm)) {
+                if (driveModelNumber != 0 && (currentDriveModelNo != driveModelNumber || currentDriveSubModelNo != driveSubModelNumber)) {
                     MessageBox.Show(Language.GetMessage(AppEnum.DefinedMessage.DirveNotMatch.ToString()), Language.GetMessage(AppEnum.DefinedMessage.Info.ToString()), MessageBoxButtons.OK, MessageBoxIcon.Information);
                     ProgressBarHelper.Zero(this);
                     return;
@@ -301,8 +301,8 @@ namespace ELLATRO.STBConfigurator.AppMain
         private void RefreshOscilloscopeStatus() { OnIgnoredEvent(null, null); }
 
         private void OnAnalogFilterGainValueChanged(object sender, EventArgs e)  {
-            // O1YhBFD3PE blocks re-entry while a handler writes a value back into its own control.
-            if (O1YhBFD3PE) {
+            // isUpdatingControls blocks re-entry while a handler writes a value back into its own control.
+            if (isUpdatingControls) {
                 return;
             }
             int Curvalue, ResultValue, TempValue;
@@ -313,12 +313,12 @@ namespace ELLATRO.STBConfigurator.AppMain
             // 1400/(72090/4450-2.2) = 100, so 100 stays 100.
             ResultValue = System.Convert.ToInt32(72090d / (1400d / TempValue + 2.2)); //recalculate new value
             ResultValue = System.Convert.ToInt32(1400d / (72090d / ResultValue - 2.2)); //recalculate the nud value
-            bool change = this.O1YhBFD3PE;
+            bool change = this.isUpdatingControls;
             // The guard is raised while the snapped value is written back, so this handler does
             // not run again. The guard's earlier state is then restored.
-            this.O1YhBFD3PE = true;
+            this.isUpdatingControls = true;
             FZ5UeKST0c.Value = ResultValue;
-            this.O1YhBFD3PE = change;
+            this.isUpdatingControls = change;
             DataSyncHelper.SetControlDataSyncColor(FZ5UeKST0c, FZ5UeKST0c.Value, AppSettings.CurrentOtherConfigDataInfo.ANALOG_FILTER_GAIN.Value, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
         }
         private void dataSyncHandler02(object sender, EventArgs e) { OnAnalogFilterGainValueChanged(sender, e); }
@@ -363,7 +363,7 @@ namespace ELLATRO.STBConfigurator.AppMain
         }
 
         private void OnInputNoiseFilterValueChanged(object sender, EventArgs e)  {
-            if (O1YhBFD3PE) {
+            if (isUpdatingControls) {
                 return;
             }
             int MaxFilter, FilterValueTemp;
@@ -372,10 +372,10 @@ namespace ELLATRO.STBConfigurator.AppMain
             // 1.0167 again also gives F = 20, so the result is stable.
             MaxFilter = (int)((60 * iim7xFhadU.Value - 1) / 3 - 0.5);
             FilterValueTemp = MaxFilter + 1;
-            bool change = this.O1YhBFD3PE;
-            this.O1YhBFD3PE = true;
+            bool change = this.isUpdatingControls;
+            this.isUpdatingControls = true;
             iim7xFhadU.Value = (3 * FilterValueTemp + 1) / 60d;
-            this.O1YhBFD3PE = change;
+            this.isUpdatingControls = change;
             // The second control shows 1000/(2 x value). For 1.0167 that is about 491.8.
             this.m9d7feIXFJ.Value = 1000 / (2 * iim7xFhadU.Value);
             DataSyncHelper.SetControlDataSyncColor(iim7xFhadU, Math.Round(iim7xFhadU.Value, 3), Math.Round(AppSettings.CurrentOtherConfigDataInfo.InputNoiseFilter, 3), AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
@@ -385,7 +385,7 @@ namespace ELLATRO.STBConfigurator.AppMain
         private void dataSyncHandler03(object sender, EventArgs e) { OnInputNoiseFilterValueChanged(sender, e); }
 
         private void nud_CTS_MSec_ValueChanged(object sender, EventArgs e) {
-            if (O1YhBFD3PE) {
+            if (isUpdatingControls) {
                 // When the write comes from a handler, only the colour is refreshed. Re-snapping
                 // here would loop.
                 DataSyncHelper.SetControlDataSyncColor(IfEUvBHDGG, Math.Round(IfEUvBHDGG.Value, 2), Math.Round(AppSettings.CurrentOtherConfigDataInfo.InputNoiseFilter, 2), AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
@@ -396,17 +396,17 @@ namespace ELLATRO.STBConfigurator.AppMain
             // which rounds to n = 40, so the value becomes 40000/402 = 99.50. Convert.ToInt32
             // rounds halves to even.
             cts2 = System.Convert.ToInt32((40000d / IfEUvBHDGG.Value - 2) / 10);
-            bool change = this.O1YhBFD3PE;
-            this.O1YhBFD3PE = true;
+            bool change = this.isUpdatingControls;
+            this.isUpdatingControls = true;
             IfEUvBHDGG.Value = 40000d / (10 * cts2 + 2);
-            this.O1YhBFD3PE = change;
+            this.isUpdatingControls = change;
             
             DataSyncHelper.SetControlDataSyncColor(IfEUvBHDGG, Math.Round(IfEUvBHDGG.Value, 2), Math.Round(AppSettings.CurrentOtherConfigDataInfo.InputNoiseFilter, 2), AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
         }
         private void dataSyncHandler04(object sender, EventArgs e) { nud_CTS_MSec_ValueChanged(sender, e); }
 
         private void OnCtsMsecUp(object sender, EventArgs e) {
-            if (this.O1YhBFD3PE) {
+            if (this.isUpdatingControls) {
                 return;
             }
             if ((this.IfEUvBHDGG.Value < this.IfEUvBHDGG.Maximum)) {
@@ -426,15 +426,15 @@ namespace ELLATRO.STBConfigurator.AppMain
                         break;
                     }
                 }
-                bool orgOnlyUpdBinding = O1YhBFD3PE;
-                O1YhBFD3PE = true;
+                bool orgOnlyUpdBinding = isUpdatingControls;
+                isUpdatingControls = true;
                 this.IfEUvBHDGG.Value = ctsValue;
-                O1YhBFD3PE = orgOnlyUpdBinding;
+                isUpdatingControls = orgOnlyUpdBinding;
             }
         }
         
         private void OnCtsMsecDown(object sender, EventArgs e)  {
-            if (this.O1YhBFD3PE) {
+            if (this.isUpdatingControls) {
                 return;
             }
             if ((IfEUvBHDGG.Value > IfEUvBHDGG.Minimum)) {
@@ -452,10 +452,10 @@ namespace ELLATRO.STBConfigurator.AppMain
                         break;
                     }
                 }
-                bool change = O1YhBFD3PE;
-                O1YhBFD3PE = true;
+                bool change = isUpdatingControls;
+                isUpdatingControls = true;
                 this.IfEUvBHDGG.Value = ctsValue;
-                O1YhBFD3PE = change;
+                isUpdatingControls = change;
             }
         }
         

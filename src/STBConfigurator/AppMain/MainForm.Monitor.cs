@@ -25,7 +25,7 @@ namespace ELLATRO.STBConfigurator.AppMain
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void RefreshDriveConnectedStatus(object sender, EventArgs e)
         {
-            if (smth1CpeE7)
+            if (connectionMonitorEnabled)
             {
                 // The idle branch below slows polling to 2500 ms. The first tick that gets past
                 // the outer check drops it back to 400 ms, so normal monitoring resumes at the
@@ -43,23 +43,23 @@ namespace ELLATRO.STBConfigurator.AppMain
 
                 if (!AppState.DriveIsConnected)
                 {                    
-                    if (w0MhomXjbC)
+                    if (powerUpFrameReceived)
                     {
-                        w0MhomXjbC = false;
+                        powerUpFrameReceived = false;
 
                         // This waits before touching the port so the drive has time to settle
                         // before the connection scan.
                         Delay(1000);
 
-                        if (dGThCdDrMQ != null)
+                        if (reconnectThread != null)
                         {
                             // Abort is repeated until the thread reports it is no longer alive.
                             // Exceptions from Abort are swallowed so the loop can keep trying.
-                            while (dGThCdDrMQ.IsAlive)
+                            while (reconnectThread.IsAlive)
                             {
                                 try
                                 {
-                                    dGThCdDrMQ.Abort();
+                                    reconnectThread.Abort();
                                 }
                                 catch
                                 {
@@ -97,7 +97,7 @@ namespace ELLATRO.STBConfigurator.AppMain
 
                             SetButtonEnableState();
 
-                            p10h9Hrj3c = false;
+                            isIdentifyingDrive = false;
                             MainForm.m_bTimerIsOn = false;
                             this.tmr_Main.Start();
                             return;
@@ -252,9 +252,9 @@ namespace ELLATRO.STBConfigurator.AppMain
                         }
 
                     }
-                    else if (lvBhahi3E7)
+                    else if (reconnectDriveFound)
                     {
-                        lvBhahi3E7 = false;
+                        reconnectDriveFound = false;
 
                         ConnectSuccessAct(true, true);
 
@@ -626,28 +626,28 @@ namespace ELLATRO.STBConfigurator.AppMain
                             {
                                 // The indicator alternates between the alarm color and the off
                                 // color on each tick, which makes it blink.
-                                if (!jLThD3pJW7)
+                                if (!alarmBlinkOn)
                                 {
                                     uw37K2MUpZ.BackColor = AppConst.AlarmOnFaultBackColor;
-                                    jLThD3pJW7 = true;
+                                    alarmBlinkOn = true;
 
                                 }
                                 else
                                 {
                                     uw37K2MUpZ.BackColor = AppConst.AlarmOffBackColor;
-                                    jLThD3pJW7 = false;
+                                    alarmBlinkOn = false;
                                 }
                             }
                             else //Warning
                             {
-                                if (!jLThD3pJW7)
+                                if (!alarmBlinkOn)
                                 {
                                     uw37K2MUpZ.BackColor = AppConst.AlarmOnWarningBackColor;
-                                    jLThD3pJW7 = true;
+                                    alarmBlinkOn = true;
                                 }
                                 else
                                 {
-                                    jLThD3pJW7 = false;
+                                    alarmBlinkOn = false;
                                     uw37K2MUpZ.BackColor = AppConst.AlarmOffBackColor;
                                 }
                             }
@@ -699,7 +699,7 @@ namespace ELLATRO.STBConfigurator.AppMain
 
                         // When the move-in-progress bit is clear and that flag is set, every
                         // motion button is re-enabled once and the flag is cleared.
-                        if ((binValue & (int)(1 << (int)AppEnum.DriveStatus.MoveInProgress)) != (int)(1 << (int)AppEnum.DriveStatus.MoveInProgress) && tachVX27Wq)
+                        if ((binValue & (int)(1 << (int)AppEnum.DriveStatus.MoveInProgress)) != (int)(1 << (int)AppEnum.DriveStatus.MoveInProgress) && homingInProgress)
                         {
                             uc_DriveStatusList.SetItemName(3, "Positive");
                             Language.SetLanguage(uc_DriveStatusList);
@@ -716,7 +716,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                             qWgUjDyfww.CWJogButtonEnable = true;
                             qWgUjDyfww.CCWJogButtonEnable = true;
 
-                            tachVX27Wq = false;
+                            homingInProgress = false;
                         }
 
                         // Bit 0 of the drive status word decides whether the servo is shown as on.

@@ -11,7 +11,7 @@ namespace ELLATRO.STBConfigurator.AppMain
 		private void RefreshAfterConnect()
 		{
 			// The flag is true for the whole refresh body and is cleared before the last call.
-			O1YhBFD3PE = true;
+			isUpdatingControls = true;
 			if (uc_CommunicationSettingsMSeries.CommunicationType == ELLATRO.WinControl.CommunicationSettingsLite.EnumCommunicationTypeEx.SerialPort)
 			{
 				if (AppSettings.CurrentSelectedDriveModelInfo.IsRDrive_YN)
@@ -68,7 +68,7 @@ namespace ELLATRO.STBConfigurator.AppMain
 			zXa7G970Jr.Enabled = rb_PEFaultUsed.Checked;
 			// At most one I/O layout is rebuilt. When neither flag is set, the bound options keep
 			// their earlier state.
-			if (fPWh5T3YMN)
+			if (is4X3YLayout)
 			{
 				OtherConfigDataInfo otherConfigDataInfo = new OtherConfigDataInfo();
 				bool isOk = Build4X3YIOConfigurationToOtherConfigDataInfo(ref otherConfigDataInfo);
@@ -78,7 +78,7 @@ namespace ELLATRO.STBConfigurator.AppMain
 				DisplayInputOption4X3Y(otherConfigDataInfo);
 				DisplayOutputOption4X3Y(otherConfigDataInfo);
 			}
-			else if (asshbEZaUV)
+			else if (is8X4YLayout)
 			{
 				OtherConfigDataInfo otherConfigDataInfo2 = new OtherConfigDataInfo();
 				bool isOk2 = Build8X4Y_SSIOConfigurationToOtherConfigDataInfo(ref otherConfigDataInfo2);
@@ -91,7 +91,7 @@ namespace ELLATRO.STBConfigurator.AppMain
 			F3SUNFBTL9.Visible = true;
 			RefreshButtonsEnabledState();
 			lKH0lKktMw();
-			O1YhBFD3PE = false;
+			isUpdatingControls = false;
 			UpdateDataRegisterGrid();
 		}
 		private void processForGetMOTNAME() { RefreshAfterConnect(); }
@@ -104,7 +104,7 @@ namespace ELLATRO.STBConfigurator.AppMain
 			// Exceptions from Abort are ignored so the rest of the reset always runs.
 			try
 			{
-				dGThCdDrMQ.Abort();
+				reconnectThread.Abort();
 			}
 			catch
 			{
@@ -126,7 +126,7 @@ namespace ELLATRO.STBConfigurator.AppMain
 			AppSettings.DataSyn = false;
 			AppSettings.ARMBuildID = 0;
 			m_bTimerIsOn = false;
-			O1YhBFD3PE = false;
+			isUpdatingControls = false;
 			asoh2g1Bad = true;
 			AppState.ServoIsOn = false;
 			uw37K2MUpZ.BackColor = AppConst.AlarmOffBackColor;
@@ -138,7 +138,7 @@ namespace ELLATRO.STBConfigurator.AppMain
 
 			// These are the same rebinds as on connect, so the I/O option lists stay filled after
 			// the link drops.
-			if (fPWh5T3YMN)
+			if (is4X3YLayout)
 			{
 				OtherConfigDataInfo otherConfigDataInfo = new OtherConfigDataInfo();
 				bool isOk = Build4X3YIOConfigurationToOtherConfigDataInfo(ref otherConfigDataInfo);
@@ -148,7 +148,7 @@ namespace ELLATRO.STBConfigurator.AppMain
 				DisplayInputOption4X3Y(otherConfigDataInfo);
 				DisplayOutputOption4X3Y(otherConfigDataInfo);
 			}
-			else if (asshbEZaUV)
+			else if (is8X4YLayout)
 			{
 				OtherConfigDataInfo otherConfigDataInfo2 = new OtherConfigDataInfo();
 				bool isOk2 = Build8X4Y_SSIOConfigurationToOtherConfigDataInfo(ref otherConfigDataInfo2);
@@ -246,14 +246,14 @@ namespace ELLATRO.STBConfigurator.AppMain
 				// not a digit, this rule excludes nothing.
 				if (int.TryParse(parameterName.Substring(2, 1), out result))
 				{
-					if (fPWh5T3YMN)
+					if (is4X3YLayout)
 					{
 						if (result < 1 || result > 4)
 						{
 							return false;
 						}
 					}
-					else if (asshbEZaUV && (result < 3 || result > 8))
+					else if (is8X4YLayout && (result < 3 || result > 8))
 					{
 						return false;
 					}

@@ -28,7 +28,7 @@ namespace ELLATRO.STBConfigurator.AppMain
 			byte[] crc16 = new byte[2];
 			// Fewer than 10 bytes cannot hold a frame, so the check fails and the caller waits for
 			// more data.
-			if (Ltvh8sxwmL.Count < 10)
+			if (receiveBuffer.Count < 10)
 			{
 				return false;
 			}
@@ -36,7 +36,7 @@ namespace ELLATRO.STBConfigurator.AppMain
 			// A 12-byte frame is assumed whenever at least 12 bytes are buffered, otherwise a
 			// 10-byte one; the checksum position follows from this choice.
 			int frameLength = 10;
-			if (Ltvh8sxwmL.Count >= 12)
+			if (receiveBuffer.Count >= 12)
 			{
 				frameLength = 12;
 			}
@@ -45,51 +45,51 @@ namespace ELLATRO.STBConfigurator.AppMain
 				frameLength = 10;
 			}
 
-			if (Ltvh8sxwmL[0] == 0xFF || Ltvh8sxwmL[0] == 0xF0)
+			if (receiveBuffer[0] == 0xFF || receiveBuffer[0] == 0xF0)
 			{
-				if (Ltvh8sxwmL[1] == 200)
+				if (receiveBuffer[1] == 200)
 				{
 					// CRC8 covers frameLength - 1 bytes from the start, 11 for a 12-byte frame,
 					// and is compared with the frame's last byte.
-					crc8 = CRC8.CalculateCRC(Ltvh8sxwmL.ToArray(), 0, frameLength - 1);
+					crc8 = CRC8.CalculateCRC(receiveBuffer.ToArray(), 0, frameLength - 1);
 				}
 				else
 				{
 					// Types 201 and 202 carry a two-byte CRC16 over frameLength - 2 bytes; 201
 					// stores crc16[0] first and 202 stores crc16[1] first.
-					crc16 = CRC16.CalculateCRC(Ltvh8sxwmL.ToArray(), 0, frameLength - 2);
+					crc16 = CRC16.CalculateCRC(receiveBuffer.ToArray(), 0, frameLength - 2);
 				}
 			}
 
-			if (Ltvh8sxwmL[0] == 0xFF)
+			if (receiveBuffer[0] == 0xFF)
 			{
-				if (Ltvh8sxwmL[1] == 200)
+				if (receiveBuffer[1] == 200)
 				{
-					return Ltvh8sxwmL[frameLength - 1] == crc8;
+					return receiveBuffer[frameLength - 1] == crc8;
 				}
-				else if (Ltvh8sxwmL[1] == 201)
+				else if (receiveBuffer[1] == 201)
 				{
-					return Ltvh8sxwmL[frameLength - 2] == crc16[0] && Ltvh8sxwmL[Ltvh8sxwmL.Count - 1] == crc16[1];
+					return receiveBuffer[frameLength - 2] == crc16[0] && receiveBuffer[receiveBuffer.Count - 1] == crc16[1];
 				}
-				else if (Ltvh8sxwmL[1] == 202)
+				else if (receiveBuffer[1] == 202)
 				{
-					return Ltvh8sxwmL[frameLength - 2] == crc16[1] && Ltvh8sxwmL[Ltvh8sxwmL.Count - 1] == crc16[0];
+					return receiveBuffer[frameLength - 2] == crc16[1] && receiveBuffer[receiveBuffer.Count - 1] == crc16[0];
 				}
 				return false;
 			}
-			else if (Ltvh8sxwmL[0] == 0xF0)
+			else if (receiveBuffer[0] == 0xF0)
 			{
-				if (Ltvh8sxwmL[1] == 200)
+				if (receiveBuffer[1] == 200)
 				{
-					return Ltvh8sxwmL[frameLength - 1] == crc8;
+					return receiveBuffer[frameLength - 1] == crc8;
 				}
-				else if (Ltvh8sxwmL[1] == 201)
+				else if (receiveBuffer[1] == 201)
 				{
-					return Ltvh8sxwmL[frameLength - 2] == crc16[0] && Ltvh8sxwmL[frameLength - 1] == crc16[1];
+					return receiveBuffer[frameLength - 2] == crc16[0] && receiveBuffer[frameLength - 1] == crc16[1];
 				}
-				else if (Ltvh8sxwmL[1] == 202)
+				else if (receiveBuffer[1] == 202)
 				{
-					return Ltvh8sxwmL[frameLength - 2] == crc16[1] && Ltvh8sxwmL[frameLength - 1] == crc16[0];
+					return receiveBuffer[frameLength - 2] == crc16[1] && receiveBuffer[frameLength - 1] == crc16[0];
 				}
 				return false;
 			}
@@ -106,43 +106,43 @@ namespace ELLATRO.STBConfigurator.AppMain
 			}
 
 			// The first call starts from an empty buffer and a fresh timestamp.
-			if (!zynhluQoKa.HasValue)
+			if (!lastFrameHeaderTime.HasValue)
 			{
-				Ltvh8sxwmL.Clear();
-				zynhluQoKa = DateTime.Now;
+				receiveBuffer.Clear();
+				lastFrameHeaderTime = DateTime.Now;
 			}
 
 			// A gap of more than 500 ms since the last chunk that left a header at the front drops
 			// the partial frame.
-			if (DateTime.Now.Subtract(zynhluQoKa.Value).TotalMilliseconds > 500)
+			if (DateTime.Now.Subtract(lastFrameHeaderTime.Value).TotalMilliseconds > 500)
 			{
-				Ltvh8sxwmL.Clear();
+				receiveBuffer.Clear();
 			}
 
-			Ltvh8sxwmL.AddRange(buf);            
-			if (Ltvh8sxwmL.Count > 0)
+			receiveBuffer.AddRange(buf);            
+			if (receiveBuffer.Count > 0)
 			{
 				// The timestamp is refreshed only while the buffer starts with a header byte, so
 				// leading garbage does not keep a stale frame alive.
-				if (Ltvh8sxwmL[0] == 0xFF || Ltvh8sxwmL[0] == 0xF0)
+				if (receiveBuffer[0] == 0xFF || receiveBuffer[0] == 0xF0)
 				{
-					zynhluQoKa = DateTime.Now;
+					lastFrameHeaderTime = DateTime.Now;
 				}
 			}			
 
 			// A short reply of 3 to 9 bytes starting with 0xFF carries a one-byte model number in
 			// byte 2, with no checksum check.
-			if (Ltvh8sxwmL.Count >= 3 && Ltvh8sxwmL.Count<10 && Ltvh8sxwmL[0] == 0xFF)
+			if (receiveBuffer.Count >= 3 && receiveBuffer.Count<10 && receiveBuffer[0] == 0xFF)
 			{
 				tmr_Main.Stop();
 				MainForm.m_bStoppingTimer = true;
       			System.Threading.Thread.Sleep(700);
                 AppSettings.CurrentCommunicationWrapper.SendCommand(juSj5tjhkMR6EjW3XR.Rydvcco66iJp9NGEA0.eOK2mrJMYx(17460));
 				System.Threading.Thread.Sleep(200);
-                c9bhL0RlT1 = Ltvh8sxwmL[2];
+                driveModelNumber = receiveBuffer[2];
 				DriveModels dmTemp = new DriveModels();
 				string warn = string.Empty;
-				DriveModelsInfo dmModelsInfo = dmTemp.GetDriveModelsInfo(EnumDescription.GetFieldText(AppSettings.Company), c9bhL0RlT1, 0, ref warn);
+				DriveModelsInfo dmModelsInfo = dmTemp.GetDriveModelsInfo(EnumDescription.GetFieldText(AppSettings.Company), driveModelNumber, 0, ref warn);
 				if (dmModelsInfo != null)
 				{
                     AppSettings.CurrentCommunicationWrapper.SendCommand(juSj5tjhkMR6EjW3XR.Rydvcco66iJp9NGEA0.eOK2mrJMYx(17460));
@@ -153,26 +153,26 @@ namespace ELLATRO.STBConfigurator.AppMain
                     AppSettings.CurrentCommunicationWrapper.SendCommand(juSj5tjhkMR6EjW3XR.Rydvcco66iJp9NGEA0.eOK2mrJMYx(17460));
 					System.Threading.Thread.Sleep(200);
 				}
-				w0MhomXjbC = true;
-				lvBhahi3E7 = false;
-				LENhds0JWm = 0;
+				powerUpFrameReceived = true;
+				reconnectDriveFound = false;
+				driveSubModelNumber = 0;
 				// The device input and the local buffer are both emptied so this reply is not
 				// parsed a second time.
 				AppSettings.CurrentCommunicationWrapper.DiscardInBuffer();
-				Ltvh8sxwmL.Clear();
+				receiveBuffer.Clear();
 				tmr_Main.Interval = 100;
 				tmr_Main.Start();
 				tmr_Main.Interval = 400;
 				
 			}
 			else
-				while (Ltvh8sxwmL.Count >= 10)
+				while (receiveBuffer.Count >= 10)
 				{
 					// Bytes are dropped one at a time until a 0xFF or 0xF0 header leads the
 					// buffer.
-					if (Ltvh8sxwmL[0] != 0xFF && Ltvh8sxwmL[0] != 0xF0)
+					if (receiveBuffer[0] != 0xFF && receiveBuffer[0] != 0xF0)
 					{
-							Ltvh8sxwmL.RemoveAt(0);
+							receiveBuffer.RemoveAt(0);
 						continue;
 					}
 					// On a checksum mismatch the buffer is kept unchanged, so a later chunk can
@@ -192,10 +192,10 @@ namespace ELLATRO.STBConfigurator.AppMain
 					System.Threading.Thread.Sleep(200);
 					// The model number is big-endian in bytes 2 and 3, so 0x01 then 0x2C gives 1 *
 					// 256 + 44 = 300.
-					c9bhL0RlT1 = ((Ltvh8sxwmL[2] * 256) + Ltvh8sxwmL[3]);
+					driveModelNumber = ((receiveBuffer[2] * 256) + receiveBuffer[3]);
 					DriveModels dmTemp = new DriveModels();
 					string warn = string.Empty;
-					DriveModelsInfo dmModelsInfo = dmTemp.GetDriveModelsInfo(EnumDescription.GetFieldText(AppSettings.Company), c9bhL0RlT1, 0, ref warn);
+					DriveModelsInfo dmModelsInfo = dmTemp.GetDriveModelsInfo(EnumDescription.GetFieldText(AppSettings.Company), driveModelNumber, 0, ref warn);
 					if (dmModelsInfo != null)
 					{
 						                    AppSettings.CurrentCommunicationWrapper.SendCommand(juSj5tjhkMR6EjW3XR.Rydvcco66iJp9NGEA0.eOK2mrJMYx(17460));
@@ -206,16 +206,16 @@ namespace ELLATRO.STBConfigurator.AppMain
 							                    AppSettings.CurrentCommunicationWrapper.SendCommand(juSj5tjhkMR6EjW3XR.Rydvcco66iJp9NGEA0.eOK2mrJMYx(17460));
 						System.Threading.Thread.Sleep(200);
 					}
-					w0MhomXjbC = true;
-					lvBhahi3E7 = false;
+					powerUpFrameReceived = true;
+					reconnectDriveFound = false;
 					AppSettings.CurrentCommunicationWrapper.DiscardInBuffer();
-					LENhds0JWm = 0;
-						Ltvh8sxwmL.Clear();
+					driveSubModelNumber = 0;
+						receiveBuffer.Clear();
 				tmr_Main.Interval = 100;
 				tmr_Main.Start();
 				tmr_Main.Interval = 400;
 					// The buffer is empty at this point, so the loop ends after one frame.
-					Ltvh8sxwmL.Clear();
+					receiveBuffer.Clear();
 				}
 		}
 
@@ -235,9 +235,9 @@ namespace ELLATRO.STBConfigurator.AppMain
 		/// </summary>
 		public void OpenPort()
 		{
-			// Qn2hwVr2NU starts true in the constructor, so calls return at once while it stays
+			// openPortSuppressed starts true in the constructor, so calls return at once while it stays
 			// set.
-			if (O1YhBFD3PE || Qn2hwVr2NU)
+			if (isUpdatingControls || openPortSuppressed)
 			{
 				return;
 			}
@@ -412,21 +412,21 @@ namespace ELLATRO.STBConfigurator.AppMain
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Portability", "CA1903:UseOnlyApiFromTargetedFramework", MessageId = "System.Windows.Forms.Panel.set_DoubleBuffered(System.Boolean)")]
         public MainForm()
         {
-            Ltvh8sxwmL = new List<byte>();
+            receiveBuffer = new List<byte>();
 
-            lvBhahi3E7 = false;
-            w0MhomXjbC = false;
-            smth1CpeE7 = true;
+            reconnectDriveFound = false;
+            powerUpFrameReceived = false;
+            connectionMonitorEnabled = true;
             asoh2g1Bad = true;
-            O1YhBFD3PE = false;
-            Qn2hwVr2NU = true;
-            tachVX27Wq = false;
-            p10h9Hrj3c = false;
-            jLThD3pJW7 = false;
-            F5hhr0EVDH = CommunicationSettingsLite.EnumCommunicationTypeEx.SerialPort;
+            isUpdatingControls = false;
+            openPortSuppressed = true;
+            homingInProgress = false;
+            isIdentifyingDrive = false;
+            alarmBlinkOn = false;
+            selectedCommunicationType = CommunicationSettingsLite.EnumCommunicationTypeEx.SerialPort;
 
-            c9bhL0RlT1 = 0;
-            LENhds0JWm = 0;
+            driveModelNumber = 0;
+            driveSubModelNumber = 0;
             KlrhisrsCu = String.Empty;
             MlUhZxGx4N = 0;
             rWmhKv1emo = 0;
@@ -435,35 +435,35 @@ namespace ELLATRO.STBConfigurator.AppMain
             OPphTDjl3K = new int[2];
             HAVhcqNTdP = new int[2];
             iOih3mfKeu = false;
-            M5YhXrDRNS = new List<int>();
-            uRPhm9puFW = new List<int>();
-            LfchR7hwpy = 0;
-            LYQhWRBVTd = new List<string>();
+            inputIndexMap = new List<int>();
+            outputIndexMap = new List<int>();
+            printLineIndex = 0;
+            printContent = new List<string>();
 
             #region pallet configure
             this.uc_QProgramEditor = new ELLATRO.QProgramPlatform.QProgramEditor();
             m_ReconnectThreadStopped = false;
             #endregion pallet configure
 
-            fPWh5T3YMN = true;
-            asshbEZaUV = false;
+            is4X3YLayout = true;
+            is8X4YLayout = false;
 
-            CedhEg4cle = new int[8];
+            inputFilterValues = new int[8];
 
             IJvhkqWcyV = AppEnum.WorkModeForAll.SCL;
 
 		    // A null timestamp makes the first received chunk clear the buffer.
-		    this.zynhluQoKa = null;
-            sokhATsMMw = new System.Windows.Forms.Timer();
-            Vd1htWRNBd = new System.Windows.Forms.Timer();
-            opDhvoqywB = new System.Windows.Forms.Timer();
+		    this.lastFrameHeaderTime = null;
+            webScopeExitTimer = new System.Windows.Forms.Timer();
+            pulseSeriesExitTimer = new System.Windows.Forms.Timer();
+            imageLoaderExitTimer = new System.Windows.Forms.Timer();
             G8DhGBvNSY = null;
 
 			// The splash form is shown before InitializeComponent so it is visible while the
 			// controls are built.
-			aM5h4ZZglD = new SplashForm();
-			aM5h4ZZglD.Show();
-			aM5h4ZZglD.Refresh();
+			splashForm = new SplashForm();
+			splashForm.Show();
+			splashForm.Refresh();
 
 			this.InitializeComponent();
 

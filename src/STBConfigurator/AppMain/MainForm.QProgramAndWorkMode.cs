@@ -457,10 +457,10 @@ namespace ELLATRO.STBConfigurator.AppMain
             }
             xIF7QkYYIU.Visible = true;
 
-            c5a7z8jDhx.Visible = fPWh5T3YMN;
-            y5AUygSZid.Visible = asshbEZaUV;
-            // Only one I/O layout is rebuilt. The fPWh5T3YMN layout wins when both flags are true.
-            if (fPWh5T3YMN)
+            c5a7z8jDhx.Visible = is4X3YLayout;
+            y5AUygSZid.Visible = is8X4YLayout;
+            // Only one I/O layout is rebuilt. The is4X3YLayout layout wins when both flags are true.
+            if (is4X3YLayout)
             {
                 OtherConfigDataInfo ioConfig4X3Y = new OtherConfigDataInfo();
                 Build4X3YIOConfigurationToOtherConfigDataInfo(ref ioConfig4X3Y);
@@ -470,7 +470,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                 DisplayInputOption4X3Y(ioConfig4X3Y);
                 DisplayOutputOption4X3Y(ioConfig4X3Y);
             }
-            else if (asshbEZaUV)
+            else if (is8X4YLayout)
             {
                 OtherConfigDataInfo ioConfig8X4Y = new OtherConfigDataInfo();
                 Build8X4Y_SSIOConfigurationToOtherConfigDataInfo(ref ioConfig8X4Y);

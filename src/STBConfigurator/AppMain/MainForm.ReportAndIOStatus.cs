@@ -18,7 +18,7 @@ namespace ELLATRO.STBConfigurator.AppMain
         /// <summary>
         /// Builds the settings summary as a list of lines. The order is a header, the product and
         /// firmware lines, the communication section for the current work mode, the I/O and output
-        /// section chosen by fPWh5T3YMN or asshbEZaUV, and finally the RS232 port. Nested items
+        /// section chosen by is4X3YLayout or is8X4YLayout, and finally the RS232 port. Nested items
         /// carry splitLine twice as an indent. If neither flag is set, the I/O section is omitted
         /// entirely.
         /// </summary>
@@ -78,7 +78,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                 infomations.Add(splitLine + string.Format(Resources.MainForm_BuildInfomation_Modbus, WVjqhZStFe.RS485Address, WVjqhZStFe.RS485Address, WVjqhZStFe.TransmitDelay));
             }
 
-            if (fPWh5T3YMN)
+            if (is4X3YLayout)
             {
                 if (workMode == AppEnum.WorkModeForAll.Position)
                 {
@@ -224,7 +224,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                     infomations.Add(splitLine + splitLine + string.Format(Resources.MainForm_BuildInfomation_Not_set_motion_output));
                 }
             }
-            else if (asshbEZaUV)
+            else if (is8X4YLayout)
             {
                 if (workMode == AppEnum.WorkModeForAll.Position)
                 {
@@ -528,7 +528,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                             continue;
                         }
                         //2. normal,Standard status bit command
-                        v = (int)Math.Pow(2, this.M5YhXrDRNS[i] - 1);
+                        v = (int)Math.Pow(2, this.inputIndexMap[i] - 1);
                         if ((value & v) == v)
                         {
                             uc_InputStatus.SetStatus(i, StatusList.StatusColor.Silver);
@@ -576,11 +576,11 @@ namespace ELLATRO.STBConfigurator.AppMain
                     //1.Check i if defined in enumeration Drv type DatalDefine.InputStatusList4X
                     bool isDefined = false;
                     // As with outputs, when neither flag is set no input light is updated.
-                    if (fPWh5T3YMN)
+                    if (is4X3YLayout)
                     {
                         isDefined = Enum.IsDefined(typeof(AppEnum.InputStatusList4X), i);
                     }
-                    else if (asshbEZaUV)
+                    else if (is8X4YLayout)
                     {
                         isDefined = Enum.IsDefined(typeof(AppEnum.InputStatusList8XForSS), i);
                     }
@@ -608,13 +608,13 @@ namespace ELLATRO.STBConfigurator.AppMain
             {
                 //1.Check i if defined in enumeration type DatalDefine.OutputList3Y
                 bool isDefined = false;
-                // If neither fPWh5T3YMN nor asshbEZaUV is set, isDefined stays false and no output
+                // If neither is4X3YLayout nor is8X4YLayout is set, isDefined stays false and no output
                 // light is updated.
-                if (fPWh5T3YMN)
+                if (is4X3YLayout)
                 {
                     isDefined = Enum.IsDefined(typeof(AppEnum.OutputList3Y), i - 8);
                 }
-                else if (asshbEZaUV)
+                else if (is8X4YLayout)
                 {
                     isDefined = Enum.IsDefined(typeof(AppEnum.OutputList4Y), i - 8);
                 }
@@ -660,9 +660,9 @@ namespace ELLATRO.STBConfigurator.AppMain
             {
                 return;
             }
-            // O1YhBFD3PE is held true only while DisplayOtherData repopulates the controls, and it
+            // isUpdatingControls is held true only while DisplayOtherData repopulates the controls, and it
             // is cleared afterward.
-            O1YhBFD3PE = true;
+            isUpdatingControls = true;
             // The options are converted to file form and back before display. This way the
             // controls show only what survives the conversion, not the raw values just read from
             // the form.
@@ -671,7 +671,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             OtherConfigDataInfo validOtherConfigDataInfoTemp = ConfigurationFileHelper.ConvertOtherDataInfoToOtherConfigDataInfo(otherDataInfoTemp);
             DisplayOtherData(validOtherConfigDataInfoTemp, true);
             // Cleared only on normal return. If DisplayOtherData throws, the flag remains true.
-            O1YhBFD3PE = false;  
+            isUpdatingControls = false;  
         }
         private void TiKOh0efyY() { RefreshOptionsToControl(); }
         private void ConfigDriveAllSettings() { RefreshOptionsToControl(); }

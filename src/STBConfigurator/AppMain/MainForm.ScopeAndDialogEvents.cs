@@ -40,8 +40,8 @@ namespace ELLATRO.STBConfigurator.AppMain
                 {
                     // The page counter is reset and the content is rebuilt before every print, so
                     // each job starts from the first page with current data.
-                    this.LfchR7hwpy = 0;
-                    this.LYQhWRBVTd = this.GetPrintContent();
+                    this.printLineIndex = 0;
+                    this.printContent = this.GetPrintContent();
                     this.YUU7yL2L2Y.Print();
                 }
                 catch (Exception ex)
@@ -208,7 +208,7 @@ namespace ELLATRO.STBConfigurator.AppMain
         {
             // Setting a control programmatically raises this handler again. The flag stops that
             // re-entry.
-            if (O1YhBFD3PE)
+            if (isUpdatingControls)
             {
                 return;
             }
@@ -222,10 +222,10 @@ namespace ELLATRO.STBConfigurator.AppMain
                     // The guard flag is raised while the other control is set, so its
                     // CheckedChanged does not call back into this handler. The saved value is then
                     // restored rather than cleared, which keeps an outer guard intact.
-                    bool temp = O1YhBFD3PE;
-                    O1YhBFD3PE = true;
+                    bool temp = isUpdatingControls;
+                    isUpdatingControls = true;
                     WVjqhZStFe.AutoExecuteQProgram = WA6UbIhnsW.Checked;
-                    O1YhBFD3PE = temp;
+                    isUpdatingControls = temp;
 
                     ucControlModeModbus_AutoExecuteQProgramCheckedChanged(null, null);
                 }
@@ -234,10 +234,10 @@ namespace ELLATRO.STBConfigurator.AppMain
             {
                 if (c3AqnlmUy0.AutoExecuteQProgram != WA6UbIhnsW.Checked)
                 {
-                    bool temp = O1YhBFD3PE;
-                    O1YhBFD3PE = true;
+                    bool temp = isUpdatingControls;
+                    isUpdatingControls = true;
                     c3AqnlmUy0.AutoExecuteQProgram = WA6UbIhnsW.Checked;
-                    O1YhBFD3PE = temp;
+                    isUpdatingControls = temp;
 
                     uc_ControlModeSCL_AutoExecuteQProgramCheckedChanged(null, null);
                 }
@@ -307,11 +307,11 @@ namespace ELLATRO.STBConfigurator.AppMain
                         Process.Start(path);
 
                         //监视程序是否退出
-                        sokhATsMMw.Tick += new EventHandler(timer_WebScope_Tick);
+                        webScopeExitTimer.Tick += new EventHandler(timer_WebScope_Tick);
                         // Every click adds another Tick handler to the same timer. After n
                         // launches one tick runs the check n times.
-                        sokhATsMMw.Interval = 1000;
-                        sokhATsMMw.Start();
+                        webScopeExitTimer.Interval = 1000;
+                        webScopeExitTimer.Start();
                     }
                     else
                     {
@@ -345,7 +345,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             else
             {
                 this.BeginInvoke(new delegateShowMainForm(ShowMainForm));
-                sokhATsMMw.Stop();
+                webScopeExitTimer.Stop();
             }
         }
 
@@ -361,7 +361,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             else
             {
                 this.BeginInvoke(new delegateShowMainForm(ShowMainForm));
-                opDhvoqywB.Stop();
+                imageLoaderExitTimer.Stop();
             }
         }
 
@@ -377,7 +377,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             else
             {
                 this.BeginInvoke(new delegateShowMainForm(ShowMainForm));
-                Vd1htWRNBd.Stop();
+                pulseSeriesExitTimer.Stop();
             }
         }
 
@@ -446,9 +446,9 @@ namespace ELLATRO.STBConfigurator.AppMain
                         Process.Start(path);
 
                         //监视程序是否退出
-                        Vd1htWRNBd.Tick += new EventHandler(timer_PulseSeries_Tick);
-                        Vd1htWRNBd.Interval = 1000;
-                        Vd1htWRNBd.Start();
+                        pulseSeriesExitTimer.Tick += new EventHandler(timer_PulseSeries_Tick);
+                        pulseSeriesExitTimer.Interval = 1000;
+                        pulseSeriesExitTimer.Start();
                     }
                     else
                     {
@@ -500,11 +500,11 @@ namespace ELLATRO.STBConfigurator.AppMain
             // Only one of the two sources of the position error range is used, and the first flag
             // takes priority. When neither flag is set, the range starts at 0 and the edited value
             // is not stored.
-            if (fPWh5T3YMN)
+            if (is4X3YLayout)
             {
                 posErrorRange = Convert.ToInt32(c5a7z8jDhx.InPositionCounts3);
             }
-            else if (asshbEZaUV)
+            else if (is8X4YLayout)
             {
                 posErrorRange = Convert.ToInt32(y5AUygSZid.InPositionCounts1);
             }
@@ -513,11 +513,11 @@ namespace ELLATRO.STBConfigurator.AppMain
             if (f.ShowDialog() == DialogResult.OK)
             {
                 posErrorRange = f.PosErrorRange;
-                if (fPWh5T3YMN)
+                if (is4X3YLayout)
                 {
                     c5a7z8jDhx.InPositionCounts3 = posErrorRange;
                 }
-                else if (asshbEZaUV)
+                else if (is8X4YLayout)
                 {
                     y5AUygSZid.InPositionCounts1 = posErrorRange;
                 }

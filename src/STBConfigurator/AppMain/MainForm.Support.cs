@@ -54,13 +54,13 @@ namespace ELLATRO.STBConfigurator.AppMain
         private void SyncInputFunction()
         {
             OtherConfigDataInfo otherConfigDataInfo = new OtherConfigDataInfo();
-            if (fPWh5T3YMN)
+            if (is4X3YLayout)
             {
                 Build4X3YIOConfigurationToOtherConfigDataInfo(ref otherConfigDataInfo);
                 BindInputOption4X3Y_34();
                 DisplayInputOption4X3Y(otherConfigDataInfo);
             }
-            else if (asshbEZaUV)
+            else if (is8X4YLayout)
             {
                 Build8X4Y_SSIOConfigurationToOtherConfigDataInfo(ref otherConfigDataInfo);
                 BindInputOption8X4Y_SS_345678();

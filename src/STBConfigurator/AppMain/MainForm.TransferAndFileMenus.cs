@@ -417,7 +417,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             ShowDisconnectStatus(true);
             AppState.DriveIsConnected = false;
             AppSettings.CurrentCommunicationWrapper.UseCheckSum = false;
-            O1YhBFD3PE = false;
+            isUpdatingControls = false;
             OpenPort();
             tmr_Main.Start();
             
@@ -456,7 +456,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                 IdentifyConnectedDrive(false, false);
                 // A zero value is reported as no drive connected. The return still runs the
                 // finally block, which restarts the timer and turns the heartbeat back on.
-                if (c9bhL0RlT1 == 0)
+                if (driveModelNumber == 0)
                 {
                     MessageBox.Show(Language.GetMessage(AppEnum.DefinedMessage.NoDriveConnected.ToString()), Language.GetMessage(AppEnum.DefinedMessage.Error.ToString()), MessageBoxButtons.OK, MessageBoxIcon.Error);
                     ProgressBarHelper.Zero(this);
@@ -465,7 +465,7 @@ namespace ELLATRO.STBConfigurator.AppMain
 
                 // A drive of a different model or sub-model is refused before any data is written
                 // to it.
-                if (c9bhL0RlT1 != 0 && (modelNoBeforeDownload != c9bhL0RlT1 || LENhds0JWm != subModelNoBeforeDownload))
+                if (driveModelNumber != 0 && (modelNoBeforeDownload != driveModelNumber || driveSubModelNumber != subModelNoBeforeDownload))
                 {
                     MessageBox.Show(Language.GetMessage(AppEnum.DefinedMessage.DirveNotMatch.ToString()), Language.GetMessage(AppEnum.DefinedMessage.Info.ToString()), MessageBoxButtons.OK, MessageBoxIcon.Information);
                     ProgressBarHelper.Zero(this);
@@ -618,7 +618,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             // After the firmware dialog closes, the heartbeat is restored and the port is
             // reopened. tmr_Main is not restarted in this handler.
             AppSettings.HeartBeatOff = false;
-            O1YhBFD3PE = false;
+            isUpdatingControls = false;
             OpenPort();
         }
 
@@ -635,8 +635,8 @@ namespace ELLATRO.STBConfigurator.AppMain
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void DataFormatSCL_Changed(object sender, EventArgs e)
         {
-            // While O1YhBFD3PE is set, format changes are ignored and no sync colour is updated.
-            if (O1YhBFD3PE)
+            // While isUpdatingControls is set, format changes are ignored and no sync colour is updated.
+            if (isUpdatingControls)
             {
                 return;
             }

@@ -18,29 +18,29 @@ namespace ELLATRO.STBConfigurator.AppMain
         /// <summary>
         /// 命令帧的错误类型
         /// </summary>
-        List<byte> Ltvh8sxwmL;
-        bool lvBhahi3E7 = false;
-        bool w0MhomXjbC;//when user click Write to Flash Button, then check tab page change value, if not changed, set to True, else set False
-        bool smth1CpeE7 = false;
+        List<byte> receiveBuffer;
+        bool reconnectDriveFound = false;
+        bool powerUpFrameReceived;//when user click Write to Flash Button, then check tab page change value, if not changed, set to True, else set False
+        bool connectionMonitorEnabled = false;
         bool asoh2g1Bad = false;
-        bool O1YhBFD3PE = false;
-        private bool _bUpdating => O1YhBFD3PE;
-        bool Qn2hwVr2NU = false;// This is used for slow down auto monitor speed by v100 -v109 when test mode.
-        bool tachVX27Wq = false;
-        bool p10h9Hrj3c = false;
-        bool jLThD3pJW7 = false;
+        bool isUpdatingControls = false;
+        private bool _bUpdating => isUpdatingControls;
+        bool openPortSuppressed = false;// This is used for slow down auto monitor speed by v100 -v109 when test mode.
+        bool homingInProgress = false;
+        bool isIdentifyingDrive = false;
+        bool alarmBlinkOn = false;
         #region monitor_v100
-        private ELLATRO.WinControl.CommunicationSettingsLite.EnumCommunicationTypeEx F5hhr0EVDH;
+        private ELLATRO.WinControl.CommunicationSettingsLite.EnumCommunicationTypeEx selectedCommunicationType;
         /// <summary>
         /// 机型代号
         /// </summary>
-        int c9bhL0RlT1 = 0;
-        private int _driveModelNo => c9bhL0RlT1;
+        int driveModelNumber = 0;
+        private int _driveModelNo => driveModelNumber;
         /// <summary>
         /// 子机型代号
         /// </summary>
-        int LENhds0JWm = 0;
-        private int _driveSubModelNo => LENhds0JWm;
+        int driveSubModelNumber = 0;
+        private int _driveSubModelNo => driveSubModelNumber;
         private string KlrhisrsCu;
         private int MlUhZxGx4N;
         private int rWmhKv1emo;
@@ -58,16 +58,16 @@ namespace ELLATRO.STBConfigurator.AppMain
         private int[] OPphTDjl3K = new int[4];
         private int[] HAVhcqNTdP = new int[4];
         private bool iOih3mfKeu = false;
-        private Thread dGThCdDrMQ;
-        private Thread XiXhHqx3og;
+        private Thread reconnectThread;
+        private Thread heartBeatThread;
         public static bool m_bStoppingHeartBeatThread = false;
-        private List<int> M5YhXrDRNS;
-        private List<int> uRPhm9puFW;
-        private int LfchR7hwpy;
+        private List<int> inputIndexMap;
+        private List<int> outputIndexMap;
+        private int printLineIndex;
         /// <summary>
         /// m_driveNodeList[0]=> IP Address    m_driveNodeList[1]=> Port
         /// </summary>
-        private List<string> LYQhWRBVTd;
+        private List<string> printContent;
         #endregion
 
         #region 串口的相关操作
@@ -85,16 +85,16 @@ namespace ELLATRO.STBConfigurator.AppMain
 
 
         #region 重连线程
-        bool fPWh5T3YMN = false;
-        private bool blIs4X3Y => fPWh5T3YMN;
-        bool asshbEZaUV = false;
-        private bool blIs8X4Y => asshbEZaUV;
+        bool is4X3YLayout = false;
+        private bool blIs4X3Y => is4X3YLayout;
+        bool is8X4YLayout = false;
+        private bool blIs8X4Y => is8X4YLayout;
         //根据所支持的最大节点数
-        int[] CedhEg4cle = new int[DetData.MaxAdvNodeCountLimit];
-        private int[] inputfilterValue => CedhEg4cle;
+        int[] inputFilterValues = new int[DetData.MaxAdvNodeCountLimit];
+        private int[] inputfilterValue => inputFilterValues;
         #endregion 重连线程
 
-        SplashForm aM5h4ZZglD = null;
+        SplashForm splashForm = null;
 
         /// <summary>
         /// 工作模式
@@ -120,10 +120,10 @@ namespace ELLATRO.STBConfigurator.AppMain
         public const byte POWER_UP_BOOT = 240;
         public const byte POWER_UP_FW = 255;
 
-        private DateTime? zynhluQoKa;
-        private System.Windows.Forms.Timer sokhATsMMw;
-        private System.Windows.Forms.Timer Vd1htWRNBd;
-        private System.Windows.Forms.Timer opDhvoqywB;
+        private DateTime? lastFrameHeaderTime;
+        private System.Windows.Forms.Timer webScopeExitTimer;
+        private System.Windows.Forms.Timer pulseSeriesExitTimer;
+        private System.Windows.Forms.Timer imageLoaderExitTimer;
         private IContainer G8DhGBvNSY;
         private ToolStrip ts_Main;
         private ToolStripButton tsb_Open;

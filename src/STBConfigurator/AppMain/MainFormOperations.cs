@@ -118,14 +118,14 @@ namespace ELLATRO.STBConfigurator.AppMain {
         {
             // The flag is forced to true only while the default configuration is rebuilt and
             // shown, then put back to whatever it was, including when it was already true.
-            bool oldValue = O1YhBFD3PE;
+            bool oldValue = isUpdatingControls;
 
-            O1YhBFD3PE = true;
+            isUpdatingControls = true;
 
             AppSettings.CurrentOtherConfigDataInfo = ConfigurationFileHelper.ConvertOtherDataInfoToOtherConfigDataInfo(AppSettings.OtherDataInfo);
             DisplayOtherData(AppSettings.CurrentOtherConfigDataInfo, true);
 
-            O1YhBFD3PE = oldValue;
+            isUpdatingControls = oldValue;
         }
 
         /// <summary>
@@ -463,12 +463,12 @@ namespace ELLATRO.STBConfigurator.AppMain {
             }
 
             // Input mapping
-            if (this.M5YhXrDRNS.Count > 0) {
-                this.M5YhXrDRNS.Clear();
+            if (this.inputIndexMap.Count > 0) {
+                this.inputIndexMap.Clear();
             }
 
-            if (this.uRPhm9puFW.Count > 0) {
-                this.uRPhm9puFW.Clear();
+            if (this.outputIndexMap.Count > 0) {
+                this.outputIndexMap.Clear();
             }
 
             string[] index = currentDriveInfo.InputIndexArray_CD.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
@@ -477,7 +477,7 @@ namespace ELLATRO.STBConfigurator.AppMain {
             // inputs 0..3 to 0,1,2,3. The list must hold at least DigitalInputCount_NR entries, or
             // indexing throws.
             for (int i = 0; i < currentDriveInfo.DigitalInputCount_NR; i++) {
-                this.M5YhXrDRNS.Add(Convert.ToInt32(index[index.Length - i - 1]));
+                this.inputIndexMap.Add(Convert.ToInt32(index[index.Length - i - 1]));
             }
 
             //Output mapping
@@ -486,7 +486,7 @@ namespace ELLATRO.STBConfigurator.AppMain {
             // Same reversed mapping as the inputs. OutputIndexArray_CD needs at least
             // OutputCount_NR entries.
             for (int i = 0; i < currentDriveInfo.OutputCount_NR; i++) {
-                this.uRPhm9puFW.Add(Convert.ToInt32(outputIndex[outputIndex.Length - i - 1]));
+                this.outputIndexMap.Add(Convert.ToInt32(outputIndex[outputIndex.Length - i - 1]));
             }
 
             if (refreshDriveModel) {

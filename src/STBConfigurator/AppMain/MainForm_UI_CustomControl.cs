@@ -28,19 +28,19 @@ namespace ELLATRO.STBConfigurator.AppMain
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void uc_ControlModeSCL_AutoExecuteQProgramCheckedChanged(object sender, EventArgs e)
         {
-            if (this.O1YhBFD3PE)
+            if (this.isUpdatingControls)
             {
                 return;
             }
 
             if (this.c3AqnlmUy0.AutoExecuteQProgram != this.WA6UbIhnsW.Checked)
             {
-                // WA6UbIhnsW follows this control, never the reverse. O1YhBFD3PE is set while the
+                // WA6UbIhnsW follows this control, never the reverse. isUpdatingControls is set while the
                 // checkbox is changed from code, so handlers that test it, including this one,
                 // return at once instead of running again.
-                this.O1YhBFD3PE = true;
+                this.isUpdatingControls = true;
                 this.WA6UbIhnsW.Checked = this.c3AqnlmUy0.AutoExecuteQProgram;
-                this.O1YhBFD3PE = false;
+                this.isUpdatingControls = false;
             }
 
             // The drive keeps no separate auto-execute value here. It counts as on only when
@@ -141,16 +141,16 @@ namespace ELLATRO.STBConfigurator.AppMain
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void uc_ControlModeModbus_AutoExecuteQProgramCheckedChanged(object sender, EventArgs e)
         {
-            if (this.O1YhBFD3PE)
+            if (this.isUpdatingControls)
             {
                 return;
             }
 
             if (this.WVjqhZStFe.AutoExecuteQProgram != this.WA6UbIhnsW.Checked)
             {
-                this.O1YhBFD3PE = true;
+                this.isUpdatingControls = true;
                 this.WA6UbIhnsW.Checked = this.WVjqhZStFe.AutoExecuteQProgram;
-                this.O1YhBFD3PE = false;
+                this.isUpdatingControls = false;
             }
 
             // Runs after WA6UbIhnsW has been brought into line and before colouring, so input
@@ -269,43 +269,43 @@ namespace ELLATRO.STBConfigurator.AppMain
             int cmd = 0;
 
             //SCL
-            if (this.fPWh5T3YMN)
+            if (this.is4X3YLayout)
             {
-                // Button index N always reads slot N - 1 of CedhEg4cle. On this path only indexes
+                // Button index N always reads slot N - 1 of inputFilterValues. On this path only indexes
                 // 1 to 4 are mapped, and any other index leaves cmd at 0.
                 switch (e.Index)
                 {
                     case 1:  //设置SCL模式设置第一个输入口的输入端口  
-                        cmd = this.CedhEg4cle[0];
+                        cmd = this.inputFilterValues[0];
                         break;
                     case 2:  //设置SCL模式设置第二个输入口的输入端口  
-                        cmd = this.CedhEg4cle[1];
+                        cmd = this.inputFilterValues[1];
                         break;                   
                     case 3:  //设置ModbusRTU模式设置第一个输入口的输入端口  
-                        cmd = this.CedhEg4cle[2];
+                        cmd = this.inputFilterValues[2];
                         break;
                     case 4:  //设置ModbusRTU模式设置第二个输入口的输入端口 
-                        cmd = this.CedhEg4cle[3];
+                        cmd = this.inputFilterValues[3];
                         break;
                 }
             }
-            else if (this.asshbEZaUV)
+            else if (this.is8X4YLayout)
             {
                 if (AppSettings.CurrentSelectedDriveModelInfo.IsACDrive_YN)
                 {
                     switch (e.Index)
                     {
                         case 1:  //设置SCL模式设置第一个输入口的输入端口  
-                            cmd = this.CedhEg4cle[0];
+                            cmd = this.inputFilterValues[0];
                             break;
                         case 2:  //设置SCL模式设置第二个输入口的输入端口  
-                            cmd = this.CedhEg4cle[1];
+                            cmd = this.inputFilterValues[1];
                             break;
                         case 3:  //设置ModbusRTU模式设置第一个输入口的输入端口  
-                            cmd = this.CedhEg4cle[2];
+                            cmd = this.inputFilterValues[2];
                             break;
                         case 4:  //设置ModbusRTU模式设置第二个输入口的输入端口 
-                            cmd = this.CedhEg4cle[3];
+                            cmd = this.inputFilterValues[3];
                             break;
                     }
                 }
@@ -316,29 +316,29 @@ namespace ELLATRO.STBConfigurator.AppMain
                     switch (e.Index)
                     {
                         case 3:  //设置SCL模式设置第一个输入口的输入端口  
-                            cmd = this.CedhEg4cle[2];
+                            cmd = this.inputFilterValues[2];
                             break;
                         case 4:  //设置SCL模式设置第二个输入口的输入端口  
-                            cmd = this.CedhEg4cle[3];
+                            cmd = this.inputFilterValues[3];
                             break;
                         case 5:  //设置SCL模式设置第三个输入口输入端口  
-                            cmd = this.CedhEg4cle[4];
+                            cmd = this.inputFilterValues[4];
                             break;
                         case 6:  //设置SCL模式设置第四个输入口的输入端口  
-                            cmd = this.CedhEg4cle[5];
+                            cmd = this.inputFilterValues[5];
                             break;
                         case 7:  //设置ModbusRTU模式设置第一个输入口的输入端口 
-                            cmd = this.CedhEg4cle[6];
+                            cmd = this.inputFilterValues[6];
                             break;
                         case 8:  //设置ModbusRTU模式设置第二个输入口的输入端口  
-                            cmd = this.CedhEg4cle[7];
+                            cmd = this.inputFilterValues[7];
                             break;
                     }
                 }
             }
             
             // The dialog opens preloaded with the current slot value and only accepts 0 to 10000.
-            // If neither fPWh5T3YMN nor asshbEZaUV is set, it still opens with 0.
+            // If neither is4X3YLayout nor is8X4YLayout is set, it still opens with 0.
             NumberInputForm numberInputForm = new NumberInputForm(e.Index);
             numberInputForm.Text = string.Format("Set Input-{0}", e.Index);
             numberInputForm.MaxValueForValidate = 10000;
@@ -352,41 +352,41 @@ namespace ELLATRO.STBConfigurator.AppMain
                 // These write-back switches must stay in step with the read switches above. An
                 // index with no case here discards the entered value, as does a dialog closed
                 // without OK.
-                if (this.fPWh5T3YMN)
+                if (this.is4X3YLayout)
                 {
                     switch (e.Index)
                     {
                         case 1:  //设置SCL模式设置第一个输入口的输入端口  
-                            this.CedhEg4cle[0] = cmd;
+                            this.inputFilterValues[0] = cmd;
                             break;
                         case 2:  //设置SCL模式设置第二个输入口的输入端口  
-                            this.CedhEg4cle[1] = cmd;
+                            this.inputFilterValues[1] = cmd;
                             break;                     
                         case 3:  //设置ModbusRTU模式设置第一个输入口的输入端口  
-                            this.CedhEg4cle[2] = cmd;
+                            this.inputFilterValues[2] = cmd;
                             break;
                         case 4:  //设置ModbusRTU模式设置第二个输入口的输入端口  
-                            this.CedhEg4cle[3] = cmd;
+                            this.inputFilterValues[3] = cmd;
                             break;
                     }
                 }
-                else if (this.asshbEZaUV)
+                else if (this.is8X4YLayout)
                 {
                     if (AppSettings.CurrentSelectedDriveModelInfo.IsACDrive_YN)
                     {
                         switch (e.Index)
                         {
                             case 1:  //设置SCL模式设置第一个输入口的输入端口  
-                                this.CedhEg4cle[0] = cmd;
+                                this.inputFilterValues[0] = cmd;
                                 break;
                             case 2:  //设置SCL模式设置第二个输入口的输入端口  
-                                this.CedhEg4cle[1] = cmd;
+                                this.inputFilterValues[1] = cmd;
                                 break;                      
                             case 3:  //设置ModbusRTU模式设置第一个输入口的输入端口  
-                                this.CedhEg4cle[2] = cmd;
+                                this.inputFilterValues[2] = cmd;
                                 break;
                             case 4:  //设置ModbusRTU模式设置第二个输入口的输入端口  
-                                this.CedhEg4cle[3] = cmd;
+                                this.inputFilterValues[3] = cmd;
                                 break;
                         }
                     }
@@ -395,22 +395,22 @@ namespace ELLATRO.STBConfigurator.AppMain
                         switch (e.Index)
                         {
                             case 3:  //设置SCL模式设置第一个输入口的输入端口  
-                                this.CedhEg4cle[2] = cmd;
+                                this.inputFilterValues[2] = cmd;
                                 break;
                             case 4:  //设置SCL模式设置第二个输入口的输入端口  
-                                this.CedhEg4cle[3] = cmd;
+                                this.inputFilterValues[3] = cmd;
                                 break;
                             case 5:  //设置SCL模式设置第三个输入口输入端口  
-                                this.CedhEg4cle[4] = cmd;
+                                this.inputFilterValues[4] = cmd;
                                 break;
                             case 6:  //设置SCL模式设置第四个输入口的输入端口  
-                                this.CedhEg4cle[5] = cmd;
+                                this.inputFilterValues[5] = cmd;
                                 break;
                             case 7:  //设置ModbusRTU模式设置第一个输入口的输入端口  
-                                this.CedhEg4cle[6] = cmd;
+                                this.inputFilterValues[6] = cmd;
                                 break;
                             case 8:  //设置ModbusRTU模式设置第二个输入口的输入端口  
-                                this.CedhEg4cle[7] = cmd;
+                                this.inputFilterValues[7] = cmd;
                                 break;
                         }
                     }
@@ -426,9 +426,9 @@ namespace ELLATRO.STBConfigurator.AppMain
                 return;
             }
 
-            // Option pairing and colouring only run when fPWh5T3YMN is set; otherwise the handler
+            // Option pairing and colouring only run when is4X3YLayout is set; otherwise the handler
             // does nothing.
-            if (!this.fPWh5T3YMN)
+            if (!this.is4X3YLayout)
             {
                 return;
             }
@@ -457,18 +457,18 @@ namespace ELLATRO.STBConfigurator.AppMain
                     // equal and writes nothing back, so the pair cannot bounce between handlers.
                     if (option1 != (InputOption4X3Y_1)option2)
                     {
-                        // The previous value of O1YhBFD3PE is saved and restored rather than reset
-                        // to false. If this runs inside another change made under O1YhBFD3PE, the
+                        // The previous value of isUpdatingControls is saved and restored rather than reset
+                        // to false. If this runs inside another change made under isUpdatingControls, the
                         // flag stays set for that caller.
-                        bool flag = this.O1YhBFD3PE;
-                        this.O1YhBFD3PE = true;
+                        bool flag = this.isUpdatingControls;
+                        this.isUpdatingControls = true;
                         // The double cast goes through the underlying integer, so an option 1
                         // member maps to the option 2 member with the same number.
                         this.c5a7z8jDhx.InputOption2 = (InputOption4X3Y_2)(InputOption4X3Y_1)option1;
                         // Re-read from the control so the colouring below uses what the control
                         // actually holds after the assignment.
                         option2 = (InputOption4X3Y_2)this.c5a7z8jDhx.InputOption2;
-                        this.O1YhBFD3PE = flag;
+                        this.isUpdatingControls = flag;
                     }
                     LimitDescriptionHelper.SetLimit2Description(this, limitIndex, 2);
                     targetValue3 = (int)option2;
@@ -491,7 +491,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                 return;
             }
 
-            if (!this.fPWh5T3YMN)
+            if (!this.is4X3YLayout)
             {
                 return;
             }
@@ -514,11 +514,11 @@ namespace ELLATRO.STBConfigurator.AppMain
                 // to match it.
                 if ((int)option1 != (int)option2)
                 {
-                    bool flag = this.O1YhBFD3PE;
-                    this.O1YhBFD3PE = true;
+                    bool flag = this.isUpdatingControls;
+                    this.isUpdatingControls = true;
                     this.c5a7z8jDhx.InputOption1 = (InputOption4X3Y_1)(InputOption4X3Y_2)option2;
                     option1 = (InputOption4X3Y_1)this.c5a7z8jDhx.InputOption1;
-                    this.O1YhBFD3PE = flag;
+                    this.isUpdatingControls = flag;
                 }
 
                 // Updates the limit descriptions of inputs 1 and 2 in one call, since both now
@@ -542,11 +542,11 @@ namespace ELLATRO.STBConfigurator.AppMain
                 return;
             }
 
-            // The Input-3 status text is set before O1YhBFD3PE is tested, so it also follows
+            // The Input-3 status text is set before isUpdatingControls is tested, so it also follows
             // changes made from code. Only the colouring below is skipped while the flag is set.
             WorkModeForAll workMode = this.WorkMode;
             //SCL
-            if (this.fPWh5T3YMN)
+            if (this.is4X3YLayout)
             {
                 if (workMode == WorkModeForAll.SCL && !this.c3AqnlmUy0.AutoExecuteQProgram)
                 {
@@ -577,7 +577,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                 }
             }
 
-            if (this.O1YhBFD3PE)
+            if (this.isUpdatingControls)
             {
                 return;
             }
@@ -678,7 +678,7 @@ namespace ELLATRO.STBConfigurator.AppMain
 
             WorkModeForAll workMode = this.WorkMode;
 
-            if (this.fPWh5T3YMN)
+            if (this.is4X3YLayout)
             {
                 if ((InputOption4X3Y_4)this.c5a7z8jDhx.InputOption4 == InputOption4X3Y_4.NotUsed)
                 {
@@ -690,9 +690,9 @@ namespace ELLATRO.STBConfigurator.AppMain
                 }
             }
 
-            // The Input-4 status text above is set even under O1YhBFD3PE; only the colouring is
+            // The Input-4 status text above is set even under isUpdatingControls; only the colouring is
             // skipped.
-            if (this.O1YhBFD3PE)
+            if (this.isUpdatingControls)
             {
                 return;
             }
@@ -719,7 +719,7 @@ namespace ELLATRO.STBConfigurator.AppMain
             }
 
             limitValue = (int)(InputOption4X3Y_4)this.c5a7z8jDhx.InputOption4;
-            // ChangeSpeed4 is hidden on every change that gets past O1YhBFD3PE, whichever option
+            // ChangeSpeed4 is hidden on every change that gets past isUpdatingControls, whichever option
             // is chosen.
             this.c5a7z8jDhx.ChangeSpeed4Visible = false;
             DataSyncHelper.SetControlDataSyncColor(this.c5a7z8jDhx.IInputOption4BackColor, limitValue, currValue, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);

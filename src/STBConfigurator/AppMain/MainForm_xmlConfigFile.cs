@@ -131,20 +131,20 @@ namespace ELLATRO.STBConfigurator.AppMain
 				{
 					// Convert.ToInt32 on text throws FormatException if the text is not a number,
 					// and uses the thread culture.
-					this.c9bhL0RlT1 = Convert.ToInt32(xmlNode.InnerText);
-					AppState.DriveNumberInSavedFile = this.c9bhL0RlT1;
+					this.driveModelNumber = Convert.ToInt32(xmlNode.InnerText);
+					AppState.DriveNumberInSavedFile = this.driveModelNumber;
 				}
 				xmlNode = documentElement.SelectSingleNode(Strings.eOK2mrJMYx(16700));
 				bool flag3 = xmlNode != null;
 				if (flag3)
 				{
-					this.LENhds0JWm = Convert.ToInt32(xmlNode.InnerText);
-					AppState.DriveSubNumberInSavedFile = this.LENhds0JWm;
+					this.driveSubModelNumber = Convert.ToInt32(xmlNode.InnerText);
+					AppState.DriveSubNumberInSavedFile = this.driveSubModelNumber;
 				}
 				// The current value is kept here and set to true while the connection settings and
 				// drive model are applied. It is put back only after SetDriveModelNo has run.
-				bool savedState = this.O1YhBFD3PE;
-				this.O1YhBFD3PE = true;
+				bool savedState = this.isUpdatingControls;
+				this.isUpdatingControls = true;
 				xmlNode = documentElement.SelectSingleNode(Strings.eOK2mrJMYx(16742));
 				bool flag4 = xmlNode != null;
 				if (flag4)
@@ -301,13 +301,13 @@ namespace ELLATRO.STBConfigurator.AppMain
 				// Part-number conversion happens only when exactly one rule row matches. No match
 				// or several matches leave both numbers as they are. If the file had no model
 				// nodes, the lookup uses whatever values the fields already held.
-				string filterString = string.Format(Strings.eOK2mrJMYx(13728), this.c9bhL0RlT1, this.LENhds0JWm);
+				string filterString = string.Format(Strings.eOK2mrJMYx(13728), this.driveModelNumber, this.driveSubModelNumber);
 				DataRow[] array = AppSettings.DrivePartnumberConvertRuleTable.Select(filterString);
 				bool flag27 = array != null && array.Length == 1;
 				if (flag27)
 				{
-					this.c9bhL0RlT1 = Convert.ToInt32(array[0][Strings.eOK2mrJMYx(13844)]);
-					this.LENhds0JWm = Convert.ToInt32(array[0][Strings.eOK2mrJMYx(13882)]);
+					this.driveModelNumber = Convert.ToInt32(array[0][Strings.eOK2mrJMYx(13844)]);
+					this.driveSubModelNumber = Convert.ToInt32(array[0][Strings.eOK2mrJMYx(13882)]);
 				}
 				// This lookup runs after the part-number conversion, so it uses the converted
 				// numbers. The numbers are replaced and ModelTypeHasTransfered is set only when
@@ -315,7 +315,7 @@ namespace ELLATRO.STBConfigurator.AppMain
 				bool flag28 = needModelConert;
 				if (flag28)
 				{
-					string filterString2 = string.Format(Strings.eOK2mrJMYx(13926), this.c9bhL0RlT1, this.LENhds0JWm);
+					string filterString2 = string.Format(Strings.eOK2mrJMYx(13926), this.driveModelNumber, this.driveSubModelNumber);
 					DataRow[] array2 = AppSettings.ReductionTable.Select(filterString2);
 					bool flag29 = array2 != null && array2.Length == 1;
 					if (flag29)
@@ -328,15 +328,15 @@ namespace ELLATRO.STBConfigurator.AppMain
 						if (flag31)
 						{
 							AppSettings.ModelTypeHasTransfered = true;
-							this.c9bhL0RlT1 = Convert.ToInt32(array2[0][Strings.eOK2mrJMYx(14114)]);
-							this.LENhds0JWm = Convert.ToInt32(array2[0][Strings.eOK2mrJMYx(14150)]);
+							this.driveModelNumber = Convert.ToInt32(array2[0][Strings.eOK2mrJMYx(14114)]);
+							this.driveSubModelNumber = Convert.ToInt32(array2[0][Strings.eOK2mrJMYx(14150)]);
 						}
 					}
 				}
 				// The EtherCAT check and the parameter loop below run after this call, so they see
 				// the model info as this call leaves it.
-				this.SetDriveModelNo(this.c9bhL0RlT1, this.LENhds0JWm, true);
-				this.O1YhBFD3PE = savedState;
+				this.SetDriveModelNo(this.driveModelNumber, this.driveSubModelNumber, true);
+				this.isUpdatingControls = savedState;
 				xmlNode = documentElement.SelectSingleNode(Strings.eOK2mrJMYx(17206));
 				bool flag33 = xmlNode != null;
 				if (flag33)
