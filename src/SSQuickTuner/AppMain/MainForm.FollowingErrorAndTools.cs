@@ -225,9 +225,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 return;
 
             this.DrlhLrPO0d.Enabled = this.chk_UseModbus.Checked;
-            // OPERATION_MODE may be null when the drive values are not loaded; coloring is then
-            // skipped.
-            int? oMode = AppSettings.CurrentAxisUIData.OPERATION_MODE?.Value;
+            // OPERATION_MODE is read without a null check, unlike the other stored values in this
+            // file.
+            int oMode = AppSettings.CurrentAxisUIData.OPERATION_MODE.Value;
             // When the 4-axis 3X2Y STF input/output layout is shown, Modbus is forced on and the
             // checkbox is locked.
             if (this.ioLayoutHelper.IOSettings3X2Y_STF4AxisVisible)
@@ -238,8 +238,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
             else
             {
                 this.chk_UseModbus.Enabled = true;
-                if (oMode == null)
-                    return;
                 // In operation modes 8, 9 and 10 a checked box counts as matching the drive. In
                 // modes 2, 5 and 7 an unchecked box matches. Any other combination is shown as
                 // changed.
@@ -491,8 +489,6 @@ namespace ELLATRO.SSQuickTuner.AppMain
             // The mirrored control gets the value after it has been made even, never the raw odd
             // entry.
             this.ptTWHNia3I.Value = this.nud_EG.Value;
-            if (AppSettings.CurrentAxisUIData.STEPS_REV == null)
-                return;
 
             DataSyncHelper.SetControlDataSyncColor(this.nud_EG, this.nud_EG.Value, AppSettings.CurrentAxisUIData.STEPS_REV.Value, AppSettings.DataSyn, AppSettings.DataSynOK, AppSettings.DataChanged, Color.White);
         }
