@@ -352,6 +352,22 @@ namespace Tests
         }
 
         [Fact]
+        public void SSDCInputListLabelsTheSecondInputX2()
+        {
+            try
+            {
+                Assert.True(this.window.ConnectTo(DriveStandIn.Start("MV=0110301Q")));
+                Assert.True(this.window.Ui(() => this.window.Field<InputOutputControlHelper>("ioLayoutHelper").IOSettings8X4Y_SSDCVisible));
+                StatusList lamps = this.window.Field<StatusList>("uc_InputStatus");
+                Assert.StartsWith("X2 (", this.window.Ui(() => ((Control)MainWindow.Get<System.Collections.IList>(lamps, "lamps")[1]).Text));
+            }
+            finally
+            {
+                this.window.Connect();
+            }
+        }
+
+        [Fact]
         public void StepDriveWithUsbTakesPulseAndDirectionWhateverTheInputsSay()
         {
             try
