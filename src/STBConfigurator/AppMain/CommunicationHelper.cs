@@ -23,12 +23,12 @@ namespace ELLATRO.STBConfigurator.AppMain
 			{
 				return;
 			}
-			// Clears unread input so bytes left from earlier exchanges are not taken as part of
-			// this exchange.
-			AppSettings.CurrentCommunicationWrapper.DiscardInBuffer();
-			Thread.Sleep(1);
 			try
 			{
+				// Clears unread input so bytes left from earlier exchanges are not taken as part of
+				// this exchange.
+				AppSettings.CurrentCommunicationWrapper.DiscardInBuffer();
+				Thread.Sleep(1);
 				AppSettings.CurrentCommunicationWrapper.SendSCLCommand(str);
 			}
 			catch
@@ -49,10 +49,10 @@ namespace ELLATRO.STBConfigurator.AppMain
 			{
 				return;
 			}
-			AppSettings.CurrentCommunicationWrapper.DiscardInBuffer();
-			Thread.Sleep(1);
 			try
 			{
+				AppSettings.CurrentCommunicationWrapper.DiscardInBuffer();
+				Thread.Sleep(1);
 				AppSettings.CurrentCommunicationWrapper.SendCommand(str);
 			}
 			catch
@@ -185,10 +185,10 @@ namespace ELLATRO.STBConfigurator.AppMain
 				// wrapper threw.
 				return QueryUploadResponse.ThreadError;
 			}
-			AppSettings.CurrentCommunicationWrapper.DiscardInBuffer();
-			Thread.Sleep(1);
 			try
 			{
+				AppSettings.CurrentCommunicationWrapper.DiscardInBuffer();
+				Thread.Sleep(1);
 				return AppSettings.CurrentCommunicationWrapper.ExecuteQueueSave(segment, (uint)timeOut);
 			}
 			catch
