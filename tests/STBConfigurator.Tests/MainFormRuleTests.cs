@@ -109,6 +109,22 @@ namespace Tests
         }
 
         [Fact]
+        public void AFrameIsCheckedAgainstItsOwnChecksumWhateverIsBufferedAfterIt()
+        {
+            List<byte> frame = new List<byte> { 0xFF, 201, 1, 44, 0, 0, 0, 0, 0, 0 };
+            frame.AddRange(ELLATRO.CRC.CRC16.CalculateCRC(frame.ToArray(), 0, 10));
+            frame.Add((byte)~frame[11]);
+            List<byte> buffer = this.main.Field<List<byte>>("receiveBuffer");
+            Assert.True(this.main.Ui(() =>
+            {
+                buffer.AddRange(frame);
+                bool valid = (bool)typeof(MainForm).GetMethod("CheckReceivedBuffer", Fields).Invoke(this.main.Form, null);
+                buffer.Clear();
+                return valid;
+            }));
+        }
+
+        [Fact]
         public void AQSegmentIsSentWithoutCommentsUpToItsFirstBlankLine()
         {
             Assert.True(this.main.Connect());

@@ -69,11 +69,11 @@ namespace ELLATRO.STBConfigurator.AppMain
 				}
 				else if (receiveBuffer[1] == 201)
 				{
-					return receiveBuffer[frameLength - 2] == crc16[0] && receiveBuffer[receiveBuffer.Count - 1] == crc16[1];
+					return receiveBuffer[frameLength - 2] == crc16[0] && receiveBuffer[frameLength - 1] == crc16[1];
 				}
 				else if (receiveBuffer[1] == 202)
 				{
-					return receiveBuffer[frameLength - 2] == crc16[1] && receiveBuffer[receiveBuffer.Count - 1] == crc16[0];
+					return receiveBuffer[frameLength - 2] == crc16[1] && receiveBuffer[frameLength - 1] == crc16[0];
 				}
 				return false;
 			}
