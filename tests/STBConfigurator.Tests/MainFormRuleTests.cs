@@ -3,6 +3,8 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Reflection;
+using ELLATRO.Comm.Core;
+using ELLATRO.Comm.SCL;
 using ELLATRO.QProgramPlatform;
 using ELLATRO.STBConfigurator.BLL;
 using ELLATRO.STBConfigurator.Model;
@@ -122,6 +124,28 @@ namespace Tests
                 buffer.Clear();
                 return valid;
             }));
+        }
+
+        [Fact]
+        public void AFrameThatFailsItsChecksumLeavesTheReceiveBuffer()
+        {
+            List<byte> buffer = this.main.Field<List<byte>>("receiveBuffer");
+            SCLWrapper link = AppSettings.CurrentCommunicationWrapper;
+            int left = this.main.Ui(() =>
+            {
+                AppSettings.CurrentCommunicationWrapper = new SCLWrapper(EnumCommunicationType.SerialPort);
+                try
+                {
+                    typeof(MainForm).GetMethod("DisplayResponseDataHandler", Fields).Invoke(this.main.Form, new object[] { new List<byte> { 0xFF, 201, 1, 2, 3, 4, 5, 6, 7, 8, 9, 10 } });
+                    return buffer.Count;
+                }
+                finally
+                {
+                    AppSettings.CurrentCommunicationWrapper = link;
+                    buffer.Clear();
+                }
+            });
+            Assert.True(left < 10);
         }
 
         [Fact]

@@ -175,11 +175,17 @@ namespace ELLATRO.STBConfigurator.AppMain
 							receiveBuffer.RemoveAt(0);
 						continue;
 					}
-					// On a checksum mismatch the buffer is kept unchanged, so a later chunk can
-					// complete the frame.
+					// On a checksum mismatch with fewer than 12 bytes buffered the buffer is kept
+					// unchanged, so a later chunk can complete the frame; with 12 or more the frame
+					// is bad and its header byte is dropped as leading garbage is.
 					if (!CheckReceivedBuffer())
 					{
-						return;
+						if (receiveBuffer.Count < 12)
+						{
+							return;
+						}
+						receiveBuffer.RemoveAt(0);
+						continue;
 					}
 				tmr_Main.Stop();
 					MainForm.m_bStoppingTimer = true;
