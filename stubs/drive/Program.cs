@@ -34,7 +34,8 @@
 //   XY (two capitals, no value held)     an immediate command (FL, SK, ...): "%"; so are RESET and ACK
 //   ME / MD              sets / clears the motor-enabled bit (0x0001) of the status SC: "%"
 //   alarmreset, AR       clears the alarm code AL: "%"
-//   x, xN (one small letter, an optional argument)   XN,0"AZ (0: done); nN also clears segment N
+//   x, xN (one small letter, an optional argument)   XN,0"AZ (0: done); nN also clears segment N;
+//                        uN also stores the baud rate N as u (read back by RD_u)
 // Binary (datagram 0x00 op ...; the answer starts with 0x00 op): 0x63 identity (build id, MAC),
 // 0x17 read / 0x18 write the 16-address IP table, 0x53 read / 0x52 write the recovery time;
 // 0x06 acknowledges, 0x15 refuses.
@@ -355,6 +356,10 @@ namespace Drive
                 if (name == "n" && int.TryParse(value, NumberStyles.Integer, CultureInfo.InvariantCulture, out segment))
                 {
                     this.segments.Remove(segment);
+                }
+                if (name == "u" && value != null)
+                {
+                    this.values[name] = value;
                 }
                 return new List<string> { name.ToUpperInvariant() + value + ",0\"AZ" };
             }
