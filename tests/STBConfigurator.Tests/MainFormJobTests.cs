@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using ELLATRO.QProgramPlatform;
 using ELLATRO.STBConfigurator.AppMain;
 using ELLATRO.STBConfigurator.BLL;
+using ELLATRO.STBConfigurator.Common;
 using ELLATRO.WinControl;
 using Xunit;
 
@@ -122,6 +123,24 @@ namespace Tests
             finally
             {
                 this.main.Drive("WR_MAX_CURRENT=5");
+            }
+        }
+
+        [Fact]
+        public void ADownloadSetsTheBaudRateChosen()
+        {
+            Assert.True(this.main.Connect());
+            this.ChooseTheFirstMotor();
+            ControlModeSCL scl = this.main.Field<ControlModeSCL>("c3AqnlmUy0");
+            this.main.Ui(() => scl.BaudRate = AppEnum.BaudRate.BR38400);
+            try
+            {
+                Assert.Empty(this.main.Click("DownloadToDrive_Click"));
+                Assert.Equal("RD_u=3", this.main.Drive("RD_u"));
+            }
+            finally
+            {
+                this.main.Ui(() => scl.BaudRate = AppEnum.BaudRate.BR115200);
             }
         }
 

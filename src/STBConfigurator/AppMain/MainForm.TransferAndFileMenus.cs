@@ -539,6 +539,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                         {
                             command = "u" + ((int) (AppEnum.BaudRate) c3AqnlmUy0.BaudRate).ToString();
                         }
+                        CommunicationHelper.ExecuteSCLCommand(command);
                     }
                 }
                 //改变进度条limit值
