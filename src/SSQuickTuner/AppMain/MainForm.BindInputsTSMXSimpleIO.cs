@@ -12,7 +12,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 {
     public partial class MainForm
     {
-        private List<int> IO_SimpleIOConfigurationInformation;
+        private List<int> IO_SimpleIOConfigurationInformation => driveInputNumbers;
         private ControlModeTorque cmoTorqueControl;
         private ControlModeSCL cmoSCLControl;
         private IOSettings4X2Y ios4X2YCSM;
