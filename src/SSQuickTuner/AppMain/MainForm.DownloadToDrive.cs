@@ -290,7 +290,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 										{
 											queriedAddress = CommunicationHelper.ExecuteSCLCommandWithData("ADDRESS", "?", 50u);
 										}
-										if (queriedAddress == "RSD" || queriedAddress == "??")
+										if (queriedAddress.Length > 0 && queriedAddress != "RSD" && queriedAddress != "??")
 										{
 											if (Convert.ToInt32(queriedAddress) == num2)
 											{
