@@ -451,6 +451,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
 				}
 				catch (Exception ex)
 				{
+					flag2 = false;
 					MessageBox.Show(ex.StackTrace);
 					AppSettings.log.ErrorFormat("{0} - Error in Download Configuration to drive, Source: {1}, TargetSite: {2}, Message: {3}", new object[]
 					{
