@@ -540,7 +540,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                                 AppSettings.DriveRS485Address = string.Empty;
                             }
                             else {
-                                AppSettings.DriveRS485Address = readstr.Substring(0, 1);
+                                AppSettings.DriveRS485Address = readstr.Substring(1, 1);
                             }
 
                             AppSettings.CurrentCommunicationWrapper.RS485Address = AppSettings.DriveRS485Address;
