@@ -368,6 +368,37 @@ namespace Tests
         }
 
         [Fact]
+        public void TSMInputsWithoutInput3Or7StillBindTheirOwnLists()
+        {
+            List<int> inputs = this.window.Field<List<int>>("driveInputNumbers");
+            List<int> before = new List<int>(inputs);
+            IOSettings io = this.window.Field<IOSettings>("UqBp4w8jOr");
+            try
+            {
+                this.window.Ui(() =>
+                {
+                    inputs.Clear();
+                    inputs.AddRange(new[] { 1, 2, 0, 4, 5, 6, 0, 8 });
+                    io.EnumInputOption4 = typeof(AppEnum.InputOption8X4Y_TSMX_4_EC);
+                    io.EnumInputOption8 = typeof(AppEnum.InputOption8X4Y_TSMX_8_EC);
+                    this.window.Form.BindInputOption8X4Y_TSMX_345678();
+                });
+                Assert.Null(this.window.Ui(() => io.EnumInputOption3));
+                Assert.Equal(typeof(AppEnum.InputOption8X4Y_TSMX_4), this.window.Ui(() => io.EnumInputOption4));
+                Assert.Null(this.window.Ui(() => io.EnumInputOption7));
+                Assert.Equal(typeof(AppEnum.InputOption8X4Y_TSMX_8), this.window.Ui(() => io.EnumInputOption8));
+            }
+            finally
+            {
+                this.window.Ui(() =>
+                {
+                    inputs.Clear();
+                    inputs.AddRange(before);
+                });
+            }
+        }
+
+        [Fact]
         public void StepDriveWithUsbTakesPulseAndDirectionWhateverTheInputsSay()
         {
             try

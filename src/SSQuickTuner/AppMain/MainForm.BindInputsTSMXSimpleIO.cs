@@ -93,153 +93,152 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         }
                     }
                 }
-                #endregion
+            }
+            #endregion
 
-                #region 开关量输入4，在IO mode，快轻版本的XS的CheckBox控件
+            #region 开关量输入4，在IO mode，快轻版本的XS的CheckBox控件
 
-                // Inputs 4 to 8 are handled inside input 3's else branch, so their order here
-                // follows that nesting.
-                if (IO_SimpleIOConfigurationInformation[3] == 0) //无此参数就关闭控件
+            // Inputs 4 to 8 each follow their own entry, whatever input 3's entry holds.
+            if (IO_SimpleIOConfigurationInformation[3] == 0) //无此参数就关闭控件
+            {
+                ios8X4Y_TSMX_345678.EnumInputOption4 = null;
+            }
+            else
+            {
+                // The same EtherCAT-before-mode rule as input 3 applies. Input 4 has no
+                // mode-specific list.
+                if (AppSettings.CurrentSelectedDriveModelInfo.IsEtherCat_YN) //EtherCAT IO 304替换
                 {
-                    ios8X4Y_TSMX_345678.EnumInputOption4 = null;
+                    ios8X4Y_TSMX_345678.InputOption4Name = "EtherCAT" + Environment.NewLine + LanguageSource.LanguageResManager.GetString("MessageBox_6");
+                    if (ios8X4Y_TSMX_345678.EnumInputOption4 != typeof (InputOption8X4Y_TSMX_4_EC))
+                    {
+                        ios8X4Y_TSMX_345678.EnumInputOption4 = typeof (InputOption8X4Y_TSMX_4_EC);
+                    }
                 }
                 else
                 {
-                    // The same EtherCAT-before-mode rule as input 3 applies. Input 4 has no
-                    // mode-specific list.
-                    if (AppSettings.CurrentSelectedDriveModelInfo.IsEtherCat_YN) //EtherCAT IO 304替换
+                    ios8X4Y_TSMX_345678.InputOption4Name = LanguageSource.LanguageResManager.GetString("MessageBox_6") + Environment.NewLine + "(CCW/Rev)";
+                    if (ios8X4Y_TSMX_345678.EnumInputOption4 != typeof (InputOption8X4Y_TSMX_4))
                     {
-                        ios8X4Y_TSMX_345678.InputOption4Name = "EtherCAT" + Environment.NewLine + LanguageSource.LanguageResManager.GetString("MessageBox_6");
-                        if (ios8X4Y_TSMX_345678.EnumInputOption4 != typeof (InputOption8X4Y_TSMX_4_EC))
-                        {
-                            ios8X4Y_TSMX_345678.EnumInputOption4 = typeof (InputOption8X4Y_TSMX_4_EC);
-                        }
+                        ios8X4Y_TSMX_345678.EnumInputOption4 = typeof (InputOption8X4Y_TSMX_4);
                     }
-                    else
-                    {
-                        ios8X4Y_TSMX_345678.InputOption4Name = LanguageSource.LanguageResManager.GetString("MessageBox_6") + Environment.NewLine + "(CCW/Rev)";
-                        if (ios8X4Y_TSMX_345678.EnumInputOption4 != typeof (InputOption8X4Y_TSMX_4))
-                        {
-                            ios8X4Y_TSMX_345678.EnumInputOption4 = typeof (InputOption8X4Y_TSMX_4);
-                        }
-                    }
-                }
-
-                #endregion
-
-                #region 开关量输入5，在IO mode，快轻版本的XS的CheckBox控件
-
-                // Input 5 has a single list whatever the model or mode.
-                if (IO_SimpleIOConfigurationInformation[4] == 0) //无此参数就关闭控件
-                {
-                    ios8X4Y_TSMX_345678.EnumInputOption5 = null;
-                }
-                else
-                {
-                    ios8X4Y_TSMX_345678.InputOption5Name = LanguageSource.LanguageResManager.GetString("MessageBox_7") + Environment.NewLine + "(30 A/H)";
-                    if (ios8X4Y_TSMX_345678.EnumInputOption5 != typeof (InputOption8X4Y_TSMX_5))
-                    {
-                        ios8X4Y_TSMX_345678.EnumInputOption5 = typeof (InputOption8X4Y_TSMX_5);
-                    }
-                }
-
-                #endregion
-
-                #region 开关量输入6，在IO mode，快轻版本的XS的CheckBox控件
-
-                // Input 6 has a single list whatever the model or mode.
-                if (IO_SimpleIOConfigurationInformation[5] == 0) //无此参数就关闭控件
-                {
-                    ios8X4Y_TSMX_345678.EnumInputOption6 = null;
-                }
-                else
-                {
-                    ios8X4Y_TSMX_345678.InputOption6Name = LanguageSource.LanguageResManager.GetString("MessageBox_8") + Environment.NewLine + "(fault reset)";
-                    if (ios8X4Y_TSMX_345678.EnumInputOption6 != typeof (InputOption8X4Y_TSMX_6))
-                    {
-                        ios8X4Y_TSMX_345678.EnumInputOption6 = typeof (InputOption8X4Y_TSMX_6);
-                    }
-                }
-
-                #endregion
-
-                #region 开关量输入7，在IO mode，快轻版本的XS的CheckBox控件
-
-                if (IO_SimpleIOConfigurationInformation[6] == 0) //无此参数就关闭控件
-                {
-                    ios8X4Y_TSMX_345678.EnumInputOption7 = null;
-                }
-                else
-                {
-                    // On EtherCAT models input 7 switches to its EtherCAT list.
-                    if (AppSettings.CurrentSelectedDriveModelInfo.IsEtherCat_YN) //EtherCAT IO 307替换
-                    {
-                        ios8X4Y_TSMX_345678.InputOption7Name = "EtherCAT" + Environment.NewLine + LanguageSource.LanguageResManager.GetString("MessageBox_9");
-                        if (ios8X4Y_TSMX_345678.EnumInputOption7 != typeof (InputOption8X4Y_TSMX_7_EC))
-                        {
-                            // Set the enum type before the value, so the value belongs to the
-                            // newly assigned enum.
-                            ios8X4Y_TSMX_345678.EnumInputOption7 = typeof (InputOption8X4Y_TSMX_7_EC);
-                            // The default is set only when the enum type changes, because the
-                            // previous value came from the other enum. When the type is unchanged,
-                            // the user's current choice is kept.
-                            ios8X4Y_TSMX_345678.InputOption7 = InputOption8X4Y_TSMX_7_EC.TouchProb;
-                        }
-                    }
-                    else
-                    {
-                        ios8X4Y_TSMX_345678.InputOption7Name = LanguageSource.LanguageResManager.GetString("MessageBox_9") + Environment.NewLine +
-                                                               "(drive enable)";
-                        if (ios8X4Y_TSMX_345678.EnumInputOption7 != typeof (InputOption8X4Y_TSMX_7))
-                        {
-                            ios8X4Y_TSMX_345678.EnumInputOption7 = typeof (InputOption8X4Y_TSMX_7);
-                            // The same pattern applies: a fresh non-EtherCAT list starts at
-                            // NotUsed, and an unchanged list keeps its value.
-                            ios8X4Y_TSMX_345678.InputOption7 = InputOption8X4Y_TSMX_7.NotUsed;
-                        }
-                    }
-
-                    #endregion
-
-                    #region 开关量输入8，在IO mode，快轻版本的XS的CheckBox控件
-
-                    // Input 8 is handled inside input 7's else branch.
-                    if (IO_SimpleIOConfigurationInformation[7] == 0) //无此参数就关闭控件
-                    {
-                        ios8X4Y_TSMX_345678.EnumInputOption8 = null;
-                    }
-                    else
-                    {
-                        if (AppSettings.CurrentSelectedDriveModelInfo.IsEtherCat_YN) //EtherCAT IO 308替换
-                        {
-                            ios8X4Y_TSMX_345678.InputOption8Name = "EtherCAT" + Environment.NewLine + LanguageSource.LanguageResManager.GetString("MessageBox_10");
-                            if (ios8X4Y_TSMX_345678.EnumInputOption8 != typeof (InputOption8X4Y_TSMX_8_EC))
-                            {
-                                // Set the enum type before the value, so the value belongs to the
-                                // newly assigned enum.
-                                ios8X4Y_TSMX_345678.EnumInputOption8 = typeof (InputOption8X4Y_TSMX_8_EC);
-                                // The default is reset only when the list type changes. TouchProb
-                                // is the starting choice on EtherCAT models.
-                                ios8X4Y_TSMX_345678.InputOption8 = InputOption8X4Y_TSMX_8_EC.TouchProb;
-                            }
-                        }
-                        else
-                        {
-                            ios8X4Y_TSMX_345678.InputOption8Name = LanguageSource.LanguageResManager.GetString("MessageBox_10") + Environment.NewLine +
-                                                                   "(Not used)";
-                            if (ios8X4Y_TSMX_345678.EnumInputOption8 != typeof (InputOption8X4Y_TSMX_8))
-                            {
-                                ios8X4Y_TSMX_345678.EnumInputOption8 = typeof (InputOption8X4Y_TSMX_8);
-                                // The default is reset only when the list type changes. NotUsed is
-                                // the starting choice otherwise.
-                                ios8X4Y_TSMX_345678.InputOption8 = InputOption8X4Y_TSMX_8.NotUsed;
-                            }
-                        }
-                    }
-
-                    #endregion
                 }
             }
+
+            #endregion
+
+            #region 开关量输入5，在IO mode，快轻版本的XS的CheckBox控件
+
+            // Input 5 has a single list whatever the model or mode.
+            if (IO_SimpleIOConfigurationInformation[4] == 0) //无此参数就关闭控件
+            {
+                ios8X4Y_TSMX_345678.EnumInputOption5 = null;
+            }
+            else
+            {
+                ios8X4Y_TSMX_345678.InputOption5Name = LanguageSource.LanguageResManager.GetString("MessageBox_7") + Environment.NewLine + "(30 A/H)";
+                if (ios8X4Y_TSMX_345678.EnumInputOption5 != typeof (InputOption8X4Y_TSMX_5))
+                {
+                    ios8X4Y_TSMX_345678.EnumInputOption5 = typeof (InputOption8X4Y_TSMX_5);
+                }
+            }
+
+            #endregion
+
+            #region 开关量输入6，在IO mode，快轻版本的XS的CheckBox控件
+
+            // Input 6 has a single list whatever the model or mode.
+            if (IO_SimpleIOConfigurationInformation[5] == 0) //无此参数就关闭控件
+            {
+                ios8X4Y_TSMX_345678.EnumInputOption6 = null;
+            }
+            else
+            {
+                ios8X4Y_TSMX_345678.InputOption6Name = LanguageSource.LanguageResManager.GetString("MessageBox_8") + Environment.NewLine + "(fault reset)";
+                if (ios8X4Y_TSMX_345678.EnumInputOption6 != typeof (InputOption8X4Y_TSMX_6))
+                {
+                    ios8X4Y_TSMX_345678.EnumInputOption6 = typeof (InputOption8X4Y_TSMX_6);
+                }
+            }
+
+            #endregion
+
+            #region 开关量输入7，在IO mode，快轻版本的XS的CheckBox控件
+
+            if (IO_SimpleIOConfigurationInformation[6] == 0) //无此参数就关闭控件
+            {
+                ios8X4Y_TSMX_345678.EnumInputOption7 = null;
+            }
+            else
+            {
+                // On EtherCAT models input 7 switches to its EtherCAT list.
+                if (AppSettings.CurrentSelectedDriveModelInfo.IsEtherCat_YN) //EtherCAT IO 307替换
+                {
+                    ios8X4Y_TSMX_345678.InputOption7Name = "EtherCAT" + Environment.NewLine + LanguageSource.LanguageResManager.GetString("MessageBox_9");
+                    if (ios8X4Y_TSMX_345678.EnumInputOption7 != typeof (InputOption8X4Y_TSMX_7_EC))
+                    {
+                        // Set the enum type before the value, so the value belongs to the
+                        // newly assigned enum.
+                        ios8X4Y_TSMX_345678.EnumInputOption7 = typeof (InputOption8X4Y_TSMX_7_EC);
+                        // The default is set only when the enum type changes, because the
+                        // previous value came from the other enum. When the type is unchanged,
+                        // the user's current choice is kept.
+                        ios8X4Y_TSMX_345678.InputOption7 = InputOption8X4Y_TSMX_7_EC.TouchProb;
+                    }
+                }
+                else
+                {
+                    ios8X4Y_TSMX_345678.InputOption7Name = LanguageSource.LanguageResManager.GetString("MessageBox_9") + Environment.NewLine +
+                                                           "(drive enable)";
+                    if (ios8X4Y_TSMX_345678.EnumInputOption7 != typeof (InputOption8X4Y_TSMX_7))
+                    {
+                        ios8X4Y_TSMX_345678.EnumInputOption7 = typeof (InputOption8X4Y_TSMX_7);
+                        // The same pattern applies: a fresh non-EtherCAT list starts at
+                        // NotUsed, and an unchanged list keeps its value.
+                        ios8X4Y_TSMX_345678.InputOption7 = InputOption8X4Y_TSMX_7.NotUsed;
+                    }
+                }
+            }
+
+            #endregion
+
+            #region 开关量输入8，在IO mode，快轻版本的XS的CheckBox控件
+
+            // Input 8 follows its own entry, whatever input 7's entry holds.
+            if (IO_SimpleIOConfigurationInformation[7] == 0) //无此参数就关闭控件
+            {
+                ios8X4Y_TSMX_345678.EnumInputOption8 = null;
+            }
+            else
+            {
+                if (AppSettings.CurrentSelectedDriveModelInfo.IsEtherCat_YN) //EtherCAT IO 308替换
+                {
+                    ios8X4Y_TSMX_345678.InputOption8Name = "EtherCAT" + Environment.NewLine + LanguageSource.LanguageResManager.GetString("MessageBox_10");
+                    if (ios8X4Y_TSMX_345678.EnumInputOption8 != typeof (InputOption8X4Y_TSMX_8_EC))
+                    {
+                        // Set the enum type before the value, so the value belongs to the
+                        // newly assigned enum.
+                        ios8X4Y_TSMX_345678.EnumInputOption8 = typeof (InputOption8X4Y_TSMX_8_EC);
+                        // The default is reset only when the list type changes. TouchProb
+                        // is the starting choice on EtherCAT models.
+                        ios8X4Y_TSMX_345678.InputOption8 = InputOption8X4Y_TSMX_8_EC.TouchProb;
+                    }
+                }
+                else
+                {
+                    ios8X4Y_TSMX_345678.InputOption8Name = LanguageSource.LanguageResManager.GetString("MessageBox_10") + Environment.NewLine +
+                                                           "(Not used)";
+                    if (ios8X4Y_TSMX_345678.EnumInputOption8 != typeof (InputOption8X4Y_TSMX_8))
+                    {
+                        ios8X4Y_TSMX_345678.EnumInputOption8 = typeof (InputOption8X4Y_TSMX_8);
+                        // The default is reset only when the list type changes. NotUsed is
+                        // the starting choice otherwise.
+                        ios8X4Y_TSMX_345678.InputOption8 = InputOption8X4Y_TSMX_8.NotUsed;
+                    }
+                }
+            }
+
+            #endregion
         }
         public void BindInputOption8X4Y_SSDC_SimpleIO_12()
         {
