@@ -352,18 +352,18 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     var checkedValue = (AppEnum.InputOption8X4Y_SSDC_2_ForAnalogTorqueMode)(object)vnT9nHMEOt.InputOption2;
                     if (checkedValue == AppEnum.InputOption8X4Y_SSDC_2_ForAnalogTorqueMode.NotUsed)
                     {
-                        this.uc_InputStatus.SetItemText(1, string.Format("X2 ({0})", AppConst.InputOutputDescription.GeneralPurpose));
+                        this.uc_InputStatus.SetItemText(1, string.Format(AppConst.General_X2, AppConst.InputOutputDescription.GeneralPurpose));
                     }
                     else
                     {
-                        this.uc_InputStatus.SetItemText(1, string.Format("X2 ({0})", AppConst.InputOutputDescription.Dir));
+                        this.uc_InputStatus.SetItemText(1, string.Format(AppConst.General_X2, AppConst.InputOutputDescription.Dir));
                     }
                 }
                 else if (controlMode == AppEnum.WorkModeForAll.Velocity)
                 {
                     // In velocity mode X2 is always labelled as a direction input, whatever option
                     // is chosen.
-                    this.uc_InputStatus.SetItemText(1, string.Format("X2 ({0})", AppConst.InputOutputDescription.Dir));
+                    this.uc_InputStatus.SetItemText(1, string.Format(AppConst.General_X2, AppConst.InputOutputDescription.Dir));
                 }
                 else if (controlMode == AppEnum.WorkModeForAll.Position)
                 {
@@ -373,25 +373,25 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
                         if (signalType == AppEnum.DigitalSignalType.PulseAndDirection)
                         {
-                            this.uc_InputStatus.SetItemText(1, string.Format("X2 ({0})", AppConst.InputOutputDescription.Dir));
+                            this.uc_InputStatus.SetItemText(1, string.Format(AppConst.General_X2, AppConst.InputOutputDescription.Dir));
                         }
                         else if (signalType == AppEnum.DigitalSignalType.CWAndCCW)
                         {
-                            this.uc_InputStatus.SetItemText(1, string.Format("X2 ({0})", AppConst.InputOutputDescription.CCWPulse));
+                            this.uc_InputStatus.SetItemText(1, string.Format(AppConst.General_X2, AppConst.InputOutputDescription.CCWPulse));
                         }
                         else
                         {
-                            this.uc_InputStatus.SetItemText(1, string.Format("X2 ({0})", AppConst.InputOutputDescription.BQuad));
+                            this.uc_InputStatus.SetItemText(1, string.Format(AppConst.General_X2, AppConst.InputOutputDescription.BQuad));
                         }
                     }
                     else
                     {
-                        this.uc_InputStatus.SetItemText(1, string.Format("X2 ({0})", AppConst.InputOutputDescription.GeneralPurpose));
+                        this.uc_InputStatus.SetItemText(1, string.Format(AppConst.General_X2, AppConst.InputOutputDescription.GeneralPurpose));
                     }
                 }
                 else
                 {
-                    this.uc_InputStatus.SetItemText(1, string.Format("X2 ({0})", AppConst.InputOutputDescription.GeneralPurpose));
+                    this.uc_InputStatus.SetItemText(1, string.Format(AppConst.General_X2, AppConst.InputOutputDescription.GeneralPurpose));
                 }
 
                 if (AppSettings.CurrentSelectedDriveModelInfo.IsEtherCat_YN

@@ -103,6 +103,9 @@ namespace ELLATRO.SSQuickTuner.Common
         /// <summary>Text of input X1, with its function.</summary>
         public const string General_X1 = "X1 ({0})";
 
+        /// <summary>Text of input X2, with its function.</summary>
+        public const string General_X2 = "X2 ({0})";
+
         /// <summary>Text of an input shown by its function.</summary>
         public const string TEXT_FORMATInt = "{0}";
 
