@@ -424,6 +424,28 @@ namespace Tests
         }
 
         [Fact]
+        public void AScriptShowsAValueHoldingTheDigitsOfCRAsItIs()
+        {
+            ScriptForm terminal = this.OpenTerminal();
+            try
+            {
+                this.window.Drive("RLa=13");
+                this.window.Ui(() =>
+                {
+                    MainWindow.Get<TextBox>(terminal, "richTextBoxCommand").Text = "RLa";
+                    MainWindow.Call(terminal, "buttonRun_Click");
+                });
+                Assert.True(this.window.WaitFor(() => !AppState.IsRunningScript && this.window.Ui(() => MainWindow.Get<Button>(terminal, "buttonRun").Visible), 5000));
+                Assert.Contains("RLa=13", this.window.Ui(() => MainWindow.Get<TextBox>(terminal, "richTextBoxOneTimeCmd").Text));
+            }
+            finally
+            {
+                this.window.Drive("RLa=0");
+                this.window.Ui(() => terminal.Close());
+            }
+        }
+
+        [Fact]
         public void OptionsAreKeptOnOKOnly()
         {
             bool rps = AppSettings.RPSUnitMode;

@@ -126,11 +126,8 @@ namespace ELLATRO.SSQuickTuner.AppMain {
                         else {
                             #region Response
 
-                            // The pattern is CR's character code written as digits, not
-                            // the CR character. So this tests whether that number appears in the
-                            // reply text, while the split below looks for the character with that
-                            // code.
-                            bool recvcontain = Regex.IsMatch(result, TerminalChar.CR.GetHashCode().ToString());
+                            // A reply ending in CR and an optional status code, as "xx\r3".
+                            bool recvcontain = Regex.IsMatch(result, TerminalChar.CR + @"\d*\z");
                             if (recvcontain) {
                                 #region recv with Execution Result
 
@@ -145,10 +142,11 @@ namespace ELLATRO.SSQuickTuner.AppMain {
                                 }
                                 else if (Regex.IsMatch(result, AppConst.IsSigned)) {
                                     int ErrorCodeValue = Convert.ToInt32(result);
-                                    // The index comes from the drive's reply, so a value outside
-                                    // CommandErrorCode throws here. This loop has no catch around
-                                    // it, and the exception ends the monitor thread.
-                                    recv = AppConst.CommandErrorCode[ErrorCodeValue] + AppConst.ReadErrorInfo;
+                                    // A code outside CommandErrorCode keeps the raw reply, as the
+                                    // console command does.
+                                    if (ErrorCodeValue >= 0 && ErrorCodeValue < AppConst.CommandErrorCode.Length) {
+                                        recv = AppConst.CommandErrorCode[ErrorCodeValue] + AppConst.ReadErrorInfo;
+                                    }
                                 }
                                 else {
                                     recv = AppConst.CommandErrorCode[0] + AppConst.ReadErrorInfo;
@@ -157,7 +155,7 @@ namespace ELLATRO.SSQuickTuner.AppMain {
 
                                 #endregion
                             }
-                            else if (result == TerminalChar.CR.GetHashCode().ToString()) {
+                            else if (result == TerminalChar.CR.ToString()) {
                                 #region only Execution Result
 
                                 recv = AppConst.CommandErrorCode[0] + AppConst.ReadErrorInfo;
@@ -521,7 +519,7 @@ namespace ELLATRO.SSQuickTuner.AppMain {
 
                     richTextBoxOneTimeCmd.AppendText(recv + TerminalChar.CR);
 
-                    bool recvcontain = Regex.IsMatch(result, TerminalChar.CR.GetHashCode().ToString());
+                    bool recvcontain = Regex.IsMatch(result, TerminalChar.CR + @"\d*\z");
                     if (recvcontain) {
                         #region recv with Execution Result
 
@@ -533,7 +531,7 @@ namespace ELLATRO.SSQuickTuner.AppMain {
                         }
                         else if (Regex.IsMatch(result, AppConst.IsSigned)) {
                             int resultVal = Convert.ToInt32(result);
-                            // Out-of-range codes print nothing here, unlike the script loop.
+                            // Out-of-range codes print nothing more, as in the script loop.
                             if (resultVal >= 0 && resultVal < AppConst.CommandErrorCode.Length) {
                                 richTextBoxOneTimeCmd.AppendText(AppConst.CommandErrorCode[resultVal] + TerminalChar.CR);
                             }
@@ -547,7 +545,7 @@ namespace ELLATRO.SSQuickTuner.AppMain {
 
                         #endregion
                     }
-                    else if (result == TerminalChar.CR.GetHashCode().ToString()) {
+                    else if (result == TerminalChar.CR.ToString()) {
                         #region only Execution Result
 
                         richTextBoxOneTimeCmd.AppendText(AppConst.CommandErrorCode[0] + TerminalChar.CR);
