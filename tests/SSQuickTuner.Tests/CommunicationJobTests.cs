@@ -125,6 +125,23 @@ namespace Tests
         }
 
         [Fact]
+        public void FindDriveScansTheNetworkOfAnAdapterWithAnOrdinaryMask()
+        {
+            Assert.True(this.window.Connect());
+            StartDriveOnItsOwnPort();
+            this.window.OnDialog<NetworkInterfaceDialog>(dialog =>
+            {
+                DialogResult result = ChooseLoopback(dialog);
+                int chosen = MainWindow.Get<ComboBox>(dialog, "cboInterface").SelectedIndex;
+                MainWindow.Get<List<KeyValuePair<string, string>>>(dialog, "hostAddresses")[chosen] = new KeyValuePair<string, string>("127.0.0.1", "255.255.255.0");
+                return result;
+            });
+            this.window.OnDialog<DriveDiscoveredForm>(dialog => DialogResult.Yes);
+
+            Assert.Equal(new[] { "NetworkInterfaceDialog", "DriveDiscoveredForm" }, this.window.Click("bt_FindDriver_Click"));
+        }
+
+        [Fact]
         public void UsbDriveIsFoundByTheReconnectThreadAndTheUploadQuestionIsKept()
         {
             StartDriveOnItsOwnPort();

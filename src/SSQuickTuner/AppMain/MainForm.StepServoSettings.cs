@@ -44,7 +44,10 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
             caption = AppSettings.GlobalLanguageHelper.GetMessage(AppEnum.DefinedMessage.CannotDiscoveryCaption.ToString());
             message = AppSettings.GlobalLanguageHelper.GetMessage(AppEnum.DefinedMessage.CannotDiscoveryMessage.ToString());
-            if (!networkDialog.HostNetMask.StartsWith("255.0.0"))
+            // The scan below covers host numbers 1 to 254 of the host's first three address parts,
+            // so the mask must leave the whole last part to hosts (255.255.255.0, 255.255.0.0,
+            // 255.0.0.0, ...); a longer mask such as 255.255.255.128 is refused.
+            if (!networkDialog.HostNetMask.EndsWith(".0"))
             {
                 MessageBox.Show(message, caption, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
