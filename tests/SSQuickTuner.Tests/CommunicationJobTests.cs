@@ -142,6 +142,21 @@ namespace Tests
         }
 
         [Fact]
+        public void FirmwareRevisionFlagsCompareTheRevisionAsTheDriveReportsIt()
+        {
+            try
+            {
+                Assert.True(this.window.ConnectTo(DriveStandIn.Start("MV=092J104A")));
+                Assert.True(AppSettings.Is_SSDC_CAN_Equal_110v);
+                Assert.False(AppSettings.Is_SSDC_EC_Than_110J);
+            }
+            finally
+            {
+                this.window.Connect();
+            }
+        }
+
+        [Fact]
         public void UsbDriveIsFoundByTheReconnectThreadAndTheUploadQuestionIsKept()
         {
             StartDriveOnItsOwnPort();

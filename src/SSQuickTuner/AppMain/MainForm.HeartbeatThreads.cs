@@ -284,39 +284,39 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         AppSettings.IsLaterThan102U = true;
                         AppSettings.IsLaterThan103AForSSMOr102XForSS = true;
                         // Feature flags rely on ordinal-style string comparison of the dotted
-                        // revision, so "0.90.D" counts as later than "0.90.B"; this holds only
-                        // while revisions keep the same "d.dd.X" width.
-                        AppSettings.IsLaterThan105A = strArm.ToUpper().CompareTo("0.90.B") >= 0;
-                        AppSettings.IsLaterThan106A = strArm.ToUpper().CompareTo("0.90.D") >= 0;
+                        // revision, so "0.90D" counts as later than "0.90B"; this holds only
+                        // while revisions keep the same "d.ddX" width, the form strArm is built in.
+                        AppSettings.IsLaterThan105A = strArm.ToUpper().CompareTo("0.90B") >= 0;
+                        AppSettings.IsLaterThan106A = strArm.ToUpper().CompareTo("0.90D") >= 0;
                     }
                     else
                     {
-                        AppSettings.IsLaterThan102O = strArm.ToUpper().CompareTo("0.79.Y") >= 0;
-                        AppSettings.IsLaterThan102R = strArm.ToUpper().CompareTo("0.90.C") >= 0;
-                        AppSettings.IsLaterThan102U = strArm.ToUpper().CompareTo("0.90.F") >= 0;
-                        AppSettings.IsLaterThan105A = strArm.ToUpper().CompareTo("0.90.B") >= 0;
-                        AppSettings.IsLaterThan106A = strArm.ToUpper().CompareTo("0.90.D") >= 0;
-                        AppSettings.IsLaterThan107A = strArm.ToUpper().CompareTo("0.90.K") >= 0;
+                        AppSettings.IsLaterThan102O = strArm.ToUpper().CompareTo("0.79Y") >= 0;
+                        AppSettings.IsLaterThan102R = strArm.ToUpper().CompareTo("0.90C") >= 0;
+                        AppSettings.IsLaterThan102U = strArm.ToUpper().CompareTo("0.90F") >= 0;
+                        AppSettings.IsLaterThan105A = strArm.ToUpper().CompareTo("0.90B") >= 0;
+                        AppSettings.IsLaterThan106A = strArm.ToUpper().CompareTo("0.90D") >= 0;
+                        AppSettings.IsLaterThan107A = strArm.ToUpper().CompareTo("0.90K") >= 0;
                         if (AppSettings.CurrentSelectedDriveModelInfo.Integrated_YN)
                         {
-                            AppSettings.IsLaterThan103AForSSMOr102XForSS = strArm.ToUpper().CompareTo("0.92.J") >= 0;
+                            AppSettings.IsLaterThan103AForSSMOr102XForSS = strArm.ToUpper().CompareTo("0.92J") >= 0;
                         }
                         else
                         {
-                            AppSettings.IsLaterThan103AForSSMOr102XForSS = strArm.ToUpper().CompareTo("0.92.M") >= 0;
+                            AppSettings.IsLaterThan103AForSSMOr102XForSS = strArm.ToUpper().CompareTo("0.92M") >= 0;
                         }
-                        AppSettings.Is_SSDC_EC_Than_110J = strArm.ToUpper().CompareTo("0.92.K") >= 0;
-                        AppSettings.Is_SSDC_EC_H_Than_120H = strArm.ToUpper().CompareTo("0.93.C") >= 0;
+                        AppSettings.Is_SSDC_EC_Than_110J = strArm.ToUpper().CompareTo("0.92K") >= 0;
+                        AppSettings.Is_SSDC_EC_H_Than_120H = strArm.ToUpper().CompareTo("0.93C") >= 0;
                         // This one flag needs an exact revision match, not a "later than" test,
                         // and compares without upper-casing.
-                        AppSettings.Is_SSDC_CAN_Equal_110v = strArm.Equals("0.92.J");
+                        AppSettings.Is_SSDC_CAN_Equal_110v = strArm.Equals("0.92J");
                     }
                 }
                 else
                 {
-                    AppSettings.IsSTFLaterThan100H = strArm.ToUpper().CompareTo("0.75.J") >= 0;
-                    AppSettings.IsSTF_USB2SerialPort = strArm.ToUpper().CompareTo("0.76.P") >= 0;
-                    AppSettings.Is_STF_DSP83789_QNeedTestMode = strArm.ToUpper().CompareTo("0.91.B") >= 0;
+                    AppSettings.IsSTFLaterThan100H = strArm.ToUpper().CompareTo("0.75J") >= 0;
+                    AppSettings.IsSTF_USB2SerialPort = strArm.ToUpper().CompareTo("0.76P") >= 0;
+                    AppSettings.Is_STF_DSP83789_QNeedTestMode = strArm.ToUpper().CompareTo("0.91B") >= 0;
                 }
                 AppState.DriveIsConnected = true;
                 this.XndWyE38Sa.Enabled = false;
