@@ -191,6 +191,22 @@ namespace Tests
         }
 
         [Fact]
+        public void UsbPathOfADeviceNotPresentLeavesNoUsbDeviceChosen()
+        {
+            CommunicationSettingsLite settings = this.window.Form.uc_CommunicationSettingsMSeries;
+            string path = this.window.Ui(() => settings.USBPath);
+            try
+            {
+                this.window.Ui(() => settings.USBPath = path + "#gone");
+                Assert.Equal(string.Empty, this.window.Ui(() => settings.USBPath));
+            }
+            finally
+            {
+                this.window.Ui(() => settings.USBPath = path);
+            }
+        }
+
+        [Fact]
         public void IPTableIsReadFromAndWrittenToTheDrive()
         {
             Assert.True(this.window.Connect());

@@ -999,9 +999,9 @@ namespace ELLATRO.SSQuickTuner.AppMain.UserControls
             }
             else
             {
-                // item is null when the list was cleared, for example by a USB rescan, and in that
-                // case item.Value throws here.
-                if (item.Value.ToString().Equals(this.PreUSBPath))
+                // item is null when nothing is selected any more, for example when the path
+                // chosen is not in the list; the stored path is kept and nothing is raised.
+                if (item == null || item.Value.ToString().Equals(this.PreUSBPath))
                 {
                     return;
                 }
