@@ -1,3 +1,4 @@
+using System.Threading;
 using ELLATRO.Comm.Core;
 using ELLATRO.Comm.SCL;
 using ELLATRO.SSQuickTuner.AppMain;
@@ -38,6 +39,18 @@ namespace Tests
 
             Assert.Equal(string.Empty, CommunicationHelper.ExecuteSCLCommandWithResponse("IFD", 100));
             Assert.False(string.IsNullOrEmpty(wrapper.ErrorMessage));
+        }
+
+        [Fact]
+        public void AQueueSaveThatFailsLeavesThePortToTheNextOne()
+        {
+            AppSettings.CurrentCommunicationWrapper = null;
+            Thread first = new Thread(() => Record.Exception(() => CommunicationHelper.ExecuteQueueSave(1, 50)));
+            first.Start();
+            first.Join();
+            OpenWrapper(DriveStandIn.Address);
+
+            Assert.Equal(QueryUploadResponse.OK, CommunicationHelper.ExecuteQueueSave(1, 300));
         }
     }
 }

@@ -173,10 +173,10 @@ namespace ELLATRO.SSQuickTuner.AppMain
             if (!Monitor.TryEnter(StateObject, 200))
                 return QueryUploadResponse.ThreadError;
 
-            AppSettings.CurrentCommunicationWrapper.DiscardInBuffer();
-            Thread.Sleep(1);
             try
             {
+                AppSettings.CurrentCommunicationWrapper.DiscardInBuffer();
+                Thread.Sleep(1);
                 return AppSettings.CurrentCommunicationWrapper.ExecuteQueueSave(segment, (uint)timeOut);
             }
             catch
