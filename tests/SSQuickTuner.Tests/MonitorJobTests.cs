@@ -116,6 +116,18 @@ namespace Tests
             return this.window.Ui(() => Application.OpenForms.OfType<T>().FirstOrDefault());
         }
 
+        /// <summary>Runs <paramref name="script"/> once in the script terminal; its output once the run has ended.</summary>
+        private string RunScript(ScriptForm terminal, string script)
+        {
+            this.window.Ui(() =>
+            {
+                MainWindow.Get<TextBox>(terminal, "richTextBoxCommand").Text = script;
+                MainWindow.Call(terminal, "buttonRun_Click");
+            });
+            Assert.True(this.window.WaitFor(() => !AppState.IsRunningScript && this.window.Ui(() => MainWindow.Get<Button>(terminal, "buttonRun").Visible), 5000));
+            return this.window.Ui(() => MainWindow.Get<TextBox>(terminal, "richTextBoxOneTimeCmd").Text);
+        }
+
         /// <summary>Types <paramref name="command"/> in the script terminal and presses Enter; returns the terminal's output.</summary>
         private string Type(ScriptForm terminal, string command)
         {
@@ -408,13 +420,7 @@ namespace Tests
             ScriptForm terminal = this.OpenTerminal();
             try
             {
-                this.window.Ui(() =>
-                {
-                    MainWindow.Get<TextBox>(terminal, "richTextBoxCommand").Text = "IFD\r\n%100\r\nMODEL";
-                    MainWindow.Call(terminal, "buttonRun_Click");
-                });
-                Assert.True(this.window.WaitFor(() => !AppState.IsRunningScript && this.window.Ui(() => MainWindow.Get<Button>(terminal, "buttonRun").Visible), 5000));
-                string output = this.window.Ui(() => MainWindow.Get<TextBox>(terminal, "richTextBoxOneTimeCmd").Text);
+                string output = this.RunScript(terminal, "IFD\r\n%100\r\nMODEL");
                 Assert.True(output.IndexOf("1.10A") >= 0 && output.IndexOf("1.10A") < output.IndexOf("PM01179-P"), output);
             }
             finally
@@ -430,13 +436,7 @@ namespace Tests
             try
             {
                 this.window.Drive("RLa=13");
-                this.window.Ui(() =>
-                {
-                    MainWindow.Get<TextBox>(terminal, "richTextBoxCommand").Text = "RLa";
-                    MainWindow.Call(terminal, "buttonRun_Click");
-                });
-                Assert.True(this.window.WaitFor(() => !AppState.IsRunningScript && this.window.Ui(() => MainWindow.Get<Button>(terminal, "buttonRun").Visible), 5000));
-                Assert.Contains("RLa=13", this.window.Ui(() => MainWindow.Get<TextBox>(terminal, "richTextBoxOneTimeCmd").Text));
+                Assert.Contains("RLa=13", this.RunScript(terminal, "RLa"));
             }
             finally
             {
