@@ -430,6 +430,30 @@ namespace Tests
         }
 
         [Fact]
+        public void StopHeartbeatKeepsTheHeartbeatOffBetweenTheCommandsOfAScriptUntilTheRunEnds()
+        {
+            ScriptForm terminal = this.OpenTerminal();
+            Timer timer = this.window.Field<Timer>("tmr_Main");
+            try
+            {
+                this.window.Ui(() =>
+                {
+                    MainWindow.Get<CheckBox>(terminal, "checkBoxHeartBeat").Checked = true;
+                    MainWindow.Get<TextBox>(terminal, "richTextBoxCommand").Text = "IFD\r\n%4000\r\nMODEL";
+                    MainWindow.Call(terminal, "buttonRun_Click");
+                });
+                Assert.True(this.window.WaitFor(() => this.window.Ui(() => MainWindow.Get<TextBox>(terminal, "richTextBoxOneTimeCmd").Text).Contains("1.10A"), 5000));
+                Assert.False(this.window.WaitFor(() => !AppSettings.HeartBeatOff, 1000));
+                Assert.True(this.window.WaitFor(() => !AppState.IsRunningScript, 10000));
+                Assert.True(this.window.WaitFor(() => !AppSettings.HeartBeatOff && this.window.Ui(() => timer.Enabled), 5000));
+            }
+            finally
+            {
+                this.window.Ui(() => terminal.Close());
+            }
+        }
+
+        [Fact]
         public void AScriptShowsAValueHoldingTheDigitsOfCRAsItIs()
         {
             ScriptForm terminal = this.OpenTerminal();

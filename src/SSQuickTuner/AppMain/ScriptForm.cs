@@ -110,11 +110,14 @@ namespace ELLATRO.SSQuickTuner.AppMain {
                         catch {
                         }
                         finally {
-                            // Runs after every command, so the heartbeat timer is switched back on
-                            // before the next line is sent, even though it was turned off at the
-                            // start of the run.
-                            AppSettings.HeartBeatOff = false;
-                            ControlHeartBeat(true);
+                            // With "Stop Heartbeat" unchecked the heartbeat, turned off at the start
+                            // of the run, is switched back on after each command. With it checked
+                            // the heartbeat stays off until the run ends (Stop, Pause or the end of
+                            // a single run turn it back on).
+                            if (!checkBoxHeartBeat.Checked) {
+                                AppSettings.HeartBeatOff = false;
+                                ControlHeartBeat(true);
+                            }
                         }
 
                         #region Send Command
@@ -176,8 +179,9 @@ namespace ELLATRO.SSQuickTuner.AppMain {
                     }
                 }
 
-                // Cleared after every line, empty or delay lines included.
-                AppSettings.HeartBeatOff = false;
+                // Cleared after every line, empty or delay lines included, unless "Stop Heartbeat"
+                // keeps the heartbeat off for the whole run.
+                if (!checkBoxHeartBeat.Checked) { AppSettings.HeartBeatOff = false; }
                 Application.DoEvents();
             }
         }
@@ -221,6 +225,7 @@ namespace ELLATRO.SSQuickTuner.AppMain {
                         AppState.IsRunningScript = false;
                         SetStatus(true);
                         if (checkBoxHeartBeat.Checked) {
+                            AppSettings.HeartBeatOff = false;
                             ControlHeartBeat(true);
                         }
                     }
