@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using ELLATRO.QProgramPlatform;
 using ELLATRO.STBConfigurator.AppMain;
@@ -163,6 +165,40 @@ namespace Tests
 
             this.main.Click("btn_HomeStop_Click");
             Assert.Matches(@"> SK\S*\r\n%\S*\r\n$", this.main.Ui(() => this.main.Form.uc_SCLTerminal.Controls[0].Text));
+        }
+
+        [Fact]
+        public void ADecimalTypedInTheTerminalIsReadWithAPointUnderACommaLocale()
+        {
+            Assert.True(this.main.Connect());
+            MotionSimulation2 motion = this.main.Field<MotionSimulation2>("qWgUjDyfww");
+            // The terminal matches a command against the uploaded parameter values: MAX_ACCEL's 25
+            // is found in JA25.5, and the rest is read as the jog accel.
+            this.main.Drive("WR_MAX_ACCEL=25");
+            try
+            {
+                Assert.Empty(this.main.Click("UploadFromDrive_Click"));
+                this.main.Ui(() =>
+                {
+                    CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+                    Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                    try
+                    {
+                        TextBox command = (TextBox)this.main.Form.uc_SCLTerminal.Controls[1];
+                        command.Text = "JA25.5";
+                        typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(command, new object[] { new KeyPressEventArgs('\r') });
+                    }
+                    finally
+                    {
+                        Thread.CurrentThread.CurrentCulture = culture;
+                    }
+                });
+                Assert.Equal(25.5, this.main.Ui(() => motion.JogAccelDecel));
+            }
+            finally
+            {
+                this.main.Drive("WR_MAX_ACCEL=0");
+            }
         }
 
         [Fact]

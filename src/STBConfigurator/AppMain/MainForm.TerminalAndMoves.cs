@@ -175,9 +175,11 @@ namespace ELLATRO.STBConfigurator.AppMain
                             // IsDownload is set even when the parse below fails, so the field is
                             // marked while Commond keeps its old value.
                             propertyInfo1.SetValue(dicItem, true, null);
+                            // SCL numbers use a '.' decimal point, so the value is read with the
+                            // en-US culture whatever the OS locale is.
                             if (dicItem.GetType() == typeof(DownFieldInfo<int>))
                             {
-                                if (int.TryParse(text.Substring(result.Length), out intValue))
+                                if (int.TryParse(text.Substring(result.Length), NumberStyles.Integer, CultureInfo.GetCultureInfo("en-US"), out intValue))
                                 {
                                     iChangValue = true;
                                     propertyInfo3.SetValue(dicItem, intValue, null);
@@ -185,7 +187,7 @@ namespace ELLATRO.STBConfigurator.AppMain
                             }
                             else if (dicItem.GetType() == typeof(DownFieldInfo<double>))
                             {
-                                if (double.TryParse(text.Substring(result.Length), out doubleValue))
+                                if (double.TryParse(text.Substring(result.Length), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.GetCultureInfo("en-US"), out doubleValue))
                                 {
                                     iChangValue = true;
                                     propertyInfo3.SetValue(dicItem, doubleValue, null);
