@@ -207,6 +207,34 @@ namespace Tests
         }
 
         [Fact]
+        public void AShortPowerUpPacketWithMoreBytesBehindItIsAccepted()
+        {
+            List<byte> packet = new List<byte> { 255, 201, 0, 0, 6, 0, 0, 0 };
+            packet.AddRange(ELLATRO.CRC.CRC16.CalculateCRC(packet.ToArray(), 0, 8));
+            packet.AddRange(new byte[] { 1, 2 });
+            List<byte> buffer = this.window.Field<List<byte>>("receivedResponseBytes");
+            SCLWrapper link = AppSettings.CurrentCommunicationWrapper;
+            bool later105A = AppSettings.IsLaterThan105A, later106A = AppSettings.IsLaterThan106A;
+            int left = this.window.Ui(() =>
+            {
+                AppSettings.CurrentCommunicationWrapper = new SCLWrapper(EnumCommunicationType.SerialPort);
+                try
+                {
+                    typeof(MainForm).GetMethod("dataReceivedFromEachDrive", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(this.window.Form, new object[] { packet });
+                    return buffer.Count;
+                }
+                finally
+                {
+                    AppSettings.CurrentCommunicationWrapper = link;
+                    AppSettings.IsLaterThan105A = later105A;
+                    AppSettings.IsLaterThan106A = later106A;
+                    buffer.Clear();
+                }
+            });
+            Assert.Equal(0, left);
+        }
+
+        [Fact]
         public void IPTableIsReadFromAndWrittenToTheDrive()
         {
             Assert.True(this.window.Connect());

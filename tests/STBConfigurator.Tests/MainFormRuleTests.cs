@@ -120,7 +120,7 @@ namespace Tests
             Assert.True(this.main.Ui(() =>
             {
                 buffer.AddRange(frame);
-                bool valid = (bool)typeof(MainForm).GetMethod("CheckReceivedBuffer", Fields).Invoke(this.main.Form, null);
+                bool valid = (bool)typeof(MainForm).GetMethod("CheckReceivedBuffer", Fields).Invoke(this.main.Form, new object[] { false });
                 buffer.Clear();
                 return valid;
             }));
@@ -146,6 +146,38 @@ namespace Tests
                 }
             });
             Assert.True(left < 10);
+        }
+
+        [Fact]
+        public void AShortFrameWithMoreBytesBufferedAfterItIsAccepted()
+        {
+            List<byte> frame = new List<byte> { 0xFF, 201, 1, 44, 0, 0, 0, 0 };
+            frame.AddRange(ELLATRO.CRC.CRC16.CalculateCRC(frame.ToArray(), 0, 8));
+            frame.AddRange(new byte[] { 1, 2 });
+            string[] kept = { "driveModelNumber", "driveSubModelNumber", "powerUpFrameReceived", "reconnectDriveFound" };
+            List<byte> buffer = this.main.Field<List<byte>>("receiveBuffer");
+            SCLWrapper link = AppSettings.CurrentCommunicationWrapper;
+            int left = this.main.Ui(() =>
+            {
+                object[] values = Array.ConvertAll(kept, name => typeof(MainForm).GetField(name, Fields).GetValue(this.main.Form));
+                AppSettings.CurrentCommunicationWrapper = new SCLWrapper(EnumCommunicationType.SerialPort);
+                try
+                {
+                    typeof(MainForm).GetMethod("DisplayResponseDataHandler", Fields).Invoke(this.main.Form, new object[] { frame });
+                    return buffer.Count;
+                }
+                finally
+                {
+                    AppSettings.CurrentCommunicationWrapper = link;
+                    for (int index = 0; index < kept.Length; index++)
+                    {
+                        typeof(MainForm).GetField(kept[index], Fields).SetValue(this.main.Form, values[index]);
+                    }
+
+                    buffer.Clear();
+                }
+            });
+            Assert.Equal(0, left);
         }
 
         [Fact]

@@ -270,8 +270,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
         /// <summary>
         /// Checks the checksum of the collected response
         /// </summary>
+        /// <param name="shortForm">true to check the 10-byte packet form even when 12 or more bytes are collected</param>
         /// <returns>true if the collected response holds a valid packet</returns>
-        private bool SetResponse()
+        private bool SetResponse(bool shortForm = false)
         {
             byte crc8CheckSum = 0;
             byte[] crc16CheckSum = new byte[2];
@@ -283,13 +284,13 @@ namespace ELLATRO.SSQuickTuner.AppMain
             }
             else
             {
-                // Only the first 10 or 12 bytes are checked. Any bytes after the first 12 are
-                // ignored by this method.
+                // Only the first 10 or 12 bytes are checked. Any bytes after the checked packet
+                // are ignored by this method.
                 int packLength = 10;
 
-                // With 12 or more bytes, the longer packet form is assumed. With 10 or 11 bytes,
-                // the shorter form is assumed.
-                if (receivedResponseBytes.Count >= 12)
+                // With 12 or more bytes, the longer packet form is checked unless shortForm asks
+                // for the shorter one. With 10 or 11 bytes, the shorter form is checked.
+                if ((receivedResponseBytes.Count >= 12) && !shortForm)
                 {
                     packLength = 12;
                 }
@@ -482,9 +483,11 @@ namespace ELLATRO.SSQuickTuner.AppMain
                         continue;
                     }
 
-                    // If the checksum does not match yet, the loop stops and keeps the bytes, so
-                    // that later reads can complete the packet.
-                    if (!SetResponse())
+                    // The 12-byte form is checked first and then the 10-byte form, so a short
+                    // packet with more bytes behind it is accepted too. If neither checksum matches
+                    // yet, the loop stops and keeps the bytes, so that later reads can complete the
+                    // packet.
+                    if (!SetResponse() && !SetResponse(true))
                     {
                         break;
                     }

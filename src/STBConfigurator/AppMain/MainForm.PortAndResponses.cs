@@ -22,7 +22,7 @@ namespace ELLATRO.STBConfigurator.AppMain
 		/// <summary>
 		/// Check the checksum of the frame at the start of the receive buffer
 		/// </summary>
-		private bool CheckReceivedBuffer()
+		private bool CheckReceivedBuffer(bool shortForm = false)
 		{
 			byte crc8 = 0;
 			byte[] crc16 = new byte[2];
@@ -33,10 +33,10 @@ namespace ELLATRO.STBConfigurator.AppMain
 				return false;
 			}
 
-			// A 12-byte frame is assumed whenever at least 12 bytes are buffered, otherwise a
-			// 10-byte one; the checksum position follows from this choice.
+			// A 12-byte frame is checked whenever at least 12 bytes are buffered and shortForm is
+			// not set, otherwise a 10-byte one; the checksum position follows from this choice.
 			int frameLength = 10;
-			if (receiveBuffer.Count >= 12)
+			if (receiveBuffer.Count >= 12 && !shortForm)
 			{
 				frameLength = 12;
 			}
@@ -175,10 +175,12 @@ namespace ELLATRO.STBConfigurator.AppMain
 							receiveBuffer.RemoveAt(0);
 						continue;
 					}
-					// On a checksum mismatch with fewer than 12 bytes buffered the buffer is kept
-					// unchanged, so a later chunk can complete the frame; with 12 or more the frame
-					// is bad and its header byte is dropped as leading garbage is.
-					if (!CheckReceivedBuffer())
+					// The 12-byte form is checked first and then the 10-byte form, so a 10-byte
+					// frame with more bytes behind it is accepted too. If neither matches with fewer
+					// than 12 bytes buffered the buffer is kept unchanged, so a later chunk can
+					// complete the frame; with 12 or more the frame is bad and its header byte is
+					// dropped as leading garbage is.
+					if (!CheckReceivedBuffer() && !CheckReceivedBuffer(true))
 					{
 						if (receiveBuffer.Count < 12)
 						{
