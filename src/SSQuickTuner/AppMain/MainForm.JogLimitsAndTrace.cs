@@ -256,6 +256,8 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 iSetWCtrl = wCtrl;
                 sCmd = string.Format(AppSettings.EnglishCultureInfo, PMCommand.GetCommand(PMCommand.Enum.SetMicroStepResolution).Command_SCL, iSetWCtrl);
                 isSet = CommandExecute(sCmd);
+                // A refused control word ends the method before any limit is written.
+                if (!isSet) return;
             }
 
             //读取COM上的地址
@@ -270,33 +272,43 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
             // The order of the two limit writes depends on the position read back from the drive.
             // The limit on the far side of the current position is written first. The minus limit
-            // goes first only when the new plus limit is below that position.
+            // goes first only when the new plus limit is below that position. Both writes are
+            // always sent; the view takes the new limits only when the drive accepted both.
             if (twvqzgNMWj.TempPlusLimit < PositionCCW)
             {
                 sCmd = string.Format(AppSettings.EnglishCultureInfo, PMCommand.GetCommand(PMCommand.Enum.SetMinusSoftwareLimitLocation).Command_SCL, twvqzgNMWj.TempMinusLimit);
                 isSet = CommandExecute(sCmd);
                 sCmd = string.Format(AppSettings.EnglishCultureInfo, PMCommand.GetCommand(PMCommand.Enum.SetPlusSoftwareLimitLocation).Command_SCL, twvqzgNMWj.TempPlusLimit);
-                isSet = CommandExecute(sCmd);
-                twvqzgNMWj.MinusLimit = twvqzgNMWj.TempMinusLimit;
-                twvqzgNMWj.PlusLimit = twvqzgNMWj.TempPlusLimit;
+                isSet &= CommandExecute(sCmd);
+                if (isSet)
+                {
+                    twvqzgNMWj.MinusLimit = twvqzgNMWj.TempMinusLimit;
+                    twvqzgNMWj.PlusLimit = twvqzgNMWj.TempPlusLimit;
+                }
             }
             else if (PositionCW < twvqzgNMWj.TempMinusLimit)
             {
                 sCmd = string.Format(AppSettings.EnglishCultureInfo, PMCommand.GetCommand(PMCommand.Enum.SetPlusSoftwareLimitLocation).Command_SCL, twvqzgNMWj.TempPlusLimit);
                 isSet = CommandExecute(sCmd);
                 sCmd = string.Format(AppSettings.EnglishCultureInfo, PMCommand.GetCommand(PMCommand.Enum.SetMinusSoftwareLimitLocation).Command_SCL, twvqzgNMWj.TempMinusLimit);
-                isSet = CommandExecute(sCmd);
-                twvqzgNMWj.MinusLimit = twvqzgNMWj.TempMinusLimit;
-                twvqzgNMWj.PlusLimit = twvqzgNMWj.TempPlusLimit;
+                isSet &= CommandExecute(sCmd);
+                if (isSet)
+                {
+                    twvqzgNMWj.MinusLimit = twvqzgNMWj.TempMinusLimit;
+                    twvqzgNMWj.PlusLimit = twvqzgNMWj.TempPlusLimit;
+                }
             }
             else
             {
                 sCmd = string.Format(AppSettings.EnglishCultureInfo, PMCommand.GetCommand(PMCommand.Enum.SetPlusSoftwareLimitLocation).Command_SCL, twvqzgNMWj.TempPlusLimit);
                 isSet = CommandExecute(sCmd);
                 sCmd = string.Format(AppSettings.EnglishCultureInfo, PMCommand.GetCommand(PMCommand.Enum.SetMinusSoftwareLimitLocation).Command_SCL, twvqzgNMWj.TempMinusLimit);
-                isSet = CommandExecute(sCmd);
-                twvqzgNMWj.MinusLimit = twvqzgNMWj.TempMinusLimit;
-                twvqzgNMWj.PlusLimit = twvqzgNMWj.TempPlusLimit;
+                isSet &= CommandExecute(sCmd);
+                if (isSet)
+                {
+                    twvqzgNMWj.MinusLimit = twvqzgNMWj.TempMinusLimit;
+                    twvqzgNMWj.PlusLimit = twvqzgNMWj.TempPlusLimit;
+                }
             }
 
             if (AppSettings.CurrentSelectedDriveModelInfo.AbsoluteEncoder_YN)
@@ -333,15 +345,19 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 }
                 iCtrlSetting = wCtrl;
                 sCmd = string.Format(AppSettings.EnglishCultureInfo, PMCommand.GetCommand(PMCommand.Enum.SetMicroStepResolution).Command_SCL, iCtrlSetting);
-                isSet = CommandExecute(sCmd);
+                isSet &= CommandExecute(sCmd);
                 // With an absolute encoder the new control word is only sent to the drive. The
                 // message tells the user a download is still needed.
                 string strMessage = AppSettings.GlobalLanguageHelper.GetMessage(DefinedMessage.NeedToDownload.ToString());
                 MessageBox.Show(strMessage, AppSettings.GlobalLanguageHelper.GetMessage(DefinedMessage.Info.ToString()), MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
 
-            // The limits are copied into the view and AppState on every path that gets this far.
-            // This includes the non-absolute-encoder path, which skips the control-word block.
+            // The control word above is sent even after a refused limit write, so the limit bits
+            // cleared at the start are set again. If the drive refused any write, the view and
+            // AppState keep the old limits. Otherwise the limits are copied into them on both
+            // paths, including the non-absolute-encoder path, which skips the control-word block.
+            if (!isSet) return;
+
             twvqzgNMWj.PlusLimit = twvqzgNMWj.TempPlusLimit;
             twvqzgNMWj.MinusLimit = twvqzgNMWj.TempMinusLimit;
 
