@@ -207,10 +207,11 @@ namespace Tests
         }
 
         [Fact]
-        public void AShortPowerUpPacketWithMoreBytesBehindItIsAccepted()
+        public void AShortPowerUpPacketBehindABadOneAndWithMoreBytesBehindItIsAccepted()
         {
             List<byte> packet = new List<byte> { 255, 201, 0, 0, 6, 0, 0, 0 };
             packet.AddRange(ELLATRO.CRC.CRC16.CalculateCRC(packet.ToArray(), 0, 8));
+            packet.InsertRange(0, new byte[] { 255, 201, 9, 9, 9, 9, 9, 9, 9, 9, 9, 9 });
             packet.AddRange(new byte[] { 1, 2 });
             List<byte> buffer = this.window.Field<List<byte>>("receivedResponseBytes");
             SCLWrapper link = AppSettings.CurrentCommunicationWrapper;

@@ -485,11 +485,17 @@ namespace ELLATRO.SSQuickTuner.AppMain
 
                     // The 12-byte form is checked first and then the 10-byte form, so a short
                     // packet with more bytes behind it is accepted too. If neither checksum matches
-                    // yet, the loop stops and keeps the bytes, so that later reads can complete the
-                    // packet.
+                    // with fewer than 12 bytes, the loop stops and keeps the bytes, so that later
+                    // reads can complete the packet; with 12 or more the packet is bad and its
+                    // header byte is dropped as leading bytes are.
                     if (!SetResponse() && !SetResponse(true))
                     {
-                        break;
+                        if (receivedResponseBytes.Count < 12)
+                        {
+                            break;
+                        }
+                        receivedResponseBytes.RemoveAt(0);
+                        continue;
                     }
 
                     tmr_Main.Stop();
