@@ -261,7 +261,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 {
                     OutputOption8X4Y_TSMX_1 O1 = (OutputOption8X4Y_TSMX_1)UctlIOSettings8X4Y_TSMX.OutputOption1;
                     OutputOption8X4Y_TSMX_2 O2 = (OutputOption8X4Y_TSMX_2)UctlIOSettings8X4Y_TSMX.OutputOption2;
-                    OutputOption8X4Y_TSMX_3 O3 = (OutputOption8X4Y_TSMX_3)UctlIOSettings8X4Y_TSMX.OutputOption3;
+                    OutputOption8X4Y_TSMX_3? O3 = (OutputOption8X4Y_TSMX_3?)UctlIOSettings8X4Y_TSMX.OutputOption3;
                     //show output option for 1 group in[0~3]
                     bool staticPositionError = false;
                     if (outputPinCountList[3] != 0)
@@ -313,9 +313,9 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     }
                 }
                 // The colouring below is skipped while suppress8X4YEvents is set, the same as for
-                // the other outputs.
+                // the other outputs, and when output 3 has no selection (nothing to colour).
                 if (suppress8X4YEvents) return;
-                if (UctlIOSettings8X4Y_TSMX.EnumOutputOption3 == typeof(OutputOption8X4Y_TSMX_3))
+                if (UctlIOSettings8X4Y_TSMX.EnumOutputOption3 == typeof(OutputOption8X4Y_TSMX_3) && UctlIOSettings8X4Y_TSMX.OutputOption3 != null)
                 {
                     OutputOption8X4Y_TSMX_3 value = (OutputOption8X4Y_TSMX_3)UctlIOSettings8X4Y_TSMX.OutputOption3;
 
@@ -416,9 +416,10 @@ namespace ELLATRO.SSQuickTuner.AppMain
                     grpOutputOption89.Visible = staticPositionError;
                 }
                 // Labels and visibility for output 4 are refreshed even when suppress8X4YEvents is
-                // set. Only the colouring stops here.
+                // set. Only the colouring stops here; it is also skipped when output 4 has no
+                // selection (nothing to colour).
                 if (suppress8X4YEvents) return;
-                if (UctlIOSettings8X4Y_TSMX.EnumOutputOption4 == typeof(OutputOption8X4Y_TSMX_4))
+                if (UctlIOSettings8X4Y_TSMX.EnumOutputOption4 == typeof(OutputOption8X4Y_TSMX_4) && UctlIOSettings8X4Y_TSMX.OutputOption4 != null)
                 {
                     OutputOption8X4Y_TSMX_4 value = (OutputOption8X4Y_TSMX_4)UctlIOSettings8X4Y_TSMX.OutputOption4;
                     int importColor = 0;
