@@ -345,6 +345,7 @@ namespace ELLATRO.SSQuickTuner.AppMain
                 UI_NF2_Center_Frequency_TextChanged(null, null);
                 UI_NF2_Width_TextChanged(null, null);
                 UI_NotchFilter_Enable_Changed(null, null);
+                fillingControlsFromCode = bl;
             }
             #endregion
 
